@@ -1,0 +1,1318 @@
+using System;
+using IronPython.Runtime;
+using IronPython.Runtime.Calls;
+using IronPython.Runtime.Operations;
+using IronPython.Runtime.Types;
+
+
+[IronPython.Runtime.PythonType(typeof(IronPython.Runtime.Dict))]
+public partial class RPC_Manager : IronPython.Compiler.CompiledModule
+{
+    [IronPython.Runtime.PythonHiddenField]
+    public static IronPython.Runtime.PythonModule myModule__py;
+    public static IronPython.Runtime.BuiltinWrapper __doc__;
+    public static object __name__;
+    public static object __version__;
+    public static object Misc_Types;
+    public static object sys;
+    public static object types;
+    public static object time;
+    public static object os;
+    public static object Configuration_Registry;
+    public static object Lock;
+    public static object fmg;
+    public static IronPython.Runtime.BuiltinWrapper True;
+    public static IronPython.Runtime.BuiltinWrapper __import__;
+    public static IronPython.Runtime.BuiltinWrapper Exception;
+    public static IronPython.Runtime.BuiltinWrapper isinstance;
+    public static IronPython.Runtime.BuiltinWrapper issubclass;
+    public static object Saved_Files;
+    public static IronPython.Runtime.BuiltinWrapper open;
+    public static IronPython.Runtime.BuiltinWrapper len;
+    public static object ExitException;
+    public static IronPython.Runtime.BuiltinWrapper str;
+    public static object Error_Severity;
+    public static IronPython.Runtime.BuiltinWrapper @int;
+    public static IronPython.Runtime.BuiltinWrapper False;
+    public static IronPython.Runtime.BuiltinWrapper @staticmethod;
+    private static int symbol_ALIASES_FOLDER_NAME;
+    private static int symbol_MAX_BUFFER_ITEMS_REGKEY;
+    private static int symbol_MAX_BUFFER_ITEMS_DEFAULT;
+    private static int symbol_MAX_BUFFER_ITEMS_DOCSTRING;
+    private static int symbol_USE_TIMESTAMPS_REGKEY;
+    private static int symbol_USE_TIMESTAMPS_DEFAULT;
+    private static int symbol_USE_TIMESTAMPS_DOCSTRING;
+    private static int symbol_USE_PUSH_REGKEY;
+    private static int symbol_USE_PUSH_DEFAULT;
+    private static int symbol_USE_PUSH_DOCSTRING;
+    private static int symbol_PUSHED_FILE_PREFIX_REGKEY;
+    private static int symbol_PUSHED_FILE_PREFIX_DEFAULT;
+    private static int symbol_PUSHED_FILE_PREFIX_DOCSTRING;
+    private static int symbol_PUSHED_FILE_EXTENSION_REGKEY;
+    private static int symbol_PUSHED_FILE_EXTENSION_DEFAULT;
+    private static int symbol_PUSHED_FILE_EXTENSION_DOCSTRING;
+    private static int symbol_cwm_module;
+    private static int symbol_prev_time_stamp;
+    private static int symbol_sequence_number;
+    private static int symbol__set_push_registry_callback;
+    private static int symbol__aliases_directory_helper;
+    private static int symbol__read_alias_information;
+    private static int symbol__write_alias_file;
+    private static int symbol__remove_alias_file;
+    private static int symbol_add_alias;
+    private static int symbol_remove_alias;
+    private static int symbol_register_method;
+    private static int symbol_register_record_class;
+    private static int symbol_process_message;
+    private static int symbol_handle_message;
+    private static int symbol_generate_message;
+    private static int symbol_store_message;
+    private static int symbol_handle_output_request;
+    private static int symbol__buffer_object_to_tuple;
+    private static int symbol_tick;
+    internal static readonly object fmh;
+    internal static readonly object fmi;
+    private static int symbol_ctime;
+    private static int symbol_time;
+    private static int symbol_RCI_Manager;
+    private static int symbol_input_buffer;
+    private static int symbol_output_buffer;
+    private static int symbol_input_buffer_lock;
+    private static int symbol_output_buffer_lock;
+    private static int symbol_registered_methods;
+    private static int symbol_registered_records;
+    private static int symbol_modules;
+    private static int symbol_values;
+    private static int symbol_ModuleType;
+    private static int symbol_ClassType;
+    private static int symbol_Record;
+    private static int symbol_registered_aliases;
+    private static int symbol_path;
+    private static int symbol_exists;
+    private static int symbol_makedirs;
+    private static int symbol_get_registry_value;
+    private static int symbol_ROOT_FOLDER_NAME;
+    private static int symbol_listdir;
+    private static int symbol_read;
+    private static int symbol_close;
+    private static int symbol_remove;
+    private static int symbol_acquire;
+    internal static readonly object fmj;
+    private static int symbol_release;
+    private static int symbol_pop;
+    private static int symbol_ERROR;
+    private static int symbol_send_cwm_data;
+    private static int symbol_add_registry_entry;
+    private static int symbol___version__;
+    private static int symbol_Misc_Types;
+    private static int symbol_sys;
+    private static int symbol_types;
+    private static int symbol_os;
+    private static int symbol_Configuration_Registry;
+    private static int symbol_Lock;
+    private static int symbol_RPC_Manager;
+    private static int symbol_True;
+    private static int symbol_Exception;
+    private static int symbol_isinstance;
+    private static int symbol_issubclass;
+    private static int symbol_Saved_Files;
+    private static int symbol_open;
+    private static int symbol_len;
+    private static int symbol_ExitException;
+    private static int symbol_str;
+    private static int symbol_Error_Severity;
+    private static int symbol_int;
+    private static int symbol_False;
+    private static int symbol_staticmethod;
+    public static IronPython.Runtime.SymbolId[] ExtraKeysCache;
+    public RPC_Manager()
+    {
+    }
+    public virtual void Initialize()
+    {
+        object go__exception__ = null;
+        __doc__.CurrentValue = go__exception__;
+        int debug_last_line = 21;
+        __version__ = "1.0.0";
+        debug_last_line = 23;
+        Ops.ImportStar(((ICallerContext) myModule__py), "Misc_Constants");
+        debug_last_line = 24;
+        Misc_Types = Ops.Import(myModule__py, "Misc_Types");
+        debug_last_line = 25;
+        sys = Ops.Import(myModule__py, "sys");
+        debug_last_line = 26;
+        types = Ops.Import(myModule__py, "types");
+        debug_last_line = 27;
+        time = Ops.Import(myModule__py, "time");
+        debug_last_line = 28;
+        os = Ops.Import(myModule__py, "os");
+        debug_last_line = 29;
+        Configuration_Registry = Ops.Import(myModule__py, "Configuration_Registry");
+        debug_last_line = 30;
+        go__exception__ = Ops.ImportFromAs(myModule__py, "threading", new string[] {
+            "Lock"
+        }, new string[] {
+            null
+        });
+        Lock = Ops.ImportOneFrom(((ICallerContext) myModule__py), @go__exception__, "Lock");
+        debug_last_line = 33;
+        fmg = Ops.MakeClass(((ICallerContext) myModule__py), (string) __name__, "RPC_Manager", Ops.MakeTuple(new object[] {}), fmk(null, null));
+        debug_last_line = 303;
+        Ops.CallWithContext(((ICallerContext) myModule__py), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(Configuration_Registry, ((ICallerContext) myModule__py), "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_REGKEY))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_DEFAULT))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_DOCSTRING))));
+        debug_last_line = 304;
+        Ops.CallWithContext(((ICallerContext) myModule__py), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(Configuration_Registry, ((ICallerContext) myModule__py), "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_USE_TIMESTAMPS_REGKEY))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_USE_TIMESTAMPS_DEFAULT))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_USE_TIMESTAMPS_DOCSTRING))));
+        debug_last_line = 305;
+        Ops.CallWithContext(((ICallerContext) myModule__py), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(Configuration_Registry, ((ICallerContext) myModule__py), "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_REGKEY))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_DEFAULT))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_DOCSTRING))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol__set_push_registry_callback))));
+        debug_last_line = 306;
+        Ops.CallWithContext(((ICallerContext) myModule__py), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(Configuration_Registry, ((ICallerContext) myModule__py), "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_REGKEY))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_DEFAULT))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_DOCSTRING))));
+        debug_last_line = 307;
+        Ops.CallWithContext(((ICallerContext) myModule__py), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(Configuration_Registry, ((ICallerContext) myModule__py), "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_REGKEY))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_DEFAULT))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_DOCSTRING))));
+        debug_last_line = 16707566;
+    }
+    public static object fml(FunctionEnvironmentNDictionary go__local__, object key, object new_value)
+    {
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        bool go__finally__ = false;
+        object go__return__, go__exception__;
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 68;
+            object tmp0 = Ops.Equal(new_value, Ops.CheckInitializedOrBuiltin(@True.CurrentValue, go__local__, "True"));
+            if (Ops.IsTrue(tmp0))
+            {
+                tmp0 = Ops.Is(Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_cwm_module))), null);
+            }
+            if (Ops.IsTrue(tmp0))
+            {
+                debug_last_line = 69;
+                try
+                {
+                    debug_last_line = 72;
+                    Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] DEBUG: RPC Manager - Beginning import of cwm_data module.", Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time)))))));
+                    debug_last_line = 73;
+                    Ops.SetAttrStackHelper(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(@__import__.CurrentValue, go__local__, "__import__"), "cwm_data"), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_cwm_module)), go__local__);
+                    debug_last_line = 74;
+                    Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] DEBUG: RPC Manager - Finished import of cwm_data module.", Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time)))))));
+                }
+                catch (System.Exception go__e__)
+                {
+                    Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_set_push_registry_callback", ref go__fallthrough__);
+                    object tmp1 = Ops.ExtractException(go__e__, go__local__);
+                    debug_last_line = 75;
+                    object tmp2 = Ops.CheckException(tmp1, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                    if (tmp2 != null)
+                    {
+                        go__exception__ = tmp2;
+                        debug_last_line = 76;
+                        Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Exception while importing cwm_data module: %s", Ops.MakeTuple(new object[] {
+                            Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), go__exception__
+                        })));
+                        Ops.ClearException((go__local__));
+                        go__fallthrough__ = false;
+                    }
+                    else
+                    {
+                        throw;
+                    }
+                }
+            }
+            go__return__ = null;
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_set_push_registry_callback", ref go__fallthrough__);
+        }
+    }
+    public static object fmm(FunctionEnvironmentNDictionary go__local__, object self)
+    {
+        bool go__finally__ = false;
+        object go__return__;
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        System.Collections.IEnumerator emf_hidden_enum2, emf_hidden_enum3;
+        object module, objekt, aliases_directory, use_push;
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 82;
+            object tmp0 = @self;
+            if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
+            Ops.SetAttrStackHelper(null, (tmp0), (new SymbolId(symbol_RCI_Manager)), @go__local__);
+            debug_last_line = 85;
+            List tmp1 = Ops.MakeList(new object[] {});
+            object tmp2 = @self;
+            if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
+            Ops.SetAttrStackHelper((tmp1), (tmp2), (new SymbolId(symbol_input_buffer)), @go__local__);
+            debug_last_line = 86;
+            List tmp3 = Ops.MakeList(new object[] {});
+            object tmp4 = @self;
+            if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
+            Ops.SetAttrStackHelper((tmp3), (tmp4), (new SymbolId(symbol_output_buffer)), @go__local__);
+            debug_last_line = 87;
+            object tmp5 = Ops.CallWithContext((@go__local__), Ops.CheckInitializedOrBuiltin(Lock, @go__local__, "Lock"));
+            object tmp6 = @self;
+            if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
+            Ops.SetAttrStackHelper((tmp5), (tmp6), (new SymbolId(symbol_input_buffer_lock)), @go__local__);
+            debug_last_line = 88;
+            object tmp7 = Ops.CallWithContext((@go__local__), Ops.CheckInitializedOrBuiltin(Lock, @go__local__, "Lock"));
+            object tmp8 = @self;
+            if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
+            Ops.SetAttrStackHelper((tmp7), (tmp8), (new SymbolId(symbol_output_buffer_lock)), @go__local__);
+            debug_last_line = 91;
+            Dict tmp9 = Ops.MakeDict(0);
+            object tmp10 = @self;
+            if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
+            Ops.SetAttrStackHelper((tmp9), (tmp10), (new SymbolId(symbol_registered_methods)), @go__local__);
+            debug_last_line = 92;
+            Dict tmp11 = Ops.MakeDict(0);
+            object tmp12 = @self;
+            if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
+            Ops.SetAttrStackHelper((tmp11), (tmp12), (new SymbolId(symbol_registered_records)), @go__local__);
+            debug_last_line = 94;
+            emf_hidden_enum2 = Ops.GetEnumeratorForIteration(Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(sys, @go__local__, "sys"), (new SymbolId(symbol_modules))), (new SymbolId(symbol_values)))));
+            while (emf_hidden_enum2.MoveNext())
+            {
+                module = emf_hidden_enum2.Current;
+                debug_last_line = 95;
+                if (Ops.IsTrue(Ops.CallWithContext((@go__local__), Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, @go__local__, "isinstance"), module, Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(types, @go__local__, "types"), (new SymbolId(symbol_ModuleType))))))
+                {
+                    debug_last_line = 96;
+                    emf_hidden_enum3 = Ops.GetEnumeratorForIteration(Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), Ops.GetAttr((@go__local__), module, (new SymbolId(49))), (new SymbolId(symbol_values)))));
+                    while (emf_hidden_enum3.MoveNext())
+                    {
+                        objekt = emf_hidden_enum3.Current;
+                        debug_last_line = 97;
+                        if (Ops.IsTrue(Ops.CallWithContext((@go__local__), Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, @go__local__, "isinstance"), objekt, Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(types, @go__local__, "types"), (new SymbolId(symbol_ClassType))))))
+                        {
+                            debug_last_line = 98;
+                            if (Ops.IsTrue(Ops.CallWithContext((@go__local__), Ops.CheckInitializedOrBuiltin(issubclass.CurrentValue, @go__local__, "issubclass"), objekt, Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(Misc_Types, @go__local__, "Misc_Types"), (new SymbolId(symbol_Record))))))
+                            {
+                                debug_last_line = 99;
+                                Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), self, (new SymbolId(symbol_register_record_class))), objekt);
+                            }
+                        }
+                    }
+                }
+            }
+            debug_last_line = 102;
+            Dict tmp13 = Ops.MakeDict(0);
+            object tmp14 = @self;
+            if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
+            Ops.SetAttrStackHelper((tmp13), (tmp14), (new SymbolId(symbol_registered_aliases)), @go__local__);
+            debug_last_line = 103;
+            aliases_directory = Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), self, (new SymbolId(symbol__aliases_directory_helper))));
+            debug_last_line = 104;
+            if (Ops.IsTrue(Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(os, @go__local__, "os"), (new SymbolId(symbol_path))), (new SymbolId(symbol_exists))), aliases_directory)))
+            {
+                debug_last_line = 105;
+                Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), self, (new SymbolId(symbol__read_alias_information))));
+            }
+            else
+            {
+                debug_last_line = 107;
+                Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(os, @go__local__, "os"), (new SymbolId(symbol_makedirs))), aliases_directory);
+            }
+            debug_last_line = 110;
+            use_push = Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(Configuration_Registry, @go__local__, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(fmg, @go__local__, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_REGKEY))), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(fmg, @go__local__, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_DEFAULT))));
+            debug_last_line = 112;
+            Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(fmg, @go__local__, "RPC_Manager"), (new SymbolId(symbol__set_push_registry_callback))), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(fmg, @go__local__, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_REGKEY))), use_push);
+            go__return__ = null;
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "__init__", ref go__fallthrough__);
+        }
+    }
+    public static object fmn(FunctionEnvironmentNDictionary go__local__, object self)
+    {
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        bool go__finally__ = false;
+        object go__return__;
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 115;
+            go__return__ = Ops.Add(Ops.Add(Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(Saved_Files, go__local__, "Saved_Files"), (new SymbolId(symbol_ROOT_FOLDER_NAME))), "/"), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_ALIASES_FOLDER_NAME))));
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_aliases_directory_helper", ref go__fallthrough__);
+        }
+    }
+    public static object fmo(FunctionEnvironmentNDictionary go__local__, object self)
+    {
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        bool go__finally__ = false;
+        object go__return__, go__exception__, aliases_directory, alias_filenames;
+        System.Collections.IEnumerator emf_hidden_enum18;
+        object filename, fullname, alias_file, content, e;
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 118;
+            debug_last_line = 122;
+            aliases_directory = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol__aliases_directory_helper))));
+            debug_last_line = 123;
+            alias_filenames = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(os, go__local__, "os"), (new SymbolId(symbol_listdir))), aliases_directory);
+            debug_last_line = 124;
+            emf_hidden_enum18 = Ops.GetEnumeratorForIteration(alias_filenames);
+            while (emf_hidden_enum18.MoveNext())
+            {
+                filename = emf_hidden_enum18.Current;
+                debug_last_line = 125;
+                fullname = Ops.Add(Ops.Add(aliases_directory, "/"), filename);
+                debug_last_line = 126;
+                alias_file = null;
+                debug_last_line = 127;
+                try
+                {
+                    debug_last_line = 128;
+                    alias_file = Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(open.CurrentValue, go__local__, "open"), fullname, "r");
+                    debug_last_line = 129;
+                    content = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), alias_file, (new SymbolId(symbol_read))));
+                    debug_last_line = 130;
+                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_add_alias))), filename, content);
+                    debug_last_line = 131;
+                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), alias_file, (new SymbolId(symbol_close))));
+                }
+                catch (System.Exception go__e__)
+                {
+                    Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_read_alias_information", ref go__fallthrough__);
+                    e = Ops.ExtractException(go__e__, go__local__);
+                    debug_last_line = 132;
+                    object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                    if (tmp0 != null)
+                    {
+                        go__exception__ = tmp0;
+                        debug_last_line = 133;
+                        Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not read from alias information file %s.", Ops.MakeTuple(new object[] {
+                            Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), fullname
+                        })));
+                        debug_last_line = 134;
+                        if (Ops.IsNotRetBool(alias_file, null))
+                        {
+                            debug_last_line = 135;
+                            Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), alias_file, (new SymbolId(symbol_close))));
+                        }
+                        Ops.ClearException((go__local__));
+                        go__fallthrough__ = false;
+                    }
+                    else
+                    {
+                        throw;
+                    }
+                }
+            }
+            go__return__ = null;
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_read_alias_information", ref go__fallthrough__);
+        }
+    }
+    public static object fmp(FunctionEnvironmentNDictionary go__local__, object self, object filename, object content_str)
+    {
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        bool go__finally__ = false;
+        object go__return__, go__exception__;
+        object fullname, alias_file, e;
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 138;
+            fullname = Ops.Add(Ops.Add(Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol__aliases_directory_helper)))), "/"), filename);
+            debug_last_line = 139;
+            alias_file = null;
+            debug_last_line = 140;
+            try
+            {
+                debug_last_line = 141;
+                alias_file = Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(open.CurrentValue, go__local__, "open"), fullname, "w");
+                debug_last_line = 142;
+                Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), alias_file, (new SymbolId(101))), content_str);
+                debug_last_line = 143;
+                Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), alias_file, (new SymbolId(symbol_close))));
+            }
+            catch (System.Exception go__e__)
+            {
+                Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_write_alias_file", ref go__fallthrough__);
+                e = Ops.ExtractException(go__e__, go__local__);
+                debug_last_line = 144;
+                object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                if (tmp0 != null)
+                {
+                    go__exception__ = tmp0;
+                    debug_last_line = 145;
+                    Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not write to alias information file %s.", Ops.MakeTuple(new object[] {
+                        Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), fullname
+                    })));
+                    debug_last_line = 146;
+                    if (Ops.IsNotRetBool(alias_file, null))
+                    {
+                        debug_last_line = 147;
+                        Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), alias_file, (new SymbolId(symbol_close))));
+                    }
+                    Ops.ClearException((go__local__));
+                    go__fallthrough__ = false;
+                }
+                else
+                {
+                    throw;
+                }
+            }
+            go__return__ = null;
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_write_alias_file", ref go__fallthrough__);
+        }
+    }
+    public static object fmq(FunctionEnvironmentNDictionary go__local__, object self, object filename)
+    {
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        bool go__finally__ = false;
+        object go__return__, go__exception__;
+        object fullname, e;
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 150;
+            fullname = Ops.Add(Ops.Add(Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol__aliases_directory_helper)))), "/"), filename);
+            debug_last_line = 151;
+            try
+            {
+                debug_last_line = 152;
+                Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(os, go__local__, "os"), (new SymbolId(symbol_remove))), fullname);
+            }
+            catch (System.Exception go__e__)
+            {
+                Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_remove_alias_file", ref go__fallthrough__);
+                e = Ops.ExtractException(go__e__, go__local__);
+                debug_last_line = 153;
+                object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                if (tmp0 != null)
+                {
+                    go__exception__ = tmp0;
+                    debug_last_line = 154;
+                    Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not remove alias information file %s.", Ops.MakeTuple(new object[] {
+                        Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), fullname
+                    })));
+                    Ops.ClearException((go__local__));
+                    go__fallthrough__ = false;
+                }
+                else
+                {
+                    throw;
+                }
+            }
+            go__return__ = null;
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_remove_alias_file", ref go__fallthrough__);
+        }
+    }
+    public static object fmr(FunctionEnvironmentNDictionary go__local__, object self, object alias_name, object alias_value)
+    {
+        bool go__finally__ = false;
+        object go__return__;
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 157;
+            debug_last_line = 158;
+            go__return__ = null;
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "add_alias", ref go__fallthrough__);
+        }
+    }
+    public static object fms(FunctionEnvironmentNDictionary go__local__, object self, object alias_name)
+    {
+        bool go__finally__ = false;
+        object go__return__;
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 161;
+            debug_last_line = 162;
+            go__return__ = null;
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "remove_alias", ref go__fallthrough__);
+        }
+    }
+    public static object fmt(FunctionEnvironmentNDictionary go__local__, object self, object class_instance, object method)
+    {
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        bool go__finally__ = false;
+        object go__return__, go__exception__;
+        object f;
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 165;
+            debug_last_line = 173;
+            try
+            {
+                debug_last_line = 174;
+                if (Ops.InRetBool(Ops.GetAttr((go__local__), method, (new SymbolId(54))), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_registered_methods)))))
+                {
+                    debug_last_line = 175;
+                    f = Ops.GetIndex(Ops.GetIndex(Ops.GetAttr((go__local__), self, (new SymbolId(symbol_registered_methods))), Ops.GetAttr((go__local__), method, (new SymbolId(54)))), fmi);
+                    debug_last_line = 176;
+                    if (Ops.IsTrue(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, go__local__, "isinstance"), class_instance, Ops.GetAttr((go__local__), f, (new SymbolId(55))))))
+                    {
+                        debug_last_line = 179;
+                        Ops.SetIndexStackHelper(Ops.MakeTuple(new object[] {
+                            class_instance, method
+                        }), Ops.GetAttr((go__local__), (self), (new SymbolId(symbol_registered_methods))), Ops.GetAttr((go__local__), (method), (new SymbolId(54))));
+                    }
+                    else
+                    {
+                        debug_last_line = 180;
+                        if (Ops.IsTrue(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, go__local__, "isinstance"), f, Ops.GetAttr((go__local__), class_instance, (new SymbolId(55))))))
+                        {
+                            debug_last_line = 183;
+                        }
+                        else
+                        {
+                            debug_last_line = 187;
+                            Ops.Raise(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"), Ops.Mod("Method was already added by unrelated interface %s", Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), f, (new SymbolId(55))), (new SymbolId(54))))), null, null);
+                        }
+                    }
+                }
+                else
+                {
+                    debug_last_line = 189;
+                    Ops.SetIndexStackHelper(Ops.MakeTuple(new object[] {
+                        class_instance, method
+                    }), Ops.GetAttr((go__local__), (self), (new SymbolId(symbol_registered_methods))), Ops.GetAttr((go__local__), (method), (new SymbolId(54))));
+                }
+            }
+            catch (System.Exception go__e__)
+            {
+                Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_method", ref go__fallthrough__);
+                object e = Ops.ExtractException(go__e__, go__local__);
+                debug_last_line = 190;
+                object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                if (tmp0 != null)
+                {
+                    go__exception__ = tmp0;
+                    debug_last_line = 191;
+                    Ops.Raise(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"), Ops.Mod("Exception while adding method %s to RPC interface: %s", Ops.MakeTuple(new object[] {
+                        Ops.GetAttr((go__local__), method, (new SymbolId(54))), go__exception__
+                    }))), null, null);
+                    Ops.ClearException((go__local__));
+                    go__fallthrough__ = false;
+                }
+                else
+                {
+                    throw;
+                }
+            }
+            go__return__ = null;
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_method", ref go__fallthrough__);
+        }
+    }
+    public static object fmu(FunctionEnvironmentNDictionary go__local__, object self, object record_class)
+    {
+        bool go__finally__ = false;
+        object go__return__;
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 194;
+            debug_last_line = 195;
+            object tmp0 = (record_class);
+            object tmp1 = @self;
+            if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
+            Ops.SetIndexStackHelper((tmp0), Ops.GetAttr((go__local__), (tmp1), (new SymbolId(symbol_registered_records))), Ops.GetAttr((go__local__), (record_class), (new SymbolId(54))));
+            go__return__ = null;
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_record_class", ref go__fallthrough__);
+        }
+    }
+    public static object fmv(FunctionEnvironmentNDictionary go__local__, object self, object message)
+    {
+        bool go__finally__ = false;
+        object go__return__;
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 198;
+            debug_last_line = 203;
+            go__return__ = null;
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "process_message", ref go__fallthrough__);
+        }
+    }
+    public static object fmw(FunctionEnvironmentNDictionary go__local__, object self, object message)
+    {
+        bool go__finally__ = false;
+        object go__return__;
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 206;
+            debug_last_line = 207;
+            go__return__ = null;
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "handle_message", ref go__fallthrough__);
+        }
+    }
+    public static object fmx(FunctionEnvironmentNDictionary go__local__, object self, object message_type, object params_dict)
+    {
+        bool go__finally__ = false;
+        object go__return__;
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 210;
+            debug_last_line = 214;
+            go__return__ = null;
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "generate_message", ref go__fallthrough__);
+        }
+    }
+    public static object fmy(FunctionEnvironmentNDictionary go__local__, object self, object message)
+    {
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        bool go__finally__ = false;
+        object go__return__, go__exception__;
+        object max_length, e;
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 217;
+            debug_last_line = 221;
+            try
+            {
+                debug_last_line = 222;
+                Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_acquire))));
+                debug_last_line = 223;
+                max_length = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(Configuration_Registry, go__local__, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_REGKEY))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_DEFAULT))));
+                debug_last_line = 224;
+                if (Ops.GreaterThanOrEqualRetBool(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(len.CurrentValue, go__local__, "len"), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer)))), max_length))
+                {
+                    debug_last_line = 225;
+                    Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] WARNING: RPC Interface - Maximum number of pending output messages exceeded, dropping oldest message.", Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time)))))));
+                    debug_last_line = 227;
+                    object tmp0 = Ops.GetIndex(Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer))), Ops.MakeSlice(Ops.Negate(Ops.Subtract(max_length, fmj)), null, null));
+                    object tmp1 = (self);
+                    if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
+                    Ops.SetAttrStackHelper((tmp0), (tmp1), (new SymbolId(symbol_output_buffer)), @go__local__);
+                }
+                debug_last_line = 228;
+                Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer))), (new SymbolId(146))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol__buffer_object_to_tuple))), message));
+                debug_last_line = 229;
+                Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
+            }
+            catch (System.Exception go__e__)
+            {
+                Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "store_message", ref go__fallthrough__);
+                e = Ops.ExtractException(go__e__, go__local__);
+                debug_last_line = 230;
+                object tmp2 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                if (tmp2 != null)
+                {
+                    go__exception__ = tmp2;
+                    debug_last_line = 231;
+                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
+                    debug_last_line = 232;
+                    Ops.Raise(go__exception__, null, null);
+                    Ops.ClearException((go__local__));
+                    go__fallthrough__ = false;
+                }
+                else
+                {
+                    throw;
+                }
+            }
+            go__return__ = null;
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "store_message", ref go__fallthrough__);
+        }
+    }
+    public static object fmz(FunctionEnvironmentNDictionary go__local__, object self, object message)
+    {
+        bool go__finally__ = false;
+        object go__return__;
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 235;
+            debug_last_line = 239;
+            go__return__ = "";
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "handle_output_request", ref go__fallthrough__);
+        }
+    }
+    public static object fna(FunctionEnvironmentNDictionary go__local__, object self, object @object)
+    {
+        bool go__finally__ = false;
+        object go__return__;
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        try
+        {
+            go__fallthrough__ = false;
+            debug_last_line = 242;
+            debug_last_line = 243;
+            go__return__ = Ops.MakeTuple(new object[] {
+                "", ""
+            });
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_buffer_object_to_tuple", ref go__fallthrough__);
+        }
+    }
+    public static object fnb(FunctionEnvironmentNDictionary go__local__, object self)
+    {
+        bool go__fallthrough__ = default(bool);
+        int debug_last_line = default(int);
+        bool go__finally__ = false;
+        object go__return__, go__exception__, message, use_push, name_prefix, name_extension;
+        object timestamp, extra, filename, result, result_code, result_desc;
+        object[] unpacking_params;
+        System.Collections.IEnumerator emf_unpack_enum;
+        int emf_unpack_counter;
+        try
+        {
+            go__fallthrough__ = false;
+            message = Uninitialized.instance;
+            debug_last_line = 247;
+            debug_last_line = 252;
+            if (Ops.GreaterThanRetBool(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(len.CurrentValue, go__local__, "len"), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_input_buffer)))), fmi))
+            {
+                debug_last_line = 253;
+                try
+                {
+                    debug_last_line = 254;
+                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_input_buffer_lock))), (new SymbolId(symbol_acquire))));
+                    debug_last_line = 255;
+                    message = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_input_buffer))), (new SymbolId(symbol_pop))), fmi);
+                    debug_last_line = 256;
+                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_input_buffer_lock))), (new SymbolId(symbol_release))));
+                }
+                catch (System.Exception go__e__)
+                {
+                    Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref go__fallthrough__);
+                    object e = Ops.ExtractException(go__e__, go__local__);
+                    debug_last_line = 257;
+                    object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                    if (tmp0 != null)
+                    {
+                        go__exception__ = tmp0;
+                        debug_last_line = 258;
+                        Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_input_buffer_lock))), (new SymbolId(symbol_release))));
+                        debug_last_line = 259;
+                        Ops.Raise(go__exception__, null, null);
+                        Ops.ClearException((go__local__));
+                        go__fallthrough__ = false;
+                    }
+                    else
+                    {
+                        throw;
+                    }
+                }
+                debug_last_line = 260;
+                try
+                {
+                    debug_last_line = 261;
+                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_handle_message))), message);
+                }
+                catch (System.Exception go__e__)
+                {
+                    Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref go__fallthrough__);
+                    object e = Ops.ExtractException(go__e__, go__local__);
+                    debug_last_line = 262;
+                    object tmp1 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(ExitException, go__local__, "ExitException"));
+                    if (tmp1 != null)
+                    {
+                        go__exception__ = tmp1;
+                        debug_last_line = 263;
+                        Ops.Raise(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(ExitException, go__local__, "ExitException")), null, null);
+                        Ops.ClearException((go__local__));
+                        go__fallthrough__ = false;
+                    }
+                    else
+                    {
+                        debug_last_line = 264;
+                        object tmp2 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                        if (tmp2 != null)
+                        {
+                            go__exception__ = tmp2;
+                            debug_last_line = 265;
+                            Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] ERROR: RPC Manager - %s", Ops.MakeTuple(new object[] {
+                                Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), go__exception__
+                            })));
+                            debug_last_line = 266;
+                            Dict tmp3 = Ops.MakeDict(2);
+                            tmp3[(object) "description"] = Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(str.CurrentValue, go__local__, "str"), go__exception__);
+                            tmp3[(object) "severity"] = Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(Error_Severity, go__local__, "Error_Severity"), (new SymbolId(symbol_ERROR)));
+                            Dict debug_data = tmp3;
+                            debug_last_line = 267;
+                            Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_store_message))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_generate_message))), "message", debug_data));
+                            Ops.ClearException((go__local__));
+                            go__fallthrough__ = false;
+                        }
+                        else
+                        {
+                            throw;
+                        }
+                    }
+                }
+            }
+            debug_last_line = 272;
+            use_push = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(Configuration_Registry, go__local__, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_REGKEY))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_DEFAULT))));
+            debug_last_line = 273;
+            if (Ops.IsTrue(use_push))
+            {
+                debug_last_line = 274;
+                name_prefix = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(Configuration_Registry, go__local__, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_REGKEY))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_DEFAULT))));
+                debug_last_line = 275;
+                name_extension = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(Configuration_Registry, go__local__, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_REGKEY))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_DEFAULT))));
+                debug_last_line = 276;
+                try
+                {
+                    debug_last_line = 277;
+                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_acquire))));
+                    debug_last_line = 278;
+                    if (Ops.GreaterThanRetBool(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(len.CurrentValue, go__local__, "len"), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer)))), fmi))
+                    {
+                        debug_last_line = 280;
+                        timestamp = Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(@int.CurrentValue, go__local__, "int"), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time)))));
+                        debug_last_line = 281;
+                        if (Ops.NotEqualRetBool(timestamp, Ops.GetAttr((go__local__), self, (new SymbolId(symbol_prev_time_stamp)))))
+                        {
+                            debug_last_line = 282;
+                            object tmp4 = fmi;
+                            object tmp5 = (self);
+                            if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
+                            Ops.SetAttrStackHelper((tmp4), (tmp5), (new SymbolId(symbol_sequence_number)), @go__local__);
+                            Ops.SetAttrStackHelper(timestamp, (self), (new SymbolId(symbol_prev_time_stamp)), go__local__);
+                        }
+                        else
+                        {
+                            debug_last_line = 284;
+                            Ops.SetAttrStackHelper(Ops.InPlaceAdd(Ops.GetAttr((go__local__), self, (new SymbolId(symbol_sequence_number))), fmj), (self), (new SymbolId(symbol_sequence_number)), go__local__);
+                        }
+                        debug_last_line = 285;
+                        object tmp6 = Ops.GetIndex(Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer))), fmi);
+                        int emf_unpack_item_count = 2;
+                        unpacking_params = new object[emf_unpack_item_count];
+                        emf_unpack_counter = Ops.GetEnumeratorValues(emf_unpack_enum = Ops.GetEnumeratorForUnpack(tmp6), ref unpacking_params);
+                        if (emf_unpack_item_count != emf_unpack_counter) throw Ops.ValueErrorForUnpackMismatch(emf_unpack_item_count, emf_unpack_counter);
+                        message = unpacking_params[0];
+                        extra = unpacking_params[1];
+                        debug_last_line = 286;
+                        filename = Ops.Mod("%s-%d-%04d", Ops.MakeTuple(new object[] {
+                            name_prefix, timestamp, Ops.GetAttr((go__local__), self, (new SymbolId(symbol_sequence_number)))
+                        }));
+                        debug_last_line = 287;
+                        if (Ops.IsTrue(extra))
+                        {
+                            debug_last_line = 288;
+                            filename = Ops.InPlaceAdd(filename, Ops.Mod("-%s", extra));
+                        }
+                        debug_last_line = 289;
+                        filename = Ops.InPlaceAdd(filename, Ops.Mod(".%s", name_extension));
+                        debug_last_line = 290;
+                        object tmp7 = Ops.Call((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_cwm_module))), (new SymbolId(symbol_send_cwm_data))), new object[] {
+                            message, filename, Ops.CheckInitializedOrBuiltin(False.CurrentValue, go__local__, "False")
+                        }, new string[] {
+                            "secure"
+                        });
+                        int emf_unpack_item_count2 = 3;
+                        unpacking_params = new object[emf_unpack_item_count2];
+                        emf_unpack_counter = Ops.GetEnumeratorValues(emf_unpack_enum = Ops.GetEnumeratorForUnpack(tmp7), ref unpacking_params);
+                        if (emf_unpack_item_count2 != emf_unpack_counter) throw Ops.ValueErrorForUnpackMismatch(emf_unpack_item_count2, emf_unpack_counter);
+                        result = unpacking_params[0];
+                        result_code = unpacking_params[1];
+                        result_desc = unpacking_params[2];
+                        debug_last_line = 291;
+                        if (Ops.EqualRetBool(result, Ops.CheckInitializedOrBuiltin(False.CurrentValue, go__local__, "False")))
+                        {
+                            debug_last_line = 292;
+                            Ops.Raise(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"), Ops.Mod("code %d: %s", Ops.MakeTuple(new object[] {
+                                result_code, result_desc
+                            }))), null, null);
+                        }
+                        else
+                        {
+                            debug_last_line = 294;
+                            Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer))), (new SymbolId(symbol_pop))), fmi);
+                        }
+                    }
+                    debug_last_line = 295;
+                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
+                }
+                catch (System.Exception go__e__)
+                {
+                    Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref go__fallthrough__);
+                    object e = Ops.ExtractException(go__e__, go__local__);
+                    debug_last_line = 296;
+                    object tmp8 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                    if (tmp8 != null)
+                    {
+                        go__exception__ = tmp8;
+                        debug_last_line = 297;
+                        Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
+                        debug_last_line = 298;
+                        Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] WARNING: RPC Manager - Error while pushing message to Connectware: %s", Ops.MakeTuple(new object[] {
+                            Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), go__exception__
+                        })));
+                        Ops.ClearException((go__local__));
+                        go__fallthrough__ = false;
+                    }
+                    else
+                    {
+                        throw;
+                    }
+                }
+            }
+            go__return__ = null;
+            go__finally__ = true;
+            return go__return__;
+        }
+        finally
+        {
+            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref go__fallthrough__);
+        }
+    }
+    public virtual bool TryGetExtraValue(SymbolId key, ref object value)
+    {
+        if (76 == key.Id)
+        {
+            value = __doc__.currentValue;
+            return true;
+        }
+        if (54 == key.Id)
+        {
+            value = __name__;
+            return true;
+        }
+        if (symbol___version__ == key.Id)
+        {
+            value = __version__;
+            return true;
+        }
+        if (symbol_Misc_Types == key.Id)
+        {
+            value = Misc_Types;
+            return true;
+        }
+        if (symbol_sys == key.Id)
+        {
+            value = sys;
+            return true;
+        }
+        if (symbol_types == key.Id)
+        {
+            value = types;
+            return true;
+        }
+        if (symbol_time == key.Id)
+        {
+            value = time;
+            return true;
+        }
+        if (symbol_os == key.Id)
+        {
+            value = os;
+            return true;
+        }
+        if (symbol_Configuration_Registry == key.Id)
+        {
+            value = Configuration_Registry;
+            return true;
+        }
+        if (symbol_Lock == key.Id)
+        {
+            value = Lock;
+            return true;
+        }
+        if (symbol_RPC_Manager == key.Id)
+        {
+            value = fmg;
+            return true;
+        }
+        if (symbol_True == key.Id)
+        {
+            value = True.currentValue;
+            return true;
+        }
+        if (75 == key.Id)
+        {
+            value = __import__.currentValue;
+            return true;
+        }
+        if (symbol_Exception == key.Id)
+        {
+            value = Exception.currentValue;
+            return true;
+        }
+        if (symbol_isinstance == key.Id)
+        {
+            value = isinstance.currentValue;
+            return true;
+        }
+        if (symbol_issubclass == key.Id)
+        {
+            value = issubclass.currentValue;
+            return true;
+        }
+        if (symbol_Saved_Files == key.Id)
+        {
+            value = Saved_Files;
+            return true;
+        }
+        if (symbol_open == key.Id)
+        {
+            value = open.currentValue;
+            return true;
+        }
+        if (symbol_len == key.Id)
+        {
+            value = len.currentValue;
+            return true;
+        }
+        if (symbol_ExitException == key.Id)
+        {
+            value = ExitException;
+            return true;
+        }
+        if (symbol_str == key.Id)
+        {
+            value = str.currentValue;
+            return true;
+        }
+        if (symbol_Error_Severity == key.Id)
+        {
+            value = Error_Severity;
+            return true;
+        }
+        if (symbol_int == key.Id)
+        {
+            value = @int.currentValue;
+            return true;
+        }
+        if (symbol_False == key.Id)
+        {
+            value = False.currentValue;
+            return true;
+        }
+        if (symbol_staticmethod == key.Id)
+        {
+            value = @staticmethod.currentValue;
+            return true;
+        }
+        return false;
+    }
+    public virtual bool TrySetExtraValue(SymbolId key, object value)
+    {
+        if (76 == key.Id)
+        {
+            __doc__.CurrentValue = value;
+            return true;
+        }
+        if (54 == key.Id)
+        {
+            __name__ = value;
+            return true;
+        }
+        if (symbol___version__ == key.Id)
+        {
+            __version__ = value;
+            return true;
+        }
+        if (symbol_Misc_Types == key.Id)
+        {
+            Misc_Types = value;
+            return true;
+        }
+        if (symbol_sys == key.Id)
+        {
+            sys = value;
+            return true;
+        }
+        if (symbol_types == key.Id)
+        {
+            types = value;
+            return true;
+        }
+        if (symbol_time == key.Id)
+        {
+            time = value;
+            return true;
+        }
+        if (symbol_os == key.Id)
+        {
+            os = value;
+            return true;
+        }
+        if (symbol_Configuration_Registry == key.Id)
+        {
+            Configuration_Registry = value;
+            return true;
+        }
+        if (symbol_Lock == key.Id)
+        {
+            Lock = value;
+            return true;
+        }
+        if (symbol_RPC_Manager == key.Id)
+        {
+            fmg = value;
+            return true;
+        }
+        if (symbol_True == key.Id)
+        {
+            True.CurrentValue = value;
+            return true;
+        }
+        if (75 == key.Id)
+        {
+            __import__.CurrentValue = value;
+            return true;
+        }
+        if (symbol_Exception == key.Id)
+        {
+            Exception.CurrentValue = value;
+            return true;
+        }
+        if (symbol_isinstance == key.Id)
+        {
+            isinstance.CurrentValue = value;
+            return true;
+        }
+        if (symbol_issubclass == key.Id)
+        {
+            issubclass.CurrentValue = value;
+            return true;
+        }
+        if (symbol_Saved_Files == key.Id)
+        {
+            Saved_Files = value;
+            return true;
+        }
+        if (symbol_open == key.Id)
+        {
+            open.CurrentValue = value;
+            return true;
+        }
+        if (symbol_len == key.Id)
+        {
+            len.CurrentValue = value;
+            return true;
+        }
+        if (symbol_ExitException == key.Id)
+        {
+            ExitException = value;
+            return true;
+        }
+        if (symbol_str == key.Id)
+        {
+            str.CurrentValue = value;
+            return true;
+        }
+        if (symbol_Error_Severity == key.Id)
+        {
+            Error_Severity = value;
+            return true;
+        }
+        if (symbol_int == key.Id)
+        {
+            @int.CurrentValue = value;
+            return true;
+        }
+        if (symbol_False == key.Id)
+        {
+            False.CurrentValue = value;
+            return true;
+        }
+        if (symbol_staticmethod == key.Id)
+        {
+            @staticmethod.CurrentValue = value;
+            return true;
+        }
+        return false;
+    }
+    public virtual SymbolId[] GetExtraKeys()
+    {
+        return ExtraKeysCache;
+    }
+}

@@ -1,0 +1,183 @@
+using System;
+
+using IronPython.Runtime;
+using IronPython.Runtime.Calls;
+using IronPython.Runtime.Exceptions;
+using IronPython.Runtime.Operations;
+using IronPython.Runtime.Types;
+
+
+[PythonType(typeof(Dict))]
+public partial class Misc_Constants : IronPython.Compiler.CompiledModule {
+    [PythonHiddenField]
+    public static PythonModule myModule__py;
+    
+    public static BuiltinWrapper __doc__;
+    public static object __name__;
+    public static object __version__;
+    public static object Digi_XBee;
+    public static object Error_Severity;
+    public static object Cluster_Type;
+    public static object Saved_Files;
+    public static object ExitException;
+    public static BuiltinWrapper Exception;
+    private static int symbol_MAX_XBEE_MESSAGE_SIZE;
+    private static int symbol_DISCOVERY_MAX_RETURNED_RECORDS;
+    private static int symbol_BROADCAST_MAC;
+    private static int symbol_BROADCAST_ENDPOINT;
+    private static int symbol_BROADCAST_SHORT_ADDR;
+    private static int symbol_INVALID_SHORT_ADDR;
+    private static int symbol_ZIGBEE_UNKNOWN;
+    private static int symbol_ZIGBEE_COORDINATOR;
+    private static int symbol_ZIGBEE_ROUTER;
+    private static int symbol_ZIGBEE_END_DEVICE;
+    private static int symbol_VERSION_TYPE_MASK;
+    private static int symbol_VERSION_TYPE_COORDINATOR;
+    private static int symbol_VERSION_TYPE_ROUTER;
+    private static int symbol_VERSION_TYPE_END_DEVICE;
+    private static int symbol_ADDR_EXTENDED_LENGTH;
+    private static int symbol_ADDR_SHORT_LENGTH;
+    internal static readonly object bwo;
+    internal static readonly object bwp;
+    internal static readonly object bwq;
+    internal static readonly object bwr;
+    internal static readonly object bws;
+    internal static readonly object bwt;
+    internal static readonly object bwu;
+    internal static readonly object bwv;
+    internal static readonly object bww;
+    internal static readonly object bwx;
+    internal static readonly object bwy;
+    internal static readonly object bwz;
+    internal static readonly object bxa;
+    internal static readonly object bxb;
+    internal static readonly object bxc;
+    private static int symbol_DEBUG;
+    private static int symbol_WARNING;
+    private static int symbol_ERROR;
+    private static int symbol_NONE;
+    private static int symbol_severity_strings;
+    private static int symbol_SERVER;
+    private static int symbol_CLIENT;
+    private static int symbol_ROOT_FOLDER_NAME;
+    private static int symbol_ENDPOINT_FOLDER_NAME;
+    private static int symbol_CLUSTER_FOLDER_NAME;
+    private static int symbol_SERVER_CLUSTER_NAME;
+    private static int symbol_CLIENT_CLUSTER_NAME;
+    private static int symbol___version__;
+    private static int symbol_Digi_XBee;
+    private static int symbol_Error_Severity;
+    private static int symbol_Cluster_Type;
+    private static int symbol_Saved_Files;
+    private static int symbol_ExitException;
+    private static int symbol_Exception;
+
+    public virtual void Initialize() {
+        __doc__.CurrentValue = null;
+        __version__ = "1.0.0";
+        Digi_XBee = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Digi_XBee", Ops.MakeTuple(new object[] {}), bxd(null, null));
+        Error_Severity = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Error_Severity", Ops.MakeTuple(new object[] {}), bxe(null, null));
+        Cluster_Type = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Cluster_Type", Ops.MakeTuple(new object[] {}), bxf(null, null));
+        Saved_Files = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Saved_Files", Ops.MakeTuple(new object[] {}), bxg(null, null));
+        ExitException = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ExitException", Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin((object)Exception.CurrentValue, (ICallerContext)myModule__py, "Exception")}), bxh(null, null));
+    }
+    
+    public static object bxi(FunctionEnvironment4Dictionary fp, object self, object args) {
+        bool try_8_handled = false;
+        bool puf_10 = default(bool);
+        int lineNo = 0;
+        object rval = default(object);
+        
+        try {
+            puf_10 = false;
+            lineNo = 62;
+            if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
+            Ops.SetAttrStackHelper(args, self, new SymbolId(100), fp);
+            rval = (null);
+            try_8_handled = true;
+            return rval;
+        } finally {
+            if (try_8_handled == false) Ops.UpdateTraceBack(fp, "SE Framework\\src\\Misc_Constants.py", lineNo, "__init__", ref puf_10);
+        }
+    }
+
+    public static object bxi(FunctionEnvironment4Dictionary fp, object[] object_array) {
+        return bxi(fp, object_array[0], object_array[1]);
+    }
+
+    public virtual bool TryGetExtraValue(SymbolId key, out object value) {
+        if (76 == key.Id) {
+            value = (object)__doc__.currentValue;
+            return true;
+        } else if (54 == key.Id) {
+            value = (object)__name__;
+            return true;
+        } else if (symbol___version__ == key.Id) {
+            value = (object)__version__;
+            return true;
+        } else if (symbol_Digi_XBee == key.Id) {
+            value = (object)Digi_XBee;
+            return true;
+        } else if (symbol_Error_Severity == key.Id) {
+            value = (object)Error_Severity;
+            return true;
+        } else if (symbol_Cluster_Type == key.Id) {
+            value = (object)Cluster_Type;
+            return true;
+        } else if (symbol_Saved_Files == key.Id) {
+            value = (object)Saved_Files;
+            return true;
+        } else if (symbol_ExitException == key.Id) {
+            value = (object)ExitException;
+            return true;
+        } else if (symbol_Exception == key.Id) {
+            value = (object)Exception.currentValue;
+            return true;
+        } else {
+            value = null;
+            return false;
+        }
+    }
+
+    public virtual bool TrySetExtraValue(SymbolId key, object value) {
+        object val;
+        if (76 == key.Id) {
+            val = (object)value;
+            __doc__.CurrentValue = val;
+            return true;
+        } else if (54 == key.Id) {
+            __name__ = (object)value;
+            return true;
+        } else if (symbol___version__ == key.Id) {
+            __version__ = (object)value;
+            return true;
+        } else if (symbol_Digi_XBee == key.Id) {
+            Digi_XBee = (object)value;
+            return true;
+        } else if (symbol_Error_Severity == key.Id) {
+            Error_Severity = (object)value;
+            return true;
+        } else if (symbol_Cluster_Type == key.Id) {
+            Cluster_Type = (object)value;
+            return true;
+        } else if (symbol_Saved_Files == key.Id) {
+            Saved_Files = (object)value;
+            return true;
+        } else if (symbol_ExitException == key.Id) {
+            ExitException = (object)value;
+            return true;
+        } else if (symbol_Exception == key.Id) {
+            val = (object)value;
+            Exception.CurrentValue = val;
+            return true;
+        } else {
+            return false;
+        }
+    }
+
+    public virtual SymbolId[] GetExtraKeys() {
+        return ExtraKeysCache;
+    }
+
+    public static SymbolId[] ExtraKeysCache;
+}

@@ -1,0 +1,191 @@
+using IronPython.Runtime;
+using IronPython.Runtime.Operations;
+
+using IronPython.Compiler;
+
+
+[IronPython.Runtime.PythonType(typeof(IronPython.Runtime.Dict))]
+public partial class ZCL_Constants : IronPython.Compiler.CompiledModule {
+    [IronPython.Runtime.PythonHiddenField()]
+    public static IronPython.Runtime.PythonModule myModule__py;
+    public static IronPython.Runtime.BuiltinWrapper __doc__;
+    public static object __name__;
+    public static object __version__;
+    public static object ZCL_Status;
+    public static object ZCL_Access;
+    public static object ZCL_Misc;
+    public static object ZCL_Clusters;
+    public static object Cluster_Type;
+    
+    
+    private static int symbol_SUCCESS;
+    private static int symbol_FAILURE;
+    private static int symbol_NOT_AUTHORIZED;
+    private static int symbol_RESERVED_FIELD_NOT_ZERO;
+    private static int symbol_MALFORMED_COMMAND;
+    private static int symbol_UNSUP_CLUSTER_COMMAND;
+    private static int symbol_UNSUP_GENERAL_COMMAND;
+    private static int symbol_UNSUP_MANUF_CLUSTER_COMMAND;
+    private static int symbol_UNSUP_MANUF_GENERAL_COMMAND;
+    private static int symbol_INVALID_FIELD;
+    private static int symbol_UNSUPPORTED_ATTRIBUTE;
+    private static int symbol_INVALID_VALUE;
+    private static int symbol_READ_ONLY;
+    private static int symbol_INSUFFICIENT_SPACE;
+    private static int symbol_DUPLICATE_EXISTS;
+    private static int symbol_NOT_FOUND;
+    private static int symbol_UNREPORTABLE_ATTRIBUTE;
+    private static int symbol_INVALID_DATA_TYPE;
+    private static int symbol_INVALID_SELECTOR;
+    private static int symbol_WRITE_ONLY;
+    private static int symbol_INCONSISTENT_STARTUP_STATE;
+    private static int symbol_DEFINED_OUT_OF_BAND;
+    private static int symbol_HARDWARE_FAILURE;
+    private static int symbol_SOFTWARE_FAILURE;
+    private static int symbol_CALIBRATION_ERROR;
+    internal static readonly object gcu;
+    
+    internal static readonly object gcv;
+    internal static readonly object gcw;
+    internal static readonly object gcx;
+    internal static readonly object gcy;
+    internal static readonly object gcz;
+    internal static readonly object gda;
+    internal static readonly object gdb;
+    internal static readonly object gdc;
+    internal static readonly object gdd;
+    internal static readonly object gde;
+    internal static readonly object gdf;
+    internal static readonly object gdg;
+    internal static readonly object gdh;
+    internal static readonly object gdi;
+    internal static readonly object gdj;
+    internal static readonly object gdk;
+    internal static readonly object gdl;
+    internal static readonly object gdm;
+    internal static readonly object gdn;
+    internal static readonly object gdo;
+    internal static readonly object gdp;
+    internal static readonly object gdq;
+    internal static readonly object gdr;
+    internal static readonly object gds;
+    private static int symbol_NO_REMOTE_ACCESS;
+    private static int symbol_READ_WRITE;
+    internal static readonly object gdt;
+    internal static readonly object gdu;
+    
+    private static int symbol_CLIENT_TO_SERVER;
+    private static int symbol_SERVER_TO_CLIENT;
+    private static int symbol_GENERAL_COMMAND;
+    private static int symbol_CLUSTER_COMMAND;
+    private static int symbol_MIN_REPORTING_INTERVAL;
+    private static int symbol_REPORTING_DIRECTION_TRANSMITTING;
+    private static int symbol_REPORTING_DIRECTION_RECEIVING;
+    private static int symbol_FIELD_NOT_CONFIGURED;
+    private static int symbol_SERVER;
+    private static int symbol_CLIENT;
+    internal static readonly object gdv;
+    
+    private static int symbol_BASIC_CLUSTER_ID;
+    private static int symbol_IDENTIFY_CLUSTER_ID;
+    private static int symbol_TIME_CLUSTER_ID;
+    internal static readonly object gdw;
+    
+    private static int symbol___version__;
+    private static int symbol_ZCL_Status;
+    private static int symbol_ZCL_Access;
+    private static int symbol_ZCL_Misc;
+    private static int symbol_ZCL_Clusters;
+    private static int symbol_Cluster_Type;
+    
+    public static IronPython.Runtime.SymbolId[] ExtraKeysCache;
+    
+    
+    public override void Initialize()
+    {
+  	object local___doc__ = null;
+            __doc__.CurrentValue = local___doc__;
+            // filename:ZCL_Constants, Line:21
+            __version__ = "1.0.0";
+            // filename:ZCL_Constants, Line:23
+            IronPython.Runtime.Operations.Ops.ImportStar(myModule__py, "ZDO_Constants");
+            // filename:ZCL_Constants, Line:25
+            ZCL_Status = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Status", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), gdx(null, null));
+            // filename:ZCL_Constants, Line:53
+            ZCL_Access = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Access", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), gdy(null, null));
+            // filename:ZCL_Constants, Line:59
+            ZCL_Misc = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Misc", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), gdz(null, null));
+            // filename:ZCL_Constants, Line:69
+            ZCL_Clusters = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Clusters", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), gea(null, null));
+    }
+    
+    public override bool TryGetExtraValue(IronPython.Runtime.SymbolId name, out object value)
+    {
+        if (name.Id == 76) { value = (object)__doc__.currentValue; return true; }
+        if (name.Id == 54) { value = __name__; return true; }
+        if (name.Id == symbol___version__) {
+            value = __version__;
+            return true;
+        }
+        if (name.Id == symbol_ZCL_Status) {
+            value = ZCL_Status;
+            return true;
+        }
+        if (name.Id == symbol_ZCL_Access) {
+            value = ZCL_Access;
+            return true;
+        }
+        if (name.Id == symbol_ZCL_Misc) {
+            value = ZCL_Misc;
+            return true;
+        }
+        if (name.Id == symbol_ZCL_Clusters) {
+            value = ZCL_Clusters;
+            return true;
+        }
+        if (name.Id == symbol_Cluster_Type) {
+            value = Cluster_Type;
+            return true;
+        }
+        
+        value = null;
+        return false;
+    }
+
+    public override bool TrySetExtraValue(IronPython.Runtime.SymbolId name, object value)
+    {
+        if (name.Id == 76) { __doc__.CurrentValue = (object)value; return true; }
+        if (name.Id == 54) { __name__ = value; return true; }
+        if (name.Id == symbol___version__) {
+            __version__ = value;
+            return true;
+        }
+        if (name.Id == symbol_ZCL_Status) {
+            ZCL_Status = value;
+            return true;
+        }
+        if (name.Id == symbol_ZCL_Access) {
+            ZCL_Access = value;
+            return true;
+        }
+        if (name.Id == symbol_ZCL_Misc) {
+            ZCL_Misc = value;
+            return true;
+        }
+        if (name.Id == symbol_ZCL_Clusters) {
+            ZCL_Clusters = value;
+            return true;
+        }
+        if (name.Id == symbol_Cluster_Type) {
+            Cluster_Type = value;
+            return true;
+        }
+        
+        return false;
+    }
+
+    public override IronPython.Runtime.SymbolId[] GetExtraKeys()
+    {
+        return ExtraKeysCache;
+    }
+}

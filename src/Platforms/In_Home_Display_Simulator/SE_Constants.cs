@@ -1,0 +1,155 @@
+using IronPython.Runtime;
+using IronPython.Runtime.Calls;
+using IronPython.Runtime.Operations;
+
+[PythonType(typeof(Dict))]
+public partial class SE_Constants : IronPython.Compiler.CompiledModule
+{
+    [PythonHiddenField]
+    public static PythonModule myModule__py;
+    public static BuiltinWrapper __doc__;
+    public static object __name__;
+    public static object __version__;
+    public static object SE_Misc;
+    public static object SE_Devices;
+    public static object SE_Clusters;
+
+    private static int symbol_SE_ENDPOINT_ID;
+    private static int symbol_SE_PROFILE_ID;
+    internal static readonly object fpy;
+    internal static readonly object fpz;
+    private static int symbol_RANGE_EXTENDER;
+    private static int symbol_ENERGY_SERVICE_PORTAL;
+    private static int symbol_METERING_DEVICE;
+    private static int symbol_IN_PREMISE_DISPLAY;
+    private static int symbol_PROGRAMMABLE_COMMUNICATING_THERMOSTAT;
+    private static int symbol_LOAD_CONTROL_DEVICE;
+    private static int symbol_SMART_APPLIANCE;
+    private static int symbol_PREPAYMENT_TERMINAL;
+    internal static readonly object fqa;
+    internal static readonly object fqb;
+    internal static readonly object fqc;
+    internal static readonly object fqd;
+    internal static readonly object fqe;
+    internal static readonly object fqf;
+    internal static readonly object fqg;
+    internal static readonly object fqh;
+    private static int symbol_PRICE_CLUSTER_ID;
+    private static int symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID;
+    private static int symbol_METERING_CLUSTER_ID;
+    private static int symbol_MESSAGE_CLUSTER_ID;
+    private static int symbol_KEY_ESTABLISHMENT_CLUSTER_ID;
+    internal static readonly object fqi;
+    internal static readonly object fqj;
+    internal static readonly object fqk;
+    internal static readonly object fql;
+    internal static readonly object fqm;
+    private static int symbol___version__;
+    private static int symbol_SE_Misc;
+    private static int symbol_SE_Devices;
+    private static int symbol_SE_Clusters;
+    public static SymbolId[] ExtraKeysCache;
+
+    public SE_Constants()
+    {
+    }
+
+    public virtual void Initialize()
+    {
+        object docValue = null;
+        __doc__.CurrentValue = docValue;
+        __version__ = "1.0.0";
+        IronPython.Runtime.Operations.Ops.ImportStar(myModule__py, "ZCL_Constants");
+        SE_Misc = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, ((string)(__name__)), "SE_Misc", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), fqn(null, null));
+        SE_Devices = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, ((string)(__name__)), "SE_Devices", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), fqo(null, null));
+        SE_Clusters = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, ((string)(__name__)), "SE_Clusters", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), fqp(null, null));
+    }
+
+    public virtual bool TryGetExtraValue(SymbolId key, ref object value)
+    {
+        if ((76 == key.Id))
+        {
+            value = __doc__.currentValue;
+            return true;
+        }
+
+        if ((54 == key.Id))
+        {
+            value = __name__;
+            return true;
+        }
+
+        if ((symbol___version__ == key.Id))
+        {
+            value = __version__;
+            return true;
+        }
+
+        if ((symbol_SE_Misc == key.Id))
+        {
+            value = SE_Misc;
+            return true;
+        }
+
+        if ((symbol_SE_Devices == key.Id))
+        {
+            value = SE_Devices;
+            return true;
+        }
+
+        if ((symbol_SE_Clusters == key.Id))
+        {
+            value = SE_Clusters;
+            return true;
+        }
+
+        return false;
+    }
+
+    public virtual bool TrySetExtraValue(SymbolId key, object value)
+    {
+        if ((76 == key.Id))
+        {
+            object newValue = value;
+            __doc__.CurrentValue = newValue;
+            return true;
+        }
+
+        if ((54 == key.Id))
+        {
+            __name__ = value;
+            return true;
+        }
+
+        if ((symbol___version__ == key.Id))
+        {
+            __version__ = value;
+            return true;
+        }
+
+        if ((symbol_SE_Misc == key.Id))
+        {
+            SE_Misc = value;
+            return true;
+        }
+
+        if ((symbol_SE_Devices == key.Id))
+        {
+            SE_Devices = value;
+            return true;
+        }
+
+        if ((symbol_SE_Clusters == key.Id))
+        {
+            SE_Clusters = value;
+            return true;
+        }
+
+        return false;
+    }
+
+    public virtual SymbolId[] GetExtraKeys()
+    {
+        return ExtraKeysCache;
+    }
+}

@@ -1,0 +1,63 @@
+using IronPython.Runtime;
+using IronPython.Runtime.Types;
+using IronPython.Runtime.Calls;
+using IronPython.Runtime.Operations;
+
+using IronPython.Compiler;
+[assembly: PythonModuleAttribute("__init__", typeof(__init__))]
+[PythonType(typeof(Dict))]
+public class __init__ : CompiledModule {
+    public static IronPython.Runtime.BuiltinWrapper __doc__;
+    public static object __name__;
+
+    [PythonHiddenField]
+    public static PythonModule myModule__py;
+
+    public static SymbolId[] ExtraKeysCache;
+
+    public override void Initialize() {
+        {
+            bool duplicate_go_for_copy_95b2834e = false;
+            object RHS_VALUE_GO_HERE = null;
+            __doc__.CurrentValue = RHS_VALUE_GO_HERE;
+            int debug = 22;
+            Ops.ImportStar(myModule__py, @"cwm_data");
+            debug = 16707566;
+        }
+    }
+
+    public override bool TryGetExtraValue(SymbolId name, out object value) {
+
+        if (76 == name.Id) {
+            value = __doc__.currentValue;
+            return true;
+        }
+        if (54 == name.Id) {
+            value = __name__;
+            return true;
+        }
+
+        value = null;
+        return false;
+    }
+
+    public override bool TrySetExtraValue(SymbolId name, object value) {
+
+        if (76 == name.Id) {
+            object RHS_VALUE_GO_HERE = value;
+            __doc__.CurrentValue = RHS_VALUE_GO_HERE;
+            return true;
+        }
+        if (54 == name.Id) {
+            __name__ = value;
+            return true;
+        }
+
+        return false;
+    }
+
+    public override SymbolId[] GetExtraKeys() {
+        return ExtraKeysCache;
+    }
+
+}
