@@ -14,7 +14,7 @@ namespace In_Home_Display_Simulator
         public static IronPython.Runtime.SymbolId[] ExtraKeysCache;
 
         public Version() { }
-        public virtual void Initialize()
+        public override void Initialize()
         {
             object val;
             {
@@ -31,16 +31,17 @@ namespace In_Home_Display_Simulator
 
         [IronPython.Runtime.PythonHiddenFieldAttribute]
         public static IronPython.Runtime.PythonModule myModule__py;
-        public virtual bool TryGetExtraValue(IronPython.Runtime.SymbolId name, ref object value)
+        public override bool TryGetExtraValue(IronPython.Runtime.SymbolId name, out object value)
         {
             if (76 == name.Id) { value = __doc__.currentValue; return true; }
             if (54 == name.Id) { value = __name__; return true; }
             if (symbol___version__ == name.Id) { value = __version__; return true; }
             if (symbol___version_extended__ == name.Id) { value = __version_extended__; return true; }
+            value = null;
             return false;
         }
 
-        public virtual bool TrySetExtraValue(IronPython.Runtime.SymbolId name, object value)
+        public override bool TrySetExtraValue(IronPython.Runtime.SymbolId name, object value)
         {
             object val;
             if (76 == name.Id) { val = value; __doc__.CurrentValue = val; return true; }
@@ -50,7 +51,7 @@ namespace In_Home_Display_Simulator
             return false;
         }
 
-        public virtual IronPython.Runtime.SymbolId[] GetExtraKeys()
+        public override IronPython.Runtime.SymbolId[] GetExtraKeys()
         {
             return ExtraKeysCache;
         }

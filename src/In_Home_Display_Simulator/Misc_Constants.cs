@@ -37,21 +37,21 @@ public partial class Misc_Constants : IronPython.Compiler.CompiledModule {
     private static int symbol_VERSION_TYPE_END_DEVICE;
     private static int symbol_ADDR_EXTENDED_LENGTH;
     private static int symbol_ADDR_SHORT_LENGTH;
-    internal static readonly object bwo;
-    internal static readonly object bwp;
-    internal static readonly object bwq;
-    internal static readonly object bwr;
-    internal static readonly object bws;
-    internal static readonly object bwt;
-    internal static readonly object bwu;
-    internal static readonly object bwv;
-    internal static readonly object bww;
-    internal static readonly object bwx;
-    internal static readonly object bwy;
-    internal static readonly object bwz;
-    internal static readonly object bxa;
-    internal static readonly object bxb;
-    internal static readonly object bxc;
+    internal static readonly object bwo = 80;
+    internal static readonly object bwp = 20;
+    internal static readonly object bwq = 0xFF;
+    internal static readonly object bwr = 0xFFFD;
+    internal static readonly object bws = 0xFFFE;
+    internal static readonly object bwt = 3;
+    internal static readonly object bwu = 0;
+    internal static readonly object bwv = 1;
+    internal static readonly object bww = 2;
+    internal static readonly object bwx = 0x0F00;
+    internal static readonly object bwy = 0x0100;
+    internal static readonly object bwz = 0x0300;
+    internal static readonly object bxa = 0x0900;
+    internal static readonly object bxb = 26;
+    internal static readonly object bxc = 7;
     private static int symbol_DEBUG;
     private static int symbol_WARNING;
     private static int symbol_ERROR;
@@ -72,7 +72,7 @@ public partial class Misc_Constants : IronPython.Compiler.CompiledModule {
     private static int symbol_ExitException;
     private static int symbol_Exception;
 
-    public virtual void Initialize() {
+    public override void Initialize() {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
         Digi_XBee = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Digi_XBee", Ops.MakeTuple(new object[] {}), bxd(null, null));
@@ -105,7 +105,66 @@ public partial class Misc_Constants : IronPython.Compiler.CompiledModule {
         return bxi(fp, object_array[0], object_array[1]);
     }
 
-    public virtual bool TryGetExtraValue(SymbolId key, out object value) {
+    private static Dict bxd(object context, object locals) {
+        Dict classDict = Ops.MakeDict(17);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"MAX_XBEE_MESSAGE_SIZE"] = bwo;
+        classDict[(object)"DISCOVERY_MAX_RETURNED_RECORDS"] = bwp;
+        classDict[(object)"BROADCAST_MAC"] = "[00:00:00:00:00:00:FF:FF]!";
+        classDict[(object)"BROADCAST_ENDPOINT"] = bwq;
+        classDict[(object)"BROADCAST_SHORT_ADDR"] = bwr;
+        classDict[(object)"INVALID_SHORT_ADDR"] = bws;
+        classDict[(object)"ZIGBEE_UNKNOWN"] = bwt;
+        classDict[(object)"ZIGBEE_COORDINATOR"] = bwu;
+        classDict[(object)"ZIGBEE_ROUTER"] = bwv;
+        classDict[(object)"ZIGBEE_END_DEVICE"] = bww;
+        classDict[(object)"VERSION_TYPE_MASK"] = bwx;
+        classDict[(object)"VERSION_TYPE_COORDINATOR"] = bwy;
+        classDict[(object)"VERSION_TYPE_ROUTER"] = bwz;
+        classDict[(object)"VERSION_TYPE_END_DEVICE"] = bxa;
+        classDict[(object)"ADDR_EXTENDED_LENGTH"] = bxb;
+        classDict[(object)"ADDR_SHORT_LENGTH"] = bxc;
+        return classDict;
+    }
+
+    private static Dict bxe(object context, object locals) {
+        Dict classDict = Ops.MakeDict(6);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"DEBUG"] = bwu;
+        classDict[(object)"WARNING"] = bwv;
+        classDict[(object)"ERROR"] = bww;
+        classDict[(object)"NONE"] = bwt;
+        classDict[(object)"severity_strings"] = Ops.MakeList(new object[] { "DEBUG", "WARNING", "ERROR", "NONE" });
+        return classDict;
+    }
+
+    private static Dict bxf(object context, object locals) {
+        Dict classDict = Ops.MakeDict(3);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"SERVER"] = bwu;
+        classDict[(object)"CLIENT"] = bwv;
+        return classDict;
+    }
+
+    private static Dict bxg(object context, object locals) {
+        Dict classDict = Ops.MakeDict(6);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"ROOT_FOLDER_NAME"] = "WEB/python/saved_files";
+        classDict[(object)"ENDPOINT_FOLDER_NAME"] = "endpoint";
+        classDict[(object)"CLUSTER_FOLDER_NAME"] = "cluster";
+        classDict[(object)"SERVER_CLUSTER_NAME"] = "server";
+        classDict[(object)"CLIENT_CLUSTER_NAME"] = "client";
+        return classDict;
+    }
+
+    private static Dict bxh(object context, object locals) {
+        Dict classDict = Ops.MakeDict(2);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(bxi), new string[] { "self", "args" }, new object[0]);
+        return classDict;
+    }
+
+    public override bool TryGetExtraValue(SymbolId key, out object value) {
         if (76 == key.Id) {
             value = (object)__doc__.currentValue;
             return true;
@@ -139,7 +198,7 @@ public partial class Misc_Constants : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public virtual bool TrySetExtraValue(SymbolId key, object value) {
+    public override bool TrySetExtraValue(SymbolId key, object value) {
         object val;
         if (76 == key.Id) {
             val = (object)value;
@@ -175,7 +234,7 @@ public partial class Misc_Constants : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public virtual SymbolId[] GetExtraKeys() {
+    public override SymbolId[] GetExtraKeys() {
         return ExtraKeysCache;
     }
 

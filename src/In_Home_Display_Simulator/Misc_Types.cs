@@ -24,13 +24,13 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
     private static int symbol_extract;
     private static int symbol_export;
     private static int symbol_get_attr_dict;
-    internal static readonly object bxj;
-    internal static readonly object bxk;
+    internal static readonly object bxj = 0;
+    internal static readonly object bxk = 2;
     private static int symbol_value;
     private static int symbol_b2a_hex;
     private static int symbol_a2b_hex;
     private static int symbol_b2a_base64;
-    internal static readonly object bxl;
+    internal static readonly object bxl = 1;
     private static int symbol_a2b_base64;
     private static int symbol___version__;
     private static int symbol_binascii;
@@ -39,7 +39,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
     private static int symbol_Base64String;
     private static int symbol_len;
 
-    public virtual void Initialize() {
+    public override void Initialize() {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
         binascii = Ops.Import(myModule__py, "binascii");
@@ -274,7 +274,35 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         }
     }
     
-    public virtual bool TryGetExtraValue(SymbolId key, out object value) {
+    private static Dict bxm(object context, object locals) {
+        Dict classDict = Ops.MakeDict(5);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new Function1(myModule__py, "__init__", new CallTargetWithContext1(bxn), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(bxo), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(bxp), new string[] { "self" }, new object[0]);
+        classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(bxq), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict bxr(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(bxs), new string[] { "self", "value" }, new object[] { "" });
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(bxt), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(bxu), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict bxv(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(bxw), new string[] { "self", "value" }, new object[] { "" });
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(bxx), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(bxy), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    public override bool TryGetExtraValue(SymbolId key, out object value) {
         if (76 == key.Id) {
             value = (object)__doc__.currentValue;
             return true;
@@ -305,7 +333,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public virtual bool TrySetExtraValue(SymbolId key, object value) {
+    public override bool TrySetExtraValue(SymbolId key, object value) {
         object val;
         if (76 == key.Id) {
             val = (object)value;
@@ -338,7 +366,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public virtual SymbolId[] GetExtraKeys() {
+    public override SymbolId[] GetExtraKeys() {
         return ExtraKeysCache;
     }
 

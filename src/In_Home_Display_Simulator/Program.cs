@@ -25,7 +25,7 @@ public partial class Program : CompiledModule
     private static int symbol_staticmethod;
     public static SymbolId[] ExtraKeysCache;
 
-    public virtual void Initialize()
+    public override void Initialize()
     {
         bool f = false;
         object doc = null;
@@ -119,7 +119,7 @@ public partial class Program : CompiledModule
         return retVal;
     }
 
-    public virtual bool TryGetExtraValue(SymbolId name, ref object value)
+    public override bool TryGetExtraValue(SymbolId name, out object value)
     {
         if (76 == name.Id)
         {
@@ -151,10 +151,11 @@ public partial class Program : CompiledModule
             value = staticmethod.currentValue;
             return true;
         }
+        value = null;
         return false;
     }
 
-    public virtual bool TrySetExtraValue(SymbolId name, object value)
+    public override bool TrySetExtraValue(SymbolId name, object value)
     {
         object obj;
         if (76 == name.Id)
@@ -192,9 +193,21 @@ public partial class Program : CompiledModule
         return false;
     }
 
-    public virtual SymbolId[] GetExtraKeys()
+    public override SymbolId[] GetExtraKeys()
     {
         return ExtraKeysCache;
+    }
+
+    private static Dict BuildEntryPointClassDict(object context, object locals)
+    {
+        Dict classDict = Ops.MakeDict(2);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"RealEntryPoint"] = Ops.CallWithContext(
+            (ICallerContext)myModule__py,
+            Ops.CheckInitializedOrBuiltin(staticmethod.CurrentValue, (ICallerContext)myModule__py, "staticmethod"),
+            new Function0(myModule__py, "RealEntryPoint", new CallTargetWithContext0(RealEntryPoint_1), new string[0], new object[0])
+        );
+        return classDict;
     }
 
     [STAThread]

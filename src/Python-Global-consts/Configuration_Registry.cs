@@ -34,15 +34,15 @@ public class Configuration_Registry : CompiledModule {
     public static BuiltinWrapper open;
     public static BuiltinWrapper len;
     public static BuiltinWrapper sorted;
-    internal static readonly object CurrentValueIndexConstant;
-    internal static readonly object DocStringIndexConstant;
-    internal static readonly object CallbacksIndexConstant;
+    internal static readonly object CurrentValueIndexConstant = 0;
+    internal static readonly object DocStringIndexConstant = 1;
+    internal static readonly object CallbacksIndexConstant = 2;
     static int symbol_itervalues;
     static int symbol_remove;
     static int symbol_readlines;
     static int symbol_strip;
     static int symbol_split;
-    internal static readonly object EntryFieldCountConstant;
+    internal static readonly object EntryFieldCountConstant = 3;
     static int symbol_upper;
     static int symbol_close;
     static int symbol_writelines;
@@ -80,7 +80,7 @@ public class Configuration_Registry : CompiledModule {
     const int SymbolIdKeys = 99;
     const int SymbolIdAppend = 146;
 
-    public virtual void Initialize() {
+    public override void Initialize() {
         object CurrentValue1 = null;
         __doc__.CurrentValue = CurrentValue1;
         // __version__ = '1.0.0'
@@ -669,7 +669,7 @@ public class Configuration_Registry : CompiledModule {
         }finally {if (!poly_Completed) Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", poly_Pos, "write_to_file", ref poly_VarDisposeScope);}
     }
 
-    public virtual bool TryGetExtraValue(SymbolId name, out object val) {
+    public override bool TryGetExtraValue(SymbolId name, out object val) {
         if (SymbolIdDoc == name.Id) {
             val = __doc__.currentValue;
             return true;
@@ -782,7 +782,7 @@ public class Configuration_Registry : CompiledModule {
         return false;
     }
 
-    public virtual bool TrySetExtraValue(SymbolId name, object val) {
+    public override bool TrySetExtraValue(SymbolId name, object val) {
         object CurrentValue1;
         if (SymbolIdDoc == name.Id) {
             {
@@ -928,7 +928,7 @@ public class Configuration_Registry : CompiledModule {
         return false;
     }
 
-    public virtual SymbolId[] GetExtraKeys() {
+    public override SymbolId[] GetExtraKeys() {
         return ExtraKeysCache;
     }
 }

@@ -78,7 +78,7 @@ public class Misc_Utilities : IronPython.Compiler.CompiledModule {
     public Misc_Utilities() {
     }
 
-    public virtual void Initialize() {
+    public override void Initialize() {
         __doc__.CurrentValue = null;
         int lineNumber = 21;
         __version__ = "1.0.0";
@@ -397,7 +397,7 @@ public class Misc_Utilities : IronPython.Compiler.CompiledModule {
         }
       }
 
-    public virtual bool TryGetExtraValue(SymbolId key, out object value) {
+    public override bool TryGetExtraValue(SymbolId key, out object value) {
       if(key.Id == SymbolTable.StringToId("__doc__").Id) { value = __doc__.currentValue; return true; }
       if(key.Id == SymbolTable.StringToId("__name__").Id) { value = __name__; return true; }
       if(key.Id == symbol___version__) { value = __version__; return true; }
@@ -424,7 +424,7 @@ public class Misc_Utilities : IronPython.Compiler.CompiledModule {
       return false;
     }
 
-    public virtual bool TrySetExtraValue(SymbolId key, object value) {
+    public override bool TrySetExtraValue(SymbolId key, object value) {
       object val;
       if(key.Id == SymbolTable.StringToId("__doc__").Id) { val = value; __doc__.CurrentValue = val; return true; }
       if(key.Id == SymbolTable.StringToId("__name__").Id) { __name__ = value; return true; }
@@ -451,7 +451,7 @@ public class Misc_Utilities : IronPython.Compiler.CompiledModule {
       return false;
     }
 
-    public virtual SymbolId[] GetExtraKeys() {
+    public override SymbolId[] GetExtraKeys() {
       return ExtraKeysCache;
     }
 }
