@@ -41,6 +41,8 @@ namespace IronPython.Runtime.Operations
             Register("copy", () => FromClass("copy", typeof(CopyModule)));
             Register("traceback", () => FromClass("traceback", typeof(TracebackModule)));
             Register("clr", () => FromClass("clr", typeof(ClrModule)));
+            Register("socket", () => FromClass("socket", typeof(SocketModule)));
+            Register("select", () => FromClass("select", typeof(SelectModule)));
             Register("exceptions", () => new PythonModule("exceptions", Builtins.Table.copy()));
             Register("__builtin__", () => new PythonModule("__builtin__", Builtins.Table.copy()));
         }
