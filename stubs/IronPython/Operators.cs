@@ -563,7 +563,8 @@ namespace IronPython.Runtime.Operations
         static string ExceptionStr(PythonInstance inst)
         {
             object args;
-            if (!inst.Dict.TryGetValue("args", out args) || !(args is Tuple)) return "";
+            if (!inst.Dict.TryGetValue("args", out args)) return "";
+            if (!(args is Tuple)) return Str(args);
             Tuple t = (Tuple)args;
             return t.Count == 0 ? "" : t.Count == 1 ? Str(t.Items[0]) : Repr(t);
         }
