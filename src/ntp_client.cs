@@ -46,15 +46,15 @@ public class ntp_client : IronPython.Compiler.CompiledModule {
     public static IronPython.Runtime.BuiltinWrapper Exception;
     public static IronPython.Runtime.BuiltinWrapper str;
     public static IronPython.Runtime.BuiltinWrapper True;
-    internal static readonly object syncRateDefault;
-    internal static readonly object ntpEpochOffset;
-    internal static readonly object utcEpochOffset;
-    internal static readonly object yearModulus;
-    internal static readonly object socketTimeout;
-    internal static readonly object requestPaddingLength;
-    internal static readonly object ntpPort;
-    internal static readonly object receiveBufferSize;
-    internal static readonly object transmitTimestampIndex;
+    internal static readonly object syncRateDefault = 3600;
+    internal static readonly object ntpEpochOffset = 2208988800L;
+    internal static readonly object utcEpochOffset = 946684800;
+    internal static readonly object yearModulus = 100;
+    internal static readonly object socketTimeout = 2;
+    internal static readonly object requestPaddingLength = 47;
+    internal static readonly object ntpPort = 123;
+    internal static readonly object receiveBufferSize = 1024;
+    internal static readonly object transmitTimestampIndex = 10;
     private static int symbol_time;
     private static int symbol_get_registry_value;
     private static int symbol_gmtime;
@@ -101,7 +101,7 @@ public class ntp_client : IronPython.Compiler.CompiledModule {
     public static SymbolId[] ExtraKeysCache;
     public ntp_client() {}
     
-    public virtual void Initialize(){
+    public override void Initialize(){
         object __localValue;
         __doc__.CurrentValue = __localValue = null;
         int __line = 21;
@@ -566,7 +566,7 @@ public class ntp_client : IronPython.Compiler.CompiledModule {
     [IronPython.Runtime.PythonHiddenFieldAttribute]
     public static IronPython.Runtime.PythonModule myModule__py;
     
-    public virtual bool TryGetExtraValue(IronPython.Runtime.SymbolId __key, ref object __value){
+    public override bool TryGetExtraValue(IronPython.Runtime.SymbolId __key, out object __value){
         if (__key.Id == 76) { //'__doc__'
             __value = __doc__.currentValue;
             return true;
@@ -707,10 +707,11 @@ public class ntp_client : IronPython.Compiler.CompiledModule {
             __value = True.currentValue;
             return true;
         }
+        __value = null;
         return false;
     }
     
-    public virtual bool TrySetExtraValue(IronPython.Runtime.SymbolId __key, object __value){
+    public override bool TrySetExtraValue(IronPython.Runtime.SymbolId __key, object __value){
         if (__key.Id == 76) { //'__doc__'
             __doc__.CurrentValue = __value;
             return true;
@@ -854,7 +855,7 @@ public class ntp_client : IronPython.Compiler.CompiledModule {
         return false;
     }
     
-    public virtual SymbolId[] GetExtraKeys(){
+    public override SymbolId[] GetExtraKeys(){
         return ExtraKeysCache;
     }
 }

@@ -44,7 +44,7 @@ public class expat: IronPython.Compiler.CompiledModule
         }
     }
 
-    public override bool TryGetExtraValue(SymbolId name, ref Object ret)
+    public override bool TryGetExtraValue(SymbolId name, out Object ret)
     {
         if (76 == name.Id)
         {
@@ -64,6 +64,7 @@ public class expat: IronPython.Compiler.CompiledModule
             return true;
         }
 
+        ret = null;
         return false;
     }
 

@@ -161,6 +161,14 @@ namespace IronPython.Runtime.Operations
                 bool found = m is PythonModule ? ((PythonModule)m).TryGetName(n, out v) : ((ClrNamespace)m).TryGetMember(n, out v);
                 if (found) target.SetExisting(n, v);
             }
+            PythonModule source = m as PythonModule;
+            if (source == null) return;
+            var have = new HashSet<string>(target.CandidateNames());
+            foreach (string n in allowed ?? (IEnumerable<string>)source.CandidateNames().Where(x => !x.StartsWith("_")).ToList())
+            {
+                object v;
+                if (!have.Contains(n) && source.TryGetName(n, out v)) target.SetName(n, v);
+            }
         }
 
         // ---------------------------------------------------------------- names

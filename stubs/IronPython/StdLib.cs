@@ -43,6 +43,10 @@ namespace IronPython.Runtime.Operations
             Register("clr", () => FromClass("clr", typeof(ClrModule)));
             Register("socket", () => FromClass("socket", typeof(SocketModule)));
             Register("select", () => FromClass("select", typeof(SelectModule)));
+            Register("BaseHTTPServer", () => FromClass("BaseHTTPServer", typeof(BaseHTTPServerModule)));
+            Register("httplib", () => FromClass("httplib", typeof(HttplibModule)));
+            Register("mimetypes", () => FromClass("mimetypes", typeof(MimetypesModule)));
+            Register("pyexpat", () => FromClass("pyexpat", typeof(PyexpatModule)));
             Register("exceptions", () => new PythonModule("exceptions", Builtins.Table.copy()));
             Register("__builtin__", () => new PythonModule("__builtin__", Builtins.Table.copy()));
         }

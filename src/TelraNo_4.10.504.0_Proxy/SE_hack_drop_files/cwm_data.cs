@@ -25,9 +25,9 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
     private static int symbol_path;
     private static int symbol__get_ws_parms;
     private static int symbol_split;
-    internal static readonly object portPartIndex;
-    internal static readonly object missingPort;
-    internal static readonly object serviceUnavailableError;
+    internal static readonly object portPartIndex = 1;
+    internal static readonly object missingPort = "0";
+    internal static readonly object serviceUnavailableError = 10000;
     private static int symbol_HTTPS;
     private static int symbol_HTTP;
     private static int symbol_putrequest;
@@ -35,8 +35,8 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
     private static int symbol_endheaders;
     private static int symbol_send;
     private static int symbol_getreply;
-    internal static readonly object firstSuccessStatus;
-    internal static readonly object secondSuccessStatus;
+    internal static readonly object firstSuccessStatus = 200;
+    internal static readonly object secondSuccessStatus = 201;
     private static int symbol_getfile;
     private static int symbol_close;
     private static int symbol_sys;
@@ -54,7 +54,7 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
     public static SymbolId[] ExtraKeysCache;
     public cwm_data() {
     }
-    public virtual void Initialize() {
+    public override void Initialize() {
         bool traceBackSet = false;
         object value = "cwm_data \ncwm_data provides an easy way for Digi device based python apps to \npush up data files to the Connectware server the device belongs to.\nSee cwm_pc.py to run on a PC.\n";
         __doc__.CurrentValue = value;
@@ -491,7 +491,7 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public virtual bool TryGetExtraValue(SymbolId name, ref object value) {
+    public override bool TryGetExtraValue(SymbolId name, out object value) {
         if (76 == name.Id) {
             value = (object)__doc__.currentValue;
             return true;
@@ -552,9 +552,10 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
             value = (object)len.currentValue;
             return true;
         }
+        value = null;
         return false;
     }
-    public virtual bool TrySetExtraValue(SymbolId name, object value) {
+    public override bool TrySetExtraValue(SymbolId name, object value) {
         object stored;
         if (76 == name.Id) {
             stored = value;
@@ -623,7 +624,7 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
         }
         return false;
     }
-    public virtual SymbolId[] GetExtraKeys() {
+    public override SymbolId[] GetExtraKeys() {
         return ExtraKeysCache;
     }
 }

@@ -42,7 +42,7 @@ namespace SE.Framework.utils
         
         private static int symbol_rlock;
         
-        internal readonly static object gvb;
+        internal readonly static object gvb = 1;
         
         private static int symbol_RLock;
         
@@ -59,7 +59,7 @@ namespace SE.Framework.utils
         public lock_list() {
         }
         
-        public virtual void @Initialize() {
+        public override void @Initialize() {
             object val_0;
             val_0 = "\nLocking and thread safe list\n";
             lock_list.@__doc__.CurrentValue = val_0;
@@ -67,6 +67,27 @@ namespace SE.Framework.utils
                         "RLock"}, new string[1]);
             global::SE.Framework.utils.lock_list.@RLock = IronPython.Runtime.Operations.Ops.ImportOneFrom(@myModule__py, val_0, "RLock");
             global::SE.Framework.utils.lock_list.@lockList = IronPython.Runtime.Operations.Ops.MakeClass(@myModule__py, ((string)(lock_list.@__name__)), "lockList", IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), global::SE.Framework.utils.lock_list.gvc(null, null));
+        }
+        
+        private static IronPython.Runtime.Dict gvc(object context, object locals) {
+            IronPython.Runtime.Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(16);
+            classDict[(object)"__module__"] = lock_list.@__name__;
+            classDict[(object)"__init__"] = new Function2(@myModule__py, "__init__", new CallTargetWithContext2(gvd), new string[] { "self", "init" }, new object[] { null });
+            classDict[(object)"__len__"] = new Function1(@myModule__py, "__len__", new CallTargetWithContext1(gve), new string[] { "self" }, new object[0]);
+            classDict[(object)"__getitem__"] = new Function2(@myModule__py, "__getitem__", new CallTargetWithContext2(gvf), new string[] { "self", "key" }, new object[0]);
+            classDict[(object)"__setitem__"] = new Function3(@myModule__py, "__setitem__", new CallTargetWithContext3(gvg), new string[] { "self", "key", "value" }, new object[0]);
+            classDict[(object)"__delitem__"] = new Function2(@myModule__py, "__delitem__", new CallTargetWithContext2(gvh), new string[] { "self", "key" }, new object[0]);
+            classDict[(object)"__contains__"] = new Function2(@myModule__py, "__contains__", new CallTargetWithContext2(gvi), new string[] { "self", "item" }, new object[0]);
+            classDict[(object)"remove"] = new Function2(@myModule__py, "remove", new CallTargetWithContext2(gvj), new string[] { "self", "l" }, new object[0]);
+            classDict[(object)"pop"] = new FunctionN(@myModule__py, "pop", new CallTargetWithContextN(gvk), new string[] { "self", "args" }, new object[0], true);
+            classDict[(object)"append"] = new Function2(@myModule__py, "append", new CallTargetWithContext2(gvl), new string[] { "self", "l" }, new object[0]);
+            classDict[(object)"__iter__"] = new Function1(@myModule__py, "__iter__", new CallTargetWithContext1(gvm), new string[] { "self" }, new object[0]);
+            classDict[(object)"__reversed__"] = new Function1(@myModule__py, "__reversed__", new CallTargetWithContext1(gvn), new string[] { "self" }, new object[0]);
+            classDict[(object)"__add__"] = new Function2(@myModule__py, "__add__", new CallTargetWithContext2(gvo), new string[] { "self", "other" }, new object[0]);
+            classDict[(object)"__radd__"] = new Function2(@myModule__py, "__radd__", new CallTargetWithContext2(gvp), new string[] { "self", "other" }, new object[0]);
+            classDict[(object)"acquire"] = new Function2(@myModule__py, "acquire", new CallTargetWithContext2(gvq), new string[] { "self", "block" }, new object[] { gvb });
+            classDict[(object)"release"] = new Function1(@myModule__py, "release", new CallTargetWithContext1(gvr), new string[] { "self" }, new object[0]);
+            return classDict;
         }
         
         /// <summary>
@@ -455,7 +476,7 @@ namespace SE.Framework.utils
             return return_val;
         }
         
-        public virtual bool @TryGetExtraValue(IronPython.Runtime.SymbolId @name, ref object @res) {
+        public override bool @TryGetExtraValue(IronPython.Runtime.SymbolId @name, out object @res) {
             if ((76 == @name.Id)) {
                 res = ((object)(lock_list.@__doc__.currentValue));
                 return true;
@@ -488,10 +509,11 @@ namespace SE.Framework.utils
                 res = lock_list.@value;
                 return true;
             }
+            res = null;
             return false;
         }
         
-        public virtual bool @TrySetExtraValue(IronPython.Runtime.SymbolId @name, object @value) {
+        public override bool @TrySetExtraValue(IronPython.Runtime.SymbolId @name, object @value) {
             if ((@name.Id == 76)) {
                 lock_list.@__doc__.CurrentValue = @value;
                 return true;
@@ -527,7 +549,7 @@ namespace SE.Framework.utils
             return false;
         }
         
-        public virtual IronPython.Runtime.SymbolId[] @GetExtraKeys() {
+        public override IronPython.Runtime.SymbolId[] @GetExtraKeys() {
             return global::SE.Framework.utils.lock_list.@ExtraKeysCache;
         }
     }

@@ -16,7 +16,7 @@ public class cwm_pc: IronPython.Compiler.CompiledModule {
 
 	public cwm_pc() {}
 
-	public virtual void Initialize() {
+	public override void Initialize() {
 		bool finallyChecker0 = false;
 		object doc;	//  cwm_pc.py:1:0
 		doc = "Filler for compiling cwm_data.py";
@@ -57,7 +57,7 @@ public class cwm_pc: IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public virtual bool TryGetExtraValue(IronPython.Runtime.SymbolId name, ref object value) {
+	public override bool TryGetExtraValue(IronPython.Runtime.SymbolId name, out object value) {
 		if(76 == name.Id) {
 			value = __doc__.currentValue;
 			return true;
@@ -70,10 +70,11 @@ public class cwm_pc: IronPython.Compiler.CompiledModule {
 			value = _get_ws_parms;
 			return true;
 		}
+		value = null;
 		return false;
 	}
 	
-	public virtual bool TrySetExtraValue(IronPython.Runtime.SymbolId name, object value) {
+	public override bool TrySetExtraValue(IronPython.Runtime.SymbolId name, object value) {
 		if(76 == name.Id) {
 			object __temp__doc__ = (object) ((object)value);
 			__doc__.CurrentValue = __temp__doc__;
@@ -90,7 +91,7 @@ public class cwm_pc: IronPython.Compiler.CompiledModule {
 		return false;
 	}
 	
-	public virtual IronPython.Runtime.SymbolId[] GetExtraKeys() {
+	public override IronPython.Runtime.SymbolId[] GetExtraKeys() {
 		return ExtraKeysCache;
 	}
 }

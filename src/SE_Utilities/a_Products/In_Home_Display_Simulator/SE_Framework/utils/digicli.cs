@@ -20,7 +20,7 @@ public class digicli: IronPython.Compiler.CompiledModule {
 
 	public digicli() {}
 
-	public virtual void Initialize() {
+	public override void Initialize() {
 		bool finallyChecker0 = false;
 		object doc;	//  digicli.py:1:0
 		doc = "PC version of digicli.  Doesn't not actually process requests, but provides dummy functions";
@@ -64,7 +64,7 @@ public class digicli: IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public virtual bool TryGetExtraValue(IronPython.Runtime.SymbolId name, ref object value) {
+	public override bool TryGetExtraValue(IronPython.Runtime.SymbolId name, out object value) {
 		if(76 == name.Id) {
 			value = __doc__.currentValue;
 			return true;
@@ -81,10 +81,11 @@ public class digicli: IronPython.Compiler.CompiledModule {
 			value = True.currentValue;
 			return true;
 		}
+		value = null;
 		return false;
 	}
 	
-	public virtual bool TrySetExtraValue(IronPython.Runtime.SymbolId name, object value) {
+	public override bool TrySetExtraValue(IronPython.Runtime.SymbolId name, object value) {
 		if(76 == name.Id) {
 			object __temp__doc__ = (object) ((object)value);
 			__doc__.CurrentValue = __temp__doc__;
@@ -106,7 +107,7 @@ public class digicli: IronPython.Compiler.CompiledModule {
 		return false;
 	}
 	
-	public virtual IronPython.Runtime.SymbolId[] GetExtraKeys() {
+	public override IronPython.Runtime.SymbolId[] GetExtraKeys() {
 		return ExtraKeysCache;
 	}
 }

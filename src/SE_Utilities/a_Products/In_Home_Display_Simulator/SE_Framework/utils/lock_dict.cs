@@ -28,7 +28,7 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 
 	private static int symbol_rlock;
 
-	internal static readonly object cachedConstant;
+	internal static readonly object cachedConstant = 1;
 
 	private static int symbol_RLock;
 
@@ -42,7 +42,7 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 
 	public lock_dict() {}
 
-	public virtual void Initialize() {
+	public override void Initialize() {
 		bool finallyChecker0 = false;
 		object doc;	//  lock_dict.py:1:0
 		doc = "\nLocking and thread safe dictionary\n";
@@ -65,6 +65,22 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 		lineNumber = 16707566;
 	}
 	
+	private static IronPython.Runtime.Dict guq(object context, object locals) {
+		IronPython.Runtime.Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(11);
+		classDict[(object)"__module__"] = __name__;
+		classDict[(object)"__init__"] = new IronPython.Runtime.Calls.Function2(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext2(__init___9_instance1), new string[] { "self", "init" }, new object[] { null });
+		classDict[(object)"__len__"] = new IronPython.Runtime.Calls.Function1(myModule__py, "__len__", new IronPython.Runtime.Calls.CallTargetWithContext1(__len___19_instance1), new string[] { "self" }, new object[0]);
+		classDict[(object)"__getitem__"] = new IronPython.Runtime.Calls.Function2(myModule__py, "__getitem__", new IronPython.Runtime.Calls.CallTargetWithContext2(__getitem___22_instance1), new string[] { "self", "key" }, new object[0]);
+		classDict[(object)"__setitem__"] = new IronPython.Runtime.Calls.Function3(myModule__py, "__setitem__", new IronPython.Runtime.Calls.CallTargetWithContext3(__setitem___26_instance1), new string[] { "self", "key", "value" }, new object[0]);
+		classDict[(object)"__delitem__"] = new IronPython.Runtime.Calls.Function2(myModule__py, "__delitem__", new IronPython.Runtime.Calls.CallTargetWithContext2(__delitem___30_instance1), new string[] { "self", "key" }, new object[0]);
+		classDict[(object)"__contains__"] = new IronPython.Runtime.Calls.Function2(myModule__py, "__contains__", new IronPython.Runtime.Calls.CallTargetWithContext2(__contains___34_instance1), new string[] { "self", "item" }, new object[0]);
+		classDict[(object)"__iter__"] = new IronPython.Runtime.Calls.Function1(myModule__py, "__iter__", new IronPython.Runtime.Calls.CallTargetWithContext1(__iter___39_instance1), new string[] { "self" }, new object[0]);
+		classDict[(object)"get"] = new IronPython.Runtime.Calls.Function2(myModule__py, "get", new IronPython.Runtime.Calls.CallTargetWithContext2(get_44_instance1), new string[] { "self", "key" }, new object[0]);
+		classDict[(object)"acquire"] = new IronPython.Runtime.Calls.Function2(myModule__py, "acquire", new IronPython.Runtime.Calls.CallTargetWithContext2(acquire_49_instance1), new string[] { "self", "block" }, new object[] { cachedConstant });
+		classDict[(object)"release"] = new IronPython.Runtime.Calls.Function1(myModule__py, "release", new IronPython.Runtime.Calls.CallTargetWithContext1(release_51_instance1), new string[] { "self" }, new object[0]);
+		return classDict;
+	}
+
 	public static object __init___9_instance1(IronPython.Runtime.Calls.FunctionEnvironment16Dictionary fe, object self, object init) {
 		bool finallyChecker0 = false;
 
@@ -293,7 +309,7 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public virtual bool TryGetExtraValue(IronPython.Runtime.SymbolId name, ref object value) {
+	public override bool TryGetExtraValue(IronPython.Runtime.SymbolId name, out object value) {
 		if(76 == name.Id) {
 			value = __doc__.currentValue;
 			return true;
@@ -322,10 +338,11 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 			value = len.currentValue;
 			return true;
 		}
+		value = null;
 		return false;
 	}
 	
-	public virtual bool TrySetExtraValue(IronPython.Runtime.SymbolId name, object value) {
+	public override bool TrySetExtraValue(IronPython.Runtime.SymbolId name, object value) {
 		if(76 == name.Id) {
 			object __temp__doc__ = (object) ((object)value);
 			__doc__.CurrentValue = __temp__doc__;
@@ -361,7 +378,7 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 		return false;
 	}
 	
-	public virtual IronPython.Runtime.SymbolId[] GetExtraKeys() {
+	public override IronPython.Runtime.SymbolId[] GetExtraKeys() {
 		return ExtraKeysCache;
 	}
 }
