@@ -521,7 +521,7 @@ namespace IronPython.Runtime.Operations
                 var kw = kwargs == null ? new List<KeyValuePair<object, object>>() : kwargs.Pairs();
                 Ops.Call(target, args.Concat(kw.Select(p => p.Value)).ToArray(), kw.Select(p => (string)p.Key).ToArray());
             }
-            catch (Exception e) { Console.Error.WriteLine("Unhandled exception in thread started by " + Ops.Str(target) + "\n" + Ops.FormatException(e)); }
+            catch (Exception e) when (!(e is ThreadAbortException)) { Console.Error.WriteLine("Unhandled exception in thread started by " + Ops.Str(target) + "\n" + Ops.FormatException(e)); }
         }
         public static int start_new_thread(object function, object args, Dict kwargs = null)
         {

@@ -382,6 +382,13 @@ public partial class rci : CompiledModule {
         }
     }
 
+    private static Dict gwa(object context, object locals) {
+        Dict classDict = Ops.MakeDict(2);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"do_POST"] = new Function1(myModule__py, "do_POST", new CallTargetWithContext1(gwb), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
     public static object StartServer() {
         bool traceBackUpdated = false;
         int line = 144;
