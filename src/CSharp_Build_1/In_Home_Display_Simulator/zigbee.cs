@@ -244,7 +244,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule
             Ops.SetAttrStackHelper(payload, frame, new SymbolId(symbol_payload), context);
             
             __lineNumber__ = 589;
-            Tuple address = Ops.MakeTuple(new object[] { dest_address, gwh, gwh, Ops.GetAttr(context, self, new SymbolId(symbol_cluster_id)) });
+            IronPython.Runtime.Tuple address = Ops.MakeTuple(new object[] { dest_address, gwh, gwh, Ops.GetAttr(context, self, new SymbolId(symbol_cluster_id)) });
             if (frame == Uninitialized.instance) Ops.ThrowUnboundLocalError("frame");
             Ops.SetAttrStackHelper(address, frame, new SymbolId(symbol_address), context);
             
