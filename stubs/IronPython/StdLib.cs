@@ -43,6 +43,7 @@ namespace IronPython.Runtime.Operations
             Register("clr", () => FromClass("clr", typeof(ClrModule)));
             Register("socket", () => FromClass("socket", typeof(SocketModule)));
             Register("select", () => FromClass("select", typeof(SelectModule)));
+            Register("serial", () => FromClass("serial", typeof(SerialModule)));
             Register("exceptions", () => new PythonModule("exceptions", Builtins.Table.copy()));
             Register("__builtin__", () => new PythonModule("__builtin__", Builtins.Table.copy()));
         }
