@@ -47,6 +47,7 @@ namespace IronPython.Runtime.Operations
             Register("httplib", () => FromClass("httplib", typeof(HttplibModule)));
             Register("mimetypes", () => FromClass("mimetypes", typeof(MimetypesModule)));
             Register("pyexpat", () => FromClass("pyexpat", typeof(PyexpatModule)));
+            Register("serial", () => FromClass("serial", typeof(SerialModule)));
             Register("exceptions", () => new PythonModule("exceptions", Builtins.Table.copy()));
             Register("__builtin__", () => new PythonModule("__builtin__", Builtins.Table.copy()));
         }
