@@ -1,10 +1,8 @@
 using System;
 
-namespace In_Home_Display_Simulator
-{
     partial class SE_Profile : IronPython.Compiler.CompiledModule
     {
-        public virtual bool TrySetExtraValue(IronPython.Runtime.SymbolId name, object value)
+        public override bool TrySetExtraValue(IronPython.Runtime.SymbolId name, object value)
         {
             object val;
             if (symbol_ZCL_Endpoint == name.Id) { ZCL_Endpoint = value; return true; }
@@ -71,9 +69,8 @@ namespace In_Home_Display_Simulator
             return false;
         }
 
-        public virtual IronPython.Runtime.SymbolId[] GetExtraKeys()
+        public override IronPython.Runtime.SymbolId[] GetExtraKeys()
         {
             return ExtraKeysCache;
         }
     }
-}

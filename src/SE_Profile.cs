@@ -1,5 +1,9 @@
+using IronPython.Runtime;
+using IronPython.Runtime.Calls;
+using IronPython.Runtime.Operations;
+
 public partial class SE_Profile : IronPython.Compiler.CompiledModule {
-    public virtual void Initialize() {
+    public override void Initialize() {
         bool a = false;
         object c = null;
         __doc__.CurrentValue = c;
@@ -138,5 +142,333 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
             if (!completed) IronPython.Runtime.Operations.Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext)context, "SE Framework\\src\\SE_Profile.py", line, "_extra_init", ref traceBackUpdated);
         }
         return result;
+    }
+    private static Dict frr(object context, object locals) {
+        Dict classDict = Ops.MakeDict(3);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"profile_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Misc, myModule__py, "SE_Misc"), new SymbolId(symbol_SE_PROFILE_ID));
+        classDict[(object)"_extra_init"] = new Function1(myModule__py, "_extra_init", new CallTargetWithContext1(frs), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+    private static Dict frt(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"device_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Devices, myModule__py, "SE_Devices"), new SymbolId(symbol_ENERGY_SERVICE_PORTAL));
+        classDict[(object)"device_version"] = fqq;
+        classDict[(object)"_extra_init"] = new Function1(myModule__py, "_extra_init", new CallTargetWithContext1(fru), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+    private static Dict frv(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"device_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Devices, myModule__py, "SE_Devices"), new SymbolId(symbol_IN_PREMISE_DISPLAY));
+        classDict[(object)"device_version"] = fqq;
+        classDict[(object)"_extra_init"] = new Function1(myModule__py, "_extra_init", new CallTargetWithContext1(_extra_init), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+    private static Dict frx(object context, object locals) {
+        Dict classDict = Ops.MakeDict(3);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"device_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Devices, myModule__py, "SE_Devices"), new SymbolId(symbol_RANGE_EXTENDER));
+        classDict[(object)"device_version"] = fqq;
+        return classDict;
+    }
+    private static Dict fry(object context, object locals) {
+        Dict classDict = Ops.MakeDict(30);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_SERVER));
+        classDict[(object)"enable_APS_encryption"] = Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True");
+        classDict[(object)"event_record_type"] = null;
+        classDict[(object)"confirmation_record_type"] = null;
+        classDict[(object)"get_scheduled_events_record_type"] = null;
+        classDict[(object)"send_event_command"] = null;
+        classDict[(object)"send_event_response_identifier"] = Ops.GetAttr(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Cluster, myModule__py, "ZCL_Cluster"), new SymbolId(symbol_ZCL_Cluster)), new SymbolId(symbol_DEFAULT_RESPONSE));
+        classDict[(object)"cancel_event_command"] = null;
+        classDict[(object)"cancel_event_response_identifier"] = Ops.GetAttr(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Cluster, myModule__py, "ZCL_Cluster"), new SymbolId(symbol_ZCL_Cluster)), new SymbolId(symbol_DEFAULT_RESPONSE));
+        classDict[(object)"allow_overlapping_events"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
+        classDict[(object)"default_confirmation_callback"] = null;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(__init__), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        classDict[(object)"_get_saved_events"] = new Function2(myModule__py, "_get_saved_events", new CallTargetWithContext2(_get_saved_events), new string[] { "self", "record_class" }, new object[0]);
+        classDict[(object)"_write_event_file"] = new Function2(myModule__py, "_write_event_file", new CallTargetWithContext2(_write_event_file), new string[] { "self", "SE_event_record" }, new object[0]);
+        classDict[(object)"_remove_event_file"] = new Function2(myModule__py, "_remove_event_file", new CallTargetWithContext2(fsc), new string[] { "self", "event_id" }, new object[0]);
+        classDict[(object)"send_event"] = new Function3(myModule__py, "send_event", new CallTargetWithContext3(fsd), new string[] { "self", "event_record", "address_list" }, new object[] { null });
+        classDict[(object)"add_event"] = new Function2(myModule__py, "add_event", new CallTargetWithContext2(fse), new string[] { "self", "event_record" }, new object[0]);
+        classDict[(object)"cancel_event"] = new Function3(myModule__py, "cancel_event", new CallTargetWithContext3(fsf), new string[] { "self", "cancel_event_record", "remove_event" }, new object[] { Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True") });
+        classDict[(object)"cancel_all_events"] = new Function2(myModule__py, "cancel_all_events", new CallTargetWithContext2(fsg), new string[] { "self", "cancel_all_events_record" }, new object[0]);
+        classDict[(object)"event_confirmation_handler"] = new Function3(myModule__py, "event_confirmation_handler", new CallTargetWithContext3(fsh), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"get_current_event_handler"] = new Function3(myModule__py, "get_current_event_handler", new CallTargetWithContext3(fsi), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"get_scheduled_events_handler"] = new Function3(myModule__py, "get_scheduled_events_handler", new CallTargetWithContext3(fsj), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"discovered_matching_cluster"] = new Function2(myModule__py, "discovered_matching_cluster", new CallTargetWithContext2(EventServer_discovered_matching_cluster), new string[] { "self", "address" }, new object[0]);
+        classDict[(object)"remove_matching_cluster"] = new Function2(myModule__py, "remove_matching_cluster", new CallTargetWithContext2(EventServer_remove_matching_cluster), new string[] { "self", "address" }, new object[0]);
+        classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(EventServer_tick_sec), new string[] { "self" }, new object[0]);
+        classDict[(object)"ignore_duplicate_command_callback"] = new Function4(myModule__py, "ignore_duplicate_command_callback", new CallTargetWithContext4(EventServer_ignore_duplicate_command_callback), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"send_event_error_callback"] = new Function3(myModule__py, "send_event_error_callback", new CallTargetWithContext3(EventServer_send_event_error_callback), new string[] { "self", "conversation", "error_str" }, new object[0]);
+        classDict[(object)"send_cancel_event_error_callback"] = new Function3(myModule__py, "send_cancel_event_error_callback", new CallTargetWithContext3(EventServer_send_cancel_event_error_callback), new string[] { "self", "conversation", "error_str" }, new object[0]);
+        classDict[(object)"send_cancel_all_events_error_callback"] = new Function3(myModule__py, "send_cancel_all_events_error_callback", new CallTargetWithContext3(EventServer_send_cancel_all_events_error_callback), new string[] { "self", "conversation", "error_str" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fsr(object context, object locals) {
+        Dict classDict = Ops.MakeDict(33);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_CLIENT));
+        classDict[(object)"enable_APS_encryption"] = Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True");
+        classDict[(object)"event_record_type"] = null;
+        classDict[(object)"confirmation_record_type"] = null;
+        classDict[(object)"get_scheduled_events_record_type"] = null;
+        classDict[(object)"cancel_event_record_type"] = null;
+        classDict[(object)"get_current_event_command"] = null;
+        classDict[(object)"get_current_event_command_payload"] = "";
+        classDict[(object)"get_scheduled_events_command"] = null;
+        classDict[(object)"confirm_event_command"] = null;
+        classDict[(object)"default_send_event_callback"] = null;
+        classDict[(object)"default_cancel_event_callback"] = null;
+        classDict[(object)"default_event_update_callback"] = null;
+        classDict[(object)"SE_CLIENT_ACTIVE_EVENT_CHECK_RATE_REGKEY"] = "SE_EventCluster_client.active_event_check_rate";
+        classDict[(object)"SE_CLIENT_ACTIVE_EVENT_CHECK_RATE_DEFAULT"] = fqr;
+        classDict[(object)"SE_CLIENT_ACTIVE_EVENT_CHECK_RATE_DOCSTRING"] = "How often, in seconds, an SE client cluster without an active event asks its servers for the current event (0: never).";
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fss), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        classDict[(object)"send_event_handler"] = new Function3(myModule__py, "send_event_handler", new CallTargetWithContext3(fst), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"cancel_event_handler"] = new Function3(myModule__py, "cancel_event_handler", new CallTargetWithContext3(fsu), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"get_current_event"] = new Function2(myModule__py, "get_current_event", new CallTargetWithContext2(fsv), new string[] { "self", "address" }, new object[] { null });
+        classDict[(object)"get_scheduled_events"] = new Function3(myModule__py, "get_scheduled_events", new CallTargetWithContext3(fsw), new string[] { "self", "address", "record" }, new object[] { null, null });
+        classDict[(object)"remove_event"] = new Function2(myModule__py, "remove_event", new CallTargetWithContext2(fsx), new string[] { "self", "event_record" }, new object[0]);
+        classDict[(object)"update_active_event"] = new Function2(myModule__py, "update_active_event", new CallTargetWithContext2(fsy), new string[] { "self", "new_active_event" }, new object[] { null });
+        classDict[(object)"confirm_event"] = new Function2(myModule__py, "confirm_event", new CallTargetWithContext2(confirm_event), new string[] { "self", "confirmation_record" }, new object[] { null });
+        classDict[(object)"remove_all_events"] = new Function1(myModule__py, "remove_all_events", new CallTargetWithContext1(remove_all_events), new string[] { "self" }, new object[0]);
+        classDict[(object)"discovered_matching_cluster"] = new Function2(myModule__py, "discovered_matching_cluster", new CallTargetWithContext2(discovered_matching_cluster), new string[] { "self", "address" }, new object[0]);
+        classDict[(object)"remove_matching_cluster"] = new Function2(myModule__py, "remove_matching_cluster", new CallTargetWithContext2(remove_matching_cluster), new string[] { "self", "address" }, new object[0]);
+        classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(event_client_tick_sec), new string[] { "self" }, new object[0]);
+        classDict[(object)"ignore_not_found_command_callback"] = new Function4(myModule__py, "ignore_not_found_command_callback", new CallTargetWithContext4(ignore_not_found_command_callback), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"get_current_event_error_callback"] = new Function3(myModule__py, "get_current_event_error_callback", new CallTargetWithContext3(get_current_event_error_callback), new string[] { "self", "conversation", "error_str" }, new object[0]);
+        classDict[(object)"get_scheduled_events_error_callback"] = new Function3(myModule__py, "get_scheduled_events_error_callback", new CallTargetWithContext3(get_scheduled_events_error_callback), new string[] { "self", "conversation", "error_str" }, new object[0]);
+        classDict[(object)"confirm_event_error_callback"] = new Function3(myModule__py, "confirm_event_error_callback", new CallTargetWithContext3(confirm_event_error_callback), new string[] { "self", "conversation", "error_str" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fti(object context, object locals) {
+        Dict classDict = Ops.MakeDict(10);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(event_record_init), new string[] { "self", "start_time", "duration_in_minutes" }, new object[0]);
+        classDict[(object)"update_times"] = new Function1(myModule__py, "update_times", new CallTargetWithContext1(ftk), new string[] { "self" }, new object[0]);
+        classDict[(object)"adjust_duration"] = new Function1(myModule__py, "adjust_duration", new CallTargetWithContext1(ftl), new string[] { "self" }, new object[0]);
+        classDict[(object)"confirm_event"] = new Function3(myModule__py, "confirm_event", new CallTargetWithContext3(ftm), new string[] { "self", "address", "confirmation_record" }, new object[0]);
+        classDict[(object)"check_if_ended"] = new Function1(myModule__py, "check_if_ended", new CallTargetWithContext1(ftn), new string[] { "self" }, new object[0]);
+        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(fto), new string[] { "self" }, new object[0]);
+        classDict[(object)"TX_success_callback"] = new Function2(myModule__py, "TX_success_callback", new CallTargetWithContext2(ftp), new string[] { "self", "conversation" }, new object[0]);
+        classDict[(object)"to_file"] = new Function2(myModule__py, "to_file", new CallTargetWithContext2(ftq), new string[] { "self", "file" }, new object[0]);
+        classDict[(object)"from_file"] = new Function2(myModule__py, "from_file", new CallTargetWithContext2(ftr), new string[] { "self", "file" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fts(object context, object locals) {
+        Dict classDict = Ops.MakeDict(6);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(ftt), new string[] { "self", "message_id", "message_control", "start_time", "duration_in_minutes", "message", "extra_params" }, new object[] { null, null, null, null, null }, false, true);
+        classDict[(object)"confirm_event"] = new Function3(myModule__py, "confirm_event", new CallTargetWithContext3(ftu), new string[] { "self", "address", "confirmation_record" }, new object[0]);
+        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(ftv), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(ftw), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(ftx), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fty(object context, object locals) {
+        Dict classDict = Ops.MakeDict(5);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(ftz), new string[] { "self", "message_id", "message_control", "extra_params" }, new object[] { null, null }, false, true);
+        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(fua), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fub), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fuc), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fud(object context, object locals) {
+        Dict classDict = Ops.MakeDict(5);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fue), new string[] { "self", "message_id", "confirmation_time", "extra_params" }, new object[] { null, null }, false, true);
+        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(fuf), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fug), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fuh), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fui(object context, object locals) {
+        object clusterCommand = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND));
+        Dict classDict = Ops.MakeDict(5);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"GET_LAST_MESSAGE"] = Ops.MakeTuple(clusterCommand, fqr);
+        classDict[(object)"MESSAGE_CONFIRMATION"] = Ops.MakeTuple(clusterCommand, fqq);
+        classDict[(object)"DISPLAY_MESSAGE"] = Ops.MakeTuple(clusterCommand, fqr);
+        classDict[(object)"CANCEL_MESSAGE"] = Ops.MakeTuple(clusterCommand, fqq);
+        return classDict;
+    }
+    private static Dict fuj(object context, object locals) {
+        Dict classDict = Ops.MakeDict(9);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_MESSAGE_CLUSTER_ID));
+        classDict[(object)"event_record_type"] = Ops.CheckInitializedOrBuiltin(DisplayMessageRecord, myModule__py, "DisplayMessageRecord");
+        classDict[(object)"confirmation_record_type"] = Ops.CheckInitializedOrBuiltin(MessageConfirmationRecord, myModule__py, "MessageConfirmationRecord");
+        classDict[(object)"send_event_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_MessageCluster_commands, myModule__py, "SE_MessageCluster_commands"), new SymbolId(symbol_DISPLAY_MESSAGE));
+        classDict[(object)"cancel_event_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_MessageCluster_commands, myModule__py, "SE_MessageCluster_commands"), new SymbolId(symbol_CANCEL_MESSAGE));
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fuk), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        classDict[(object)"add_event"] = new Function2(myModule__py, "add_event", new CallTargetWithContext2(ful), new string[] { "self", "event_record" }, new object[0]);
+        classDict[(object)"cancel_all_events"] = new Function2(myModule__py, "cancel_all_events", new CallTargetWithContext2(cancel_all_events), new string[] { "self", "cancel_all_events_record" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fun(object context, object locals) {
+        Dict classDict = Ops.MakeDict(8);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_MESSAGE_CLUSTER_ID));
+        classDict[(object)"event_record_type"] = Ops.CheckInitializedOrBuiltin(DisplayMessageRecord, myModule__py, "DisplayMessageRecord");
+        classDict[(object)"cancel_event_record_type"] = Ops.CheckInitializedOrBuiltin(CancelMessageRecord, myModule__py, "CancelMessageRecord");
+        classDict[(object)"confirmation_record_type"] = Ops.CheckInitializedOrBuiltin(MessageConfirmationRecord, myModule__py, "MessageConfirmationRecord");
+        classDict[(object)"get_current_event_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_MessageCluster_commands, myModule__py, "SE_MessageCluster_commands"), new SymbolId(symbol_GET_LAST_MESSAGE));
+        classDict[(object)"confirm_event_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_MessageCluster_commands, myModule__py, "SE_MessageCluster_commands"), new SymbolId(symbol_MESSAGE_CONFIRMATION));
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(messaging_client_init), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        return classDict;
+    }
+    private static Dict fup(object context, object locals) {
+        Dict classDict = Ops.MakeDict(5);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(price_record_init), new string[] { "self", "provider_id", "rate_label", "issuer_event_id", "unit_of_measure", "currency", "price_trailing_digit", "number_of_price_tiers", "start_time", "duration_in_minutes", "price", "price_ratio", "generation_price", "generation_price_ratio", "alternate_cost_delivered", "alternate_cost_unit", "alternate_cost_trailing_digit", "extra_params" }, new object[] { null, null, null, fqr, frd, fre, frf, null, null, null, frg, fqv, frg, fqv, frg, frg }, false, true);
+        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(get_id), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fut), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fuu(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fuv), new string[] { "self", "start_time", "number_of_events", "extra_params" }, new object[] { fqr, fqr }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fuw), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fux), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fuy(object context, object locals) {
+        object clusterCommand = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND));
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"GET_CURRENT_PRICE"] = Ops.MakeTuple(clusterCommand, fqr);
+        classDict[(object)"GET_SCHEDULED_PRICES"] = Ops.MakeTuple(clusterCommand, fqq);
+        classDict[(object)"PUBLISH_PRICE"] = Ops.MakeTuple(clusterCommand, fqr);
+        return classDict;
+    }
+    private static Dict fuz(object context, object locals) {
+        Dict classDict = Ops.MakeDict(8);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_PRICE_CLUSTER_ID));
+        classDict[(object)"event_record_type"] = Ops.CheckInitializedOrBuiltin(PublishPriceRecord, myModule__py, "PublishPriceRecord");
+        classDict[(object)"get_scheduled_events_record_type"] = Ops.CheckInitializedOrBuiltin(GetScheduledPricesRecord, myModule__py, "GetScheduledPricesRecord");
+        classDict[(object)"send_event_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_PriceCluster_commands, myModule__py, "SE_PriceCluster_commands"), new SymbolId(symbol_PUBLISH_PRICE));
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fva), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        classDict[(object)"cancel_event"] = new Function2(myModule__py, "cancel_event", new CallTargetWithContext2(fvb), new string[] { "self", "cancel_event_record" }, new object[0]);
+        classDict[(object)"cancel_all_events"] = new Function2(myModule__py, "cancel_all_events", new CallTargetWithContext2(fvc), new string[] { "self", "cancel_all_events_record" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fvd(object context, object locals) {
+        Dict classDict = Ops.MakeDict(8);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_PRICE_CLUSTER_ID));
+        classDict[(object)"event_record_type"] = Ops.CheckInitializedOrBuiltin(PublishPriceRecord, myModule__py, "PublishPriceRecord");
+        classDict[(object)"get_scheduled_events_record_type"] = Ops.CheckInitializedOrBuiltin(GetScheduledPricesRecord, myModule__py, "GetScheduledPricesRecord");
+        classDict[(object)"get_current_event_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_PriceCluster_commands, myModule__py, "SE_PriceCluster_commands"), new SymbolId(symbol_GET_CURRENT_PRICE));
+        classDict[(object)"get_current_event_command_payload"] = "\x00";
+        classDict[(object)"get_scheduled_events_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_PriceCluster_commands, myModule__py, "SE_PriceCluster_commands"), new SymbolId(symbol_GET_SCHEDULED_PRICES));
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fve), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        return classDict;
+    }
+    private static Dict fvf(object context, object locals) {
+        Dict classDict = Ops.MakeDict(6);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fvg), new string[] { "self", "issuer_event_id", "device_class", "utility_enrollment_group", "start_time", "duration_in_minutes", "criticality_level", "cooling_temperature_offset", "heating_temperature_offset", "cooling_temperature_set_point", "heating_temperature_set_point", "average_load_adjustment_percentage", "duty_cycle", "event_control", "extra_params" }, new object[] { null, frk, fqr, null, null, null, frg, frg, frl, frl, frm, frg, fqr }, false, true);
+        classDict[(object)"check_if_ended"] = new Function1(myModule__py, "check_if_ended", new CallTargetWithContext1(fvh), new string[] { "self" }, new object[0]);
+        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(fvi), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fvj), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fvk), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fvl(object context, object locals) {
+        Dict classDict = Ops.MakeDict(5);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fvm), new string[] { "self", "issuer_event_id", "device_class", "utility_enrollment_group", "cancel_control", "effective_time", "extra_params" }, new object[] { null, frk, fqr, fqr, fqr }, false, true);
+        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(fvn), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fvo), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fvp), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fvq(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(fvr), new string[] { "self", "cancel_control" }, new object[] { fqr });
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fvs), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fvt), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fvu(object context, object locals) {
+        object defaultSignature = Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Base16String)), Ops.Multiply("00", frp));
+        Dict classDict = Ops.MakeDict(6);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"default_signature"] = defaultSignature;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fvv), new string[] { "self", "issuer_event_id", "event_status", "event_status_time", "criticality_level_applied", "cooling_temperature_set_point_applied", "heating_temperature_set_point_applied", "average_load_adjustment_percentage_applied", "duty_cycle_applied", "event_control", "signature_type", "signature", "extra_params" }, new object[] { null, null, null, null, null, null, null, null, null, fqr, defaultSignature }, false, true);
+        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(fvw), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fvx), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fvy), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fvz(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fwa), new string[] { "self", "start_time", "number_of_events", "extra_params" }, new object[] { fqr, fqr }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fwb), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fwc), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fwd(object context, object locals) {
+        object clusterCommand = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND));
+        Dict classDict = Ops.MakeDict(6);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"REPORT_EVENT_STATUS"] = Ops.MakeTuple(clusterCommand, fqr);
+        classDict[(object)"GET_SCHEDULED_EVENTS"] = Ops.MakeTuple(clusterCommand, fqq);
+        classDict[(object)"LOAD_CONTROL_EVENT"] = Ops.MakeTuple(clusterCommand, fqr);
+        classDict[(object)"CANCEL_LOAD_CONTROL_EVENT"] = Ops.MakeTuple(clusterCommand, fqq);
+        classDict[(object)"CANCEL_ALL_LOAD_CONTROL_EVENTS"] = Ops.MakeTuple(clusterCommand, frc);
+        return classDict;
+    }
+    private static Dict fwe(object context, object locals) {
+        Dict classDict = Ops.MakeDict(10);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID));
+        classDict[(object)"event_record_type"] = Ops.CheckInitializedOrBuiltin(LoadControlEventRecord, myModule__py, "LoadControlEventRecord");
+        classDict[(object)"confirmation_record_type"] = Ops.CheckInitializedOrBuiltin(ReportEventStatusRecord, myModule__py, "ReportEventStatusRecord");
+        classDict[(object)"get_scheduled_events_record_type"] = Ops.CheckInitializedOrBuiltin(GetScheduledEventsRecord, myModule__py, "GetScheduledEventsRecord");
+        classDict[(object)"send_event_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_DemandResponseLoadControlCluster_commands, myModule__py, "SE_DemandResponseLoadControlCluster_commands"), new SymbolId(symbol_LOAD_CONTROL_EVENT));
+        classDict[(object)"cancel_event_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_DemandResponseLoadControlCluster_commands, myModule__py, "SE_DemandResponseLoadControlCluster_commands"), new SymbolId(symbol_CANCEL_LOAD_CONTROL_EVENT));
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fwf), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        classDict[(object)"cancel_event"] = new Function2(myModule__py, "cancel_event", new CallTargetWithContext2(fwg), new string[] { "self", "cancel_event_record" }, new object[0]);
+        classDict[(object)"cancel_all_events"] = new Function2(myModule__py, "cancel_all_events", new CallTargetWithContext2(fwh), new string[] { "self", "cancel_all_events_record" }, new object[0]);
+        return classDict;
+    }
+    private static Dict fwi(object context, object locals) {
+        object clusterCommand = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND));
+        Dict classDict = Ops.MakeDict(8);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_METERING_CLUSTER_ID));
+        classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_CLIENT));
+        classDict[(object)"GET_PROFILE"] = Ops.MakeTuple(clusterCommand, fqr);
+        classDict[(object)"REQUEST_MIRROR_RESPONSE"] = Ops.MakeTuple(clusterCommand, fqq);
+        classDict[(object)"REMOVE_MIRROR"] = Ops.MakeTuple(clusterCommand, frc);
+        classDict[(object)"GET_PROFILE_RESPONSE"] = Ops.MakeTuple(clusterCommand, fqr);
+        classDict[(object)"REQUEST_MIRROR"] = Ops.MakeTuple(clusterCommand, fqq);
+        return classDict;
+    }
+    private static Dict fwj(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_KEY_ESTABLISHMENT_CLUSTER_ID));
+        classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_SERVER));
+        classDict[(object)"enable_APS_encryption"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
+        return classDict;
+    }
+    private static Dict fwk(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_KEY_ESTABLISHMENT_CLUSTER_ID));
+        classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_CLIENT));
+        classDict[(object)"enable_APS_encryption"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
+        return classDict;
     }
 }

@@ -64,7 +64,7 @@ namespace IronPython.Runtime
         }
         // IDictionary, for .NET callers
         bool IDictionary.Contains(object key) { return ContainsKey(key); }
-        void IDictionary.Add(object key, object value) { this[key] = value; }
+        public void Add(object key, object value) { this[key] = value; }
         void IDictionary.Clear() { clear(); }
         void IDictionary.Remove(object key) { Remove(key); }
         bool IDictionary.IsFixedSize { get { return false; } }

@@ -279,6 +279,8 @@ namespace IronPython.Runtime.Calls
         public object Documentation;
         /// <summary>Set for a function defined with *args: the extra positional arguments come as a tuple.</summary>
         public bool HasVarArgs;
+        /// <summary>Set for a function defined with **kwargs: the unmatched keyword arguments come as a dict (the last argument).</summary>
+        public bool HasKwDict;
 
         protected PythonFunction(PythonModule module, string name, Delegate target, string[] argNames, object[] defaults)
         {
@@ -295,7 +297,7 @@ namespace IronPython.Runtime.Calls
         public object Invoke(object[] args, string[] kwNames)
         {
             int n = ArgNames.Length, nkw = kwNames == null ? 0 : kwNames.Length, npos = args.Length - nkw;
-            int fixedCount = HasVarArgs ? n - 1 : n;
+            int fixedCount = (HasVarArgs ? n - 1 : n) - (HasKwDict ? 1 : 0);
             object[] bound = new object[n];
             bool[] set = new bool[n];
             if (npos > fixedCount && !HasVarArgs)
@@ -305,12 +307,15 @@ namespace IronPython.Runtime.Calls
             {
                 object[] rest = new object[Math.Max(0, npos - fixedCount)];
                 Array.Copy(args, fixedCount, rest, 0, rest.Length);
-                bound[n - 1] = new Tuple(rest); set[n - 1] = true;
+                bound[fixedCount] = new Tuple(rest); set[fixedCount] = true;
             }
+            Dict kwDict = HasKwDict ? new Dict() : null;
+            if (HasKwDict) { bound[n - 1] = kwDict; set[n - 1] = true; }
             for (int k = 0; k < nkw; k++)
             {
                 int idx = Array.IndexOf(ArgNames, kwNames[k]);
-                if (idx < 0 || (HasVarArgs && idx == n - 1)) throw Ops.TypeError("{0}() got an unexpected keyword argument '{1}'", Name, kwNames[k]);
+                if ((idx < 0 || idx >= fixedCount) && kwDict != null) { kwDict[kwNames[k]] = args[npos + k]; continue; }
+                if (idx < 0 || idx >= fixedCount) throw Ops.TypeError("{0}() got an unexpected keyword argument '{1}'", Name, kwNames[k]);
                 if (set[idx]) throw Ops.TypeError("{0}() got multiple values for keyword argument '{1}'", Name, kwNames[k]);
                 bound[idx] = args[npos + k]; set[idx] = true;
             }
@@ -387,5 +392,6 @@ namespace IronPython.Runtime.Calls
     {
         public FunctionN(PythonModule m, string name, Delegate t, string[] a, object[] d) : base(m, name, t, a, d) { }
         public FunctionN(PythonModule m, string name, Delegate t, string[] a, object[] d, bool varArgs) : base(m, name, t, a, d) { HasVarArgs = varArgs; }
+        public FunctionN(PythonModule m, string name, Delegate t, string[] a, object[] d, bool varArgs, bool kwDict) : base(m, name, t, a, d) { HasVarArgs = varArgs; HasKwDict = kwDict; }
     }
 }

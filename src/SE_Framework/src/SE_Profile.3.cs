@@ -186,7 +186,7 @@ public partial class SE_Profile : global::IronPython.Compiler.CompiledModule {
 			if (!__debugging__) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(__environment__, "SE Framework\\src\\SE_Profile.py", __line__, "cancel_all_events", ref return__);
 		}
 	}
-	public virtual bool TryGetExtraValue(global::IronPython.Runtime.SymbolId key, ref object value) {
+	public override bool TryGetExtraValue(global::IronPython.Runtime.SymbolId key, out object value) {
 		if (global::IronPython.Runtime.SymbolTable.DocId == key.Id) {
 			value = __doc__.currentValue;
 			return true;
@@ -431,6 +431,7 @@ public partial class SE_Profile : global::IronPython.Compiler.CompiledModule {
 			value = ord.currentValue;
 			return true;
 		}
+		value = null;
 		return false;
 	}
 }
