@@ -208,12 +208,13 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         return classDict;
     }
     private static Dict fsr(object context, object locals) {
-        Dict classDict = Ops.MakeDict(33);
+        Dict classDict = Ops.MakeDict(34);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_CLIENT));
         classDict[(object)"enable_APS_encryption"] = Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True");
         classDict[(object)"event_record_type"] = null;
         classDict[(object)"confirmation_record_type"] = null;
+        classDict[(object)"allow_overlapping_events"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
         classDict[(object)"get_scheduled_events_record_type"] = null;
         classDict[(object)"cancel_event_record_type"] = null;
         classDict[(object)"get_current_event_command"] = null;

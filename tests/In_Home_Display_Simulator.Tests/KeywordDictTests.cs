@@ -22,7 +22,7 @@ namespace In_Home_Display_Simulator.Tests
 
             r = Py.Items(Ops.Call(init, new object[] { "s", 7 }, new[] { "endpoint" }));
             Assert.Equal(7, r[1]);
-            Assert.Equal(0, ((Dict)r[2]).Count);
+            Assert.Empty(((Dict)r[2]).keys().ToArray());
             Assert.Contains("TypeError", Py.Raises(() => Ops.Call(init, "s")));
         }
     }
