@@ -150,7 +150,7 @@ public partial class ZDO_Profile : CompiledModule
             if (!finallyReturns) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", index, "send_command", ref pymaskbit);
         }
     }
-    public virtual bool TryGetExtraValue(SymbolId key, ref object value)
+    public override bool TryGetExtraValue(SymbolId key, out object value)
     {
         if ((76 == key.Id))
         {
@@ -447,9 +447,10 @@ public partial class ZDO_Profile : CompiledModule
             value = Cluster_Type;
             return true;
         }
+        value = null;
         return false;
     }
-    public virtual bool TrySetExtraValue(SymbolId key, object value)
+    public override bool TrySetExtraValue(SymbolId key, object value)
     {
         object newValue;
         if ((76 == key.Id))
@@ -759,7 +760,7 @@ public partial class ZDO_Profile : CompiledModule
         }
         return false;
     }
-    public virtual SymbolId[] GetExtraKeys()
+    public override SymbolId[] GetExtraKeys()
     {
         return ExtraKeysCache;
     }

@@ -1,6 +1,7 @@
 using IronPython.Runtime;
 using IronPython.Runtime.Operations;
 using IronPython.Compiler;
+using IronPython.Runtime.Calls;
 
 [PythonType(typeof(IronPython.Runtime.Dict))]
 public partial class ZDO_Profile : CompiledModule
@@ -14,22 +15,22 @@ public partial class ZDO_Profile : CompiledModule
     private static int symbol__extra_init;
     private static int symbol_handle_message;
     private static int symbol_ZDO_PROFILE_ID;
-    internal static readonly object gpq;
-    internal static readonly object gpr;
+    internal static readonly object gpq = 0x8000;
+    internal static readonly object gpr = 0x7FFF;
     private static int symbol_Endpoint;
     private static int symbol_add_cluster;
-    internal static readonly object gps;
+    internal static readonly object gps = 0;
     private static int symbol_ADDR_SHORT_LENGTH;
     private static int symbol_addr_short_to_addr_extended;
-    internal static readonly object gpt;
+    internal static readonly object gpt = 3;
     private static int symbol_DEVICE_ANNCE_CLUSTER_ID;
     private static int symbol_send_error_message;
     private static int symbol_WARNING;
-    internal static readonly object gpu;
+    internal static readonly object gpu = 4;
     private static int symbol_select;
     private static int symbol_socket;
-    internal static readonly object gpv;
-    internal static readonly object gpw;
+    internal static readonly object gpv = 1;
+    internal static readonly object gpw = 2;
     private static int symbol_client_clusters;
     private static int symbol_ERROR;
     private static int symbol_server_clusters;
@@ -66,23 +67,23 @@ public partial class ZDO_Profile : CompiledModule
     private static int symbol_max_outgoing_transfer_size;
     private static int symbol_descriptor_capability_field;
     private static int symbol_SUCCESS;
-    internal static readonly object gpx;
-    internal static readonly object gpy;
-    internal static readonly object gpz;
-    internal static readonly object gqa;
+    internal static readonly object gpx = 16;
+    internal static readonly object gpy = 0x07;
+    internal static readonly object gpz = 0x08;
+    internal static readonly object gqa = 0x10;
     private static int symbol_current_power_mode;
     private static int symbol_available_power_sources;
     private static int symbol_current_power_source;
     private static int symbol_current_power_source_level;
-    internal static readonly object gqb;
+    internal static readonly object gqb = 0x0F;
     private static int symbol_endpoint_id;
     private static int symbol_device_id;
     private static int symbol_device_version;
     private static int symbol_input_cluster_id_list;
     private static int symbol_output_cluster_id_list;
-    internal static readonly object gqc;
+    internal static readonly object gqc = 11;
     private static int symbol_endpoint_id_list;
-    internal static readonly object gqd;
+    internal static readonly object gqd = 5;
     private static int symbol_IEEE_addr;
     private static int symbol_capability;
     private static int symbol_join_time;
@@ -114,14 +115,14 @@ public partial class ZDO_Profile : CompiledModule
     private static int symbol_POWER_DESC_REQ_CLUSTER_ID;
     private static int symbol_SIMPLE_DESC_REQ_CLUSTER_ID;
     private static int symbol_SIMPLE_DESC_RSP_CLUSTER_ID;
-    internal static readonly object gqe;
+    internal static readonly object gqe = 240;
     private static int symbol_INVALID_EP;
     private static int symbol_endpoints;
     private static int symbol_NOT_ACTIVE;
     private static int symbol_ACTIVE_EP_REQ_CLUSTER_ID;
     private static int symbol_ACTIVE_EP_RSP_CLUSTER_ID;
     private static int symbol_MATCH_DESC_REQ_CLUSTER_ID;
-    internal static readonly object gqf;
+    internal static readonly object gqf = 0xFFFD;
     private static int symbol_MATCH_DESC_RSP_CLUSTER_ID;
     private static int symbol_values;
     private static int symbol_register_callback;
@@ -243,7 +244,7 @@ public partial class ZDO_Profile : CompiledModule
     {
     }
 
-    public virtual void Initialize()
+    public override void Initialize()
     {
         object retval;
         __doc__.CurrentValue = retval = null;
@@ -332,5 +333,399 @@ public partial class ZDO_Profile : CompiledModule
         lineNoRef = 868;
         ZDO_Mgmt_Permit_Joining_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Mgmt_Permit_Joining_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), gto(null, null));
         lineNoRef = 16707566;
+    }
+
+    private static object gqw(FunctionEnvironment8Dictionary context, object self, object buffer)
+    {
+        bool completed = false, traceBackUpdated = false;
+        int line = 208;
+        try {
+            object[] values = UnpackValues(context, "<BH", Ops.GetIndex(buffer, Ops.MakeSlice(null, gpt, null)), 2);
+            Ops.SetAttrStackHelper(values[0], self, new SymbolId(symbol_status), context);
+            Ops.SetAttrStackHelper(values[1], self, new SymbolId(symbol_nwk_addr), context);
+            line = 209;
+            if (Ops.EqualRetBool(Ops.GetAttr(context, self, new SymbolId(symbol_status)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(ZDO_Status, context, "ZDO_Status"), new SymbolId(symbol_SUCCESS)))) {
+                line = 210;
+                values = UnpackValues(context, "<BBBHBHHHB", Ops.GetIndex(buffer, Ops.MakeSlice(gpt, gpx, null)), 9);
+                int[] fields = { symbol_mac_capability_flags, symbol_manufacturer_code, symbol_max_buffer_size, symbol_max_incoming_transfer_size, symbol_server_mask, symbol_max_outgoing_transfer_size, symbol_descriptor_capability_field };
+                for (int i = 0; i < fields.Length; i++) Ops.SetAttrStackHelper(values[i + 2], self, new SymbolId(fields[i]), context);
+                line = 214;
+                Ops.SetAttrStackHelper(Ops.BitwiseAnd(values[0], gpy), self, new SymbolId(symbol_logical_type), context);
+                Ops.SetAttrStackHelper(Ops.NotEqual(Ops.BitwiseAnd(values[0], gpz), gps), self, new SymbolId(symbol_complex_desc_avail), context);
+                Ops.SetAttrStackHelper(Ops.NotEqual(Ops.BitwiseAnd(values[0], gqa), gps), self, new SymbolId(symbol_user_desc_avail), context);
+                Ops.SetAttrStackHelper(Ops.BitwiseAnd(values[1], gpy), self, new SymbolId(symbol_aps_flags), context);
+                Ops.SetAttrStackHelper(Ops.RightShift(values[1], gpt), self, new SymbolId(symbol_frequency_band), context);
+            }
+            completed = true;
+            return null;
+        } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "extract", ref traceBackUpdated); }
+    }
+
+    private static object gqy(FunctionEnvironment8Dictionary context, object self, object nwk_addr, object extra_params)
+    {
+        bool completed = false, traceBackUpdated = false;
+        int line = 256;
+        try {
+            Ops.CallWithArgsTupleAndKeywordDictAndContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Node_Desc_req, context, "Node_Desc_req"), new SymbolId(SymbolTable.InitId)), new object[] { self, nwk_addr }, new string[0], null, extra_params);
+            completed = true;
+            return null;
+        } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "__init__", ref traceBackUpdated); }
+    }
+
+    private static object gra(FunctionEnvironment8Dictionary context, object self, object status, object nwk_addr, object current_power_mode, object available_power_sources, object current_power_source, object current_power_source_level, object extra_params)
+    {
+        bool completed = false, traceBackUpdated = false;
+        int line = 276;
+        try {
+            Ops.SetAttrStackHelper(status, self, new SymbolId(symbol_status), context);
+            Ops.SetAttrStackHelper(nwk_addr, self, new SymbolId(symbol_nwk_addr), context);
+            Ops.SetAttrStackHelper(current_power_mode, self, new SymbolId(symbol_current_power_mode), context);
+            Ops.SetAttrStackHelper(available_power_sources, self, new SymbolId(symbol_available_power_sources), context);
+            Ops.SetAttrStackHelper(current_power_source, self, new SymbolId(symbol_current_power_source), context);
+            Ops.SetAttrStackHelper(current_power_source_level, self, new SymbolId(symbol_current_power_source_level), context);
+            completed = true;
+            return null;
+        } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "__init__", ref traceBackUpdated); }
+    }
+
+    private static object gra(FunctionEnvironment8Dictionary context, object[] args) => gra(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7]);
+
+    private static object grb(FunctionEnvironment8Dictionary context, object self, object buffer)
+    {
+        bool completed = false, traceBackUpdated = false;
+        int line = 295;
+        try {
+            object[] values = UnpackValues(context, "<BH", Ops.GetIndex(buffer, Ops.MakeSlice(null, gpt, null)), 2);
+            Ops.SetAttrStackHelper(values[0], self, new SymbolId(symbol_status), context);
+            Ops.SetAttrStackHelper(values[1], self, new SymbolId(symbol_nwk_addr), context);
+            line = 296;
+            if (Ops.EqualRetBool(Ops.GetAttr(context, self, new SymbolId(symbol_status)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(ZDO_Status, context, "ZDO_Status"), new SymbolId(symbol_SUCCESS)))) {
+                line = 297;
+                object modes = Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(ord.CurrentValue, context, "ord"), Ops.GetIndex(buffer, gpt));
+                object sources = Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(ord.CurrentValue, context, "ord"), Ops.GetIndex(buffer, gpu));
+                line = 299;
+                Ops.SetAttrStackHelper(Ops.BitwiseAnd(modes, gqb), self, new SymbolId(symbol_current_power_mode), context);
+                Ops.SetAttrStackHelper(Ops.RightShift(modes, gpu), self, new SymbolId(symbol_available_power_sources), context);
+                Ops.SetAttrStackHelper(Ops.BitwiseAnd(sources, gqb), self, new SymbolId(symbol_current_power_source), context);
+                Ops.SetAttrStackHelper(Ops.RightShift(sources, gpu), self, new SymbolId(symbol_current_power_source_level), context);
+            }
+            completed = true;
+            return null;
+        } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "extract", ref traceBackUpdated); }
+    }
+
+    private static object grd(FunctionEnvironment8Dictionary context, object self, object nwk_addr, object endpoint_id, object extra_params)
+    {
+        bool completed = false, traceBackUpdated = false;
+        int line = 309;
+        try {
+            Ops.SetAttrStackHelper(nwk_addr, self, new SymbolId(symbol_nwk_addr), context);
+            line = 310;
+            Ops.SetAttrStackHelper(endpoint_id, self, new SymbolId(symbol_endpoint_id), context);
+            completed = true;
+            return null;
+        } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "__init__", ref traceBackUpdated); }
+    }
+
+    private static object gre(FunctionEnvironment8Dictionary context, object self, object buffer)
+    {
+        bool completed = false, traceBackUpdated = false;
+        int line = 316;
+        try {
+            object[] values = UnpackValues(context, "<HB", Ops.GetIndex(buffer, Ops.MakeSlice(null, gpt, null)), 2);
+            Ops.SetAttrStackHelper(values[0], self, new SymbolId(symbol_nwk_addr), context);
+            Ops.SetAttrStackHelper(values[1], self, new SymbolId(symbol_endpoint_id), context);
+            completed = true;
+            return null;
+        } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "extract", ref traceBackUpdated); }
+    }
+
+    private static object grf(FunctionEnvironment8Dictionary context, object self)
+    {
+        bool completed = false, traceBackUpdated = false;
+        int line = 322;
+        try {
+            object result = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(@struct, context, "struct"), new SymbolId(symbol_pack)), "<HB", Ops.GetAttr(context, self, new SymbolId(symbol_nwk_addr)), Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id)));
+            completed = true;
+            return result;
+        } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "export", ref traceBackUpdated); }
+    }
+
+    // (a, b, ...) = struct.unpack(format, data)
+    private static object[] UnpackValues(ICallerContext context, string format, object data, int count)
+    {
+        object[] values = new object[count];
+        int actual = Ops.GetEnumeratorValues(Ops.GetEnumeratorForUnpack(Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(@struct, context, "struct"), new SymbolId(symbol_unpack)), format, data)), ref values);
+        if (actual != count) throw Ops.ValueErrorForUnpackMismatch(count, actual);
+        return values;
+    }
+
+    private static Dict NewClassDict(int size)
+    {
+        Dict classDict = Ops.MakeDict(size);
+        classDict[(object)"__module__"] = __name__;
+        return classDict;
+    }
+
+    private static object ZdoConstant(object holder, string holderName, int symbol)
+    {
+        return Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(holder, myModule__py, holderName), new SymbolId(symbol));
+    }
+
+    private static Dict gqg(object context, object locals)
+    {
+        Dict classDict = NewClassDict(6);
+        classDict[(object)"profile_id"] = ZdoConstant(ZDO_Misc, "ZDO_Misc", symbol_ZDO_PROFILE_ID);
+        classDict[(object)"SERVER_BIT"] = gpq;
+        classDict[(object)"CLIENT_MASK"] = gpr;
+        classDict[(object)"_extra_init"] = new Function1(myModule__py, "_extra_init", new CallTargetWithContext1(_extra_init), new string[] { "self" }, new object[0]);
+        classDict[(object)"handle_message"] = new Function3(myModule__py, "handle_message", new CallTargetWithContext3(handle_message), new string[] { "self", "payload", "source_address" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gqj(object context, object locals)
+    {
+        Dict classDict = NewClassDict(3);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(gqk), new string[] { "self", "buffer", "address" }, new object[] { null, null });
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gql), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gqm(object context, object locals)
+    {
+        Dict classDict = NewClassDict(2);
+        classDict[(object)"match_frame"] = new Function2(myModule__py, "match_frame", new CallTargetWithContext2(gqn), new string[] { "self", "frame" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gqo(object context, object locals)
+    {
+        Dict classDict = NewClassDict(2);
+        classDict[(object)"match_frame"] = new Function2(myModule__py, "match_frame", new CallTargetWithContext2(gqp), new string[] { "self", "frame" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gqq(object context, object locals)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(gqr), new string[] { "self", "nwk_addr", "extra_params" }, new object[] { null }) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gqs), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gqt), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gqu(object context, object locals)
+    {
+        Dict classDict = NewClassDict(3);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(gqv), new string[] { "self", "status", "nwk_addr", "logical_type", "complex_desc_avail", "user_desc_avail", "aps_flags", "frequency_band", "mac_capability_flags", "manufacturer_code", "max_buffer_size", "max_incoming_transfer_size", "server_mask", "max_outgoing_transfer_size", "descriptor_capability_field", "extra_params" }, new object[14]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gqw), new string[] { "self", "buffer" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gqx(object context, object locals)
+    {
+        Dict classDict = NewClassDict(2);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(gqy), new string[] { "self", "nwk_addr", "extra_params" }, new object[] { null }) { HasKwDict = true };
+        return classDict;
+    }
+
+    private static Dict gqz(object context, object locals)
+    {
+        Dict classDict = NewClassDict(3);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(gra), new string[] { "self", "status", "nwk_addr", "current_power_mode", "available_power_sources", "current_power_source", "current_power_source_level", "extra_params" }, new object[6]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(grb), new string[] { "self", "buffer" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict grc(object context, object locals)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"__init__"] = new Function4(myModule__py, "__init__", new CallTargetWithContext4(grd), new string[] { "self", "nwk_addr", "endpoint_id", "extra_params" }, new object[] { null, null }) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gre), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(grf), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict grg(object context, object locals)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(grh), new string[] { "self", "status", "nwk_addr", "endpoint_id", "profile_id", "device_id", "device_version", "input_cluster_id_list", "output_cluster_id_list", "extra_params" }, new object[8]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gri), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(grj), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict grk(object context, object locals)
+    {
+        return NewClassDict(1);
+    }
+
+    private static Dict grl(object context, object locals)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(grm), new string[] { "self", "status", "nwk_addr", "endpoint_id_list", "extra_params" }, new object[3]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(grn), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gro), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict grp(object context, object locals)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(grq), new string[] { "self", "nwk_addr", "profile_id", "input_cluster_id_list", "output_cluster_id_list", "extra_params" }, new object[4]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(grr), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(grs), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict grt(object context, object locals)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(gru), new string[] { "self", "status", "nwk_addr", "endpoint_id_list", "extra_params" }, new object[3]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(grv), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(grw), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict grx(object context, object locals)
+    {
+        Dict classDict = NewClassDict(3);
+        classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(gry), new string[] { "self", "nwk_addr", "IEEE_addr", "capability", "extra_params" }, new object[3]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(grz), new string[] { "self", "buffer" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gsa(object context, object locals)
+    {
+        Dict classDict = NewClassDict(2);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gsb), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gsc(object context, object locals)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(gsd), new string[] { "self", "status" }, new object[] { null });
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gse), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gsf), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gsg(object context, object locals)
+    {
+        Dict classDict = NewClassDict(3);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(gsh), new string[] { "self", "join_time", "extra_params" }, new object[] { null }) { HasKwDict = true };
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gsi), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gsj(object context, object locals)
+    {
+        return NewClassDict(1);
+    }
+
+    private static Dict gsk(object context, object locals)
+    {
+        Dict classDict = NewClassDict(6);
+        classDict[(object)"server_or_client"] = ZdoConstant(Cluster_Type, "Cluster_Type", symbol_CLIENT);
+        classDict[(object)"response_record_type"] = null;
+        classDict[(object)"send_command"] = new FunctionN(myModule__py, "send_command", new CallTargetWithContext7(gsl), new string[] { "self", "dest_addr_extended", "record", "callback", "error_callback", "timeout_callback", "timeout" }, new object[4]);
+        classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(gsm), new string[] { "self", "frame" }, new object[0]);
+        classDict[(object)"default_callback"] = new Function4(myModule__py, "default_callback", new CallTargetWithContext4(gsn), new string[] { "self", "conversation", "frame", "record" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gso(object context, object locals)
+    {
+        Dict classDict = NewClassDict(6);
+        classDict[(object)"server_or_client"] = ZdoConstant(Cluster_Type, "Cluster_Type", symbol_SERVER);
+        classDict[(object)"request_record_type"] = null;
+        classDict[(object)"response_record_type"] = null;
+        classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(gsp), new string[] { "self", "frame" }, new object[0]);
+        classDict[(object)"populate_response_record"] = new Function4(myModule__py, "populate_response_record", new CallTargetWithContext4(gsq), new string[] { "self", "request_record", "response_record", "broadcast" }, new object[0]);
+        return classDict;
+    }
+
+    // A ZDO client (request) cluster: its cluster id, the record type of its response, and send_command.
+    private static Dict ClientClusterDict(int clusterSymbol, object responseRecordType, PythonFunction sendCommand)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"cluster_id"] = ZdoConstant(ZDO_Clusters, "ZDO_Clusters", clusterSymbol);
+        classDict[(object)"response_record_type"] = responseRecordType;
+        classDict[(object)"send_command"] = sendCommand;
+        return classDict;
+    }
+
+    // A ZDO server (response) cluster: its cluster id, the record types it reads and answers, and populate_response_record.
+    private static Dict ServerClusterDict(int clusterSymbol, object requestRecordType, object responseRecordType, CallTargetWithContext4 populate)
+    {
+        Dict classDict = NewClassDict(5);
+        classDict[(object)"cluster_id"] = ZdoConstant(ZDO_Clusters, "ZDO_Clusters", clusterSymbol);
+        classDict[(object)"request_record_type"] = requestRecordType;
+        classDict[(object)"response_record_type"] = responseRecordType;
+        classDict[(object)"populate_response_record"] = new Function4(myModule__py, "populate_response_record", populate, new string[] { "self", "request_record", "response_record", "broadcast" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gsr(object context, object locals)
+    {
+        return ClientClusterDict(symbol_NODE_DESC_REQ_CLUSTER_ID, Node_Desc_rsp, new Function5(myModule__py, "send_command", new CallTargetWithContext5(gss), new string[] { "self", "dest_addr_extended", "addr_short", "callback", "error_callback" }, new object[2]));
+    }
+
+    private static Dict gst(object context, object locals)
+    {
+        return ClientClusterDict(symbol_POWER_DESC_REQ_CLUSTER_ID, Power_Desc_rsp, new Function5(myModule__py, "send_command", new CallTargetWithContext5(gsu), new string[] { "self", "dest_addr_extended", "addr_short", "callback", "error_callback" }, new object[2]));
+    }
+
+    private static Dict gsv(object context, object locals)
+    {
+        return ClientClusterDict(symbol_SIMPLE_DESC_REQ_CLUSTER_ID, Simple_Desc_rsp, new FunctionN(myModule__py, "send_command", new CallTargetWithContextN(gsw), new string[] { "self", "dest_addr_extended", "addr_short", "endpoint_id", "callback", "error_callback" }, new object[2]));
+    }
+
+    private static Dict gsx(object context, object locals)
+    {
+        return ServerClusterDict(symbol_SIMPLE_DESC_RSP_CLUSTER_ID, Simple_Desc_req, Simple_Desc_rsp, gsy);
+    }
+
+    private static Dict gsz(object context, object locals)
+    {
+        return ClientClusterDict(symbol_ACTIVE_EP_REQ_CLUSTER_ID, Active_EP_rsp, new Function5(myModule__py, "send_command", new CallTargetWithContext5(gta), new string[] { "self", "dest_addr_extended", "addr_short", "callback", "error_callback" }, new object[2]));
+    }
+
+    private static Dict gtb(object context, object locals)
+    {
+        return ServerClusterDict(symbol_ACTIVE_EP_RSP_CLUSTER_ID, Active_EP_req, Active_EP_rsp, gtc);
+    }
+
+    private static Dict gtd(object context, object locals)
+    {
+        return ClientClusterDict(symbol_MATCH_DESC_REQ_CLUSTER_ID, Match_Desc_rsp, new FunctionN(myModule__py, "send_command", new CallTargetWithContextN(gte), new string[] { "self", "dest_addr_extended", "addr_short", "profile_id", "input_cluster_ids", "output_cluster_ids", "callback", "error_callback", "timeout_callback", "timeout" }, new object[4]));
+    }
+
+    private static Dict gtf(object context, object locals)
+    {
+        return ServerClusterDict(symbol_MATCH_DESC_RSP_CLUSTER_ID, Match_Desc_req, Match_Desc_rsp, gtg);
+    }
+
+    private static Dict gth(object context, object locals)
+    {
+        Dict classDict = NewClassDict(7);
+        classDict[(object)"cluster_id"] = ZdoConstant(ZDO_Clusters, "ZDO_Clusters", symbol_DEVICE_ANNCE_CLUSTER_ID);
+        classDict[(object)"server_or_client"] = ZdoConstant(Cluster_Type, "Cluster_Type", symbol_SERVER);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(gti), new string[] { "self", "endpoint", "extra_params" }, new object[0]) { HasKwDict = true };
+        classDict[(object)"register_callback"] = new Function2(myModule__py, "register_callback", new CallTargetWithContext2(gtj), new string[] { "self", "callback" }, new object[0]);
+        classDict[(object)"unregister_callback"] = new Function1(myModule__py, "unregister_callback", new CallTargetWithContext1(gtk), new string[] { "self" }, new object[0]);
+        classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(handle_message), new string[] { "self", "frame" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gtm(object context, object locals)
+    {
+        return ClientClusterDict(symbol_MGMT_LEAVE_CLUSTER_ID, Mgmt_Leave_rsp, new Function4(myModule__py, "send_command", new CallTargetWithContext4(send_leave_command), new string[] { "self", "dest_addr_extended", "callback", "error_callback" }, new object[2]));
+    }
+
+    private static Dict gto(object context, object locals)
+    {
+        return ClientClusterDict(symbol_MGMT_PERMIT_JOINING_CLUSTER_ID, Mgmt_Permit_Joining_rsp, new Function5(myModule__py, "send_command", new CallTargetWithContext5(send_permit_joining_command), new string[] { "self", "dest_addr_extended", "join_time", "callback", "error_callback" }, new object[2]));
     }
 }

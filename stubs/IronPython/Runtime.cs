@@ -279,6 +279,8 @@ namespace IronPython.Runtime.Calls
         public object Documentation;
         /// <summary>Set for a function defined with *args: the extra positional arguments come as a tuple.</summary>
         public bool HasVarArgs;
+        /// <summary>Set for a function defined with **kwargs (the last argument name): unknown keywords come as a dict.</summary>
+        public bool HasKwDict;
 
         protected PythonFunction(PythonModule module, string name, Delegate target, string[] argNames, object[] defaults)
         {
@@ -295,9 +297,11 @@ namespace IronPython.Runtime.Calls
         public object Invoke(object[] args, string[] kwNames)
         {
             int n = ArgNames.Length, nkw = kwNames == null ? 0 : kwNames.Length, npos = args.Length - nkw;
-            int fixedCount = HasVarArgs ? n - 1 : n;
+            int fixedCount = n - (HasVarArgs ? 1 : 0) - (HasKwDict ? 1 : 0);
             object[] bound = new object[n];
             bool[] set = new bool[n];
+            Dict extra = HasKwDict ? new Dict() : null;
+            if (HasKwDict) { bound[n - 1] = extra; set[n - 1] = true; }
             if (npos > fixedCount && !HasVarArgs)
                 throw Ops.TypeError("{0}() takes at most {1} arguments ({2} given)", Name, n, npos);
             for (int i = 0; i < Math.Min(npos, fixedCount); i++) { bound[i] = args[i]; set[i] = true; }
@@ -305,12 +309,13 @@ namespace IronPython.Runtime.Calls
             {
                 object[] rest = new object[Math.Max(0, npos - fixedCount)];
                 Array.Copy(args, fixedCount, rest, 0, rest.Length);
-                bound[n - 1] = new Tuple(rest); set[n - 1] = true;
+                bound[fixedCount] = new Tuple(rest); set[fixedCount] = true;
             }
             for (int k = 0; k < nkw; k++)
             {
                 int idx = Array.IndexOf(ArgNames, kwNames[k]);
-                if (idx < 0 || (HasVarArgs && idx == n - 1)) throw Ops.TypeError("{0}() got an unexpected keyword argument '{1}'", Name, kwNames[k]);
+                if ((idx < 0 || idx >= fixedCount) && extra != null) { extra[kwNames[k]] = args[npos + k]; continue; }
+                if (idx < 0 || idx >= fixedCount) throw Ops.TypeError("{0}() got an unexpected keyword argument '{1}'", Name, kwNames[k]);
                 if (set[idx]) throw Ops.TypeError("{0}() got multiple values for keyword argument '{1}'", Name, kwNames[k]);
                 bound[idx] = args[npos + k]; set[idx] = true;
             }

@@ -2,7 +2,7 @@ using IronPython.Compiler;
 using IronPython.Runtime;
 
 public partial class ZDO_device_manager : CompiledModule {
-    public virtual bool TrySetExtraValue(SymbolId key, object value) {
+    public override bool TrySetExtraValue(SymbolId key, object value) {
         if (key.Id == 76) {
             @__doc__.CurrentValue = @value;
             return true;
@@ -122,7 +122,7 @@ public partial class ZDO_device_manager : CompiledModule {
         return false;
     }
 
-    public virtual SymbolId[] GetExtraKeys() {
+    public override SymbolId[] GetExtraKeys() {
         return ExtraKeysCache;
     }
 }

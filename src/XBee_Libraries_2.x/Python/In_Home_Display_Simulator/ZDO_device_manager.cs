@@ -203,7 +203,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return null;
     }
 
-    public virtual bool TryGetExtraValue(SymbolId name, ref object value) {
+    public override bool TryGetExtraValue(SymbolId name, out object value) {
         if (76 == name.Id) {
             value = (object)__doc__.currentValue;
             return true;
@@ -320,6 +320,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
             value = ZDO_Misc;
             return true;
         }
+        value = null;
         return false;
     }
 }
