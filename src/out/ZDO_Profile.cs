@@ -335,7 +335,7 @@ public partial class ZDO_Profile : CompiledModule
         lineNoRef = 16707566;
     }
 
-    private static object gqw(FunctionEnvironment8Dictionary context, object self, object buffer)
+    public static object gqw(FunctionEnvironment8Dictionary context, object self, object buffer)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 208;
@@ -361,7 +361,7 @@ public partial class ZDO_Profile : CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "extract", ref traceBackUpdated); }
     }
 
-    private static object gqy(FunctionEnvironment8Dictionary context, object self, object nwk_addr, object extra_params)
+    public static object gqy(FunctionEnvironment8Dictionary context, object self, object nwk_addr, object extra_params)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 256;
@@ -372,7 +372,7 @@ public partial class ZDO_Profile : CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "__init__", ref traceBackUpdated); }
     }
 
-    private static object gra(FunctionEnvironment8Dictionary context, object self, object status, object nwk_addr, object current_power_mode, object available_power_sources, object current_power_source, object current_power_source_level, object extra_params)
+    public static object gra(FunctionEnvironment8Dictionary context, object self, object status, object nwk_addr, object current_power_mode, object available_power_sources, object current_power_source, object current_power_source_level, object extra_params)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 276;
@@ -388,9 +388,9 @@ public partial class ZDO_Profile : CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "__init__", ref traceBackUpdated); }
     }
 
-    private static object gra(FunctionEnvironment8Dictionary context, object[] args) => gra(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7]);
+    public static object gra(FunctionEnvironment8Dictionary context, object[] args) => gra(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7]);
 
-    private static object grb(FunctionEnvironment8Dictionary context, object self, object buffer)
+    public static object grb(FunctionEnvironment8Dictionary context, object self, object buffer)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 295;
@@ -414,7 +414,7 @@ public partial class ZDO_Profile : CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "extract", ref traceBackUpdated); }
     }
 
-    private static object grd(FunctionEnvironment8Dictionary context, object self, object nwk_addr, object endpoint_id, object extra_params)
+    public static object grd(FunctionEnvironment8Dictionary context, object self, object nwk_addr, object endpoint_id, object extra_params)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 309;
@@ -427,7 +427,7 @@ public partial class ZDO_Profile : CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "__init__", ref traceBackUpdated); }
     }
 
-    private static object gre(FunctionEnvironment8Dictionary context, object self, object buffer)
+    public static object gre(FunctionEnvironment8Dictionary context, object self, object buffer)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 316;
@@ -440,7 +440,7 @@ public partial class ZDO_Profile : CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "extract", ref traceBackUpdated); }
     }
 
-    private static object grf(FunctionEnvironment8Dictionary context, object self)
+    public static object grf(FunctionEnvironment8Dictionary context, object self)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 322;
