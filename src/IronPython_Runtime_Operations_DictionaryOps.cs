@@ -2,7 +2,6 @@ using Ops = IronPython.Runtime.Operations.Ops;
 using SymbolId = IronPython.Runtime.SymbolId;
 using FunctionEnvironmentNDictionary = IronPython.Runtime.Calls.FunctionEnvironmentNDictionary;
 
-namespace IronPython.Compiler.CompiledModules {
     public partial class gui_extension : IronPython.Compiler.CompiledModule {
 
         public static object en(FunctionEnvironmentNDictionary context, object self) {
@@ -143,4 +142,3 @@ namespace IronPython.Compiler.CompiledModules {
             }
         }
     }
-}

@@ -8,7 +8,7 @@ using IronPython.Runtime.Calls;
 
 
 public partial class gui_extension : IronPython.Compiler.CompiledModule {
-    public virtual void Initialize() {
+    public override void Initialize() {
         object retValue = null;
         __doc__.CurrentValue = retValue;
         int finallyReturnLine = 1;

@@ -1,38 +1,4 @@
-[IronPython.Runtime.PythonType(typeof(IronPython.Runtime.Dict))]
-public class gui_extension : IronPython.Compiler.CompiledModule {
-    public static object System;
-    public static object @string;
-    public static object zigbee;
-    public static IronPython.Runtime.BuiltinWrapper @int;
-    private static int symbol_clear_serial_settings;
-    private static int symbol_clear_network_fields;
-    private static int symbol_clear_display;
-    private static int symbol_clear_meter;
-    private static int symbol_form;
-    private static int symbol_zigbee_node;
-    private static int symbol_default_xbee;
-    private static int symbol_serial;
-    private static int symbol_Text;
-    private static int symbol_Clear;
-    private static int symbol_sockets;
-    private static int symbol_itervalues;
-    private static int symbol_close;
-    private static int symbol_endpoints;
-    private static int symbol__COM_textBox;
-    private static int symbol_node_list;
-    private static int symbol_rx_buffer;
-    private static int symbol__network_treeView;
-    private static int symbol_Nodes;
-    private static int symbol__xbee_sw_version_textBox;
-    private static int symbol__hw_version_textBox;
-    private static int symbol__network_protocol_textBox;
-    private static int symbol__device_type_textBox;
-    private static int symbol__op_16_PAN_textBox;
-    private static int symbol__op_channel_textBox;
-    private static int symbol__net_addr_textBox;
-    private static int symbol__ext_pan_id_textBox;
-    private static int symbol__chipset_textBox;
-    private static int symbol__eui_textBox;
+public partial class gui_extension : IronPython.Compiler.CompiledModule {
     public static object dv(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary context, object self) {
         bool completed = false;
         bool traceFlag = default;

@@ -61,71 +61,71 @@ public partial class gui_extension : CompiledModule {
     public static object SE_Devices;
     public static object ZCL_Access;
     public static object ZCL_Misc;
-    internal static readonly object b;
+    internal static readonly object b = 0.0;
     private static int symbol_ZCL_TimeCluster_server;
     private static int symbol_UTC_OFFSET;
-    internal static readonly object d;
-    internal static readonly object g;
-    internal static readonly object h;
-    internal static readonly object i;
-    internal static readonly object j;
-    internal static readonly object k;
-    internal static readonly object o;
-    internal static readonly object q;
-    internal static readonly object r;
-    internal static readonly object t;
-    internal static readonly object u;
-    internal static readonly object v;
-    internal static readonly object w;
-    internal static readonly object y;
-    internal static readonly object z;
-    internal static readonly object aa;
-    internal static readonly object ab;
-    internal static readonly object ac;
-    internal static readonly object ad;
-    internal static readonly object ae;
-    internal static readonly object af;
-    internal static readonly object ag;
-    internal static readonly object ah;
-    internal static readonly object ai;
-    internal static readonly object aj;
-    internal static readonly object ak;
-    internal static readonly object al;
-    internal static readonly object am;
-    internal static readonly object an;
-    internal static readonly object ao;
-    internal static readonly object ap;
-    internal static readonly object aq;
-    internal static readonly object ar;
-    internal static readonly object at;
-    internal static readonly object au;
-    internal static readonly object av;
-    internal static readonly object aw;
-    internal static readonly object ax;
-    internal static readonly object ay;
-    internal static readonly object az;
-    internal static readonly object ba;
-    internal static readonly object bb;
-    internal static readonly object bc;
-    internal static readonly object bd;
-    internal static readonly object be;
-    internal static readonly object bf;
-    internal static readonly object bg;
-    internal static readonly object bh;
-    internal static readonly object bi;
-    internal static readonly object bj;
-    internal static readonly object bk;
-    internal static readonly object bl;
-    internal static readonly object bm;
-    internal static readonly object bn;
-    internal static readonly object bo;
-    internal static readonly object bp;
-    internal static readonly object bq;
-    internal static readonly object br;
-    internal static readonly object bs;
-    internal static readonly object bt;
+    internal static readonly object d = 0x00;
+    internal static readonly object g = 0x21;
+    internal static readonly object h = 0x22;
+    internal static readonly object i = 0x23;
+    internal static readonly object j = 0x24;
+    internal static readonly object k = 0x25;
+    internal static readonly object o = 0x27;
+    internal static readonly object q = 0x2A;
+    internal static readonly object r = 0x2B;
+    internal static readonly object t = 0x2C;
+    internal static readonly object u = 0x30;
+    internal static readonly object v = 0x31;
+    internal static readonly object w = 0x32;
+    internal static readonly object y = 0x33;
+    internal static readonly object z = 0x34;
+    internal static readonly object aa = 0x36;
+    internal static readonly object ab = 0x3A;
+    internal static readonly object ac = 0x3B;
+    internal static readonly object ad = 0x3C;
+    internal static readonly object ae = 0xAB;
+    internal static readonly object af = 0xAC;
+    internal static readonly object ag = 0xAD;
+    internal static readonly object ah = 0xAF;
+    internal static readonly object ai = 0xFF;
+    internal static readonly object aj = 0x0109;
+    internal static readonly object ak = 0x0008;
+    internal static readonly object al = 0x0500;
+    internal static readonly object am = 0x0501;
+    internal static readonly object an = 0x0502;
+    internal static readonly object ao = 0x0503;
+    internal static readonly object ap = 0x0504;
+    internal static readonly object aq = 0x0505;
+    internal static readonly object ar = 0x0506;
+    internal static readonly object at = 0x0001;
+    internal static readonly object au = 0x0003;
+    internal static readonly object av = 0x0009;
+    internal static readonly object aw = 0x000A;
+    internal static readonly object ax = 0x0015;
+    internal static readonly object ay = 0x0700;
+    internal static readonly object az = 0x0701;
+    internal static readonly object ba = 0x0702;
+    internal static readonly object bb = 0x0703;
+    internal static readonly object bc = 0x0704;
+    internal static readonly object bd = 0x0705;
+    internal static readonly object be = 0x0800;
+    internal static readonly object bf = 0x02;
+    internal static readonly object bg = 0x04;
+    internal static readonly object bh = 0x05;
+    internal static readonly object bi = 0x06;
+    internal static readonly object bj = 0x07;
+    internal static readonly object bk = 0x80;
+    internal static readonly object bl = 0x81;
+    internal static readonly object bm = 0x82;
+    internal static readonly object bn = 0x83;
+    internal static readonly object bo = 0x84;
+    internal static readonly object bp = 0x85;
+    internal static readonly object bq = 0x86;
+    internal static readonly object br = 0x87;
+    internal static readonly object bs = 0x88;
+    internal static readonly object bt = 0x89;
     private static int symbol_ZCL_Type;
-    internal static readonly object bu;
+    internal static readonly object bu = 16;
     private static int symbol_POLL_STATUS_INTERVAL;
     private static int symbol_ZIGBEE_MESSAGE;
     private static int symbol_init_zigbee_node;
@@ -171,6 +171,7 @@ public partial class gui_extension : CompiledModule {
     private static int symbol_price_update_callback;
     private static int symbol_message_update_callback;
     private static int symbol_confirm_message;
+    private static int symbol_confirm_event;
     private static int symbol_meter_update_callback;
     private static int symbol_clear_display;
     private static int symbol_meter_tick_sec;
@@ -202,7 +203,7 @@ public partial class gui_extension : CompiledModule {
     private static int symbol_message_method;
     private static int symbol_add_endpoint;
     private static int symbol_SE_RangeExtender;
-    internal static readonly object bv;
+    internal static readonly object bv = 0x5E;
     private static int symbol_send_error_message;
     private static int symbol_DEBUG;
     private static int symbol_local_refresh;
@@ -216,13 +217,13 @@ public partial class gui_extension : CompiledModule {
     private static int symbol_cluster_id;
     private static int symbol_attributes;
     private static int symbol_get;
-    internal static readonly object bw;
+    internal static readonly object bw = 0x0301;
     private static int symbol_value;
-    internal static readonly object bx;
-    internal static readonly object bz;
-    internal static readonly object ca;
-    internal static readonly object cb;
-    internal static readonly object cc;
+    internal static readonly object bx = 0x0302;
+    internal static readonly object bz = 0x0200;
+    internal static readonly object ca = 0x0300;
+    internal static readonly object cb = 0x0303;
+    internal static readonly object cc = 0x0306;
     private static int symbol_default_xbee;
     private static int symbol_serial;
     private static int symbol__tabControl1;
@@ -261,15 +262,15 @@ public partial class gui_extension : CompiledModule {
     private static int symbol__eui_textBox;
     private static int symbol_unpack;
     private static int symbol_ddo_get_param;
-    internal static readonly object cd;
-    internal static readonly object cf;
-    internal static readonly object cg;
-    internal static readonly object ch;
-    internal static readonly object ci;
-    internal static readonly object cj;
-    internal static readonly object ck;
-    internal static readonly object cl;
-    internal static readonly object cm;
+    internal static readonly object cd = 0xF000;
+    internal static readonly object cf = 0x1000;
+    internal static readonly object cg = 0x2000;
+    internal static readonly object ch = 0x3000;
+    internal static readonly object ci = 0xFF00;
+    internal static readonly object cj = 0x1700;
+    internal static readonly object ck = 0x1800;
+    internal static readonly object cl = 0x1900;
+    internal static readonly object cm = 0x1A00;
     private static int symbol_get_node_list;
     private static int symbol_type;
     private static int symbol_addr_extended;
@@ -346,7 +347,7 @@ public partial class gui_extension : CompiledModule {
     private static int symbol_get_time;
     private static int symbol__UTC_time_textBox;
     private static int symbol_price_trailing_digit;
-    internal static readonly object cn;
+    internal static readonly object cn = 0xF0;
     internal static readonly object co;
     private static int symbol_price;
     private static int symbol_issuer_event_id;
@@ -371,7 +372,7 @@ public partial class gui_extension : CompiledModule {
     private static int symbol__fixed_sim_textBox;
     private static int symbol__linear_radioButton;
     private static int symbol__linear_sim_textBox;
-    internal static readonly object cp;
+    internal static readonly object cp = 3600;
     private static int symbol_CurrentSummationDelivered;
     private static int symbol_severity_strings;
     private static int symbol__debug_GridView;
@@ -388,8 +389,8 @@ public partial class gui_extension : CompiledModule {
     private static int symbol_Divisor;
     private static int symbol_SummationFormatting;
     private static int symbol_MeteringDeviceType;
-    internal static readonly object cq;
-    internal static readonly object cr;
+    internal static readonly object cq = 0.0;
+    internal static readonly object cr = 0x78;
     private static int symbol_Record;
     private static int symbol_discovered_matching_cluster;
     private static int symbol_remove_matching_cluster;
@@ -403,8 +404,8 @@ public partial class gui_extension : CompiledModule {
     private static int symbol_address;
     private static int symbol_AttributeReportingConfigurationRecord;
     private static int symbol_UInt48;
-    internal static readonly object cs;
-    internal static readonly object ct;
+    internal static readonly object cs = 60;
+    internal static readonly object ct = 180;
     private static int symbol_start_receiving_reports;
     private static int symbol_WARNING;
     private static int symbol_frame;
@@ -431,27 +432,27 @@ public partial class gui_extension : CompiledModule {
     private static int symbol_REMOVE_MIRROR;
     private static int symbol_GET_PROFILE_RESPONSE;
     private static int symbol_REQUEST_MIRROR;
-    internal static readonly object cu;
-    internal static readonly object cv;
-    internal static readonly object cw;
-    internal static readonly object cx;
-    internal static readonly object cy;
-    internal static readonly object cz;
-    internal static readonly object da;
-    internal static readonly object db;
+    internal static readonly object cu = 0x0304;
+    internal static readonly object cv = 0x0100;
+    internal static readonly object cw = 0x0102;
+    internal static readonly object cx = 0x0104;
+    internal static readonly object cy = 0x0106;
+    internal static readonly object cz = 0x0108;
+    internal static readonly object da = 0x010A;
+    internal static readonly object db = 0x0400;
     private static int symbol_CLUSTER_COMMAND;
     private static int symbol_add_attribute;
     private static int symbol_ZCL_Attribute;
-    internal static readonly object dc;
+    internal static readonly object dc = (global::System.Numerics.BigInteger)0xFFFFFFFFFFFF;
     private static int symbol_READ_ONLY;
     private static int symbol_Bitmap8;
     private static int symbol_Enum8;
     private static int symbol_UInt24;
-    internal static readonly object dd;
-    internal static readonly object de;
+    internal static readonly object dd = 0xFFFFFF;
+    internal static readonly object de = 1000;
     private static int symbol_Int24;
-    internal static readonly object df;
-    internal static readonly object dg;
+    internal static readonly object df = -8388607;
+    internal static readonly object dg = 8388607;
     internal static readonly object dh;
     private static int symbol_System;
     private static int symbol_string;
@@ -502,5 +503,206 @@ public partial class gui_extension : CompiledModule {
     private static int symbol_ZCL_Misc;
     public static SymbolId[] ExtraKeysCache;
     public gui_extension() {
+    }
+
+    private static Dict GUI_ExtensionClassDict(object context, object locals) {
+        Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(52);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"POLL_STATUS_INTERVAL"] = bh;
+        classDict[(object)"ZIGBEE_MESSAGE"] = ai;
+        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.Function2(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext2(GUI_Extension__init__Function), new string[] { "self", "form" }, new object[0]);
+        classDict[(object)"init_zigbee_node"] = new IronPython.Runtime.Calls.Function1(myModule__py, "init_zigbee_node", new IronPython.Runtime.Calls.CallTargetWithContext1(dl), new string[] { "self" }, new object[0]);
+        classDict[(object)"init_IPD"] = new IronPython.Runtime.Calls.Function1(myModule__py, "init_IPD", new IronPython.Runtime.Calls.CallTargetWithContext1(dm), new string[] { "self" }, new object[0]);
+        classDict[(object)"remove_IPD"] = new IronPython.Runtime.Calls.Function1(myModule__py, "remove_IPD", new IronPython.Runtime.Calls.CallTargetWithContext1(dn), new string[] { "self" }, new object[0]);
+        classDict[(object)"init_meter"] = new IronPython.Runtime.Calls.Function1(myModule__py, "init_meter", new IronPython.Runtime.Calls.CallTargetWithContext1(dp), new string[] { "self" }, new object[0]);
+        classDict[(object)"remove_meter"] = new IronPython.Runtime.Calls.Function1(myModule__py, "remove_meter", new IronPython.Runtime.Calls.CallTargetWithContext1(remove_meter), new string[] { "self" }, new object[0]);
+        classDict[(object)"tick"] = new IronPython.Runtime.Calls.Function1(myModule__py, "tick", new IronPython.Runtime.Calls.CallTargetWithContext1(tick), new string[] { "self" }, new object[0]);
+        classDict[(object)"tick_sec"] = new IronPython.Runtime.Calls.Function1(myModule__py, "tick_sec", new IronPython.Runtime.Calls.CallTargetWithContext1(tick_sec), new string[] { "self" }, new object[0]);
+        classDict[(object)"refreshPortList"] = new IronPython.Runtime.Calls.Function1(myModule__py, "refreshPortList", new IronPython.Runtime.Calls.CallTargetWithContext1(refreshPortList), new string[] { "self" }, new object[0]);
+        classDict[(object)"open_serial"] = new IronPython.Runtime.Calls.Function3(myModule__py, "open_serial", new IronPython.Runtime.Calls.CallTargetWithContext3(open_serial), new string[] { "self", "portname", "baudrate" }, new object[0]);
+        classDict[(object)"close_serial"] = new IronPython.Runtime.Calls.Function1(myModule__py, "close_serial", new IronPython.Runtime.Calls.CallTargetWithContext1(dv), new string[] { "self" }, new object[0]);
+        classDict[(object)"clear_serial_settings"] = new IronPython.Runtime.Calls.Function1(myModule__py, "clear_serial_settings", new IronPython.Runtime.Calls.CallTargetWithContext1(dw), new string[] { "self" }, new object[0]);
+        classDict[(object)"get_xbee_settings"] = new IronPython.Runtime.Calls.Function1(myModule__py, "get_xbee_settings", new IronPython.Runtime.Calls.CallTargetWithContext1(dx), new string[] { "self" }, new object[0]);
+        classDict[(object)"poll_modem_status"] = new IronPython.Runtime.Calls.Function1(myModule__py, "poll_modem_status", new IronPython.Runtime.Calls.CallTargetWithContext1(dy), new string[] { "self" }, new object[0]);
+        classDict[(object)"set_ext_pan_id"] = new IronPython.Runtime.Calls.Function2(myModule__py, "set_ext_pan_id", new IronPython.Runtime.Calls.CallTargetWithContext2(dz), new string[] { "self", "pan_id" }, new object[0]);
+        classDict[(object)"set_link_key"] = new IronPython.Runtime.Calls.Function2(myModule__py, "set_link_key", new IronPython.Runtime.Calls.CallTargetWithContext2(ea), new string[] { "self", "link_key" }, new object[0]);
+        classDict[(object)"set_install_code"] = new IronPython.Runtime.Calls.Function2(myModule__py, "set_install_code", new IronPython.Runtime.Calls.CallTargetWithContext2(eb), new string[] { "self", "install_string" }, new object[0]);
+        classDict[(object)"join_network"] = new IronPython.Runtime.Calls.Function1(myModule__py, "join_network", new IronPython.Runtime.Calls.CallTargetWithContext1(join_network), new string[] { "self" }, new object[0]);
+        classDict[(object)"enable_joining"] = new IronPython.Runtime.Calls.Function1(myModule__py, "enable_joining", new IronPython.Runtime.Calls.CallTargetWithContext1(enable_joining), new string[] { "self" }, new object[0]);
+        classDict[(object)"get_cert_from_file"] = new IronPython.Runtime.Calls.Function2(myModule__py, "get_cert_from_file", new IronPython.Runtime.Calls.CallTargetWithContext2(get_cert_from_file), new string[] { "self", "filename" }, new object[0]);
+        classDict[(object)"write_cert"] = new IronPython.Runtime.Calls.Function4(myModule__py, "write_cert", new IronPython.Runtime.Calls.CallTargetWithContext4(write_cert), new string[] { "self", "ca_public_key_str", "implicit_cert_str", "private_key_str" }, new object[0]);
+        classDict[(object)"remove_cert"] = new IronPython.Runtime.Calls.Function1(myModule__py, "remove_cert", new IronPython.Runtime.Calls.CallTargetWithContext1(remove_cert), new string[] { "self" }, new object[0]);
+        classDict[(object)"refresh_network_tree"] = new IronPython.Runtime.Calls.Function2(myModule__py, "refresh_network_tree", new IronPython.Runtime.Calls.CallTargetWithContext2(eh), new string[] { "self", "refresh" }, new object[] { IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True") });
+        classDict[(object)"select_device"] = new IronPython.Runtime.Calls.Function2(myModule__py, "select_device", new IronPython.Runtime.Calls.CallTargetWithContext2(select_device), new string[] { "self", "device_node" }, new object[0]);
+        classDict[(object)"select_endpoint"] = new IronPython.Runtime.Calls.Function2(myModule__py, "select_endpoint", new IronPython.Runtime.Calls.CallTargetWithContext2(select_endpoint), new string[] { "self", "endpoint_node" }, new object[0]);
+        classDict[(object)"select_server_client"] = new IronPython.Runtime.Calls.Function2(myModule__py, "select_server_client", new IronPython.Runtime.Calls.CallTargetWithContext2(select_server_client), new string[] { "self", "server_client_node" }, new object[0]);
+        classDict[(object)"select_cluster"] = new IronPython.Runtime.Calls.Function2(myModule__py, "select_cluster", new IronPython.Runtime.Calls.CallTargetWithContext2(el), new string[] { "self", "cluster_node" }, new object[0]);
+        classDict[(object)"select_attribute"] = new IronPython.Runtime.Calls.Function2(myModule__py, "select_attribute", new IronPython.Runtime.Calls.CallTargetWithContext2(em), new string[] { "self", "attribute_node" }, new object[0]);
+        classDict[(object)"clear_network_fields"] = new IronPython.Runtime.Calls.Function1(myModule__py, "clear_network_fields", new IronPython.Runtime.Calls.CallTargetWithContext1(en), new string[] { "self" }, new object[0]);
+        classDict[(object)"read_attribute"] = new IronPython.Runtime.Calls.Function1(myModule__py, "read_attribute", new IronPython.Runtime.Calls.CallTargetWithContext1(eo), new string[] { "self" }, new object[0]);
+        classDict[(object)"_read_attributes_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_read_attributes_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(ep), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"_read_attributes_error_callback"] = new IronPython.Runtime.Calls.Function3(myModule__py, "_read_attributes_error_callback", new IronPython.Runtime.Calls.CallTargetWithContext3(eq), new string[] { "self", "conversation", "error_str" }, new object[0]);
+        classDict[(object)"_value"] = new IronPython.Runtime.Calls.Function2(myModule__py, "_value", new IronPython.Runtime.Calls.CallTargetWithContext2(er), new string[] { "self", "str" }, new object[0]);
+        classDict[(object)"write_attribute"] = new IronPython.Runtime.Calls.Function1(myModule__py, "write_attribute", new IronPython.Runtime.Calls.CallTargetWithContext1(es), new string[] { "self" }, new object[0]);
+        classDict[(object)"_write_attributes_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_write_attributes_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(_write_attributes_callback), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"_write_attributes_error_callback"] = new IronPython.Runtime.Calls.Function3(myModule__py, "_write_attributes_error_callback", new IronPython.Runtime.Calls.CallTargetWithContext3(_write_attributes_error_callback), new string[] { "self", "conversation", "error_str" }, new object[0]);
+        classDict[(object)"get_cluster"] = new IronPython.Runtime.Calls.Function3(myModule__py, "get_cluster", new IronPython.Runtime.Calls.CallTargetWithContext3(get_cluster), new string[] { "self", "server_or_client", "cluster_id" }, new object[0]);
+        classDict[(object)"cluster_expand"] = new IronPython.Runtime.Calls.Function2(myModule__py, "cluster_expand", new IronPython.Runtime.Calls.CallTargetWithContext2(cluster_expand), new string[] { "self", "cluster_node" }, new object[0]);
+        classDict[(object)"_discover_attributes_error_callback"] = new IronPython.Runtime.Calls.Function3(myModule__py, "_discover_attributes_error_callback", new IronPython.Runtime.Calls.CallTargetWithContext3(_discover_attributes_error_callback), new string[] { "self", "conversation", "error_str" }, new object[0]);
+        classDict[(object)"_discover_attributes_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_discover_attributes_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(_discover_attributes_callback), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"ipd_update_time"] = new IronPython.Runtime.Calls.Function1(myModule__py, "ipd_update_time", new IronPython.Runtime.Calls.CallTargetWithContext1(ipd_update_time), new string[] { "self" }, new object[0]);
+        classDict[(object)"price_update_callback"] = new IronPython.Runtime.Calls.Function2(myModule__py, "price_update_callback", new IronPython.Runtime.Calls.CallTargetWithContext2(price_update_callback), new string[] { "self", "price_record" }, new object[0]);
+        classDict[(object)"message_update_callback"] = new IronPython.Runtime.Calls.Function2(myModule__py, "message_update_callback", new IronPython.Runtime.Calls.CallTargetWithContext2(message_update_callback), new string[] { "self", "message_record" }, new object[0]);
+        classDict[(object)"confirm_message"] = new IronPython.Runtime.Calls.Function1(myModule__py, "confirm_message", new IronPython.Runtime.Calls.CallTargetWithContext1(confirm_message), new string[] { "self" }, new object[0]);
+        classDict[(object)"meter_update_callback"] = new IronPython.Runtime.Calls.Function2(myModule__py, "meter_update_callback", new IronPython.Runtime.Calls.CallTargetWithContext2(fe), new string[] { "self", "meter_settings" }, new object[0]);
+        classDict[(object)"clear_display"] = new IronPython.Runtime.Calls.Function1(myModule__py, "clear_display", new IronPython.Runtime.Calls.CallTargetWithContext1(ff), new string[] { "self" }, new object[0]);
+        classDict[(object)"meter_tick_sec"] = new IronPython.Runtime.Calls.Function1(myModule__py, "meter_tick_sec", new IronPython.Runtime.Calls.CallTargetWithContext1(fg), new string[] { "self" }, new object[0]);
+        classDict[(object)"clear_meter"] = new IronPython.Runtime.Calls.Function1(myModule__py, "clear_meter", new IronPython.Runtime.Calls.CallTargetWithContext1(fh), new string[] { "self" }, new object[0]);
+        classDict[(object)"_handle_message"] = new IronPython.Runtime.Calls.Function3(myModule__py, "_handle_message", new IronPython.Runtime.Calls.CallTargetWithContext3(_handle_message), new string[] { "self", "severity", "message_dict" }, new object[0]);
+        classDict[(object)"_handle_zigbee_message"] = new IronPython.Runtime.Calls.Function2(myModule__py, "_handle_zigbee_message", new IronPython.Runtime.Calls.CallTargetWithContext2(_handle_zigbee_message), new string[] { "self", "zigbee_message" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict SE_InPremiseDisplay_guiClassDict(object context, object locals) {
+        Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(3);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"device_id"] = IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Devices, myModule__py, "SE_Devices"), new SymbolId(symbol_IN_PREMISE_DISPLAY));
+        classDict[(object)"_extra_init"] = new IronPython.Runtime.Calls.Function1(myModule__py, "_extra_init", new IronPython.Runtime.Calls.CallTargetWithContext1(_extra_init), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict SE_SimpleMeterSettingsClassDict(object context, object locals) {
+        Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(6);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContextN(__init__), new string[] { "self", "CurrentSummationDelivered", "Status", "UnitofMeasure", "Multiplier", "Divisor", "SummationFormatting", "MeteringDeviceType" }, new object[] { d, d, d, at, at, d, d });
+        classDict[(object)"__str__"] = new IronPython.Runtime.Calls.Function1(myModule__py, "__str__", new IronPython.Runtime.Calls.CallTargetWithContext1(__str__), new string[] { "self" }, new object[0]);
+        classDict[(object)"value_str"] = new IronPython.Runtime.Calls.Function1(myModule__py, "value_str", new IronPython.Runtime.Calls.CallTargetWithContext1(value_str), new string[] { "self" }, new object[0]);
+        classDict[(object)"set_value"] = new IronPython.Runtime.Calls.Function2(myModule__py, "set_value", new IronPython.Runtime.Calls.CallTargetWithContext2(set_value), new string[] { "self", "new_value" }, new object[0]);
+        classDict[(object)"calc_value"] = new IronPython.Runtime.Calls.Function1(myModule__py, "calc_value", new IronPython.Runtime.Calls.CallTargetWithContext1(calc_value), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict SE_SimpleMeteringCluster_client_guiClassDict(object context, object locals) {
+        Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(9);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"default_event_update_callback"] = null;
+        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext3(__init__), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        classDict[(object)"discovered_matching_cluster"] = new IronPython.Runtime.Calls.Function2(myModule__py, "discovered_matching_cluster", new IronPython.Runtime.Calls.CallTargetWithContext2(discovered_matching_cluster), new string[] { "self", "address" }, new object[0]);
+        classDict[(object)"remove_matching_cluster"] = new IronPython.Runtime.Calls.Function2(myModule__py, "remove_matching_cluster", new IronPython.Runtime.Calls.CallTargetWithContext2(remove_matching_cluster), new string[] { "self", "address" }, new object[0]);
+        classDict[(object)"read_meter_settings_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "read_meter_settings_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(read_meter_settings_callback), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"receive_meter_report"] = new IronPython.Runtime.Calls.Function4(myModule__py, "receive_meter_report", new IronPython.Runtime.Calls.CallTargetWithContext4(receive_meter_report), new string[] { "self", "conversation", "reponse_frame", "response_list" }, new object[0]);
+        classDict[(object)"read_meter_settings_error_callback"] = new IronPython.Runtime.Calls.Function3(myModule__py, "read_meter_settings_error_callback", new IronPython.Runtime.Calls.CallTargetWithContext3(read_meter_settings_error_callback), new string[] { "self", "conversation", "error_str" }, new object[0]);
+        classDict[(object)"setup_meter_reporting_error_callback"] = new IronPython.Runtime.Calls.Function3(myModule__py, "setup_meter_reporting_error_callback", new IronPython.Runtime.Calls.CallTargetWithContext3(setup_meter_reporting_error_callback), new string[] { "self", "conversation", "error_str" }, new object[0]);
+        return classDict;
+    }
+
+    public static object setup_meter_reporting_error_callback(IronPython.Runtime.Calls.FunctionEnvironment16Dictionary context, object self, object conversation, object error_str) {
+        bool completed = false;
+        bool traceback = default(bool);
+        int line = default(int);
+        object result;
+        try {
+            traceback = false;
+            line = 1184;
+            IronPython.Runtime.Operations.Ops.CallWithContext(context, IronPython.Runtime.Operations.Ops.GetAttr(context, self, new SymbolId(symbol_send_error_message)), IronPython.Runtime.Operations.Ops.GetAttr(context, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), new SymbolId(symbol_WARNING)), IronPython.Runtime.Operations.Ops.Mod("Could not set up meter reporting from %s: %s", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] { IronPython.Runtime.Operations.Ops.CallWithContext(context, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(str.CurrentValue, context, "str"), IronPython.Runtime.Operations.Ops.GetIndex(IronPython.Runtime.Operations.Ops.GetAttr(context, IronPython.Runtime.Operations.Ops.GetAttr(context, conversation, new SymbolId(symbol_frame)), new SymbolId(symbol_address)), IronPython.Runtime.Operations.Ops.MakeSlice(d, bg, null))), error_str })));
+            result = null;
+            completed = true;
+        } finally {
+            if (!completed) IronPython.Runtime.Operations.Ops.UpdateTraceBack(context, "gui_extension.py", line, "setup_meter_reporting_error_callback", ref traceback);
+        }
+        return result;
+    }
+
+    private static Dict SE_MeteringDeviceClassDict(object context, object locals) {
+        Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(3);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"device_id"] = IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Devices, myModule__py, "SE_Devices"), new SymbolId(symbol_METERING_DEVICE));
+        classDict[(object)"_extra_init"] = new IronPython.Runtime.Calls.Function1(myModule__py, "_extra_init", new IronPython.Runtime.Calls.CallTargetWithContext1(fi), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    public static object fi(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self) {
+        bool completed = false;
+        bool traceback = default(bool);
+        int line = default(int);
+        try {
+            traceback = false;
+            line = 1197;
+            IronPython.Runtime.Operations.Ops.CallWithContext(context, IronPython.Runtime.Operations.Ops.GetAttr(context, IronPython.Runtime.Operations.Ops.GetAttr(context, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Profile, context, "SE_Profile"), new SymbolId(symbol_SE_Endpoint)), new SymbolId(symbol__extra_init)), self);
+            line = 1198;
+            IronPython.Runtime.Operations.Ops.CallWithContext(context, IronPython.Runtime.Operations.Ops.GetAttr(context, self, new SymbolId(symbol_add_cluster)), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_SimpleMeteringCluster_server, context, "SE_SimpleMeteringCluster_server"));
+            completed = true;
+        } finally {
+            if (!completed) IronPython.Runtime.Operations.Ops.UpdateTraceBack(context, "gui_extension.py", line, "_extra_init", ref traceback);
+        }
+        return null;
+    }
+
+    private static Dict SE_SimpleMeteringCluster_serverClassDict(object context, object locals) {
+        Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(24);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"cluster_id"] = ba;
+        classDict[(object)"server_or_client"] = IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_SERVER));
+        classDict[(object)"enable_APS_encryption"] = IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True");
+        classDict[(object)"CURRENT_SUMMATION_DELIVERED"] = d;
+        classDict[(object)"STATUS"] = bz;
+        classDict[(object)"UNIT_OF_MEASURE"] = ca;
+        classDict[(object)"MULTIPLIER"] = bw;
+        classDict[(object)"DIVISOR"] = bx;
+        classDict[(object)"SUMMATION_FORMATTING"] = cb;
+        classDict[(object)"DEMAND_FORMATING"] = cu;
+        classDict[(object)"METERING_DEVICE_TYPE"] = cc;
+        classDict[(object)"CURRENT_TIER_1_SUMMATION_DELIVERED"] = cv;
+        classDict[(object)"CURRENT_TIER_2_SUMMATION_DELIVERED"] = cw;
+        classDict[(object)"CURRENT_TIER_3_SUMMATION_DELIVERED"] = cx;
+        classDict[(object)"CURRENT_TIER_4_SUMMATION_DELIVERED"] = cy;
+        classDict[(object)"CURRENT_TIER_5_SUMMATION_DELIVERED"] = cz;
+        classDict[(object)"CURRENT_TIER_6_SUMMATION_DELIVERED"] = da;
+        classDict[(object)"INSTANTANEOUS_DEMAND"] = db;
+        classDict[(object)"GET_PROFILE"] = d;
+        classDict[(object)"REQUEST_MIRROR_RESPONSE"] = at;
+        classDict[(object)"REMOVE_MIRROR"] = bf;
+        classDict[(object)"GET_PROFILE_RESPONSE"] = d;
+        classDict[(object)"REQUEST_MIRROR"] = at;
+        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext3(gf), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        return classDict;
+    }
+
+    public static object gf(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary context, object self, object endpoint, object extra_params) {
+        bool completed = false;
+        bool traceback = default(bool);
+        int line = default(int);
+        try {
+            traceback = false;
+            line = 1232;
+            IronPython.Runtime.Operations.Ops.CallWithArgsTupleAndKeywordDictAndContext(context, IronPython.Runtime.Operations.Ops.GetAttr(context, IronPython.Runtime.Operations.Ops.GetAttr(context, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Cluster, context, "ZCL_Cluster"), new SymbolId(symbol_ZCL_Cluster)), new SymbolId(63)), new object[] { self, endpoint }, new string[0], null, extra_params);
+            line = 1234;
+            AddMeterAttribute(context, self, symbol_UInt48, d, dc, d, symbol_CURRENT_SUMMATION_DELIVERED);
+            line = 1235;
+            AddMeterAttribute(context, self, symbol_Bitmap8, d, ai, d, symbol_STATUS);
+            line = 1236;
+            AddMeterAttribute(context, self, symbol_Enum8, d, ai, d, symbol_UNIT_OF_MEASURE);
+            line = 1237;
+            AddMeterAttribute(context, self, symbol_UInt24, d, dd, at, symbol_MULTIPLIER);
+            line = 1238;
+            AddMeterAttribute(context, self, symbol_UInt24, d, dd, de, symbol_DIVISOR);
+            line = 1239;
+            AddMeterAttribute(context, self, symbol_Bitmap8, d, ai, q, symbol_SUMMATION_FORMATTING);
+            line = 1240;
+            AddMeterAttribute(context, self, symbol_Bitmap8, d, ai, d, symbol_METERING_DEVICE_TYPE);
+            line = 1241;
+            AddMeterAttribute(context, self, symbol_Int24, df, dg, d, symbol_INSTANTANEOUS_DEMAND);
+            completed = true;
+        } finally {
+            if (!completed) IronPython.Runtime.Operations.Ops.UpdateTraceBack(context, "gui_extension.py", line, "__init__", ref traceback);
+        }
+        return null;
+    }
+
+    private static void AddMeterAttribute(IronPython.Runtime.Calls.ICallerContext context, object self, int typeSymbol, object rangeMin, object rangeMax, object defaultValue, int attributeSymbol) {
+        object type = IronPython.Runtime.Operations.Ops.GetAttr(context, IronPython.Runtime.Operations.Ops.GetAttr(context, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Types, context, "ZCL_Types"), new SymbolId(symbol_ZCL_Type)), new SymbolId(typeSymbol));
+        object access = IronPython.Runtime.Operations.Ops.GetAttr(context, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Access, context, "ZCL_Access"), new SymbolId(symbol_READ_ONLY));
+        object attribute = IronPython.Runtime.Operations.Ops.CallWithContext(context, IronPython.Runtime.Operations.Ops.GetAttr(context, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Attribute, context, "ZCL_Attribute"), new SymbolId(symbol_ZCL_Attribute)), type, rangeMin, rangeMax, access, defaultValue, self, IronPython.Runtime.Operations.Ops.GetAttr(context, self, new SymbolId(attributeSymbol)));
+        IronPython.Runtime.Operations.Ops.CallWithContext(context, IronPython.Runtime.Operations.Ops.GetAttr(context, self, new SymbolId(symbol_add_attribute)), attribute);
     }
 }

@@ -299,7 +299,7 @@ public partial class display_form : CompiledModule {
         return null;
     }
 
-    public virtual bool TryGetExtraValue(SymbolId key, ref object value) {
+    public override bool TryGetExtraValue(SymbolId key, out object value) {
         if (76 == key.Id) {
             value = __doc__.currentValue;
             return true;
@@ -364,10 +364,11 @@ public partial class display_form : CompiledModule {
             value = display_form.returns;
             return true;
         }
+        value = null;
         return false;
     }
 
-    public virtual bool TrySetExtraValue(SymbolId key, object value) {
+    public override bool TrySetExtraValue(SymbolId key, object value) {
         object newValue;
         if (76 == key.Id) {
             newValue = value;
@@ -445,5 +446,5 @@ public partial class display_form : CompiledModule {
         return false;
     }
 
-    public virtual SymbolId[] GetExtraKeys() => display_form.ExtraKeysCache;
+    public override SymbolId[] GetExtraKeys() => display_form.ExtraKeysCache;
 }

@@ -175,7 +175,7 @@ public partial class gui_extension : IronPython.Compiler.CompiledModule {
                     line = 932;
                     Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_zigbee_node)), new SymbolId(symbol_send_error_message)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), new SymbolId(symbol_DEBUG)), "Confirming Active Message");
                     line = 933;
-                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetIndex(Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_ipd)), new SymbolId(symbol_client_clusters)), Ops.GetAttr(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(SE_Profile, context, "SE_Profile"), new SymbolId(symbol_SE_MessageCluster_client)), new SymbolId(symbol_cluster_id))), new SymbolId(symbol_confirm_message)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetIndex(Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_ipd)), new SymbolId(symbol_client_clusters)), Ops.GetAttr(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(SE_Profile, context, "SE_Profile"), new SymbolId(symbol_SE_MessageCluster_client)), new SymbolId(symbol_cluster_id))), new SymbolId(symbol_confirm_event)));
                 }
             } catch (global::System.Exception exception) {
                 Ops.UpdateTraceBack(context, "gui_extension.py", line, "confirm_message", ref traceback_updated);

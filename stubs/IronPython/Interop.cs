@@ -94,6 +94,8 @@ namespace IronPython.Runtime.Operations
 
         public static object GetIndex(object o, object index)
         {
+            if (o is ReflectedType && ((ReflectedType)o).Type == typeof(Array))   // System.Array[T]: the array type of T
+                return ReflectedType.Get((index is BuiltinType ? ((BuiltinType)index).ClrTypes[0] : ((ReflectedType)index).Type).MakeArrayType());
             if (o is IList && Ops.IsIntegral(index))
             {
                 IList l = (IList)o; int i = Ops.ToInt32(index); if (i < 0) i += l.Count;

@@ -215,6 +215,7 @@ namespace IronPython.Runtime.Operations
         public static object InPlaceAdd(object a, object b)
         {
             if (a is List && !(b is string)) { ((List)a).extend(b); return a; }
+            if (a is BoundEvent) return ((BoundEvent)a).__iadd__(b);
             PythonInstance ia = a as PythonInstance; object f;
             if (ia != null && ia.Class.TryLookup("__iadd__", out f)) return Call(BindToInstance(f, a), b);
             return Add(a, b);

@@ -279,6 +279,8 @@ namespace IronPython.Runtime.Calls
         public object Documentation;
         /// <summary>Set for a function defined with *args: the extra positional arguments come as a tuple.</summary>
         public bool HasVarArgs;
+        /// <summary>Set for a function defined with **kwargs: unknown keyword arguments come as a dict (the last argument name).</summary>
+        public bool HasKwArgs;
 
         protected PythonFunction(PythonModule module, string name, Delegate target, string[] argNames, object[] defaults)
         {
@@ -295,9 +297,12 @@ namespace IronPython.Runtime.Calls
         public object Invoke(object[] args, string[] kwNames)
         {
             int n = ArgNames.Length, nkw = kwNames == null ? 0 : kwNames.Length, npos = args.Length - nkw;
-            int fixedCount = HasVarArgs ? n - 1 : n;
+            int kw = HasKwArgs ? 1 : 0;
+            int fixedCount = (HasVarArgs ? n - 1 : n) - kw;
             object[] bound = new object[n];
             bool[] set = new bool[n];
+            Dict extra = HasKwArgs ? new Dict() : null;
+            if (extra != null) { bound[n - 1] = extra; set[n - 1] = true; }
             if (npos > fixedCount && !HasVarArgs)
                 throw Ops.TypeError("{0}() takes at most {1} arguments ({2} given)", Name, n, npos);
             for (int i = 0; i < Math.Min(npos, fixedCount); i++) { bound[i] = args[i]; set[i] = true; }
@@ -305,11 +310,12 @@ namespace IronPython.Runtime.Calls
             {
                 object[] rest = new object[Math.Max(0, npos - fixedCount)];
                 Array.Copy(args, fixedCount, rest, 0, rest.Length);
-                bound[n - 1] = new Tuple(rest); set[n - 1] = true;
+                bound[n - 1 - kw] = new Tuple(rest); set[n - 1 - kw] = true;
             }
             for (int k = 0; k < nkw; k++)
             {
                 int idx = Array.IndexOf(ArgNames, kwNames[k]);
+                if ((idx < 0 || idx >= fixedCount) && extra != null) { extra[kwNames[k]] = args[npos + k]; continue; }
                 if (idx < 0 || (HasVarArgs && idx == n - 1)) throw Ops.TypeError("{0}() got an unexpected keyword argument '{1}'", Name, kwNames[k]);
                 if (set[idx]) throw Ops.TypeError("{0}() got multiple values for keyword argument '{1}'", Name, kwNames[k]);
                 bound[idx] = args[npos + k]; set[idx] = true;
@@ -387,5 +393,6 @@ namespace IronPython.Runtime.Calls
     {
         public FunctionN(PythonModule m, string name, Delegate t, string[] a, object[] d) : base(m, name, t, a, d) { }
         public FunctionN(PythonModule m, string name, Delegate t, string[] a, object[] d, bool varArgs) : base(m, name, t, a, d) { HasVarArgs = varArgs; }
+        public FunctionN(PythonModule m, string name, Delegate t, string[] a, object[] d, bool varArgs, bool kwArgs) : base(m, name, t, a, d) { HasVarArgs = varArgs; HasKwArgs = kwArgs; }
     }
 }

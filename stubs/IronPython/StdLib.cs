@@ -595,5 +595,9 @@ namespace IronPython.Runtime.Operations
     {
         public static void AddReference(object name) { if (name is string) Ops.LoadAssembly((string)name); }
         public static void AddReferenceByPartialName(string name) { Ops.LoadAssembly(name); }
+        // IronPython Studio's signature decorators (@accepts(Self(), bool) @returns(None)): they leave the function as it is.
+        public static object accepts(params object[] types) { return new BuiltinFunction("accepts", a => a[0]); }
+        public static object returns(object type) { return new BuiltinFunction("returns", a => a[0]); }
+        public static object Self() { return null; }
     }
 }

@@ -7,7 +7,7 @@ using IronPython.Compiler;
 public partial class gui_extension : CompiledModule {
   public static object gf(FunctionEnvironment32Dictionary environment, object[] args) => gf(environment, args[0], args[1], args[2]);
 
-  public virtual bool TryGetExtraValue(SymbolId name, ref object result) {
+  public override bool TryGetExtraValue(SymbolId name, out object result) {
     if (name.Id == 76) { result = __doc__.currentValue; return true; }
     if (name.Id == 54) { result = __name__; return true; }
     if (name.Id == symbol_System) { result = System; return true; }
@@ -64,10 +64,11 @@ public partial class gui_extension : CompiledModule {
     if (name.Id == symbol_SE_Devices) { result = SE_Devices; return true; }
     if (name.Id == symbol_ZCL_Access) { result = ZCL_Access; return true; }
     if (name.Id == symbol_ZCL_Misc) { result = ZCL_Misc; return true; }
+    result = null;
     return false;
   }
 
-  public virtual bool TrySetExtraValue(SymbolId name, object newValue) {
+  public override bool TrySetExtraValue(SymbolId name, object newValue) {
     if (name.Id == 76) { __doc__.CurrentValue = newValue; return true; }
     if (name.Id == 54) { __name__ = newValue; return true; }
     if (name.Id == symbol_System) { System = newValue; return true; }
@@ -127,5 +128,5 @@ public partial class gui_extension : CompiledModule {
     return false;
   }
 
-  public virtual SymbolId[] GetExtraKeys() => ExtraKeysCache;
+  public override SymbolId[] GetExtraKeys() => ExtraKeysCache;
 }
