@@ -243,7 +243,7 @@ namespace IronPython.Runtime.Operations
                         case TypeCode.Double: result = Ops.ToDouble(v); cost = v is double ? 1 : 4; return true;
                         case TypeCode.Single: result = (float)Ops.ToDouble(v); cost = 4; return true;
                         case TypeCode.Decimal: result = (decimal)Ops.ToDouble(v); cost = 4; return true;
-                        case TypeCode.Boolean: return false;
+                        case TypeCode.Boolean: result = !Ops.ToBig(v).IsZero; cost = 6; return true;   // an int where .NET takes a bool: its truth
                     }
                     return false;
                 }
