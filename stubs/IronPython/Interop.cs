@@ -94,6 +94,8 @@ namespace IronPython.Runtime.Operations
 
         public static object GetIndex(object o, object index)
         {
+            if (o is ReflectedType && ((ReflectedType)o).Type == typeof(Array))   // System.Array[T]: the array type of T
+                return ReflectedType.Get((index is BuiltinType ? ((BuiltinType)index).ClrTypes[0] : ((ReflectedType)index).Type).MakeArrayType());
             if (o is IList && Ops.IsIntegral(index))
             {
                 IList l = (IList)o; int i = Ops.ToInt32(index); if (i < 0) i += l.Count;
@@ -241,7 +243,7 @@ namespace IronPython.Runtime.Operations
                         case TypeCode.Double: result = Ops.ToDouble(v); cost = v is double ? 1 : 4; return true;
                         case TypeCode.Single: result = (float)Ops.ToDouble(v); cost = 4; return true;
                         case TypeCode.Decimal: result = (decimal)Ops.ToDouble(v); cost = 4; return true;
-                        case TypeCode.Boolean: return false;
+                        case TypeCode.Boolean: result = !Ops.ToBig(v).IsZero; cost = 6; return true;   // an int where .NET takes a bool: its truth
                     }
                     return false;
                 }
