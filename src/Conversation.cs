@@ -66,7 +66,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
     public Conversation() {
     }
 
-    public virtual void Initialize() {
+    public override void Initialize() {
         ICallerContext context = (ICallerContext)myModule__py;
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
@@ -385,7 +385,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public virtual bool TryGetExtraValue(SymbolId name, ref object value) {
+    public override bool TryGetExtraValue(SymbolId name, out object value) {
         if (76 == name.Id) {
             value = (object)__doc__.currentValue;
             return true;
@@ -422,10 +422,11 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
             value = (object)True.currentValue;
             return true;
         }
+        value = null;
         return false;
     }
 
-    public virtual bool TrySetExtraValue(SymbolId name, object value) {
+    public override bool TrySetExtraValue(SymbolId name, object value) {
         if (76 == name.Id) {
             __doc__.CurrentValue = value;
             return true;
@@ -465,7 +466,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
         return false;
     }
 
-    public virtual SymbolId[] GetExtraKeys() {
+    public override SymbolId[] GetExtraKeys() {
         return ExtraKeysCache;
     }
 }

@@ -155,7 +155,7 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 	private static int symbol_ZCL_Status;
 	private static int symbol_ZCL_Misc;
 	private static int symbol_staticmethod;
-	public virtual void Initialize() {
+	public override void Initialize() {
 		object h = null;
 		ZCL_Profile.__doc__.CurrentValue = h;
 		int i = (21);
@@ -604,7 +604,7 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 			if (!exception__handled) Ops.UpdateTraceBack(func__env, "SE Framework\\src\\ZCL_Profile.py", current__line, "get_time", ref trace__back);
 		}
 	}
-	public virtual bool TryGetExtraValue(IronPython.Runtime.SymbolId name, ref object value) {
+	public override bool TryGetExtraValue(IronPython.Runtime.SymbolId name, out object value) {
 		if (ZCL_Profile.symbol___doc__ == name.Id) { value = ZCL_Profile.__doc__.currentValue; return true; }
 		if (ZCL_Profile.symbol___name__ == name.Id) { value = ZCL_Profile.__name__; return true; }
 		if (ZCL_Profile.symbol___version__ == name.Id) { value = ZCL_Profile.__version__; return true; }
@@ -632,9 +632,10 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 		if (ZCL_Profile.symbol_ZCL_Status == name.Id) { value = ZCL_Profile.ZCL_Status; return true; }
 		if (ZCL_Profile.symbol_ZCL_Misc == name.Id) { value = ZCL_Profile.ZCL_Misc; return true; }
 		if (ZCL_Profile.symbol_staticmethod == name.Id) { value = ZCL_Profile.staticmethod.currentValue; return true; }
+		value = null;
 		return false;
 	}
-	public virtual bool TrySetExtraValue(IronPython.Runtime.SymbolId name, object value) {
+	public override bool TrySetExtraValue(IronPython.Runtime.SymbolId name, object value) {
 		object newValue;
 		if (ZCL_Profile.symbol___doc__ == name.Id) { newValue = value; ZCL_Profile.__doc__.CurrentValue = newValue; return true; }
 		if (ZCL_Profile.symbol___name__ == name.Id) { ZCL_Profile.__name__ = value; return true; }
@@ -665,5 +666,5 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 		if (ZCL_Profile.symbol_staticmethod == name.Id) { newValue = value; ZCL_Profile.staticmethod.CurrentValue = newValue; return true; }
 		return false;
 	}
-	public virtual IronPython.Runtime.SymbolId[] GetExtraKeys() { return ZCL_Profile.ExtraKeysCache; }
+	public override IronPython.Runtime.SymbolId[] GetExtraKeys() { return ZCL_Profile.ExtraKeysCache; }
 }

@@ -1883,7 +1883,7 @@ public partial class Endpoint : CompiledModule {
         return result;
     }
 
-    public override bool TryGetExtraValue(SymbolId key, ref object value) {
+    public override bool TryGetExtraValue(SymbolId key, out object value) {
         if (76 == key.Id) {
             value = __doc__.currentValue;
             return true;
@@ -1984,6 +1984,7 @@ public partial class Endpoint : CompiledModule {
             value = True.currentValue;
             return true;
         }
+        value = null;
         return false;
     }
 

@@ -43,36 +43,36 @@ public partial class ZCL_Constants : IronPython.Compiler.CompiledModule {
     private static int symbol_HARDWARE_FAILURE;
     private static int symbol_SOFTWARE_FAILURE;
     private static int symbol_CALIBRATION_ERROR;
-    internal static readonly object gcu;
+    internal static readonly object gcu = 0x00;
     
-    internal static readonly object gcv;
-    internal static readonly object gcw;
-    internal static readonly object gcx;
-    internal static readonly object gcy;
-    internal static readonly object gcz;
-    internal static readonly object gda;
-    internal static readonly object gdb;
-    internal static readonly object gdc;
-    internal static readonly object gdd;
-    internal static readonly object gde;
-    internal static readonly object gdf;
-    internal static readonly object gdg;
-    internal static readonly object gdh;
-    internal static readonly object gdi;
-    internal static readonly object gdj;
-    internal static readonly object gdk;
-    internal static readonly object gdl;
-    internal static readonly object gdm;
-    internal static readonly object gdn;
-    internal static readonly object gdo;
-    internal static readonly object gdp;
-    internal static readonly object gdq;
-    internal static readonly object gdr;
-    internal static readonly object gds;
+    internal static readonly object gcv = 0x01;
+    internal static readonly object gcw = 0x7E;
+    internal static readonly object gcx = 0x7F;
+    internal static readonly object gcy = 0x80;
+    internal static readonly object gcz = 0x81;
+    internal static readonly object gda = 0x82;
+    internal static readonly object gdb = 0x83;
+    internal static readonly object gdc = 0x84;
+    internal static readonly object gdd = 0x85;
+    internal static readonly object gde = 0x86;
+    internal static readonly object gdf = 0x87;
+    internal static readonly object gdg = 0x88;
+    internal static readonly object gdh = 0x89;
+    internal static readonly object gdi = 0x8A;
+    internal static readonly object gdj = 0x8B;
+    internal static readonly object gdk = 0x8C;
+    internal static readonly object gdl = 0x8D;
+    internal static readonly object gdm = 0x8E;
+    internal static readonly object gdn = 0x8F;
+    internal static readonly object gdo = 0x90;
+    internal static readonly object gdp = 0x91;
+    internal static readonly object gdq = 0xC0;
+    internal static readonly object gdr = 0xC1;
+    internal static readonly object gds = 0xC2;
     private static int symbol_NO_REMOTE_ACCESS;
     private static int symbol_READ_WRITE;
-    internal static readonly object gdt;
-    internal static readonly object gdu;
+    internal static readonly object gdt = 2;
+    internal static readonly object gdu = 3;
     
     private static int symbol_CLIENT_TO_SERVER;
     private static int symbol_SERVER_TO_CLIENT;
@@ -84,12 +84,12 @@ public partial class ZCL_Constants : IronPython.Compiler.CompiledModule {
     private static int symbol_FIELD_NOT_CONFIGURED;
     private static int symbol_SERVER;
     private static int symbol_CLIENT;
-    internal static readonly object gdv;
+    internal static readonly object gdv = 0xFFFF;
     
     private static int symbol_BASIC_CLUSTER_ID;
     private static int symbol_IDENTIFY_CLUSTER_ID;
     private static int symbol_TIME_CLUSTER_ID;
-    internal static readonly object gdw;
+    internal static readonly object gdw = 0x000A;
     
     private static int symbol___version__;
     private static int symbol_ZCL_Status;
@@ -187,5 +187,71 @@ public partial class ZCL_Constants : IronPython.Compiler.CompiledModule {
     public override IronPython.Runtime.SymbolId[] GetExtraKeys()
     {
         return ExtraKeysCache;
+    }
+
+    private static Dict gdx(object context, object locals) {
+        Dict classDict = Ops.MakeDict(26);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"SUCCESS"] = gcu;
+        classDict[(object)"FAILURE"] = gcv;
+        classDict[(object)"NOT_AUTHORIZED"] = gcw;
+        classDict[(object)"RESERVED_FIELD_NOT_ZERO"] = gcx;
+        classDict[(object)"MALFORMED_COMMAND"] = gcy;
+        classDict[(object)"UNSUP_CLUSTER_COMMAND"] = gcz;
+        classDict[(object)"UNSUP_GENERAL_COMMAND"] = gda;
+        classDict[(object)"UNSUP_MANUF_CLUSTER_COMMAND"] = gdb;
+        classDict[(object)"UNSUP_MANUF_GENERAL_COMMAND"] = gdc;
+        classDict[(object)"INVALID_FIELD"] = gdd;
+        classDict[(object)"UNSUPPORTED_ATTRIBUTE"] = gde;
+        classDict[(object)"INVALID_VALUE"] = gdf;
+        classDict[(object)"READ_ONLY"] = gdg;
+        classDict[(object)"INSUFFICIENT_SPACE"] = gdh;
+        classDict[(object)"DUPLICATE_EXISTS"] = gdi;
+        classDict[(object)"NOT_FOUND"] = gdj;
+        classDict[(object)"UNREPORTABLE_ATTRIBUTE"] = gdk;
+        classDict[(object)"INVALID_DATA_TYPE"] = gdl;
+        classDict[(object)"INVALID_SELECTOR"] = gdm;
+        classDict[(object)"WRITE_ONLY"] = gdn;
+        classDict[(object)"INCONSISTENT_STARTUP_STATE"] = gdo;
+        classDict[(object)"DEFINED_OUT_OF_BAND"] = gdp;
+        classDict[(object)"HARDWARE_FAILURE"] = gdq;
+        classDict[(object)"SOFTWARE_FAILURE"] = gdr;
+        classDict[(object)"CALIBRATION_ERROR"] = gds;
+        return classDict;
+    }
+
+    private static Dict gdy(object context, object locals) {
+        Dict classDict = Ops.MakeDict(5);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"NO_REMOTE_ACCESS"] = gcu;
+        classDict[(object)"READ_ONLY"] = gcv;
+        classDict[(object)"WRITE_ONLY"] = gdt;
+        classDict[(object)"READ_WRITE"] = gdu;
+        return classDict;
+    }
+
+    private static Dict gdz(object context, object locals) {
+        Dict classDict = Ops.MakeDict(11);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"CLIENT_TO_SERVER"] = gcu;
+        classDict[(object)"SERVER_TO_CLIENT"] = gcv;
+        classDict[(object)"GENERAL_COMMAND"] = gcu;
+        classDict[(object)"CLUSTER_COMMAND"] = gcv;
+        classDict[(object)"MIN_REPORTING_INTERVAL"] = gcv;
+        classDict[(object)"REPORTING_DIRECTION_TRANSMITTING"] = gcu;
+        classDict[(object)"REPORTING_DIRECTION_RECEIVING"] = gcv;
+        classDict[(object)"FIELD_NOT_CONFIGURED"] = gdv;
+        classDict[(object)"SERVER"] = gcu;
+        classDict[(object)"CLIENT"] = gcv;
+        return classDict;
+    }
+
+    private static Dict gea(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"BASIC_CLUSTER_ID"] = gcu;
+        classDict[(object)"IDENTIFY_CLUSTER_ID"] = gdu;
+        classDict[(object)"TIME_CLUSTER_ID"] = gdw;
+        return classDict;
     }
 }

@@ -107,89 +107,89 @@ public partial class ZCL_Types : CompiledModule {
     private static int symbol_analog_change;
     private static int symbol_add_type;
     private static int symbol_generator;
-    internal static readonly object Zero;
-    internal static readonly object Eight;
-    internal static readonly object Constant02;
-    internal static readonly object Constant03;
-    internal static readonly object Constant04;
-    internal static readonly object Constant05;
-    internal static readonly object Constant06;
-    internal static readonly object Constant07;
-    internal static readonly object Constant08;
-    internal static readonly object Sixteen;
-    internal static readonly object Constant10;
-    internal static readonly object Constant11;
-    internal static readonly object Constant12;
-    internal static readonly object Constant13;
-    internal static readonly object Constant14;
-    internal static readonly object Constant15;
-    internal static readonly object Constant16;
-    internal static readonly object Constant17;
-    internal static readonly object Constant18;
-    internal static readonly object Constant19;
-    internal static readonly object Constant20;
-    internal static readonly object Constant21;
-    internal static readonly object Constant22;
-    internal static readonly object Constant23;
-    internal static readonly object Constant24;
-    internal static readonly object Constant25;
-    internal static readonly object Constant26;
-    internal static readonly object Constant27;
-    internal static readonly object Constant28;
-    internal static readonly object Constant29;
-    internal static readonly object Constant30;
-    internal static readonly object Constant31;
-    internal static readonly object Constant32;
-    internal static readonly object Constant33;
-    internal static readonly object Constant34;
-    internal static readonly object Constant35;
-    internal static readonly object Constant36;
-    internal static readonly object Constant37;
-    internal static readonly object Constant38;
-    internal static readonly object Constant39;
-    internal static readonly object Constant40;
-    internal static readonly object Constant41;
-    internal static readonly object Constant42;
-    internal static readonly object Constant43;
-    internal static readonly object Constant44;
-    internal static readonly object Constant45;
-    internal static readonly object Constant46;
-    internal static readonly object Constant47;
-    internal static readonly object Constant48;
-    internal static readonly object Constant49;
-    internal static readonly object Constant50;
-    internal static readonly object Constant51;
-    internal static readonly object Constant52;
-    internal static readonly object Constant53;
-    internal static readonly object Constant54;
-    internal static readonly object AllOnes8;
+    internal static readonly object Zero = 0x00;
+    internal static readonly object Eight = 0x08;
+    internal static readonly object Constant02 = 0x09;
+    internal static readonly object Constant03 = 0x0A;
+    internal static readonly object Constant04 = 0x0B;
+    internal static readonly object Constant05 = 0x0C;
+    internal static readonly object Constant06 = 0x0D;
+    internal static readonly object Constant07 = 0x0E;
+    internal static readonly object Constant08 = 0x0F;
+    internal static readonly object Sixteen = 0x10;
+    internal static readonly object Constant10 = 0x18;
+    internal static readonly object Constant11 = 0x19;
+    internal static readonly object Constant12 = 0x1A;
+    internal static readonly object Constant13 = 0x1B;
+    internal static readonly object Constant14 = 0x1C;
+    internal static readonly object Constant15 = 0x1D;
+    internal static readonly object Constant16 = 0x1E;
+    internal static readonly object Constant17 = 0x1F;
+    internal static readonly object Constant18 = 0x20;
+    internal static readonly object Constant19 = 0x21;
+    internal static readonly object Constant20 = 0x22;
+    internal static readonly object Constant21 = 0x23;
+    internal static readonly object Constant22 = 0x24;
+    internal static readonly object Constant23 = 0x25;
+    internal static readonly object Constant24 = 0x26;
+    internal static readonly object Constant25 = 0x27;
+    internal static readonly object Constant26 = 0x28;
+    internal static readonly object Constant27 = 0x29;
+    internal static readonly object Constant28 = 0x2A;
+    internal static readonly object Constant29 = 0x2B;
+    internal static readonly object Constant30 = 0x2C;
+    internal static readonly object Constant31 = 0x2D;
+    internal static readonly object Constant32 = 0x2E;
+    internal static readonly object Constant33 = 0x2F;
+    internal static readonly object Constant34 = 0x30;
+    internal static readonly object Constant35 = 0x31;
+    internal static readonly object Constant36 = 0x38;
+    internal static readonly object Constant37 = 0x39;
+    internal static readonly object Constant38 = 0x3A;
+    internal static readonly object Constant39 = 0x41;
+    internal static readonly object Constant40 = 0x42;
+    internal static readonly object Constant41 = 0x43;
+    internal static readonly object Constant42 = 0x44;
+    internal static readonly object Constant43 = 0x48;
+    internal static readonly object Constant44 = 0x4C;
+    internal static readonly object Constant45 = 0x50;
+    internal static readonly object Constant46 = 0x51;
+    internal static readonly object Constant47 = 0xE0;
+    internal static readonly object Constant48 = 0xE1;
+    internal static readonly object Constant49 = 0xE2;
+    internal static readonly object Constant50 = 0xE8;
+    internal static readonly object Constant51 = 0xE9;
+    internal static readonly object Constant52 = 0xEA;
+    internal static readonly object Constant53 = 0xF0;
+    internal static readonly object Constant54 = 0xF1;
+    internal static readonly object AllOnes8 = 0xFF;
     private static int symbol_type;
     private static int symbol_value;
-    internal static readonly object One;
-    internal static readonly object Two;
-    internal static readonly object Three;
-    internal static readonly object Four;
-    internal static readonly object Five;
-    internal static readonly object Six;
-    internal static readonly object Seven;
-    internal static readonly object AllOnes16;
-    internal static readonly object AllOnes24;
-    internal static readonly object AllOnes32;
-    internal static readonly object AllOnes40;
-    internal static readonly object AllOnes48;
-    internal static readonly object AllOnes56;
-    internal static readonly object AllOnes64;
+    internal static readonly object One = 0x01;
+    internal static readonly object Two = 0x02;
+    internal static readonly object Three = 0x03;
+    internal static readonly object Four = 0x04;
+    internal static readonly object Five = 0x05;
+    internal static readonly object Six = 0x06;
+    internal static readonly object Seven = 0x07;
+    internal static readonly object AllOnes16 = 0xFFFF;
+    internal static readonly object AllOnes24 = 0xFFFFFF;
+    internal static readonly object AllOnes32 = (System.Numerics.BigInteger)0xFFFFFFFFUL;
+    internal static readonly object AllOnes40 = (System.Numerics.BigInteger)0xFFFFFFFFFFUL;
+    internal static readonly object AllOnes48 = (System.Numerics.BigInteger)0xFFFFFFFFFFFFUL;
+    internal static readonly object AllOnes56 = (System.Numerics.BigInteger)0xFFFFFFFFFFFFFFUL;
+    internal static readonly object AllOnes64 = (System.Numerics.BigInteger)0xFFFFFFFFFFFFFFFFUL;
     private static int symbol_FALSE;
     private static int symbol_TRUE;
     private static int symbol_unpack;
-    internal static readonly object SignBit8;
-    internal static readonly object SignBit16;
-    internal static readonly object SignBit24;
-    internal static readonly object SignBit32;
-    internal static readonly object SignBit40;
-    internal static readonly object SignBit48;
-    internal static readonly object SignBit56;
-    internal static readonly object SignBit64;
+    internal static readonly object SignBit8 = 0x80;
+    internal static readonly object SignBit16 = 0x8000;
+    internal static readonly object SignBit24 = 0x800000;
+    internal static readonly object SignBit32 = (System.Numerics.BigInteger)0x80000000UL;
+    internal static readonly object SignBit40 = (System.Numerics.BigInteger)0x8000000000UL;
+    internal static readonly object SignBit48 = (System.Numerics.BigInteger)0x800000000000UL;
+    internal static readonly object SignBit56 = (System.Numerics.BigInteger)0x80000000000000UL;
+    internal static readonly object SignBit64 = (System.Numerics.BigInteger)0x8000000000000000UL;
     private static int symbol_pack;
     private static int symbol__ZCL_Type_String__valid;
     private static int symbol___version__;
@@ -223,7 +223,7 @@ public partial class ZCL_Types : CompiledModule {
     {
     }
 
-    public virtual void Initialize()
+    public override void Initialize()
     {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
@@ -255,6 +255,7 @@ public partial class ZCL_Types : CompiledModule {
         AddType(symbol_UInt56, ZCL_Type_Unsigned_Integer, "ZCL_Type_Unsigned_Integer", "Unsigned 56-bit integer", Seven, AllOnes56);
         AddType(symbol_UInt64, ZCL_Type_Unsigned_Integer, "ZCL_Type_Unsigned_Integer", "Unsigned 64-bit integer", Eight, AllOnes64);
 
+        FALSE = Zero; TRUE = One;
         ZCL_Type_Logical = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Logical", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type_Unsigned_Integer, myModule__py, "ZCL_Type_Unsigned_Integer") }), glx(null, null));
         AddType(symbol_Boolean, ZCL_Type_Logical, "ZCL_Type_Logical", "Boolean", One, AllOnes8);
 
@@ -1187,7 +1188,7 @@ public partial class ZCL_Types : CompiledModule {
         }
     }
 
-    public virtual bool TryGetExtraValue(SymbolId key, ref object value)
+    public override bool TryGetExtraValue(SymbolId key, out object value)
     {
         if (76 == key.Id) { value = __doc__.currentValue; return true; }
         if (54 == key.Id) { value = __name__; return true; }
@@ -1218,10 +1219,11 @@ public partial class ZCL_Types : CompiledModule {
         if (symbol_ord == key.Id) { value = ord.currentValue; return true; }
         if (symbol_FALSE == key.Id) { value = FALSE; return true; }
         if (symbol_TRUE == key.Id) { value = TRUE; return true; }
+        value = null;
         return false;
     }
 
-    public virtual bool TrySetExtraValue(SymbolId key, object value)
+    public override bool TrySetExtraValue(SymbolId key, object value)
     {
         if (76 == key.Id) { __doc__.CurrentValue = value; return true; }
         if (54 == key.Id) { __name__ = value; return true; }
@@ -1255,8 +1257,188 @@ public partial class ZCL_Types : CompiledModule {
         return false;
     }
 
-    public virtual SymbolId[] GetExtraKeys()
+    public override SymbolId[] GetExtraKeys()
     {
         return ExtraKeysCache;
+    }
+
+    private static Dict gla(object context, object locals) {
+        Dict classDict = Ops.MakeDict(2);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(ConfigureInit), new string[] { "self", "type_class", "name", "length", "invalid_value" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict glc(object context, object locals) {
+        Dict classDict = Ops.MakeDict(71);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"NoData"] = Zero;
+        classDict[(object)"Data8"] = Eight;
+        classDict[(object)"Data16"] = Constant02;
+        classDict[(object)"Data24"] = Constant03;
+        classDict[(object)"Data32"] = Constant04;
+        classDict[(object)"Data40"] = Constant05;
+        classDict[(object)"Data48"] = Constant06;
+        classDict[(object)"Data56"] = Constant07;
+        classDict[(object)"Data64"] = Constant08;
+        classDict[(object)"Boolean"] = Sixteen;
+        classDict[(object)"Bitmap8"] = Constant10;
+        classDict[(object)"Bitmap16"] = Constant11;
+        classDict[(object)"Bitmap24"] = Constant12;
+        classDict[(object)"Bitmap32"] = Constant13;
+        classDict[(object)"Bitmap40"] = Constant14;
+        classDict[(object)"Bitmap48"] = Constant15;
+        classDict[(object)"Bitmap56"] = Constant16;
+        classDict[(object)"Bitmap64"] = Constant17;
+        classDict[(object)"UInt8"] = Constant18;
+        classDict[(object)"UInt16"] = Constant19;
+        classDict[(object)"UInt24"] = Constant20;
+        classDict[(object)"UInt32"] = Constant21;
+        classDict[(object)"UInt40"] = Constant22;
+        classDict[(object)"UInt48"] = Constant23;
+        classDict[(object)"UInt56"] = Constant24;
+        classDict[(object)"UInt64"] = Constant25;
+        classDict[(object)"Int8"] = Constant26;
+        classDict[(object)"Int16"] = Constant27;
+        classDict[(object)"Int24"] = Constant28;
+        classDict[(object)"Int32"] = Constant29;
+        classDict[(object)"Int40"] = Constant30;
+        classDict[(object)"Int48"] = Constant31;
+        classDict[(object)"Int56"] = Constant32;
+        classDict[(object)"Int64"] = Constant33;
+        classDict[(object)"Enum8"] = Constant34;
+        classDict[(object)"Enum16"] = Constant35;
+        classDict[(object)"SemiPrec"] = Constant36;
+        classDict[(object)"SinglePrec"] = Constant37;
+        classDict[(object)"DoublePrec"] = Constant38;
+        classDict[(object)"OctetStr"] = Constant39;
+        classDict[(object)"CharStr"] = Constant40;
+        classDict[(object)"LongOctetStr"] = Constant41;
+        classDict[(object)"LongCharStr"] = Constant42;
+        classDict[(object)"Array"] = Constant43;
+        classDict[(object)"Structure"] = Constant44;
+        classDict[(object)"Set"] = Constant45;
+        classDict[(object)"Bag"] = Constant46;
+        classDict[(object)"TimeOfDay"] = Constant47;
+        classDict[(object)"Date"] = Constant48;
+        classDict[(object)"UTCTime"] = Constant49;
+        classDict[(object)"ClusterID"] = Constant50;
+        classDict[(object)"AttributeID"] = Constant51;
+        classDict[(object)"BACnetOID"] = Constant52;
+        classDict[(object)"IEEEAddr"] = Constant53;
+        classDict[(object)"SecurityKey"] = Constant54;
+        classDict[(object)"Unknown"] = AllOnes8;
+        classDict[(object)"is_analog"] = False.CurrentValue;
+        classDict[(object)"types"] = Ops.MakeDict(0);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(TypeInit), new string[] { "self", "type", "value" }, new object[] { null });
+        classDict[(object)"invalid"] = new Function1(myModule__py, "invalid", new CallTargetWithContext1(TypeInvalid), new string[] { "self" }, new object[0]);
+        classDict[(object)"__len__"] = new Function1(myModule__py, "__len__", new CallTargetWithContext1(TypeLen), new string[] { "self" }, new object[0]);
+        classDict[(object)"name"] = new Function1(myModule__py, "name", new CallTargetWithContext1(TypeName), new string[] { "self" }, new object[0]);
+        classDict[(object)"is_valid"] = new Function2(myModule__py, "is_valid", new CallTargetWithContext2(TypeIsValid), new string[] { "self", "value" }, new object[] { null });
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(TypeExport), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(TypeExtract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"delta_change"] = new Function3(myModule__py, "delta_change", new CallTargetWithContext3(TypeDeltaChange), new string[] { "self", "value2", "delta" }, new object[0]);
+        classDict[(object)"analog_change"] = new Function3(myModule__py, "analog_change", new CallTargetWithContext3(TypeAnalogChange), new string[] { "self", "value2", "delta" }, new object[0]);
+        classDict[(object)"add_type"] = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(staticmethod.CurrentValue, myModule__py, "staticmethod"), new Function2(myModule__py, "add_type", new CallTargetWithContext2(TypeAddType), new string[] { "type", "type_configure" }, new object[0]));
+        classDict[(object)"generator"] = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(staticmethod.CurrentValue, myModule__py, "staticmethod"), new Function2(myModule__py, "generator", new CallTargetWithContext2(TypeGenerator), new string[] { "type", "value" }, new object[] { null }));
+        classDict[(object)"invalid_value"] = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(staticmethod.CurrentValue, myModule__py, "staticmethod"), new Function1(myModule__py, "invalid_value", new CallTargetWithContext1(TypeInvalidValue), new string[] { "type" }, new object[0]));
+        return classDict;
+    }
+
+    private static Dict glp(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(NullInit), new string[] { "self", "type", "value" }, new object[] { null });
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(NullExport), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(NullExtract), new string[] { "self", "buffer" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict glt(object context, object locals) {
+        Dict classDict = Ops.MakeDict(1);
+        classDict[(object)"__module__"] = __name__;
+        return classDict;
+    }
+
+    private static Dict glu(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"is_analog"] = True.CurrentValue;
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(UnsignedIntegerExport), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(UnsignedIntegerExtract), new string[] { "self", "buffer" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict glx(object context, object locals) {
+        Dict classDict = Ops.MakeDict(5);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"is_analog"] = False.CurrentValue;
+        classDict[(object)"FALSE"] = Zero;
+        classDict[(object)"TRUE"] = One;
+        classDict[(object)"is_valid"] = new Function2(myModule__py, "is_valid", new CallTargetWithContext2(LogicalIsValid), new string[] { "self", "value" }, new object[] { null });
+        return classDict;
+    }
+
+    private static Dict glz(object context, object locals) {
+        Dict classDict = Ops.MakeDict(3);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"is_analog"] = False.CurrentValue;
+        classDict[(object)"__int__"] = new Function1(myModule__py, "__int__", new CallTargetWithContext1(BitmapInt), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gmb(object context, object locals) {
+        Dict classDict = Ops.MakeDict(2);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(SignedIntegerExtract), new string[] { "self", "buffer" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gmd(object context, object locals) {
+        Dict classDict = Ops.MakeDict(2);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"is_analog"] = False.CurrentValue;
+        return classDict;
+    }
+
+    private static Dict gme(object context, object locals) {
+        Dict classDict = Ops.MakeDict(5);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"is_analog"] = True.CurrentValue;
+        classDict[(object)"is_valid"] = new Function2(myModule__py, "is_valid", new CallTargetWithContext2(FloatingPointIsValid), new string[] { "self", "value" }, new object[] { null });
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(FloatingPointExport), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(FloatingPointExtract), new string[] { "self", "buffer" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gmi(object context, object locals) {
+        Dict classDict = Ops.MakeDict(6);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"_ZCL_Type_String__valid"] = True.CurrentValue;
+        classDict[(object)"__len__"] = new Function1(myModule__py, "__len__", new CallTargetWithContext1(StringLen), new string[] { "self" }, new object[0]);
+        classDict[(object)"is_valid"] = new Function2(myModule__py, "is_valid", new CallTargetWithContext2(StringIsValid), new string[] { "self", "value" }, new object[] { null });
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(StringExport), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(StringExtract), new string[] { "self", "buffer" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gmn(object context, object locals) {
+        Dict classDict = Ops.MakeDict(1);
+        classDict[(object)"__module__"] = __name__;
+        return classDict;
+    }
+
+    private static Dict gmo(object context, object locals) {
+        Dict classDict = Ops.MakeDict(2);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"is_analog"] = False.CurrentValue;
+        return classDict;
+    }
+
+    private static Dict gmp(object context, object locals) {
+        Dict classDict = Ops.MakeDict(2);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"is_analog"] = False.CurrentValue;
+        return classDict;
     }
 }

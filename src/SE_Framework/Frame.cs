@@ -115,7 +115,7 @@ public partial class Frame: IronPython.Compiler.CompiledModule
         }
     }
 
-    public override bool TryGetExtraValue(SymbolId name, ref Object ret)
+    public override bool TryGetExtraValue(SymbolId name, out Object ret)
     {
         if (76 == name.Id)
         {
@@ -141,6 +141,7 @@ public partial class Frame: IronPython.Compiler.CompiledModule
             return true;
         }
 
+        ret = null;
         return false;
     }
 
@@ -177,5 +178,14 @@ public partial class Frame: IronPython.Compiler.CompiledModule
     public override SymbolId[] GetExtraKeys()
     {
         return ExtraKeysCache;
+    }
+
+    private static Dict bmc(object context, object locals)
+    {
+        Dict classDict = Ops.MakeDict(3);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(bmd), new string[] { "self", "buffer", "address" }, new object[] { null, null });
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(bme), new string[] { "self" }, new object[0]);
+        return classDict;
     }
 }

@@ -77,7 +77,7 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
     private static int symbol_chr;
 
     public ZCL_Endpoint() : base() {}
-    public virtual void Initialize() {
+    public override void Initialize() {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
         Ops.ImportStar((ICallerContext)myModule__py, "ZCL_Constants");
@@ -295,7 +295,7 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public virtual bool TryGetExtraValue(SymbolId key, ref object value) {
+    public override bool TryGetExtraValue(SymbolId key, out object value) {
         if (76 == key.Id) {
             value = __doc__.currentValue;
             return true;
@@ -360,9 +360,10 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
             value = chr.currentValue;
             return true;
         }
+        value = null;
         return false;
     }
-    public virtual bool TrySetExtraValue(SymbolId key, object value) {
+    public override bool TrySetExtraValue(SymbolId key, object value) {
         if (76 == key.Id) {
             __doc__.CurrentValue = value;
             return true;
@@ -430,7 +431,7 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
         return false;
     }
     public static SymbolId[] ExtraKeysCache;
-    public virtual SymbolId[] GetExtraKeys() {
+    public override SymbolId[] GetExtraKeys() {
         return ExtraKeysCache;
     }
 }

@@ -16,8 +16,8 @@ public partial class SE_Constants : IronPython.Compiler.CompiledModule
 
     private static int symbol_SE_ENDPOINT_ID;
     private static int symbol_SE_PROFILE_ID;
-    internal static readonly object fpy;
-    internal static readonly object fpz;
+    internal static readonly object fpy = 0x5E;
+    internal static readonly object fpz = 0x0109;
     private static int symbol_RANGE_EXTENDER;
     private static int symbol_ENERGY_SERVICE_PORTAL;
     private static int symbol_METERING_DEVICE;
@@ -26,24 +26,24 @@ public partial class SE_Constants : IronPython.Compiler.CompiledModule
     private static int symbol_LOAD_CONTROL_DEVICE;
     private static int symbol_SMART_APPLIANCE;
     private static int symbol_PREPAYMENT_TERMINAL;
-    internal static readonly object fqa;
-    internal static readonly object fqb;
-    internal static readonly object fqc;
-    internal static readonly object fqd;
-    internal static readonly object fqe;
-    internal static readonly object fqf;
-    internal static readonly object fqg;
-    internal static readonly object fqh;
+    internal static readonly object fqa = 0x0008;
+    internal static readonly object fqb = 0x0500;
+    internal static readonly object fqc = 0x0501;
+    internal static readonly object fqd = 0x0502;
+    internal static readonly object fqe = 0x0503;
+    internal static readonly object fqf = 0x0504;
+    internal static readonly object fqg = 0x0505;
+    internal static readonly object fqh = 0x0506;
     private static int symbol_PRICE_CLUSTER_ID;
     private static int symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID;
     private static int symbol_METERING_CLUSTER_ID;
     private static int symbol_MESSAGE_CLUSTER_ID;
     private static int symbol_KEY_ESTABLISHMENT_CLUSTER_ID;
-    internal static readonly object fqi;
-    internal static readonly object fqj;
-    internal static readonly object fqk;
-    internal static readonly object fql;
-    internal static readonly object fqm;
+    internal static readonly object fqi = 0x0700;
+    internal static readonly object fqj = 0x0701;
+    internal static readonly object fqk = 0x0702;
+    internal static readonly object fql = 0x0703;
+    internal static readonly object fqm = 0x0800;
     private static int symbol___version__;
     private static int symbol_SE_Misc;
     private static int symbol_SE_Devices;
@@ -54,7 +54,7 @@ public partial class SE_Constants : IronPython.Compiler.CompiledModule
     {
     }
 
-    public virtual void Initialize()
+    public override void Initialize()
     {
         object docValue = null;
         __doc__.CurrentValue = docValue;
@@ -65,7 +65,7 @@ public partial class SE_Constants : IronPython.Compiler.CompiledModule
         SE_Clusters = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, ((string)(__name__)), "SE_Clusters", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), fqp(null, null));
     }
 
-    public virtual bool TryGetExtraValue(SymbolId key, ref object value)
+    public override bool TryGetExtraValue(SymbolId key, out object value)
     {
         if ((76 == key.Id))
         {
@@ -103,10 +103,11 @@ public partial class SE_Constants : IronPython.Compiler.CompiledModule
             return true;
         }
 
+        value = null;
         return false;
     }
 
-    public virtual bool TrySetExtraValue(SymbolId key, object value)
+    public override bool TrySetExtraValue(SymbolId key, object value)
     {
         if ((76 == key.Id))
         {
@@ -148,8 +149,41 @@ public partial class SE_Constants : IronPython.Compiler.CompiledModule
         return false;
     }
 
-    public virtual SymbolId[] GetExtraKeys()
+    public override SymbolId[] GetExtraKeys()
     {
         return ExtraKeysCache;
+    }
+
+    private static Dict fqn(object context, object locals) {
+        Dict classDict = Ops.MakeDict(3);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"SE_ENDPOINT_ID"] = fpy;
+        classDict[(object)"SE_PROFILE_ID"] = fpz;
+        return classDict;
+    }
+
+    private static Dict fqo(object context, object locals) {
+        Dict classDict = Ops.MakeDict(9);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"RANGE_EXTENDER"] = fqa;
+        classDict[(object)"ENERGY_SERVICE_PORTAL"] = fqb;
+        classDict[(object)"METERING_DEVICE"] = fqc;
+        classDict[(object)"IN_PREMISE_DISPLAY"] = fqd;
+        classDict[(object)"PROGRAMMABLE_COMMUNICATING_THERMOSTAT"] = fqe;
+        classDict[(object)"LOAD_CONTROL_DEVICE"] = fqf;
+        classDict[(object)"SMART_APPLIANCE"] = fqg;
+        classDict[(object)"PREPAYMENT_TERMINAL"] = fqh;
+        return classDict;
+    }
+
+    private static Dict fqp(object context, object locals) {
+        Dict classDict = Ops.MakeDict(6);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"PRICE_CLUSTER_ID"] = fqi;
+        classDict[(object)"DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID"] = fqj;
+        classDict[(object)"METERING_CLUSTER_ID"] = fqk;
+        classDict[(object)"MESSAGE_CLUSTER_ID"] = fql;
+        classDict[(object)"KEY_ESTABLISHMENT_CLUSTER_ID"] = fqm;
+        return classDict;
     }
 }

@@ -101,7 +101,7 @@ public partial class ZCL_Attribute : CompiledModule {
     public static SymbolId[] ExtraKeysCache;
     public ZCL_Attribute() {
     }
-    public virtual void Initialize() {
+    public override void Initialize() {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
         ZCL_Types = Ops.Import(myModule__py, "ZCL_Types");
@@ -1081,7 +1081,7 @@ public partial class ZCL_Attribute : CompiledModule {
         }
         return ret;
     }
-    public virtual bool TryGetExtraValue(SymbolId name, ref object value) {
+    public override bool TryGetExtraValue(SymbolId name, out object value) {
         if (76 == name.Id) {
             value = __doc__.currentValue;
             return true;
@@ -1154,9 +1154,10 @@ public partial class ZCL_Attribute : CompiledModule {
             value = Error_Severity;
             return true;
         }
+        value = null;
         return false;
     }
-    public virtual bool TrySetExtraValue(SymbolId name, object value) {
+    public override bool TrySetExtraValue(SymbolId name, object value) {
         object assign1;
         if (76 == name.Id) {
             assign1 = value;
@@ -1240,7 +1241,7 @@ public partial class ZCL_Attribute : CompiledModule {
         }
         return false;
     }
-    public virtual SymbolId[] GetExtraKeys() {
+    public override SymbolId[] GetExtraKeys() {
         return ExtraKeysCache;
     }
 }

@@ -43,7 +43,7 @@ public partial class ZCL_Frame : IronPython.Compiler.CompiledModule {
 
     public ZCL_Frame() { }
 
-    public virtual void Initialize() {
+    public override void Initialize() {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
         @struct = Ops.Import(myModule__py, "struct");
@@ -192,7 +192,7 @@ public partial class ZCL_Frame : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public virtual bool TryGetExtraValue(SymbolId id, ref object res) {
+    public override bool TryGetExtraValue(SymbolId id, out object res) {
         if (76 == id.Id) {
             res = __doc__.currentValue;
             return true;
@@ -221,10 +221,11 @@ public partial class ZCL_Frame : IronPython.Compiler.CompiledModule {
             res = ord.currentValue;
             return true;
         }
+        res = null;
         return false;
     }
 
-    public virtual bool TrySetExtraValue(SymbolId id, object value) {
+    public override bool TrySetExtraValue(SymbolId id, object value) {
         if (76 == id.Id) {
             object val = value;
             __doc__.CurrentValue = val;
@@ -259,7 +260,15 @@ public partial class ZCL_Frame : IronPython.Compiler.CompiledModule {
         return false;
     }
 
-    public virtual SymbolId[] GetExtraKeys() {
+    public override SymbolId[] GetExtraKeys() {
         return ExtraKeysCache;
+    }
+
+    private static Dict ggk(object context, object locals) {
+        Dict classDict = Ops.MakeDict(3);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(FrameInit), new string[] { "self", "buffer", "address" }, new object[] { null, null });
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(FrameExport), new string[] { "self" }, new object[0]);
+        return classDict;
     }
 }

@@ -30,20 +30,20 @@ using System.Runtime.CompilerServices;
 	private static int symbol_NOT_PERMITTED = SymbolTable.StringToId("NOT_PERMITTED").Id;
 	private static int symbol_TABLE_FULL = SymbolTable.StringToId("TABLE_FULL").Id;
 	private static int symbol_NOT_AUTHORIZED = SymbolTable.StringToId("NOT_AUTHORIZED").Id;
-	internal static readonly object gmq;
-	internal static readonly object gmr;
-	internal static readonly object gms;
-	internal static readonly object gmt;
-	internal static readonly object gmu;
-	internal static readonly object gmv;
-	internal static readonly object gmw;
-	internal static readonly object gmx;
-	internal static readonly object gmy;
-	internal static readonly object gmz;
-	internal static readonly object gna;
-	internal static readonly object gnb;
-	internal static readonly object gnc;
-	internal static readonly object gnd;
+	internal static readonly object gmq = 0x00;
+	internal static readonly object gmr = 0x80;
+	internal static readonly object gms = 0x81;
+	internal static readonly object gmt = 0x82;
+	internal static readonly object gmu = 0x83;
+	internal static readonly object gmv = 0x84;
+	internal static readonly object gmw = 0x85;
+	internal static readonly object gmx = 0x86;
+	internal static readonly object gmy = 0x88;
+	internal static readonly object gmz = 0x89;
+	internal static readonly object gna = 0x8A;
+	internal static readonly object gnb = 0x8B;
+	internal static readonly object gnc = 0x8C;
+	internal static readonly object gnd = 0x8D;
 	private static int symbol_ZDO_ENDPOINT_ID = SymbolTable.StringToId("ZDO_ENDPOINT_ID").Id;
 	private static int symbol_ZDO_PROFILE_ID = SymbolTable.StringToId("ZDO_PROFILE_ID").Id;
 	private static int symbol_NODE_DESC_REQ_CLUSTER_ID = SymbolTable.StringToId("NODE_DESC_REQ_CLUSTER_ID").Id;
@@ -59,19 +59,19 @@ using System.Runtime.CompilerServices;
 	private static int symbol_DEVICE_ANNCE_CLUSTER_ID = SymbolTable.StringToId("DEVICE_ANNCE_CLUSTER_ID").Id;
 	private static int symbol_MGMT_LEAVE_CLUSTER_ID = SymbolTable.StringToId("MGMT_LEAVE_CLUSTER_ID").Id;
 	private static int symbol_MGMT_PERMIT_JOINING_CLUSTER_ID = SymbolTable.StringToId("MGMT_PERMIT_JOINING_CLUSTER_ID").Id;
-	internal static readonly object gne;
-	internal static readonly object gnf;
-	internal static readonly object gng;
-	internal static readonly object gnh;
-	internal static readonly object gni;
-	internal static readonly object gnj;
-	internal static readonly object gnk;
-	internal static readonly object gnl;
-	internal static readonly object gnm;
-	internal static readonly object gnn;
-	internal static readonly object gno;
-	internal static readonly object gnp;
-	internal static readonly object gnq;
+	internal static readonly object gne = 0x0002;
+	internal static readonly object gnf = 0x8002;
+	internal static readonly object gng = 0x0003;
+	internal static readonly object gnh = 0x8003;
+	internal static readonly object gni = 0x0004;
+	internal static readonly object gnj = 0x8004;
+	internal static readonly object gnk = 0x0005;
+	internal static readonly object gnl = 0x8005;
+	internal static readonly object gnm = 0x0006;
+	internal static readonly object gnn = 0x8006;
+	internal static readonly object gno = 0x0013;
+	internal static readonly object gnp = 0x0034;
+	internal static readonly object gnq = 0x0036;
 	private static int symbol___version__ = SymbolTable.StringToId("__version__").Id;
 	private static int symbol_ZDO_Status = SymbolTable.StringToId("ZDO_Status").Id;
 	private static int symbol_ZDO_Misc = SymbolTable.StringToId("ZDO_Misc").Id;
@@ -82,7 +82,7 @@ using System.Runtime.CompilerServices;
  };
 	public ZDO_Constants() {
 	}
-	public virtual void Initialize() {
+	public override void Initialize() {
 		object docValue = null;
 		__doc__.CurrentValue = docValue;
 		__version__ = "1.0.0";
@@ -91,7 +91,7 @@ using System.Runtime.CompilerServices;
 		ZDO_Misc = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Misc", Ops.MakeTuple(new object[] {}), gns(null, null));
 		ZDO_Clusters = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Clusters", Ops.MakeTuple(new object[] {}), gnt(null, null));
 	}
-	public virtual bool TryGetExtraValue(SymbolId name, ref object value) {
+	public override bool TryGetExtraValue(SymbolId name, out object value) {
 		if (name.Id == DocSymbolId) {
 			value = __doc__.currentValue;
 			return true;
@@ -116,9 +116,10 @@ using System.Runtime.CompilerServices;
 			value = ZDO_Clusters;
 			return true;
 		}
+		value = null;
 		return false;
 	}
-	public virtual bool TrySetExtraValue(SymbolId name, object value) {
+	public override bool TrySetExtraValue(SymbolId name, object value) {
 		if (name.Id == DocSymbolId) {
 			object val = value;
 			__doc__.CurrentValue = val;
@@ -146,7 +147,54 @@ using System.Runtime.CompilerServices;
 		}
 		return false;
 	}
-	public virtual SymbolId[] GetExtraKeys() {
+	public override SymbolId[] GetExtraKeys() {
 		return ExtraKeysCache;
 	}
+
+    private static Dict gnr(object context, object locals) {
+        Dict classDict = Ops.MakeDict(15);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"SUCCESS"] = gmq;
+        classDict[(object)"INV_REQUESTTYPE"] = gmr;
+        classDict[(object)"DEVICE_NOT_FOUND"] = gms;
+        classDict[(object)"INVALID_EP"] = gmt;
+        classDict[(object)"NOT_ACTIVE"] = gmu;
+        classDict[(object)"NOT_SUPPORTED"] = gmv;
+        classDict[(object)"TIMEOUT"] = gmw;
+        classDict[(object)"NO_MATCH"] = gmx;
+        classDict[(object)"NO_ENTRY"] = gmy;
+        classDict[(object)"NO_DESCRIPTOR"] = gmz;
+        classDict[(object)"INSUFFICIENT_SPACE"] = gna;
+        classDict[(object)"NOT_PERMITTED"] = gnb;
+        classDict[(object)"TABLE_FULL"] = gnc;
+        classDict[(object)"NOT_AUTHORIZED"] = gnd;
+        return classDict;
+    }
+
+    private static Dict gns(object context, object locals) {
+        Dict classDict = Ops.MakeDict(3);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"ZDO_ENDPOINT_ID"] = gmq;
+        classDict[(object)"ZDO_PROFILE_ID"] = gmq;
+        return classDict;
+    }
+
+    private static Dict gnt(object context, object locals) {
+        Dict classDict = Ops.MakeDict(14);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"NODE_DESC_REQ_CLUSTER_ID"] = gne;
+        classDict[(object)"NODE_DESC_RSP_CLUSTER_ID"] = gnf;
+        classDict[(object)"POWER_DESC_REQ_CLUSTER_ID"] = gng;
+        classDict[(object)"POWER_DESC_RSP_CLUSTER_ID"] = gnh;
+        classDict[(object)"SIMPLE_DESC_REQ_CLUSTER_ID"] = gni;
+        classDict[(object)"SIMPLE_DESC_RSP_CLUSTER_ID"] = gnj;
+        classDict[(object)"ACTIVE_EP_REQ_CLUSTER_ID"] = gnk;
+        classDict[(object)"ACTIVE_EP_RSP_CLUSTER_ID"] = gnl;
+        classDict[(object)"MATCH_DESC_REQ_CLUSTER_ID"] = gnm;
+        classDict[(object)"MATCH_DESC_RSP_CLUSTER_ID"] = gnn;
+        classDict[(object)"DEVICE_ANNCE_CLUSTER_ID"] = gno;
+        classDict[(object)"MGMT_LEAVE_CLUSTER_ID"] = gnp;
+        classDict[(object)"MGMT_PERMIT_JOINING_CLUSTER_ID"] = gnq;
+        return classDict;
+    }
 }

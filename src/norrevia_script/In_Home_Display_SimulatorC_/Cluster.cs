@@ -57,7 +57,7 @@ public static IronPython.Runtime.PythonModule myModule__py;
     public static IronPython.Runtime.SymbolId[] ExtraKeysCache;
       public Cluster() {
     }
-      public virtual void Initialize() {
+      public override void Initialize() {
 
         object _t0 = null;
         Cluster.__doc__.CurrentValue = _t0;
@@ -789,7 +789,7 @@ public static IronPython.Runtime.PythonModule myModule__py;
         return _retval;
 
     }
-    public virtual bool TryGetExtraValue(IronPython.Runtime.SymbolId key, ref object ret) {
+    public override bool TryGetExtraValue(IronPython.Runtime.SymbolId key, out object ret) {
         if (76 == key.Id) {
             ret = Cluster.__doc__.currentValue;
             return true;
@@ -831,10 +831,11 @@ public static IronPython.Runtime.PythonModule myModule__py;
             return true;
         }
         else {
+            ret = null;
             return false;
         }
     }
-    public virtual bool TrySetExtraValue(IronPython.Runtime.SymbolId key, object value) {
+    public override bool TrySetExtraValue(IronPython.Runtime.SymbolId key, object value) {
         object castValue;
         if (76 == key.Id) {
             castValue = value;
@@ -882,7 +883,7 @@ public static IronPython.Runtime.PythonModule myModule__py;
         else
             return false;
     }
-    public virtual IronPython.Runtime.SymbolId[] GetExtraKeys() {
+    public override IronPython.Runtime.SymbolId[] GetExtraKeys() {
         return Cluster.ExtraKeysCache;
     }
 }

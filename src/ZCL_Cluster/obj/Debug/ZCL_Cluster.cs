@@ -193,7 +193,7 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public virtual bool TryGetExtraValue(global::IronPython.Runtime.SymbolId key, ref object value) {
+    public override bool TryGetExtraValue(global::IronPython.Runtime.SymbolId key, out object value) {
         if (76 == key.Id) {
             value = (object)__doc__.currentValue;
             return true;
@@ -386,9 +386,10 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
             value = (object)sorted.currentValue;
             return true;
         }
+        value = null;
         return false;
     }
-    public virtual bool TrySetExtraValue(global::IronPython.Runtime.SymbolId key, object value) {
+    public override bool TrySetExtraValue(global::IronPython.Runtime.SymbolId key, object value) {
         object newValue;
         if (76 == key.Id) {
             newValue = value;
