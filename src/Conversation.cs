@@ -33,8 +33,8 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
     private static int symbol__TX_status_timeout_callback;
     private static int symbol__timeout_callback;
     private static int symbol_close;
-    internal static readonly object moduleConstantA;
-    internal static readonly object moduleConstantB;
+    internal static readonly object moduleConstantA = 10;
+    internal static readonly object moduleConstantB = 5;
     private static int symbol_clock;
     private static int symbol_start_time;
     private static int symbol_received_successful_TX_status;
@@ -51,7 +51,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
     private static int symbol_get_registry_value;
     private static int symbol_timeout;
     private static int symbol_extra_data;
-    internal static readonly object txStatusSuccess;
+    internal static readonly object txStatusSuccess = 0;
     private static int symbol_responding_devices;
     private static int symbol_add_registry_entry;
     private static int symbol___version__;
@@ -468,6 +468,35 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
 
     public override SymbolId[] GetExtraKeys() {
         return ExtraKeysCache;
+    }
+
+    private static Dict ConversationClassBody(object context, object locals) {
+        Dict classDict = Ops.MakeDict(15);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"CONVERSATION_DEFAULT_TIMEOUT_REGKEY"] = "CONVERSATION_DEFAULT_TIMEOUT";
+        classDict[(object)"CONVERSATION_DEFAULT_TIMEOUT_DEFAULT"] = moduleConstantA;
+        classDict[(object)"CONVERSATION_DEFAULT_TIMEOUT_DOCSTRING"] = "Seconds a conversation waits for its response before it times out.";
+        classDict[(object)"CONVERSATION_TX_STATUS_TIMEOUT_REGKEY"] = "CONVERSATION_TX_STATUS_TIMEOUT";
+        classDict[(object)"CONVERSATION_TX_STATUS_TIMEOUT_DEFAULT"] = moduleConstantB;
+        classDict[(object)"CONVERSATION_TX_STATUS_TIMEOUT_DOCSTRING"] = "Seconds a conversation waits for the radio's transmit status.";
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext10(Conversation_init), new string[] { "self", "address", "payload", "frame", "callback", "error_callback", "timeout_callback", "TX_success_callback", "timeout", "extra_data" }, new object[] { null, null, null, null, null, null, null });
+        classDict[(object)"match_frame"] = new Function2(myModule__py, "match_frame", new CallTargetWithContext2(Conversation_match_frame), new string[] { "self", "frame" }, new object[0]);
+        classDict[(object)"received_TX_status"] = new Function2(myModule__py, "received_TX_status", new CallTargetWithContext2(Conversation_received_TX_status), new string[] { "self", "status" }, new object[0]);
+        classDict[(object)"use_main_timer"] = new Function1(myModule__py, "use_main_timer", new CallTargetWithContext1(Conversation_use_main_timer), new string[] { "self" }, new object[0]);
+        classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(Conversation_tick_sec), new string[] { "self" }, new object[0]);
+        classDict[(object)"_TX_status_timeout_callback"] = new Function1(myModule__py, "_TX_status_timeout_callback", new CallTargetWithContext1(Conversation__TX_status_timeout_callback), new string[] { "self" }, new object[0]);
+        classDict[(object)"_timeout_callback"] = new Function1(myModule__py, "_timeout_callback", new CallTargetWithContext1(Conversation__timeout_callback), new string[] { "self" }, new object[0]);
+        classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(Conversation_close), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict BroadcastConversationClassBody(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext10(BroadcastConversation_init), new string[] { "self", "address", "payload", "frame", "callback", "error_callback", "timeout_callback", "TX_success_callback", "timeout", "extra_data" }, new object[] { null, null, null, null, null, null, null });
+        classDict[(object)"_TX_status_timeout_callback"] = new Function1(myModule__py, "_TX_status_timeout_callback", new CallTargetWithContext1(BroadcastConversation__TX_status_timeout_callback), new string[] { "self" }, new object[0]);
+        classDict[(object)"_timeout_callback"] = new Function1(myModule__py, "_timeout_callback", new CallTargetWithContext1(BroadcastConversation__timeout_callback), new string[] { "self" }, new object[0]);
+        return classDict;
     }
 }
 #pragma warning restore 436

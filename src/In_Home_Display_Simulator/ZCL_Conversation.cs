@@ -41,7 +41,7 @@ public partial class ZCL_Conversation : CompiledModule {
 	public static SymbolId[] ExtraKeysCache;
 
 	// End of the slice that takes the identifying part of an address
-	internal static readonly object AddressSliceEnd;
+	internal static readonly object AddressSliceEnd = 4;
 
 	private const string SourceFile = "SE Framework\\src\\ZCL_Conversation.py";
 	private static readonly SymbolId DictSymbol = new SymbolId(49);
@@ -1150,5 +1150,65 @@ public partial class ZCL_Conversation : CompiledModule {
 
 	public override SymbolId[] GetExtraKeys() {
 		return ExtraKeysCache;
+	}
+
+	private static Dict ZCL_Conversation_ClassBody(object context, object locals) {
+		Dict classDict = Ops.MakeDict(5);
+		classDict[(object)"__module__"] = __name__;
+		classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(ZCL_Conversation_Init), new string[] { "self", "address", "payload", "frame", "callback", "error_callback", "timeout_callback", "TX_success_callback", "timeout", "response_identifier", "extra_data" }, new object[] { null, null, null, null, null, null, null, null });
+		classDict[(object)"_match_frame"] = new Function2(myModule__py, "_match_frame", new CallTargetWithContext2(ZCL_Conversation__match_frame), new string[] { "self", "frame" }, new object[0]);
+		classDict[(object)"match_frame"] = new Function2(myModule__py, "match_frame", new CallTargetWithContext2(ZCL_Conversation_match_frame), new string[] { "self", "frame" }, new object[0]);
+		classDict[(object)"_timeout_callback"] = new Function1(myModule__py, "_timeout_callback", new CallTargetWithContext1(ZCL_Conversation__timeout_callback), new string[] { "self" }, new object[0]);
+		return classDict;
+	}
+
+	private static Dict ZCL_BroadcastConversation_ClassBody(object context, object locals) {
+		Dict classDict = Ops.MakeDict(5);
+		classDict[(object)"__module__"] = __name__;
+		classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(ZCL_BroadcastConversation_Init), new string[] { "self", "address", "payload", "frame", "callback", "error_callback", "timeout_callback", "TX_success_callback", "timeout", "response_identifier", "extra_data" }, new object[] { null, null, null, null, null, null, null, null });
+		classDict[(object)"match_frame"] = new Function2(myModule__py, "match_frame", new CallTargetWithContext2(ZCL_BroadcastConversation_match_frame), new string[] { "self", "frame" }, new object[0]);
+		classDict[(object)"_TX_status_timeout_callback"] = new Function1(myModule__py, "_TX_status_timeout_callback", new CallTargetWithContext1(ZCL_BroadcastConversation__TX_status_timeout_callback), new string[] { "self" }, new object[0]);
+		classDict[(object)"_timeout_callback"] = new Function1(myModule__py, "_timeout_callback", new CallTargetWithContext1(ZCL_BroadcastConversation__timeout_callback), new string[] { "self" }, new object[0]);
+		return classDict;
+	}
+
+	private static Dict ReportSender_Conversation_ClassBody(object context, object locals) {
+		Dict classDict = Ops.MakeDict(7);
+		classDict[(object)"__module__"] = __name__;
+		classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext6(ReportSender_Conversation_Init), new string[] { "self", "configuration", "cluster", "address", "manufacturer_code", "extra_data" }, new object[] { null, null });
+		classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(ReportSender_Conversation_close), new string[] { "self" }, new object[0]);
+		classDict[(object)"_match_record"] = new Function3(myModule__py, "_match_record", new CallTargetWithContext3(ReportSender_Conversation__match_record), new string[] { "self", "frame", "record" }, new object[0]);
+		classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(ReportSender_Conversation_tick_sec), new string[] { "self" }, new object[0]);
+		classDict[(object)"send_report"] = new Function2(myModule__py, "send_report", new CallTargetWithContext2(ReportSender_Conversation_send_report), new string[] { "self", "value" }, new object[0]);
+		classDict[(object)"value_change_callback"] = new Function2(myModule__py, "value_change_callback", new CallTargetWithContext2(ReportSender_Conversation_value_change_callback), new string[] { "self", "attribute" }, new object[0]);
+		return classDict;
+	}
+
+	private static Dict ReportReceiver_Conversation_ClassBody(object context, object locals) {
+		Dict classDict = Ops.MakeDict(13);
+		classDict[(object)"__module__"] = __name__;
+		classDict[(object)"default_report_callback"] = null;
+		classDict[(object)"load_configuration_files"] = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(staticmethod.CurrentValue, myModule__py, "staticmethod"), new Function1(myModule__py, "load_configuration_files", new CallTargetWithContext1(ReportReceiver_Conversation_load_configuration_files), new string[] { "cluster" }, new object[0]));
+		classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext7(ReportReceiver_Conversation_Init), new string[] { "self", "configuration", "cluster", "address", "report_callback", "manufacturer_code", "extra_data" }, new object[] { null, null, null });
+		classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(ReportReceiver_Conversation_close), new string[] { "self" }, new object[0]);
+		classDict[(object)"_match_record"] = new Function3(myModule__py, "_match_record", new CallTargetWithContext3(ReportReceiver_Conversation__match_record), new string[] { "self", "frame", "record" }, new object[0]);
+		classDict[(object)"match_record"] = new Function3(myModule__py, "match_record", new CallTargetWithContext3(ReportReceiver_Conversation_match_record), new string[] { "self", "frame", "record" }, new object[0]);
+		classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(ReportReceiver_Conversation_tick_sec), new string[] { "self" }, new object[0]);
+		classDict[(object)"internal_callback"] = new Function4(myModule__py, "internal_callback", new CallTargetWithContext4(ReportReceiver_Conversation_internal_callback), new string[] { "self", "conversation", "frame", "report_record_list" }, new object[0]);
+		classDict[(object)"_directory_helper"] = new Function1(myModule__py, "_directory_helper", new CallTargetWithContext1(ReportReceiver_Conversation__directory_helper), new string[] { "self" }, new object[0]);
+		classDict[(object)"_filename_helper"] = new Function1(myModule__py, "_filename_helper", new CallTargetWithContext1(ReportReceiver_Conversation__filename_helper), new string[] { "self" }, new object[0]);
+		classDict[(object)"read_configuration_file"] = new Function2(myModule__py, "read_configuration_file", new CallTargetWithContext2(ReportReceiver_Conversation_read_configuration_file), new string[] { "self", "filename" }, new object[0]);
+		classDict[(object)"write_configuration_file"] = new Function1(myModule__py, "write_configuration_file", new CallTargetWithContext1(ReportReceiver_Conversation_write_configuration_file), new string[] { "self" }, new object[0]);
+		return classDict;
+	}
+
+	private static Dict DiscoverAttributes_Conversation_ClassBody(object context, object locals) {
+		Dict classDict = Ops.MakeDict(5);
+		classDict[(object)"__module__"] = __name__;
+		classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext8(DiscoverAttributes_Conversation_Init), new string[] { "self", "cluster", "address", "manufacturer_code", "attributes_per_request", "main_callback", "error_callback", "extra_data" }, new object[] { null, null, null, null, null });
+		classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(DiscoverAttributes_Conversation_tick_sec), new string[] { "self" }, new object[0]);
+		classDict[(object)"internal_callback"] = new Function4(myModule__py, "internal_callback", new CallTargetWithContext4(DiscoverAttributes_Conversation_internal_callback), new string[] { "self", "conversation", "frame", "response_list" }, new object[0]);
+		classDict[(object)"internal_error_callback"] = new Function3(myModule__py, "internal_error_callback", new CallTargetWithContext3(DiscoverAttributes_Conversation_internal_error_callback), new string[] { "self", "conversation", "error_str" }, new object[0]);
+		return classDict;
 	}
 }

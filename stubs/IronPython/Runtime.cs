@@ -279,6 +279,8 @@ namespace IronPython.Runtime.Calls
         public object Documentation;
         /// <summary>Set for a function defined with *args: the extra positional arguments come as a tuple.</summary>
         public bool HasVarArgs;
+        /// <summary>Set for a function defined with **kwargs: unknown keyword arguments come as a dict (the last argument name).</summary>
+        public bool HasKwArgs;
 
         protected PythonFunction(PythonModule module, string name, Delegate target, string[] argNames, object[] defaults)
         {
@@ -294,9 +296,10 @@ namespace IronPython.Runtime.Calls
         /// <summary>Binds positional and keyword arguments to the parameters and runs the target.</summary>
         public object Invoke(object[] args, string[] kwNames)
         {
-            int n = ArgNames.Length, nkw = kwNames == null ? 0 : kwNames.Length, npos = args.Length - nkw;
+            int n = ArgNames.Length - (HasKwArgs ? 1 : 0), nkw = kwNames == null ? 0 : kwNames.Length, npos = args.Length - nkw;
             int fixedCount = HasVarArgs ? n - 1 : n;
-            object[] bound = new object[n];
+            object[] bound = new object[ArgNames.Length];
+            Dict kw = HasKwArgs ? new Dict() : null;
             bool[] set = new bool[n];
             if (npos > fixedCount && !HasVarArgs)
                 throw Ops.TypeError("{0}() takes at most {1} arguments ({2} given)", Name, n, npos);
@@ -309,7 +312,8 @@ namespace IronPython.Runtime.Calls
             }
             for (int k = 0; k < nkw; k++)
             {
-                int idx = Array.IndexOf(ArgNames, kwNames[k]);
+                int idx = Array.IndexOf(ArgNames, kwNames[k], 0, n);
+                if (idx < 0 && kw != null) { kw[kwNames[k]] = args[npos + k]; continue; }
                 if (idx < 0 || (HasVarArgs && idx == n - 1)) throw Ops.TypeError("{0}() got an unexpected keyword argument '{1}'", Name, kwNames[k]);
                 if (set[idx]) throw Ops.TypeError("{0}() got multiple values for keyword argument '{1}'", Name, kwNames[k]);
                 bound[idx] = args[npos + k]; set[idx] = true;
@@ -321,6 +325,7 @@ namespace IronPython.Runtime.Calls
                 if (i >= firstDefault && i - firstDefault < Defaults.Length) bound[i] = Defaults[i - firstDefault];
                 else throw Ops.TypeError("{0}() takes at least {1} arguments ({2} given)", Name, firstDefault, npos);
             }
+            if (kw != null) bound[n] = kw;
             return Run(bound);
         }
 
@@ -387,5 +392,6 @@ namespace IronPython.Runtime.Calls
     {
         public FunctionN(PythonModule m, string name, Delegate t, string[] a, object[] d) : base(m, name, t, a, d) { }
         public FunctionN(PythonModule m, string name, Delegate t, string[] a, object[] d, bool varArgs) : base(m, name, t, a, d) { HasVarArgs = varArgs; }
+        public FunctionN(PythonModule m, string name, Delegate t, string[] a, object[] d, bool varArgs, bool kwArgs) : base(m, name, t, a, d) { HasVarArgs = varArgs; HasKwArgs = kwArgs; }
     }
 }

@@ -64,8 +64,8 @@ public partial class ZCL_Attribute : CompiledModule {
     static int symbol_remove;
     static int symbol_shared_attribute_values;
     static int symbol_cluster_id;
-    internal readonly static object zero;
-    internal readonly static object one;
+    internal readonly static object zero = 0;
+    internal readonly static object one = 1;
     static int symbol__filename_helper;
     static int symbol_from_file;
     static int symbol_to_file;
@@ -1243,5 +1243,48 @@ public partial class ZCL_Attribute : CompiledModule {
     }
     public override SymbolId[] GetExtraKeys() {
         return ExtraKeysCache;
+    }
+
+    private static Dict ZCL_Attribute_body(object context, object locals) {
+        Dict classDict = Ops.MakeDict(15);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(ZCL_Attribute_init), new string[] { "self", "type", "range_min", "range_max", "access", "default", "cluster", "attribute_id", "manufacturer_code", "read_callbacks", "write_callbacks" }, new object[] { null, null, null });
+        classDict[(object)"__getattr__"] = new Function3(myModule__py, "__getattr__", new CallTargetWithContext3(ZCL_Attribute_getattr), new string[] { "self", "attr", "type" }, new object[] { null });
+        classDict[(object)"__setattr__"] = new Function3(myModule__py, "__setattr__", new CallTargetWithContext3(ZCL_Attribute_setattr), new string[] { "self", "attr", "value" }, new object[0]);
+        classDict[(object)"readable"] = new Function1(myModule__py, "readable", new CallTargetWithContext1(ZCL_Attribute_readable), new string[] { "self" }, new object[0]);
+        classDict[(object)"read"] = new Function2(myModule__py, "read", new CallTargetWithContext2(ZCL_Attribute_read), new string[] { "self", "ignore_permissions" }, new object[] { False.CurrentValue });
+        classDict[(object)"writeable"] = new Function1(myModule__py, "writeable", new CallTargetWithContext1(ZCL_Attribute_writeable), new string[] { "self" }, new object[0]);
+        classDict[(object)"write_status"] = new Function4(myModule__py, "write_status", new CallTargetWithContext4(ZCL_Attribute_write_status), new string[] { "self", "type", "value", "ignore_permissions" }, new object[] { False.CurrentValue });
+        classDict[(object)"write"] = new Function4(myModule__py, "write", new CallTargetWithContext4(ZCL_Attribute_write), new string[] { "self", "type", "value", "ignore_permissions" }, new object[] { False.CurrentValue });
+        classDict[(object)"type_and_range"] = new Function3(myModule__py, "type_and_range", new CallTargetWithContext3(ZCL_Attribute_type_and_range), new string[] { "self", "type", "value" }, new object[0]);
+        classDict[(object)"add_read_callback"] = new Function2(myModule__py, "add_read_callback", new CallTargetWithContext2(ZCL_Attribute_add_read_callback), new string[] { "self", "callback" }, new object[0]);
+        classDict[(object)"remove_read_callback"] = new Function2(myModule__py, "remove_read_callback", new CallTargetWithContext2(ZCL_Attribute_remove_read_callback), new string[] { "self", "callback" }, new object[0]);
+        classDict[(object)"add_write_callback"] = new Function2(myModule__py, "add_write_callback", new CallTargetWithContext2(ZCL_Attribute_add_write_callback), new string[] { "self", "callback" }, new object[0]);
+        classDict[(object)"remove_write_callback"] = new Function2(myModule__py, "remove_write_callback", new CallTargetWithContext2(ZCL_Attribute_remove_write_callback), new string[] { "self", "callback" }, new object[0]);
+        classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(ZCL_Attribute_close), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict Shared_ZCL_Attribute_body(object context, object locals) {
+        Dict classDict = Ops.MakeDict(5);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"shared_attribute_values"] = Ops.MakeDict(0);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(Shared_ZCL_Attribute_init), new string[] { "self", "type", "range_min", "range_max", "access", "default", "cluster", "attribute_id", "manufacturer_code", "read_callbacks", "write_callbacks" }, new object[] { null, null, null });
+        classDict[(object)"__del__"] = new Function1(myModule__py, "__del__", new CallTargetWithContext1(Shared_ZCL_Attribute_del), new string[] { "self" }, new object[0]);
+        classDict[(object)"__setattr__"] = new Function3(myModule__py, "__setattr__", new CallTargetWithContext3(Shared_ZCL_Attribute_setattr), new string[] { "self", "attr", "value" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict PowerSafe_ZCL_Attribute_body(object context, object locals) {
+        Dict classDict = Ops.MakeDict(8);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(PowerSafe_ZCL_Attribute_init), new string[] { "self", "type", "range_min", "range_max", "access", "default", "cluster", "attribute_id", "manufacturer_code", "read_callbacks", "write_callbacks" }, new object[] { null, null, null });
+        classDict[(object)"_filename_helper"] = new Function1(myModule__py, "_filename_helper", new CallTargetWithContext1(PowerSafe_ZCL_Attribute_filename_helper), new string[] { "self" }, new object[0]);
+        classDict[(object)"from_file"] = new Function2(myModule__py, "from_file", new CallTargetWithContext2(PowerSafe_ZCL_Attribute_from_file), new string[] { "self", "file_ref" }, new object[0]);
+        classDict[(object)"to_file"] = new Function2(myModule__py, "to_file", new CallTargetWithContext2(PowerSafe_ZCL_Attribute_to_file), new string[] { "self", "file_ref" }, new object[0]);
+        classDict[(object)"write_to_file_callback"] = new Function2(myModule__py, "write_to_file_callback", new CallTargetWithContext2(PowerSafe_ZCL_Attribute_write_to_file_callback), new string[] { "self", "attribute" }, new object[0]);
+        classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(PowerSafe_ZCL_Attribute_close), new string[] { "self" }, new object[0]);
+        classDict[(object)"__setattr__"] = new Function3(myModule__py, "__setattr__", new CallTargetWithContext3(PowerSafe_ZCL_Attribute_setattr), new string[] { "self", "attr", "value" }, new object[0]);
+        return classDict;
     }
 }

@@ -886,4 +886,25 @@ public static IronPython.Runtime.PythonModule myModule__py;
     public override IronPython.Runtime.SymbolId[] GetExtraKeys() {
         return Cluster.ExtraKeysCache;
     }
+
+    private static IronPython.Runtime.Dict amo(object context, object locals) {
+        IronPython.Runtime.Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(16);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"cluster_id"] = null;
+        classDict[(object)"server_or_client"] = null;
+        classDict[(object)"enable_APS_encryption"] = False.CurrentValue;
+        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext7(amp), new string[] { "self", "endpoint", "server_or_client", "cluster_id", "enable_APS_encryption", "dynamically_added", "extra_params" }, new object[] { null, null, null, False.CurrentValue }, false, true);
+        classDict[(object)"send_frame"] = new IronPython.Runtime.Calls.Function3(myModule__py, "send_frame", new IronPython.Runtime.Calls.CallTargetWithContext3(amq), new string[] { "self", "frame", "conversation" }, new object[] { null });
+        classDict[(object)"next_sequence_number"] = new IronPython.Runtime.Calls.Function1(myModule__py, "next_sequence_number", new IronPython.Runtime.Calls.CallTargetWithContext1(amr), new string[] { "self" }, new object[0]);
+        classDict[(object)"tick"] = new IronPython.Runtime.Calls.Function1(myModule__py, "tick", new IronPython.Runtime.Calls.CallTargetWithContext1(ams), new string[] { "self" }, new object[0]);
+        classDict[(object)"tick_sec"] = new IronPython.Runtime.Calls.Function1(myModule__py, "tick_sec", new IronPython.Runtime.Calls.CallTargetWithContext1(amu), new string[] { "self" }, new object[0]);
+        classDict[(object)"discovered_matching_cluster"] = new IronPython.Runtime.Calls.Function2(myModule__py, "discovered_matching_cluster", new IronPython.Runtime.Calls.CallTargetWithContext2(amv), new string[] { "self", "address" }, new object[0]);
+        classDict[(object)"remove_matching_cluster"] = new IronPython.Runtime.Calls.Function2(myModule__py, "remove_matching_cluster", new IronPython.Runtime.Calls.CallTargetWithContext2(amw), new string[] { "self", "address" }, new object[0]);
+        classDict[(object)"handle_message"] = new IronPython.Runtime.Calls.Function2(myModule__py, "handle_message", new IronPython.Runtime.Calls.CallTargetWithContext2(amx), new string[] { "self", "frame" }, new object[0]);
+        classDict[(object)"send_error_message"] = new IronPython.Runtime.Calls.Function3(myModule__py, "send_error_message", new IronPython.Runtime.Calls.CallTargetWithContext3(amy), new string[] { "self", "severity", "description" }, new object[0]);
+        classDict[(object)"save_attribute_write_callback"] = new IronPython.Runtime.Calls.Function1(myModule__py, "save_attribute_write_callback", new IronPython.Runtime.Calls.CallTargetWithContext1(amz), new string[] { "self" }, new object[0]);
+        classDict[(object)"_close"] = new IronPython.Runtime.Calls.Function1(myModule__py, "_close", new IronPython.Runtime.Calls.CallTargetWithContext1(ana), new string[] { "self" }, new object[0]);
+        classDict[(object)"close"] = new IronPython.Runtime.Calls.Function1(myModule__py, "close", new IronPython.Runtime.Calls.CallTargetWithContext1(anb), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
 }
