@@ -23,7 +23,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
     public static object ZCL_Attribute;
     public static object os;
     public static object Configuration_Registry;
-    public static object ZCL_ClusterClass;
+    public static object fyh;
     public static object ZCL_Exception;
     public static BuiltinWrapper Exception;
     public static object ReadAttributeRecord;
@@ -115,23 +115,23 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
     static int symbol__stop_reporting_callback;
     static int symbol__close;
     static int symbol_GENERAL_COMMAND;
-    internal static readonly object constant_READ_ATTRIBUTES;
-    internal static readonly object constant_READ_ATTRIBUTES_RESPONSE;
-    internal static readonly object constant_WRITE_ATTRIBUTES;
-    internal static readonly object constant_WRITE_ATTRIBUTES_UNDIVIDED;
-    internal static readonly object constant_WRITE_ATTRIBUTES_RESPONSE;
-    internal static readonly object constant_WRITE_ATTRIBUTES_NO_RESPONSE;
-    internal static readonly object constant_CONFIGURE_REPORTING;
-    internal static readonly object constant_CONFIGURE_REPORTING_RESPONSE;
-    internal static readonly object constant_READ_REPORTING_CONFIGURATION;
-    internal static readonly object constant_READ_REPORTING_CONFIGURATION_RESPONSE;
-    internal static readonly object constant_REPORT_ATTRIBUTES;
-    internal static readonly object constant_DEFAULT_RESPONSE;
-    internal static readonly object constant_DISCOVER_ATTRIBUTES;
-    internal static readonly object constant_DISCOVER_ATTRIBUTES_RESPONSE;
-    internal static readonly object constant_READ_ATTRIBUTES_STRUCTURED;
-    internal static readonly object constant_WRITE_ATTRIBUTES_STRUCTURED;
-    internal static readonly object constant_WRITE_ATTRIBUTES_STRUCTURED_RESPONSE;
+    internal static readonly object fyi = 0x00;
+    internal static readonly object fyj = 0x01;
+    internal static readonly object fyk = 0x02;
+    internal static readonly object fyl = 0x03;
+    internal static readonly object fym = 0x04;
+    internal static readonly object fyn = 0x05;
+    internal static readonly object fyo = 0x06;
+    internal static readonly object fyp = 0x07;
+    internal static readonly object fyq = 0x08;
+    internal static readonly object fyr = 0x09;
+    internal static readonly object fys = 0x0A;
+    internal static readonly object fyt = 0x0B;
+    internal static readonly object fyu = 0x0C;
+    internal static readonly object fyv = 0x0D;
+    internal static readonly object fyw = 0x0E;
+    internal static readonly object fyx = 0x0F;
+    internal static readonly object fyy = 0x10;
     static int symbol_Cluster;
     static int symbol_attributes;
     static int symbol_commands;
@@ -203,7 +203,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
     static int symbol_WRITE_ONLY;
     static int symbol_UNREPORTABLE_ATTRIBUTE;
     static int symbol_max_interval;
-    internal static readonly object constant_REPORTING_NEVER_CHANGE;
+    internal static readonly object fyz = 0xFFFF;
     static int symbol_INVALID_DATA_TYPE;
     static int symbol_INVALID_VALUE;
     static int symbol_ReportSender_Conversation;
@@ -311,7 +311,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         lastLoc__style = 34;
         Configuration_Registry = Ops.Import(myModule__py, "Configuration_Registry");
         lastLoc__style = 36;
-        ZCL_ClusterClass = Ops.MakeClass(myModule__py, (string)(__name__), "ZCL_Cluster", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster, myModule__py, "Cluster"), new SymbolId(symbol_Cluster))), fza(null, null));
+        fyh = Ops.MakeClass(myModule__py, (string)(__name__), "ZCL_Cluster", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster, myModule__py, "Cluster"), new SymbolId(symbol_Cluster))), fza(null, null));
         lastLoc__style = 985;
         ZCL_Exception = Ops.MakeClass(myModule__py, (string)(__name__), "ZCL_Exception", Ops.MakeTuple(Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception")), gan(null, null));
         lastLoc__style = 997;
@@ -349,7 +349,220 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         lastLoc__style = 1332;
         DefaultResponseRecord = Ops.MakeClass(myModule__py, (string)(__name__), "DefaultResponseRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), gcq(null, null));
         lastLoc__style = 1350;
-        Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Configuration_Registry, myModule__py, "Configuration_Registry"), new SymbolId(symbol_add_registry_entry)), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_ClusterClass, myModule__py, "ZCL_Cluster"), new SymbolId(symbol_DISABLE_DEFAULT_RESPONSE_REGKEY)), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_ClusterClass, myModule__py, "ZCL_Cluster"), new SymbolId(symbol_DISABLE_DEFAULT_RESPONSE_DEFAULT)), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_ClusterClass, myModule__py, "ZCL_Cluster"), new SymbolId(symbol_DISABLE_DEFAULT_RESPONSE_DOCSTRING)));
+        Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Configuration_Registry, myModule__py, "Configuration_Registry"), new SymbolId(symbol_add_registry_entry)), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(fyh, myModule__py, "ZCL_Cluster"), new SymbolId(symbol_DISABLE_DEFAULT_RESPONSE_REGKEY)), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(fyh, myModule__py, "ZCL_Cluster"), new SymbolId(symbol_DISABLE_DEFAULT_RESPONSE_DEFAULT)), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(fyh, myModule__py, "ZCL_Cluster"), new SymbolId(symbol_DISABLE_DEFAULT_RESPONSE_DOCSTRING)));
         lastLoc__style = 16707566;
+    }
+
+    private static Dict fza(object context, object locals) {
+        Dict classDict = Ops.MakeDict(59);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"READ_ATTRIBUTES"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyi);
+        classDict[(object)"READ_ATTRIBUTES_RESPONSE"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyj);
+        classDict[(object)"WRITE_ATTRIBUTES"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyk);
+        classDict[(object)"WRITE_ATTRIBUTES_UNDIVIDED"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyl);
+        classDict[(object)"WRITE_ATTRIBUTES_RESPONSE"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fym);
+        classDict[(object)"WRITE_ATTRIBUTES_NO_RESPONSE"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyn);
+        classDict[(object)"CONFIGURE_REPORTING"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyo);
+        classDict[(object)"CONFIGURE_REPORTING_RESPONSE"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyp);
+        classDict[(object)"READ_REPORTING_CONFIGURATION"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyq);
+        classDict[(object)"READ_REPORTING_CONFIGURATION_RESPONSE"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyr);
+        classDict[(object)"REPORT_ATTRIBUTES"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fys);
+        classDict[(object)"DEFAULT_RESPONSE"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyt);
+        classDict[(object)"DISCOVER_ATTRIBUTES"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyu);
+        classDict[(object)"DISCOVER_ATTRIBUTES_RESPONSE"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyv);
+        classDict[(object)"READ_ATTRIBUTES_STRUCTURED"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyw);
+        classDict[(object)"WRITE_ATTRIBUTES_STRUCTURED"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyx);
+        classDict[(object)"WRITE_ATTRIBUTES_STRUCTURED_RESPONSE"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyy);
+        classDict[(object)"DISABLE_DEFAULT_RESPONSE_REGKEY"] = "DISABLE_DEFAULT_RESPONSE";
+        classDict[(object)"DISABLE_DEFAULT_RESPONSE_DEFAULT"] = False.CurrentValue;
+        classDict[(object)"DISABLE_DEFAULT_RESPONSE_DOCSTRING"] = "Sets the Disable Default Response bit in the ZCL commands that this node sends.";
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext3(__init__), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        classDict[(object)"add_attribute"] = new Function2(myModule__py, "add_attribute", new CallTargetWithContext2(add_attribute), new string[] { "self", "attribute" }, new object[0]);
+        classDict[(object)"remove_attribute"] = new Function3(myModule__py, "remove_attribute", new CallTargetWithContext3(remove_attribute), new string[] { "self", "attribute_id", "manufacturer_code" }, new object[] { null });
+        classDict[(object)"add_command"] = new Function4(myModule__py, "add_command", new CallTargetWithContext4(add_command), new string[] { "self", "command_id", "command_handler", "manufacturer_code" }, new object[] { null });
+        classDict[(object)"remove_command"] = new Function3(myModule__py, "remove_command", new CallTargetWithContext3(remove_command), new string[] { "self", "command_id", "manufacturer_code" }, new object[] { null });
+        classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(handle_message), new string[] { "self", "frame" }, new object[0]);
+        classDict[(object)"handle_frame"] = new Function3(myModule__py, "handle_frame", new CallTargetWithContext3(handle_frame), new string[] { "self", "frame", "conversation" }, new object[] { null });
+        classDict[(object)"send_command"] = new FunctionN(myModule__py, "send_command", new CallTargetWithContextN(fzi), new string[] { "self", "address", "command_identifier", "payload", "manufacturer_code", "callback", "error_callback", "timeout_callback", "TX_success_callback", "response_identifier", "disable_default_response", "extra_data" }, new object[] { null, null, null, null, null, null, null, null });
+        classDict[(object)"send_response"] = new FunctionN(myModule__py, "send_response", new CallTargetWithContextN(fzj), new string[] { "self", "original_frame", "command_identifier", "payload", "callback", "error_callback", "timeout_callback", "TX_success_callback", "response_identifier", "disable_default_response", "extra_data" }, new object[] { null, null, null, null, null, null, null });
+        classDict[(object)"_send_command_helper"] = new FunctionN(myModule__py, "_send_command_helper", new CallTargetWithContext10(fzk), new string[] { "self", "frame", "payload", "conversation_type", "callback", "error_callback", "timeout_callback", "TX_success_callback", "response_identifier", "extra_data" }, new object[] { null, null, null, null, null, null });
+        classDict[(object)"default_handler"] = new Function3(myModule__py, "default_handler", new CallTargetWithContext3(fzl), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"_extract_record_list_helper"] = new Function5(myModule__py, "_extract_record_list_helper", new CallTargetWithContext5(fzm), new string[] { "self", "payload", "record_type", "can_have_success_byte", "ignore_bytes" }, new object[] { False.CurrentValue, fyi });
+        classDict[(object)"_command_handler_helper"] = new Function3(myModule__py, "_command_handler_helper", new CallTargetWithContext3(fzn), new string[] { "self", "frame", "record_type" }, new object[0]);
+        classDict[(object)"_response_handler_helper"] = new FunctionN(myModule__py, "_response_handler_helper", new CallTargetWithContext6(fzo), new string[] { "self", "frame", "record_type", "can_have_success_byte", "ignore_bytes", "conversation" }, new object[] { False.CurrentValue, fyi, null });
+        classDict[(object)"read_attributes_handler"] = new Function3(myModule__py, "read_attributes_handler", new CallTargetWithContext3(read_attributes_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"read_attributes_response_handler"] = new Function3(myModule__py, "read_attributes_response_handler", new CallTargetWithContext3(read_attributes_response_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"_write_handler_helper"] = new Function4(myModule__py, "_write_handler_helper", new CallTargetWithContext4(_write_handler_helper), new string[] { "self", "frame", "undivided", "has_response" }, new object[0]);
+        classDict[(object)"write_attributes_handler"] = new Function3(myModule__py, "write_attributes_handler", new CallTargetWithContext3(write_attributes_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"write_attributes_undivided_handler"] = new Function3(myModule__py, "write_attributes_undivided_handler", new CallTargetWithContext3(write_attributes_undivided_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"write_attributes_no_response_handler"] = new Function3(myModule__py, "write_attributes_no_response_handler", new CallTargetWithContext3(write_attributes_no_response_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"write_attributes_response_handler"] = new Function3(myModule__py, "write_attributes_response_handler", new CallTargetWithContext3(write_attributes_response_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"configure_reporting_handler"] = new Function3(myModule__py, "configure_reporting_handler", new CallTargetWithContext3(fzw), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"configure_reporting_response_handler"] = new Function3(myModule__py, "configure_reporting_response_handler", new CallTargetWithContext3(fzx), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"read_reporting_configurations"] = new Function4(myModule__py, "read_reporting_configurations", new CallTargetWithContext4(read_reporting_configurations), new string[] { "self", "address", "attribute_record_list", "manufacturer_code" }, new object[] { null });
+        classDict[(object)"read_reporting_configuration_handler"] = new Function3(myModule__py, "read_reporting_configuration_handler", new CallTargetWithContext3(read_reporting_configuration_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"read_reporting_configuration_response_handler"] = new Function3(myModule__py, "read_reporting_configuration_response_handler", new CallTargetWithContext3(read_reporting_configuration_response_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"report_attributes_handler"] = new Function3(myModule__py, "report_attributes_handler", new CallTargetWithContext3(gab), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"default_response_handler"] = new Function3(myModule__py, "default_response_handler", new CallTargetWithContext3(gac), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"discover_attributes_handler"] = new Function3(myModule__py, "discover_attributes_handler", new CallTargetWithContext3(gad), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"discover_attributes_response_handler"] = new Function3(myModule__py, "discover_attributes_response_handler", new CallTargetWithContext3(gae), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"send_default_response"] = new Function3(myModule__py, "send_default_response", new CallTargetWithContext3(gaf), new string[] { "self", "frame", "status" }, new object[0]);
+        classDict[(object)"start_receiving_reports"] = new FunctionN(myModule__py, "start_receiving_reports", new CallTargetWithContext9(gag), new string[] { "self", "addr_extended", "endpoint_id", "record_list", "manufacturer_code", "main_callback", "report_callback", "main_error_callback", "main_extra_data" }, new object[] { null, null, null, null, null });
+        classDict[(object)"_start_receiving_reports_callback"] = new Function4(myModule__py, "_start_receiving_reports_callback", new CallTargetWithContext4(_start_receiving_reports_callback), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"_stop_reporting_helper"] = new FunctionN(myModule__py, "_stop_reporting_helper", new CallTargetWithContext9(_stop_reporting_helper), new string[] { "self", "reporting_direction", "addr_extended", "endpoint_id", "record_list", "manufacturer_code", "main_callback", "main_error_callback", "main_extra_data" }, new object[] { null, null, null, null });
+        classDict[(object)"stop_sending_reports"] = new FunctionN(myModule__py, "stop_sending_reports", new CallTargetWithContext3(stop_sending_reports), new string[] { "self", "params", "default_params" }, new object[0], true, true);
+        classDict[(object)"stop_receiving_reports"] = new FunctionN(myModule__py, "stop_receiving_reports", new CallTargetWithContext3(gak), new string[] { "self", "params", "default_params" }, new object[0], true, true);
+        classDict[(object)"_stop_reporting_callback"] = new Function4(myModule__py, "_stop_reporting_callback", new CallTargetWithContext4(gal), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"_close"] = new Function1(myModule__py, "_close", new CallTargetWithContext1(gam), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gan(object context, object locals) {
+        Dict classDict = Ops.MakeDict(2);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext2(gao), new string[] { "self", "args" }, new object[0], true, false);
+        return classDict;
+    }
+
+    private static Dict gap(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext3(gaq), new string[] { "self", "attribute_id", "extra_params" }, new object[] { null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gar), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gas), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gat(object context, object locals) {
+        Dict classDict = Ops.MakeDict(5);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext6(gau), new string[] { "self", "attribute_id", "status", "attribute_type", "value", "extra_params" }, new object[] { null, null, null, null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gav), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(ExportReadAttributeStatusRecord), new string[] { "self" }, new object[0]);
+        classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(GetReadAttributeStatusRecordDict), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gay(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext5(InitAttributeRecord), new string[] { "self", "attribute_id", "attribute_type", "value", "extra_params" }, new object[] { null, null, null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(ExtractAttributeRecord), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(ExportAttributeRecord), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gbc(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext4(InitAttributeStatusRecord), new string[] { "self", "status", "attribute_id", "extra_params" }, new object[] { null, null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(ExtractAttributeStatusRecord), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(ExportAttributeStatusRecord), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gbg(object context, object locals) {
+        Dict classDict = Ops.MakeDict(2);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext6(InitAttributeStatusValueRecord), new string[] { "self", "status", "attribute_id", "attribute_type", "value", "extra_params" }, new object[] { null, null, null, null }, false, true);
+        return classDict;
+    }
+
+    private static Dict gbi(object context, object locals) {
+        Dict classDict = Ops.MakeDict(7);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext9(InitReportingConfigurationRecord), new string[] { "self", "direction", "attribute_id", "attribute_type", "min_interval", "max_interval", "reportable_change", "timeout", "extra_params" }, new object[] { null, null, null, null, null, null, null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gbk), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gbl), new string[] { "self" }, new object[0]);
+        classDict[(object)"to_file_packed"] = new Function1(myModule__py, "to_file_packed", new CallTargetWithContext1(gbm), new string[] { "self" }, new object[0]);
+        classDict[(object)"from_file_packed"] = new Function2(myModule__py, "from_file_packed", new CallTargetWithContext2(gbn), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(gbo), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gbp(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext10(gbq), new string[] { "self", "status", "direction", "attribute_id", "attribute_type", "min_interval", "max_interval", "reportable_change", "timeout", "extra_params" }, new object[] { null, null, null, null, null, null, null, null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(ReadReportingConfigRecordExtract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(ReadReportingConfigRecordExport), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gbt(object context, object locals) {
+        Dict classDict = Ops.MakeDict(1);
+        classDict[(object)"__module__"] = __name__;
+        return classDict;
+    }
+
+    private static Dict gbu(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext5(AttributeStatusRecordInit), new string[] { "self", "status", "direction", "attribute_id", "extra_params" }, new object[] { null, null, null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(AttributeStatusRecordExtract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(AttributeStatusRecordExport), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gby(object context, object locals) {
+        Dict classDict = Ops.MakeDict(1);
+        classDict[(object)"__module__"] = __name__;
+        return classDict;
+    }
+
+    private static Dict gbz(object context, object locals) {
+        Dict classDict = Ops.MakeDict(2);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(GetAttrDict), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gcb(object context, object locals) {
+        Dict classDict = Ops.MakeDict(1);
+        classDict[(object)"__module__"] = __name__;
+        return classDict;
+    }
+
+    private static Dict gcc(object context, object locals) {
+        Dict classDict = Ops.MakeDict(2);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(GetStatusAttrDict), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gce(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext4(AttributeRecordInit), new string[] { "self", "direction", "attribute_id", "extra_params" }, new object[] { null, null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(AttributeRecordExtract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(AttributeRecordExport), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gci(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext4(DiscoverAttributesInit), new string[] { "self", "starting_attribute", "max_attributes", "extra_params" }, new object[] { null, null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(DiscoverAttributeRecordExtract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(DiscoverAttributeRecordExport), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gcm(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext4(AttributeInformationRecordInit), new string[] { "self", "attribute_id", "attribute_type", "extra_params" }, new object[] { null, null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(AttributeInformationRecordExtract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(AttributeInformationRecordExport), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gcq(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext4(DefaultResponseRecordInit), new string[] { "self", "command_id", "status", "extra_params" }, new object[] { null, null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(DefaultResponseRecordExtract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(DefaultResponseRecordExport), new string[] { "self" }, new object[0]);
+        return classDict;
     }
 }
