@@ -55,24 +55,24 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 	private static int symbol_ALARM_MASK_ID;
 	private static int symbol_BASIC_CLUSTER_ID;
 	private static int symbol_SERVER;
-	internal static readonly object literal01;
-	internal static readonly object literal02;
-	internal static readonly object literal03;
-	internal static readonly object literal04;
-	internal static readonly object literal05;
-	internal static readonly object literal06;
-	internal static readonly object literal07;
-	internal static readonly object literal08;
-	internal static readonly object literal09;
-	internal static readonly object literal10;
-	internal static readonly object literal11;
-	internal static readonly object literal12;
+	internal static readonly object literal01 = 0x00;
+	internal static readonly object literal02 = 0x01;
+	internal static readonly object literal03 = 0x02;
+	internal static readonly object literal04 = 0x03;
+	internal static readonly object literal05 = 0x04;
+	internal static readonly object literal06 = 0x05;
+	internal static readonly object literal07 = 0x06;
+	internal static readonly object literal08 = 0x07;
+	internal static readonly object literal09 = 0x10;
+	internal static readonly object literal10 = 0x11;
+	internal static readonly object literal11 = 0x12;
+	internal static readonly object literal12 = 0x13;
 	private static int symbol_ZCL_Cluster;
 	private static int symbol_add_attribute;
 	private static int symbol_Shared_ZCL_Attribute;
 	private static int symbol_ZCL_Type;
 	private static int symbol_UInt8;
-	internal static readonly object literal13;
+	internal static readonly object literal13 = 0xFF;
 	private static int symbol_READ_ONLY;
 	private static int symbol_Enum8;
 	private static int symbol_READ_WRITE;
@@ -96,14 +96,14 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 	private static int symbol_IDENTIFY_CLUSTER_ID;
 	private static int symbol_CLUSTER_COMMAND;
 	private static int symbol_UInt16;
-	internal static readonly object literal14;
+	internal static readonly object literal14 = 0xFFFF;
 	private static int symbol_add_command;
 	private static int symbol_clock;
 	private static int symbol_value;
 	private static int symbol_attributes;
 	private static int symbol_data;
 	private static int symbol_ddo_set_param;
-	internal static readonly object literal15;
+	internal static readonly object literal15 = 0x0A;
 	private static int symbol_payload;
 	private static int symbol_ZCL_Exception;
 	private static int symbol_MALFORMED_COMMAND;
@@ -126,10 +126,10 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 	private static int symbol_read_time_callback;
 	private static int symbol_get_time;
 	private static int symbol_TIME_CLUSTER_ID;
-	internal static readonly object literal16;
+	internal static readonly object literal16 = 946684800;
 	private static int symbol_UTCTime;
-	internal static readonly object literal17;
-	internal static readonly object literal18;
+	internal static readonly object literal17 = (System.Numerics.BigInteger)0xFFFFFFFEL;
+	internal static readonly object literal18 = (System.Numerics.BigInteger)0xFFFFFFFFL;
 	private static int symbol_Bitmap8;
 	private static int symbol_time;
 	private static int symbol___version__;
@@ -667,4 +667,101 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 		return false;
 	}
 	public override IronPython.Runtime.SymbolId[] GetExtraKeys() { return ZCL_Profile.ExtraKeysCache; }
+
+	private static Dict ghf(object context, object locals) {
+		Dict classDict = Ops.MakeDict(16);
+		classDict[(object)"__module__"] = __name__;
+		classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Clusters, myModule__py, "ZCL_Clusters"), new SymbolId(symbol_BASIC_CLUSTER_ID));
+		classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_SERVER));
+		classDict[(object)"ZCL_VERSION_ID"] = literal01;
+		classDict[(object)"APPLICATION_VERSION_ID"] = literal02;
+		classDict[(object)"STACK_VERSION_ID"] = literal03;
+		classDict[(object)"HW_VERSION_ID"] = literal04;
+		classDict[(object)"MANUFACTURER_NAME_ID"] = literal05;
+		classDict[(object)"MODEL_IDENTIFIER_ID"] = literal06;
+		classDict[(object)"DATE_CODE_ID"] = literal07;
+		classDict[(object)"POWER_SOURCE_ID"] = literal08;
+		classDict[(object)"LOCAL_DESCRIPTION_ID"] = literal09;
+		classDict[(object)"PHYSICAL_ENVIRONMENT_ID"] = literal10;
+		classDict[(object)"DEVICE_ENABLED_ID"] = literal11;
+		classDict[(object)"ALARM_MASK_ID"] = literal12;
+		classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext3(BasicClusterServer_init), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+		return classDict;
+	}
+
+	private static Dict ghh(object context, object locals) {
+		Dict classDict = Ops.MakeDict(3);
+		classDict[(object)"__module__"] = __name__;
+		classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Clusters, myModule__py, "ZCL_Clusters"), new SymbolId(symbol_BASIC_CLUSTER_ID));
+		classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_CLIENT));
+		return classDict;
+	}
+
+	private static Dict ghi(object context, object locals) {
+		Dict classDict = Ops.MakeDict(4);
+		classDict[(object)"__module__"] = __name__;
+		classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(IdentifyRecord_init), new string[] { "self", "identify_time" }, new object[] { null });
+		classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(IdentifyRecord_extract), new string[] { "self", "buffer" }, new object[0]);
+		classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(IdentifyRecord_export), new string[] { "self" }, new object[0]);
+		return classDict;
+	}
+
+	private static Dict ghm(object context, object locals) {
+		Dict classDict = Ops.MakeDict(12);
+		classDict[(object)"__module__"] = __name__;
+		classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Clusters, myModule__py, "ZCL_Clusters"), new SymbolId(symbol_IDENTIFY_CLUSTER_ID));
+		classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_SERVER));
+		classDict[(object)"IDENTIFY"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND)), literal01);
+		classDict[(object)"IDENTIFY_QUERY"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND)), literal02);
+		classDict[(object)"IDENTIFY_QUERY_RESPONSE"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND)), literal01);
+		classDict[(object)"IDENTIFY_TIME_ID"] = literal01;
+		classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext3(IdentifyClusterServer_init), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+		classDict[(object)"identify_time_write_callback"] = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(staticmethod.CurrentValue, myModule__py, "staticmethod"), new Function1(myModule__py, "identify_time_write_callback", new CallTargetWithContext1(IdentifyClusterServer_identify_time_write_callback), new string[] { "identify_time_attribute" }, new object[0]));
+		classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(IdentifyClusterServer_tick_sec), new string[] { "self" }, new object[0]);
+		classDict[(object)"identify_handler"] = new Function3(myModule__py, "identify_handler", new CallTargetWithContext3(IdentifyClusterServer_identify_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+		classDict[(object)"identify_query_handler"] = new Function3(myModule__py, "identify_query_handler", new CallTargetWithContext3(IdentifyClusterServer_identify_query_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+		return classDict;
+	}
+
+	private static Dict ghs(object context, object locals) {
+		Dict classDict = Ops.MakeDict(8);
+		classDict[(object)"__module__"] = __name__;
+		classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Clusters, myModule__py, "ZCL_Clusters"), new SymbolId(symbol_IDENTIFY_CLUSTER_ID));
+		classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_CLIENT));
+		classDict[(object)"IDENTIFY"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND)), literal01);
+		classDict[(object)"IDENTIFY_QUERY"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND)), literal02);
+		classDict[(object)"IDENTIFY_QUERY_RESPONSE"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND)), literal01);
+		classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext3(IdentifyClusterClient_init), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+		classDict[(object)"identify_query_response_handler"] = new Function3(myModule__py, "identify_query_response_handler", new CallTargetWithContext3(IdentifyClusterClient_identify_query_response_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+		return classDict;
+	}
+
+	private static Dict ghv(object context, object locals) {
+		Dict classDict = Ops.MakeDict(16);
+		classDict[(object)"__module__"] = __name__;
+		classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Clusters, myModule__py, "ZCL_Clusters"), new SymbolId(symbol_TIME_CLUSTER_ID));
+		classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_SERVER));
+		classDict[(object)"enable_APS_encryption"] = False.CurrentValue;
+		classDict[(object)"UTC_OFFSET"] = literal16;
+		classDict[(object)"TIME_ID"] = literal01;
+		classDict[(object)"TIME_STATUS_ID"] = literal02;
+		classDict[(object)"TIME_ZONE_ID"] = literal03;
+		classDict[(object)"DST_START_ID"] = literal04;
+		classDict[(object)"DST_END_ID"] = literal05;
+		classDict[(object)"DST_SHIFT_ID"] = literal06;
+		classDict[(object)"STANDARD_TIME_ID"] = literal07;
+		classDict[(object)"LOCAL_TIME_ID"] = literal08;
+		classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext3(TimeClusterServer_init), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+		classDict[(object)"read_time_callback"] = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(staticmethod.CurrentValue, myModule__py, "staticmethod"), new Function1(myModule__py, "read_time_callback", new CallTargetWithContext1(TimeClusterServer_read_time_callback), new string[] { "time_attribute" }, new object[0]));
+		classDict[(object)"get_time"] = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(staticmethod.CurrentValue, myModule__py, "staticmethod"), new Function0(myModule__py, "get_time", new CallTargetWithContext0(TimeClusterServer_get_time), new string[] {  }, new object[0]));
+		return classDict;
+	}
+
+	private static Dict ghz(object context, object locals) {
+		Dict classDict = Ops.MakeDict(3);
+		classDict[(object)"__module__"] = __name__;
+		classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Clusters, myModule__py, "ZCL_Clusters"), new SymbolId(symbol_TIME_CLUSTER_ID));
+		classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_CLIENT));
+		return classDict;
+	}
 }

@@ -58,10 +58,10 @@ public partial class Endpoint : CompiledModule {
     private static int symbol_default_TX_failure_callback;
     private static int symbol_default_error_callback;
     private static int symbol_close;
-    internal static readonly object Int0;
-    internal static readonly object Int1;
-    internal static readonly object Int2;
-    internal static readonly object Int3;
+    internal static readonly object Int0 = 0;
+    internal static readonly object Int1 = 1;
+    internal static readonly object Int2 = 2;
+    internal static readonly object Int3 = 3;
     private static int symbol_server_clusters;
     private static int symbol_client_clusters;
     private static int symbol_endpoint_id;
@@ -84,15 +84,15 @@ public partial class Endpoint : CompiledModule {
     private static int symbol_setsockopt;
     private static int symbol_XBS_SOL_EP;
     private static int symbol_XBS_SO_EP_TX_STATUS;
-    internal static readonly object Int6;
-    internal static readonly object Int5;
-    internal static readonly object Int4;
+    internal static readonly object Int6 = 6;
+    internal static readonly object Int5 = 5;
+    internal static readonly object Int4 = 4;
     private static int symbol_TX_failure_callback;
     private static int symbol_active;
     private static int symbol_use_main_timer;
     private static int symbol_WARNING;
     private static int symbol_address;
-    internal static readonly object ByteMask;
+    internal static readonly object ByteMask = 0xFF;
     private static int symbol_server_or_client;
     private static int symbol_cluster_id;
     private static int symbol_SERVER;
@@ -100,7 +100,7 @@ public partial class Endpoint : CompiledModule {
     private static int symbol_recvfrom;
     private static int symbol_MAX_XBEE_MESSAGE_SIZE;
     private static int symbol_upper;
-    internal static readonly object Int7;
+    internal static readonly object Int7 = 7;
     private static int symbol_extract;
     private static int symbol_device_manager;
     private static int symbol_received_TX_status;
@@ -2101,5 +2101,51 @@ public partial class Endpoint : CompiledModule {
 
     public override SymbolId[] GetExtraKeys() {
         return ExtraKeysCache;
+    }
+
+    private static Dict blg(object context, object locals) {
+        Dict classDict = Ops.MakeDict(26);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"profile_id"] = null;
+        classDict[(object)"device_id"] = null;
+        classDict[(object)"device_version"] = Int0;
+        classDict[(object)"TX_QUEUE_ADDRESS_INDEX"] = Int0;
+        classDict[(object)"TX_QUEUE_PAYLOAD_INDEX"] = Int1;
+        classDict[(object)"TX_QUEUE_CONVERSATION_INDEX"] = Int2;
+        classDict[(object)"TX_QUEUE_RETRY_ATTEMPTS_INDEX"] = Int3;
+        classDict[(object)"MAX_SOCKET_RETRIES_REGKEY"] = "MAX_SOCKET_RETRIES";
+        classDict[(object)"MAX_SOCKET_RETRIES_DEFAULT"] = Int3;
+        classDict[(object)"MAX_SOCKET_RETRIES_DOCSTRING"] = "Times a message is sent again after the socket refuses it.";
+        classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(EndpointInit), new string[] { "self", "endpoint_id", "zigbee_node", "dynamically_added", "existing_socket" }, new object[] { False.CurrentValue, null });
+        classDict[(object)"_extra_init"] = new Function1(myModule__py, "_extra_init", new CallTargetWithContext1(ExtraInit), new string[] { "self" }, new object[0]);
+        classDict[(object)"send_message"] = new Function4(myModule__py, "send_message", new CallTargetWithContext4(SendMessage), new string[] { "self", "address", "payload", "conversation" }, new object[] { null });
+        classDict[(object)"next_TX_status_sequence_number"] = new Function1(myModule__py, "next_TX_status_sequence_number", new CallTargetWithContext1(NextTxStatusSequenceNumber), new string[] { "self" }, new object[0]);
+        classDict[(object)"next_payload_sequence_number"] = new Function1(myModule__py, "next_payload_sequence_number", new CallTargetWithContext1(NextPayloadSequenceNumber), new string[] { "self" }, new object[0]);
+        classDict[(object)"add_cluster"] = new FunctionN(myModule__py, "add_cluster", new CallTargetWithContext6(AddCluster), new string[] { "self", "cluster_class", "cluster_id", "server_or_client", "enable_APS_encryption", "dynamically_added" }, new object[] { null, null, null, False.CurrentValue });
+        classDict[(object)"remove_cluster"] = new Function4(myModule__py, "remove_cluster", new CallTargetWithContext4(RemoveCluster), new string[] { "self", "cluster_id", "server_or_client", "allow_static_removal" }, new object[] { False.CurrentValue });
+        classDict[(object)"tick"] = new Function1(myModule__py, "tick", new CallTargetWithContext1(Tick), new string[] { "self" }, new object[0]);
+        classDict[(object)"handle_message"] = new Function3(myModule__py, "handle_message", new CallTargetWithContext3(HandleMessage), new string[] { "self", "payload", "source_address" }, new object[0]);
+        classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(TickSec), new string[] { "self" }, new object[0]);
+        classDict[(object)"addr_short_to_addr_extended"] = new Function2(myModule__py, "addr_short_to_addr_extended", new CallTargetWithContext2(AddrShortToAddrExtended), new string[] { "self", "addr_short" }, new object[0]);
+        classDict[(object)"send_error_message"] = new Function3(myModule__py, "send_error_message", new CallTargetWithContext3(SendErrorMessage), new string[] { "self", "severity", "description" }, new object[0]);
+        classDict[(object)"default_TX_failure_callback"] = new Function3(myModule__py, "default_TX_failure_callback", new CallTargetWithContext3(DefaultTxFailureCallback), new string[] { "self", "conversation", "error_str" }, new object[0]);
+        classDict[(object)"default_error_callback"] = new Function3(myModule__py, "default_error_callback", new CallTargetWithContext3(DefaultErrorCallback), new string[] { "self", "conversation", "error_str" }, new object[0]);
+        classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(Close), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict blw(object context, object locals) {
+        Dict classDict = Ops.MakeDict(3);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext6(TxStatusDataInit), new string[] { "self", "network_address", "transmit_retry_count", "delivery_status", "discovery_status", "extra_params" }, new object[] { null, null, null, null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Extract), new string[] { "self", "buffer" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict blz(object context, object locals) {
+        Dict classDict = Ops.MakeDict(2);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"received_TX_status"] = new Function2(myModule__py, "received_TX_status", new CallTargetWithContext2(ReceivedTxStatus), new string[] { "self", "status" }, new object[0]);
+        return classDict;
     }
 }

@@ -26,19 +26,19 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
     private static int symbol_handle_message;
     private static int symbol__default_response_helper;
     private static int symbol_send_default_response;
-    internal static readonly object gfs;
-    internal static readonly object gft;
+    internal static readonly object gfs = 0;
+    internal static readonly object gft = 7;
     private static int symbol_addr_short_to_addr_extended;
     private static int symbol_send_error_message;
     private static int symbol_WARNING;
     private static int symbol_endpoint_id;
-    internal static readonly object gfu;
+    internal static readonly object gfu = 4;
     private static int symbol_select;
     private static int symbol_socket;
-    internal static readonly object gfv;
+    internal static readonly object gfv = 1;
     private static int symbol_profile_id;
-    internal static readonly object gfw;
-    internal static readonly object gfx;
+    internal static readonly object gfw = 2;
+    internal static readonly object gfx = 3;
     private static int symbol_ZCL_Frame;
     private static int symbol_ERROR;
     private static int symbol_direction;
@@ -58,7 +58,7 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
     private static int symbol_SUCCESS;
     private static int symbol_disable_default_response;
     private static int symbol_address;
-    internal static readonly object gfy;
+    internal static readonly object gfy = 5;
     private static int symbol_XBS_OPT_RX_BCADDR;
     private static int symbol_export;
     private static int symbol_payload;
@@ -433,5 +433,14 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
     public static SymbolId[] ExtraKeysCache;
     public override SymbolId[] GetExtraKeys() {
         return ExtraKeysCache;
+    }
+
+    private static Dict gfz(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"handle_message"] = new Function3(myModule__py, "handle_message", new CallTargetWithContext3(gga), new string[] { "self", "payload", "source_address" }, new object[0]);
+        classDict[(object)"_default_response_helper"] = new Function2(myModule__py, "_default_response_helper", new CallTargetWithContext2(ggb), new string[] { "self", "frame" }, new object[0]);
+        classDict[(object)"send_default_response"] = new Function3(myModule__py, "send_default_response", new CallTargetWithContext3(ggc), new string[] { "self", "frame", "status" }, new object[0]);
+        return classDict;
     }
 }
