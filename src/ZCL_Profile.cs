@@ -741,7 +741,7 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 		classDict[(object)"__module__"] = __name__;
 		classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Clusters, myModule__py, "ZCL_Clusters"), new SymbolId(symbol_TIME_CLUSTER_ID));
 		classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_SERVER));
-		classDict[(object)"enable_APS_encryption"] = False.CurrentValue;
+		classDict[(object)"enable_APS_encryption"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
 		classDict[(object)"UTC_OFFSET"] = literal16;
 		classDict[(object)"TIME_ID"] = literal01;
 		classDict[(object)"TIME_STATUS_ID"] = literal02;

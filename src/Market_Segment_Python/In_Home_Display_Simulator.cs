@@ -1328,7 +1328,7 @@ public partial class ZCL_Types : CompiledModule {
         classDict[(object)"IEEEAddr"] = Constant53;
         classDict[(object)"SecurityKey"] = Constant54;
         classDict[(object)"Unknown"] = AllOnes8;
-        classDict[(object)"is_analog"] = False.CurrentValue;
+        classDict[(object)"is_analog"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
         classDict[(object)"types"] = Ops.MakeDict(0);
         classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(TypeInit), new string[] { "self", "type", "value" }, new object[] { null });
         classDict[(object)"invalid"] = new Function1(myModule__py, "invalid", new CallTargetWithContext1(TypeInvalid), new string[] { "self" }, new object[0]);
@@ -1363,7 +1363,7 @@ public partial class ZCL_Types : CompiledModule {
     private static Dict glu(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"is_analog"] = True.CurrentValue;
+        classDict[(object)"is_analog"] = Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True");
         classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(UnsignedIntegerExport), new string[] { "self" }, new object[0]);
         classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(UnsignedIntegerExtract), new string[] { "self", "buffer" }, new object[0]);
         return classDict;
@@ -1372,7 +1372,7 @@ public partial class ZCL_Types : CompiledModule {
     private static Dict glx(object context, object locals) {
         Dict classDict = Ops.MakeDict(5);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"is_analog"] = False.CurrentValue;
+        classDict[(object)"is_analog"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
         classDict[(object)"FALSE"] = Zero;
         classDict[(object)"TRUE"] = One;
         classDict[(object)"is_valid"] = new Function2(myModule__py, "is_valid", new CallTargetWithContext2(LogicalIsValid), new string[] { "self", "value" }, new object[] { null });
@@ -1382,7 +1382,7 @@ public partial class ZCL_Types : CompiledModule {
     private static Dict glz(object context, object locals) {
         Dict classDict = Ops.MakeDict(3);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"is_analog"] = False.CurrentValue;
+        classDict[(object)"is_analog"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
         classDict[(object)"__int__"] = new Function1(myModule__py, "__int__", new CallTargetWithContext1(BitmapInt), new string[] { "self" }, new object[0]);
         return classDict;
     }
@@ -1397,14 +1397,14 @@ public partial class ZCL_Types : CompiledModule {
     private static Dict gmd(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"is_analog"] = False.CurrentValue;
+        classDict[(object)"is_analog"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
         return classDict;
     }
 
     private static Dict gme(object context, object locals) {
         Dict classDict = Ops.MakeDict(5);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"is_analog"] = True.CurrentValue;
+        classDict[(object)"is_analog"] = Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True");
         classDict[(object)"is_valid"] = new Function2(myModule__py, "is_valid", new CallTargetWithContext2(FloatingPointIsValid), new string[] { "self", "value" }, new object[] { null });
         classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(FloatingPointExport), new string[] { "self" }, new object[0]);
         classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(FloatingPointExtract), new string[] { "self", "buffer" }, new object[0]);
@@ -1414,7 +1414,7 @@ public partial class ZCL_Types : CompiledModule {
     private static Dict gmi(object context, object locals) {
         Dict classDict = Ops.MakeDict(6);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"_ZCL_Type_String__valid"] = True.CurrentValue;
+        classDict[(object)"_ZCL_Type_String__valid"] = Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True");
         classDict[(object)"__len__"] = new Function1(myModule__py, "__len__", new CallTargetWithContext1(StringLen), new string[] { "self" }, new object[0]);
         classDict[(object)"is_valid"] = new Function2(myModule__py, "is_valid", new CallTargetWithContext2(StringIsValid), new string[] { "self", "value" }, new object[] { null });
         classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(StringExport), new string[] { "self" }, new object[0]);
@@ -1431,14 +1431,14 @@ public partial class ZCL_Types : CompiledModule {
     private static Dict gmo(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"is_analog"] = False.CurrentValue;
+        classDict[(object)"is_analog"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
         return classDict;
     }
 
     private static Dict gmp(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"is_analog"] = False.CurrentValue;
+        classDict[(object)"is_analog"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
         return classDict;
     }
 }

@@ -52,3 +52,14 @@ namespace In_Home_Display_Simulator.Tests
         }
     }
 }
+namespace In_Home_Display_Simulator.Tests
+{
+    public class TmpImportTests
+    {
+        [Theory]
+        [InlineData("ZCL_Constants")] [InlineData("ZDO_Constants")] [InlineData("SE_Constants")] [InlineData("ZCL_Types")]
+        [InlineData("ZCL_Frame")] [InlineData("Frame")] [InlineData("ZCL_Attribute")] [InlineData("Conversation")] [InlineData("Cluster")]
+        [InlineData("ZCL_Conversation")] [InlineData("ZCL_Cluster")] [InlineData("Endpoint")] [InlineData("ZCL_Endpoint")] [InlineData("ZCL_Profile")]
+        public void Imports(string name) { Py.Import(name); }
+    }
+}
