@@ -154,12 +154,12 @@ namespace IronPython.Runtime.Operations
             object all;
             if (m is PythonModule && ((PythonModule)m).TryGetName("__all__", out all) && all != null)
                 allowed = new HashSet<string>(Iterate(all).Select(x => (string)x));
-            foreach (string n in target.CandidateNames().ToList())
+            foreach (string n in (m is PythonModule ? ((PythonModule)m).CandidateNames() : target.CandidateNames()).ToList())
             {
                 if (allowed != null ? !allowed.Contains(n) : n.StartsWith("_")) continue;
                 object v;
                 bool found = m is PythonModule ? ((PythonModule)m).TryGetName(n, out v) : ((ClrNamespace)m).TryGetMember(n, out v);
-                if (found) target.SetExisting(n, v);
+                if (found && !target.SetExisting(n, v) && m is PythonModule) target.SetName(n, v);
             }
         }
 

@@ -1,6 +1,9 @@
+using System.IO;
 using IronPython.Runtime;
 using IronPython.Runtime.Operations;
 using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace In_Home_Display_Simulator.Tests
 {
@@ -54,12 +57,70 @@ namespace In_Home_Display_Simulator.Tests
 }
 namespace In_Home_Display_Simulator.Tests
 {
-    public class TmpImportTests
+    public class ZclClusterTests
     {
-        [Theory]
-        [InlineData("ZCL_Constants")] [InlineData("ZDO_Constants")] [InlineData("SE_Constants")] [InlineData("ZCL_Types")]
-        [InlineData("ZCL_Frame")] [InlineData("Frame")] [InlineData("ZCL_Attribute")] [InlineData("Conversation")] [InlineData("Cluster")]
-        [InlineData("ZCL_Conversation")] [InlineData("ZCL_Cluster")] [InlineData("Endpoint")] [InlineData("ZCL_Endpoint")] [InlineData("ZCL_Profile")]
-        public void Imports(string name) { Py.Import(name); }
+        const string Remote = "[00:13:A2:00:00:00:00:02]!";
+        static readonly System.Collections.Generic.List<string> errors = new System.Collections.Generic.List<string>();
+
+        /// <summary>A ZCL endpoint 0x5E with a Basic server cluster holding a read-only UInt8 (0x0000) and a read-write CharStr (0x0010).</summary>
+        static object ServerEndpoint(out object cluster)
+        {
+            Directory.CreateDirectory("WEB/python");
+            object socket = Py.Import("socket");  // the zigbee module adds Digi's option flags to socket
+            foreach (var flag in new[] { ("XBS_OPT_RX_BCADDR", 0x02), ("XBS_OPT_RX_APSSEC", 0x20), ("XBS_OPT_TX_APSSEC", 0x20) })
+                if (!Ops.IsTrue(Py.Call(Py.Import("__builtin__"), "hasattr", socket, flag.Item1))) Ops.SetAttrString(socket, flag.Item1, flag.Item2);
+            object mt = Py.Import("Misc_Types"), zc = Py.Import("ZCL_Constants"), zt = Py.Attr(Py.Import("ZCL_Types"), "ZCL_Type");
+            object node = Ops.Call(Py.Attr(mt, "Record"));
+            Ops.SetAttrString(node, "addr_extended", "[00:13:A2:00:00:00:00:01]!");
+            Ops.SetAttrString(node, "send_error_message", new BuiltinFunction("send_error_message", a => { errors.Add(Ops.Str(a[1])); return null; }));
+            object ep = Ops.Call(Py.Attr(Py.Import("ZCL_Endpoint"), "ZCL_Endpoint"), new object[] { 0x5E, node, Ops.Call(Py.Attr(mt, "Record")) }, new[] { "existing_socket" });
+            Ops.SetAttrString(ep, "profile_id", 0x0109);
+            cluster = Py.Call(ep, "add_cluster", Py.Attr(Py.Import("ZCL_Cluster"), "ZCL_Cluster"), 0x0000, Py.Attr(Py.Attr(zc, "Cluster_Type"), "SERVER"));
+            object attribute = Py.Attr(Py.Import("ZCL_Attribute"), "ZCL_Attribute");
+            object access = Py.Attr(zc, "ZCL_Access");
+            Py.Call(cluster, "add_attribute", Ops.Call(attribute, Py.Attr(zt, "UInt8"), 0, 0xFF, Py.Attr(access, "READ_ONLY"), 5, cluster, 0x0000));
+            Py.Call(cluster, "add_attribute", Ops.Call(attribute, Py.Attr(zt, "CharStr"), 0, 16, Py.Attr(access, "READ_WRITE"), "abc", cluster, 0x0010));
+            return ep;
+        }
+
+        /// <summary>Hands a ZCL frame to the endpoint as if it came from the remote node and returns the frame it queued in answer.</summary>
+        static object Exchange(object ep, string zclFrame)
+        {
+            Py.Call(ep, "handle_message", zclFrame, new Tuple(new object[] { Remote, 0x5E, 0x0109, 0x0000, 0 }));
+            object queue = Py.Attr(ep, "TX_queue");
+            Assert.True(Py.Items(queue).Length == 1, string.Join("\n", errors));
+            object sent = Py.Call(queue, "pop", 0);
+            Assert.Equal(Remote, Py.Items(Py.Items(sent)[0])[0]);
+            return Ops.Call(Py.Attr(Py.Import("ZCL_Frame"), "ZCL_Frame"), Py.Items(sent)[1]);
+        }
+
+        [Fact]
+        public void ReadAttributesAnswersValuesAndUnsupportedAttribute()
+        {
+            object ep = ServerEndpoint(out _);
+            object answer = Exchange(ep, "\x00\x21\x00\x00\x00\x34\x12");
+            Assert.Equal(0x21, Py.Attr(answer, "transaction_sequence_number"));
+            Assert.Equal(0x01, Py.Attr(answer, "command_identifier"));
+            Assert.Equal("\x00\x00\x00\x20\x05\x34\x12\x86", Py.Attr(answer, "payload"));
+        }
+
+        [Fact]
+        public void WriteAttributesChangesValueOrAnswersReadOnlyAndInvalidDataType()
+        {
+            object ep = ServerEndpoint(out object cluster);
+            object answer = Exchange(ep, "\x00\x22\x02\x10\x00\x42\x02hi\x00\x00\x20\x07\x10\x00\x21\x01\x00");
+            Assert.Equal(0x04, Py.Attr(answer, "command_identifier"));
+            Assert.Equal("\x88\x00\x00\x8d\x10\x00", Py.Attr(answer, "payload"));
+            Assert.Equal("hi", Py.Attr(Py.Call(Py.Attr(cluster, "attributes"), "get", new Tuple(new object[] { null, 0x0010 })), "value"));
+        }
+
+        [Fact]
+        public void UnsupportedCommandGetsDefaultResponse()
+        {
+            object ep = ServerEndpoint(out _);
+            object answer = Exchange(ep, "\x01\x23\x07");
+            Assert.Equal(0x0b, Py.Attr(answer, "command_identifier"));
+            Assert.Equal("\x07\x81", Py.Attr(answer, "payload"));
+        }
     }
 }

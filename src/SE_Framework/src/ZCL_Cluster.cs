@@ -37,7 +37,7 @@ public partial class ZCL_Cluster : CompiledModule {
             line = 96;
             object obj_r__conversation = Ops.CallWithContext(__env__, Ops.GetAttr(__env__, Ops.GetAttr(__env__, Ops.CheckInitializedOrBuiltin(ZCL_Conversation, __env__, "ZCL_Conversation"), new SymbolId(symbol_ReportReceiver_Conversation)), new SymbolId(symbol_load_configuration_files)), self);
             line = 97;
-            Ops.CallWithContext(__env__, Ops.GetAttr(__env__, Ops.GetAttr(__env__, self, new SymbolId(symbol_conversations)), SymbolTable.StringToId("append")), obj_r__conversation);
+            Ops.CallWithContext(__env__, Ops.GetAttr(__env__, Ops.GetAttr(__env__, self, new SymbolId(symbol_conversations)), SymbolTable.StringToId("extend")), obj_r__conversation);
             completed = true;
             return null;
         }
