@@ -26,19 +26,19 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
     private static int symbol_handle_message;
     private static int symbol__default_response_helper;
     private static int symbol_send_default_response;
-    internal static readonly object gfs;
-    internal static readonly object gft;
+    internal static readonly object gfs = 0;
+    internal static readonly object gft = 7;
     private static int symbol_addr_short_to_addr_extended;
     private static int symbol_send_error_message;
     private static int symbol_WARNING;
     private static int symbol_endpoint_id;
-    internal static readonly object gfu;
+    internal static readonly object gfu = 4;
     private static int symbol_select;
     private static int symbol_socket;
-    internal static readonly object gfv;
+    internal static readonly object gfv = 1;
     private static int symbol_profile_id;
-    internal static readonly object gfw;
-    internal static readonly object gfx;
+    internal static readonly object gfw = 2;
+    internal static readonly object gfx = 3;
     private static int symbol_ZCL_Frame;
     private static int symbol_ERROR;
     private static int symbol_direction;
@@ -58,7 +58,7 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
     private static int symbol_SUCCESS;
     private static int symbol_disable_default_response;
     private static int symbol_address;
-    internal static readonly object gfy;
+    internal static readonly object gfy = 5;
     private static int symbol_XBS_OPT_RX_BCADDR;
     private static int symbol_export;
     private static int symbol_payload;
@@ -77,7 +77,7 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
     private static int symbol_chr;
 
     public ZCL_Endpoint() : base() {}
-    public virtual void Initialize() {
+    public override void Initialize() {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
         Ops.ImportStar((ICallerContext)myModule__py, "ZCL_Constants");
@@ -295,7 +295,7 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public virtual bool TryGetExtraValue(SymbolId key, ref object value) {
+    public override bool TryGetExtraValue(SymbolId key, out object value) {
         if (76 == key.Id) {
             value = __doc__.currentValue;
             return true;
@@ -360,9 +360,10 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
             value = chr.currentValue;
             return true;
         }
+        value = null;
         return false;
     }
-    public virtual bool TrySetExtraValue(SymbolId key, object value) {
+    public override bool TrySetExtraValue(SymbolId key, object value) {
         if (76 == key.Id) {
             __doc__.CurrentValue = value;
             return true;
@@ -430,7 +431,16 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
         return false;
     }
     public static SymbolId[] ExtraKeysCache;
-    public virtual SymbolId[] GetExtraKeys() {
+    public override SymbolId[] GetExtraKeys() {
         return ExtraKeysCache;
+    }
+
+    private static Dict gfz(object context, object locals) {
+        Dict classDict = Ops.MakeDict(4);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"handle_message"] = new Function3(myModule__py, "handle_message", new CallTargetWithContext3(gga), new string[] { "self", "payload", "source_address" }, new object[0]);
+        classDict[(object)"_default_response_helper"] = new Function2(myModule__py, "_default_response_helper", new CallTargetWithContext2(ggb), new string[] { "self", "frame" }, new object[0]);
+        classDict[(object)"send_default_response"] = new Function3(myModule__py, "send_default_response", new CallTargetWithContext3(ggc), new string[] { "self", "frame", "status" }, new object[0]);
+        return classDict;
     }
 }

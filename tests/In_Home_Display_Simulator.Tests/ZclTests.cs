@@ -1,0 +1,126 @@
+using System.IO;
+using IronPython.Runtime;
+using IronPython.Runtime.Operations;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace In_Home_Display_Simulator.Tests
+{
+    public class ZclFrameAndTypesTests
+    {
+        [Fact]
+        public void FrameIsBuiltAndParsed()
+        {
+            object zf = Py.Import("ZCL_Frame");
+            object frame = Ops.Call(Py.Attr(zf, "ZCL_Frame"), "\x0d\x5e\x10\x07\x0a\x01\x02", "[1234]!");
+            Assert.Equal(1, Py.Attr(frame, "frame_type"));
+            Assert.Equal(1, Py.Attr(frame, "manufacturer_specific"));
+            Assert.Equal(1, Py.Attr(frame, "direction"));
+            Assert.Equal(0, Py.Attr(frame, "disable_default_response"));
+            Assert.Equal(0x105e, Py.Attr(frame, "manufacturer_code"));
+            Assert.Equal(7, Py.Attr(frame, "transaction_sequence_number"));
+            Assert.Equal(0x0a, Py.Attr(frame, "command_identifier"));
+            Assert.Equal("\x01\x02", Py.Attr(frame, "payload"));
+            Assert.Equal("[1234]!", Py.Attr(frame, "address"));
+            Ops.SetAttrString(frame, "manufacturer_specific", 0);
+            Ops.SetAttrString(frame, "disable_default_response", 1);
+            Assert.Equal("\x19\x07\x0a\x01\x02", Py.Call(frame, "export"));
+        }
+
+        [Fact]
+        public void EachTypeIsWrittenAndReadBack()
+        {
+            object zt = Py.Import("ZCL_Types");
+            object zclType = Py.Attr(zt, "ZCL_Type");
+            var samples = new System.Collections.Generic.Dictionary<string, object> {
+                { "Data16", "\x01\x02" }, { "Boolean", 1 }, { "Bitmap8", 0x81 }, { "UInt24", 0x123456 },
+                { "UInt64", System.Numerics.BigInteger.Parse("18364758544493064720") }, { "Int16", -2 }, { "Int32", -70000 },
+                { "Enum8", 3 }, { "SinglePrec", 1.5 }, { "DoublePrec", -2.25 }, { "CharStr", "hello" }, { "LongOctetStr", "\x00\xff" },
+                { "UTCTime", 0x12345678 }, { "ClusterID", 0x0702 }, { "IEEEAddr", System.Numerics.BigInteger.Parse("5526146516762268") },
+                { "SecurityKey", System.Numerics.BigInteger.Parse("170141183460469231731687303715884105727") } };
+            foreach (var kv in samples)
+            {
+                object code = Py.Attr(zclType, kv.Key);
+                object written = Py.Call(Ops.Call(Py.Attr(zclType, "generator"), code, kv.Value), "export");
+                object read = Py.Call(zclType, "generator", code);
+                Assert.Equal(Ops.Call(Py.Attr(Py.Import("__builtin__"), "len"), written), Py.Call(read, "extract", Ops.Add(written, "\xee")));
+                Assert.True(Ops.EqualRetBool(kv.Value, Py.Attr(read, "value")), kv.Key);
+            }
+            object nodata = Py.Call(zclType, "generator", Py.Attr(zclType, "NoData"));
+            Assert.Equal("", Py.Call(nodata, "export"));
+            Assert.Equal(0xFF, Py.Attr(zclType, "Unknown"));
+            Assert.False(Ops.IsTrue(Py.Call(Py.Call(zclType, "generator", Py.Attr(zclType, "UInt8")), "is_valid")));
+            Assert.StartsWith("Exception: Payload too small.", Py.Raises(() => Py.Call(Py.Call(zclType, "generator", Py.Attr(zclType, "UInt32")), "extract", "\x01")));
+        }
+    }
+}
+namespace In_Home_Display_Simulator.Tests
+{
+    public class ZclClusterTests
+    {
+        const string Remote = "[00:13:A2:00:00:00:00:02]!";
+        static readonly System.Collections.Generic.List<string> errors = new System.Collections.Generic.List<string>();
+
+        /// <summary>A ZCL endpoint 0x5E with a Basic server cluster holding a read-only UInt8 (0x0000) and a read-write CharStr (0x0010).</summary>
+        static object ServerEndpoint(out object cluster)
+        {
+            Directory.CreateDirectory("WEB/python");
+            object socket = Py.Import("socket");  // the zigbee module adds Digi's option flags to socket
+            foreach (var flag in new[] { ("XBS_OPT_RX_BCADDR", 0x02), ("XBS_OPT_RX_APSSEC", 0x20), ("XBS_OPT_TX_APSSEC", 0x20) })
+                if (!Ops.IsTrue(Py.Call(Py.Import("__builtin__"), "hasattr", socket, flag.Item1))) Ops.SetAttrString(socket, flag.Item1, flag.Item2);
+            object mt = Py.Import("Misc_Types"), zc = Py.Import("ZCL_Constants"), zt = Py.Attr(Py.Import("ZCL_Types"), "ZCL_Type");
+            object node = Ops.Call(Py.Attr(mt, "Record"));
+            Ops.SetAttrString(node, "addr_extended", "[00:13:A2:00:00:00:00:01]!");
+            Ops.SetAttrString(node, "send_error_message", new BuiltinFunction("send_error_message", a => { errors.Add(Ops.Str(a[1])); return null; }));
+            object ep = Ops.Call(Py.Attr(Py.Import("ZCL_Endpoint"), "ZCL_Endpoint"), new object[] { 0x5E, node, Ops.Call(Py.Attr(mt, "Record")) }, new[] { "existing_socket" });
+            Ops.SetAttrString(ep, "profile_id", 0x0109);
+            cluster = Py.Call(ep, "add_cluster", Py.Attr(Py.Import("ZCL_Cluster"), "ZCL_Cluster"), 0x0000, Py.Attr(Py.Attr(zc, "Cluster_Type"), "SERVER"));
+            object attribute = Py.Attr(Py.Import("ZCL_Attribute"), "ZCL_Attribute");
+            object access = Py.Attr(zc, "ZCL_Access");
+            Py.Call(cluster, "add_attribute", Ops.Call(attribute, Py.Attr(zt, "UInt8"), 0, 0xFF, Py.Attr(access, "READ_ONLY"), 5, cluster, 0x0000));
+            Py.Call(cluster, "add_attribute", Ops.Call(attribute, Py.Attr(zt, "CharStr"), 0, 16, Py.Attr(access, "READ_WRITE"), "abc", cluster, 0x0010));
+            return ep;
+        }
+
+        /// <summary>Hands a ZCL frame to the endpoint as if it came from the remote node and returns the frame it queued in answer.</summary>
+        static object Exchange(object ep, string zclFrame)
+        {
+            Py.Call(ep, "handle_message", zclFrame, new Tuple(new object[] { Remote, 0x5E, 0x0109, 0x0000, 0 }));
+            object queue = Py.Attr(ep, "TX_queue");
+            Assert.True(Py.Items(queue).Length == 1, string.Join("\n", errors));
+            object sent = Py.Call(queue, "pop", 0);
+            Assert.Equal(Remote, Py.Items(Py.Items(sent)[0])[0]);
+            return Ops.Call(Py.Attr(Py.Import("ZCL_Frame"), "ZCL_Frame"), Py.Items(sent)[1]);
+        }
+
+        [Fact]
+        public void ReadAttributesAnswersValuesAndUnsupportedAttribute()
+        {
+            object ep = ServerEndpoint(out _);
+            object answer = Exchange(ep, "\x00\x21\x00\x00\x00\x34\x12");
+            Assert.Equal(0x21, Py.Attr(answer, "transaction_sequence_number"));
+            Assert.Equal(0x01, Py.Attr(answer, "command_identifier"));
+            Assert.Equal("\x00\x00\x00\x20\x05\x34\x12\x86", Py.Attr(answer, "payload"));
+        }
+
+        [Fact]
+        public void WriteAttributesChangesValueOrAnswersReadOnlyAndInvalidDataType()
+        {
+            object ep = ServerEndpoint(out object cluster);
+            object answer = Exchange(ep, "\x00\x22\x02\x10\x00\x42\x02hi\x00\x00\x20\x07\x10\x00\x21\x01\x00");
+            Assert.Equal(0x04, Py.Attr(answer, "command_identifier"));
+            Assert.Equal("\x88\x00\x00\x8d\x10\x00", Py.Attr(answer, "payload"));
+            Assert.Equal("hi", Py.Attr(Py.Call(Py.Attr(cluster, "attributes"), "get", new Tuple(new object[] { null, 0x0010 })), "value"));
+        }
+
+        [Fact]
+        public void UnsupportedCommandGetsDefaultResponse()
+        {
+            object ep = ServerEndpoint(out _);
+            object answer = Exchange(ep, "\x01\x23\x07");
+            Assert.Equal(0x0b, Py.Attr(answer, "command_identifier"));
+            Assert.Equal("\x07\x81", Py.Attr(answer, "payload"));
+        }
+    }
+}
