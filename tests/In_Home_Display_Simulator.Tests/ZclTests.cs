@@ -59,49 +59,69 @@ namespace In_Home_Display_Simulator.Tests
 {
     public class ZclClusterTests
     {
-        const string Remote = "[00:13:A2:00:00:00:00:02]!";
+        const string Server = "[00:13:A2:00:00:00:00:01]!", Client = "[00:13:A2:00:00:00:00:02]!";
         static readonly System.Collections.Generic.List<string> errors = new System.Collections.Generic.List<string>();
+        static object Constant(string cls, string name) { return Py.Attr(Py.Attr(Py.Import("ZCL_Constants"), cls), name); }
 
-        /// <summary>A ZCL endpoint 0x5E with a Basic server cluster holding a read-only UInt8 (0x0000) and a read-write CharStr (0x0010).</summary>
-        static object ServerEndpoint(out object cluster)
+        /// <summary>A ZCL endpoint 0x5E of the node with that address, with one cluster 0x0000 (server or client).</summary>
+        static object NewEndpoint(string address, string serverOrClient, out object cluster)
         {
             Directory.CreateDirectory("WEB/python");
             object socket = Py.Import("socket");  // the zigbee module adds Digi's option flags to socket
             foreach (var flag in new[] { ("XBS_OPT_RX_BCADDR", 0x02), ("XBS_OPT_RX_APSSEC", 0x20), ("XBS_OPT_TX_APSSEC", 0x20) })
                 if (!Ops.IsTrue(Py.Call(Py.Import("__builtin__"), "hasattr", socket, flag.Item1))) Ops.SetAttrString(socket, flag.Item1, flag.Item2);
-            object mt = Py.Import("Misc_Types"), zc = Py.Import("ZCL_Constants"), zt = Py.Attr(Py.Import("ZCL_Types"), "ZCL_Type");
+            object mt = Py.Import("Misc_Types");
             object node = Ops.Call(Py.Attr(mt, "Record"));
-            Ops.SetAttrString(node, "addr_extended", "[00:13:A2:00:00:00:00:01]!");
+            Ops.SetAttrString(node, "addr_extended", address);
             Ops.SetAttrString(node, "send_error_message", new BuiltinFunction("send_error_message", a => { errors.Add(Ops.Str(a[1])); return null; }));
             object ep = Ops.Call(Py.Attr(Py.Import("ZCL_Endpoint"), "ZCL_Endpoint"), new object[] { 0x5E, node, Ops.Call(Py.Attr(mt, "Record")) }, new[] { "existing_socket" });
             Ops.SetAttrString(ep, "profile_id", 0x0109);
-            cluster = Py.Call(ep, "add_cluster", Py.Attr(Py.Import("ZCL_Cluster"), "ZCL_Cluster"), 0x0000, Py.Attr(Py.Attr(zc, "Cluster_Type"), "SERVER"));
-            object attribute = Py.Attr(Py.Import("ZCL_Attribute"), "ZCL_Attribute");
-            object access = Py.Attr(zc, "ZCL_Access");
-            Py.Call(cluster, "add_attribute", Ops.Call(attribute, Py.Attr(zt, "UInt8"), 0, 0xFF, Py.Attr(access, "READ_ONLY"), 5, cluster, 0x0000));
-            Py.Call(cluster, "add_attribute", Ops.Call(attribute, Py.Attr(zt, "CharStr"), 0, 16, Py.Attr(access, "READ_WRITE"), "abc", cluster, 0x0010));
+            cluster = Py.Call(ep, "add_cluster", Py.Attr(Py.Import("ZCL_Cluster"), "ZCL_Cluster"), 0x0000, Constant("Cluster_Type", serverOrClient));
             return ep;
         }
 
-        /// <summary>Hands a ZCL frame to the endpoint as if it came from the remote node and returns the frame it queued in answer.</summary>
+        /// <summary>A server endpoint whose cluster holds a read-only UInt8 (0x0000, value 5) and a read-write CharStr (0x0010).</summary>
+        static object ServerEndpoint(out object cluster)
+        {
+            object ep = NewEndpoint(Server, "SERVER", out cluster);
+            object attribute = Py.Attr(Py.Import("ZCL_Attribute"), "ZCL_Attribute"), zt = Py.Attr(Py.Import("ZCL_Types"), "ZCL_Type");
+            Py.Call(cluster, "add_attribute", Ops.Call(attribute, Py.Attr(zt, "UInt8"), 0, 0xFF, Constant("ZCL_Access", "READ_ONLY"), 5, cluster, 0x0000));
+            Py.Call(cluster, "add_attribute", Ops.Call(attribute, Py.Attr(zt, "CharStr"), 0, 16, Constant("ZCL_Access", "READ_WRITE"), "abc", cluster, 0x0010));
+            return ep;
+        }
+
+        /// <summary>Takes the frame the first endpoint queued for the radio and hands it to the second, as the radio would; returns it parsed.</summary>
+        static object Relay(object from, string fromAddress, object to)
+        {
+            object queue = Py.Attr(from, "TX_queue");
+            Assert.True(Py.Items(queue).Length == 1, string.Join("\n", errors));
+            object[] sent = Py.Items(Py.Call(queue, "pop", 0));
+            if (to != null) Py.Call(to, "handle_message", sent[1], new Tuple(new object[] { fromAddress, 0x5E, 0x0109, 0x0000, 0 }));
+            return Ops.Call(Py.Attr(Py.Import("ZCL_Frame"), "ZCL_Frame"), sent[1]);
+        }
+
         static object Exchange(object ep, string zclFrame)
         {
-            Py.Call(ep, "handle_message", zclFrame, new Tuple(new object[] { Remote, 0x5E, 0x0109, 0x0000, 0 }));
-            object queue = Py.Attr(ep, "TX_queue");
-            Assert.True(Py.Items(queue).Length == 1, string.Join("\n", errors));
-            object sent = Py.Call(queue, "pop", 0);
-            Assert.Equal(Remote, Py.Items(Py.Items(sent)[0])[0]);
-            return Ops.Call(Py.Attr(Py.Import("ZCL_Frame"), "ZCL_Frame"), Py.Items(sent)[1]);
+            Py.Call(ep, "handle_message", zclFrame, new Tuple(new object[] { Client, 0x5E, 0x0109, 0x0000, 0 }));
+            return Relay(ep, Server, null);
         }
 
         [Fact]
         public void ReadAttributesAnswersValuesAndUnsupportedAttribute()
         {
-            object ep = ServerEndpoint(out _);
-            object answer = Exchange(ep, "\x00\x21\x00\x00\x00\x34\x12");
-            Assert.Equal(0x21, Py.Attr(answer, "transaction_sequence_number"));
-            Assert.Equal(0x01, Py.Attr(answer, "command_identifier"));
+            object server = ServerEndpoint(out _), client = NewEndpoint(Client, "CLIENT", out object clientCluster);
+            object zc = Py.Import("ZCL_Cluster");
+            var records = new System.Collections.Generic.List<object>();
+            var callback = new BuiltinFunction("callback", a => { records.AddRange(Py.Items(a[2])); return null; });
+            object request = Ops.MakeList(Ops.Call(Py.Attr(zc, "ReadAttributeRecord"), 0x0000), Ops.Call(Py.Attr(zc, "ReadAttributeRecord"), 0x1234));
+            Ops.Call(Py.Attr(clientCluster, "send_command"), new object[] { new Tuple(new object[] { Server, 0x5E, 0x0109, 0x0000 }), Py.Attr(Py.Attr(zc, "ZCL_Cluster"), "READ_ATTRIBUTES"),
+                request, callback, Py.Attr(Py.Attr(zc, "ZCL_Cluster"), "READ_ATTRIBUTES_RESPONSE") }, new[] { "callback", "response_identifier" });
+            Relay(client, Client, server);
+            object answer = Relay(server, Server, client);
             Assert.Equal("\x00\x00\x00\x20\x05\x34\x12\x86", Py.Attr(answer, "payload"));
+            Assert.Equal(2, records.Count);
+            Assert.Equal(5, Py.Attr(records[0], "value"));
+            Assert.Equal(Constant("ZCL_Status", "UNSUPPORTED_ATTRIBUTE"), Py.Attr(records[1], "status"));
         }
 
         [Fact]
@@ -115,10 +135,31 @@ namespace In_Home_Display_Simulator.Tests
         }
 
         [Fact]
+        public void DiscoverAttributesListsIdsAndTypes()
+        {
+            object answer = Exchange(ServerEndpoint(out _), "\x00\x24\x0c\x00\x00\x0a");
+            Assert.Equal(0x0d, Py.Attr(answer, "command_identifier"));
+            Assert.Equal("\x01\x00\x00\x20\x10\x00\x42", Py.Attr(answer, "payload"));
+        }
+
+        [Fact]
+        public void ConfiguredReportingReportsValueChanges()
+        {
+            object ep = ServerEndpoint(out object cluster);
+            Ops.SetAttrString(cluster, "min_reporting_interval", 0);
+            object answer = Exchange(ep, "\x00\x25\x06\x00\x00\x00\x20\x00\x00\x3c\x00\x01");
+            Assert.Equal(0x07, Py.Attr(answer, "command_identifier"));
+            Assert.Equal("\x00", Py.Attr(answer, "payload"));
+            Ops.SetAttrString(Py.Call(Py.Attr(cluster, "attributes"), "get", new Tuple(new object[] { null, 0x0000 })), "value", 9);
+            object report = Relay(ep, Server, null);
+            Assert.Equal(0x0a, Py.Attr(report, "command_identifier"));
+            Assert.Equal("\x00\x00\x20\x09", Py.Attr(report, "payload"));
+        }
+
+        [Fact]
         public void UnsupportedCommandGetsDefaultResponse()
         {
-            object ep = ServerEndpoint(out _);
-            object answer = Exchange(ep, "\x01\x23\x07");
+            object answer = Exchange(ServerEndpoint(out _), "\x01\x23\x07");
             Assert.Equal(0x0b, Py.Attr(answer, "command_identifier"));
             Assert.Equal("\x07\x81", Py.Attr(answer, "payload"));
         }
