@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using IronPython.Runtime;
 using IronPython.Runtime.Operations;
 using Xunit;
@@ -122,6 +123,24 @@ namespace In_Home_Display_Simulator.Tests
             Assert.Equal(2, records.Count);
             Assert.Equal(5, Py.Attr(records[0], "value"));
             Assert.Equal(Constant("ZCL_Status", "UNSUPPORTED_ATTRIBUTE"), Py.Attr(records[1], "status"));
+        }
+
+        [Fact]
+        public void UnansweredRequestTimesOutThroughErrorCallback()
+        {
+            NewEndpoint(Client, "CLIENT", out object clientCluster);
+            object zcl = Py.Attr(Py.Import("ZCL_Cluster"), "ZCL_Cluster");
+            var failures = new System.Collections.Generic.List<object>();
+            var errorCallback = new BuiltinFunction("error_callback", a => { failures.Add(a[1]); return null; });
+            Ops.Call(Py.Attr(clientCluster, "send_command"), new object[] { new Tuple(new object[] { Server, 0x5E, 0x0109, 0x0000 }), Py.Attr(zcl, "READ_ATTRIBUTES"),
+                "\x00\x00", errorCallback, Py.Attr(zcl, "READ_ATTRIBUTES_RESPONSE") }, new[] { "error_callback", "response_identifier" });
+            object conversation = Py.Items(Py.Attr(clientCluster, "conversations")).Last();
+            Py.Call(conversation, "use_main_timer");
+            Ops.SetAttrString(conversation, "timeout", 0);
+            System.Threading.Thread.Sleep(20);
+            Py.Call(clientCluster, "tick_sec");
+            Assert.Equal(new object[] { "Conversation timed out" }, failures.ToArray());
+            Assert.False(Ops.IsTrue(Py.Attr(conversation, "active")));
         }
 
         [Fact]
