@@ -1179,7 +1179,7 @@ public partial class ZCL_Conversation : CompiledModule {
 		classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(ReportSender_Conversation_close), new string[] { "self" }, new object[0]);
 		classDict[(object)"_match_record"] = new Function3(myModule__py, "_match_record", new CallTargetWithContext3(ReportSender_Conversation__match_record), new string[] { "self", "frame", "record" }, new object[0]);
 		classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(ReportSender_Conversation_tick_sec), new string[] { "self" }, new object[0]);
-		classDict[(object)"send_report"] = new Function2(myModule__py, "send_report", new CallTargetWithContext2(ReportSender_Conversation_send_report), new string[] { "self", "value" }, new object[0]);
+		classDict[(object)"send_report"] = new Function2(myModule__py, "send_report", new CallTargetWithContext2(ReportSender_Conversation_send_report), new string[] { "self", "value" }, new object[] { null });
 		classDict[(object)"value_change_callback"] = new Function2(myModule__py, "value_change_callback", new CallTargetWithContext2(ReportSender_Conversation_value_change_callback), new string[] { "self", "attribute" }, new object[0]);
 		return classDict;
 	}

@@ -58,129 +58,195 @@ namespace In_Home_Display_Simulator.Tests
 }
 namespace In_Home_Display_Simulator.Tests
 {
-    public class ZclClusterTests
+    /// <summary>Endpoint A (0x5E on zigbee.default_xbee, radio 1) and endpoint B (0x5E on a second zigbee.XBee, radio 2) talk ZCL over the stand-in radios.</summary>
+    public sealed class ZclRadioTests : IClassFixture<XBeeRadios>, System.IDisposable
     {
-        const string Server = "[00:13:A2:00:00:00:00:01]!", Client = "[00:13:A2:00:00:00:00:02]!";
-        static readonly System.Collections.Generic.List<string> errors = new System.Collections.Generic.List<string>();
+        const string AddrA = "[00:13:A2:00:40:A0:00:01]!", AddrB = "[00:13:A2:00:40:A0:00:02]!";
+        readonly System.Collections.Generic.List<string> errors = new System.Collections.Generic.List<string>();
+        readonly object serialA, serialB, A, B, zc = Py.Import("ZCL_Cluster"), zt = Py.Attr(Py.Import("ZCL_Types"), "ZCL_Type");
+        object Zcl(string name) { return Py.Attr(Py.Attr(zc, "ZCL_Cluster"), name); }
         static object Constant(string cls, string name) { return Py.Attr(Py.Attr(Py.Import("ZCL_Constants"), cls), name); }
+        static Tuple To(string address, int cluster) { return new Tuple(new object[] { address, 0x5E, 0x0109, cluster }); }
 
-        /// <summary>A ZCL endpoint 0x5E of the node with that address, with one cluster 0x0000 (server or client).</summary>
-        static object NewEndpoint(string address, string serverOrClient, out object cluster)
+        public ZclRadioTests(XBeeRadios radios)
         {
-            Directory.CreateDirectory("WEB/python");
-            object socket = Py.Import("socket");  // the zigbee module adds Digi's option flags to socket
-            foreach (var flag in new[] { ("XBS_OPT_RX_BCADDR", 0x02), ("XBS_OPT_RX_APSSEC", 0x20), ("XBS_OPT_TX_APSSEC", 0x20) })
-                if (!Ops.IsTrue(Py.Call(Py.Import("__builtin__"), "hasattr", socket, flag.Item1))) Ops.SetAttrString(socket, flag.Item1, flag.Item2);
-            object mt = Py.Import("Misc_Types");
-            object node = Ops.Call(Py.Attr(mt, "Record"));
+            if (Directory.Exists("WEB/python/saved_files")) Directory.Delete("WEB/python/saved_files", true);  // no saved reporting configurations of earlier runs
+            object zigbee = Py.Import("zigbee"), socket = Py.Import("socket");
+            serialA = Py.CallKw(Py.Import("serial"), "Serial", new object[] { radios.Ports[0], 9600, 0 }, "rtscts");
+            serialB = Py.CallKw(Py.Import("serial"), "Serial", new object[] { radios.Ports[1], 9600, 0 }, "rtscts");
+            Ops.SetAttrString(Py.Attr(zigbee, "default_xbee"), "serial", serialA);
+            object socketB = Ops.Call(Py.Attr(socket, "socket"), new object[] { Py.Attr(socket, "AF_ZIGBEE"), Py.Attr(socket, "SOCK_DGRAM"), Py.Attr(socket, "XBS_PROT_TRANSPORT"),
+                Ops.Call(Py.Attr(zigbee, "XBee"), serialB) }, new[] { "xbee" });
+            Py.Call(socketB, "bind", new Tuple(new object[] { "", 0x5E, 0, 0 }));
+            Py.Call(socketB, "setblocking", 0);
+            Py.Call(socketB, "setsockopt", Py.Attr(socket, "XBS_SOL_EP"), Py.Attr(socket, "XBS_SO_EP_TX_STATUS"), 1);
+            A = NewEndpoint(AddrA, null);
+            B = NewEndpoint(AddrB, socketB);
+        }
+
+        public void Dispose()
+        {
+            foreach (object ep in new[] { A, B }) Py.Call(Py.Attr(ep, "socket"), "close");
+            Py.Call(serialA, "close"); Py.Call(serialB, "close");
+        }
+
+        /// <summary>A ZCL endpoint 0x5E of a stand-in node (errors collected; every device active).</summary>
+        object NewEndpoint(string address, object socket)
+        {
+            object record = Py.Attr(Py.Import("Misc_Types"), "Record");
+            object node = Ops.Call(record), devices = Ops.Call(record), device = Ops.Call(record);
+            Ops.SetAttrString(device, "active", true);
+            Ops.SetAttrString(devices, "get_device", new BuiltinFunction("get_device", a => device));
+            Ops.SetAttrString(devices, "received_zigbee_message", new BuiltinFunction("received_zigbee_message", a => null));
+            Ops.SetAttrString(devices, "received_TX_status", new BuiltinFunction("received_TX_status", a => null));
             Ops.SetAttrString(node, "addr_extended", address);
+            Ops.SetAttrString(node, "device_manager", devices);
             Ops.SetAttrString(node, "send_error_message", new BuiltinFunction("send_error_message", a => { errors.Add(Ops.Str(a[1])); return null; }));
-            object ep = Ops.Call(Py.Attr(Py.Import("ZCL_Endpoint"), "ZCL_Endpoint"), new object[] { 0x5E, node, Ops.Call(Py.Attr(mt, "Record")) }, new[] { "existing_socket" });
+            object ep = socket == null ? Ops.Call(Py.Attr(Py.Import("ZCL_Endpoint"), "ZCL_Endpoint"), 0x5E, node)
+                : Ops.Call(Py.Attr(Py.Import("ZCL_Endpoint"), "ZCL_Endpoint"), new object[] { 0x5E, node, socket }, new[] { "existing_socket" });
             Ops.SetAttrString(ep, "profile_id", 0x0109);
-            cluster = Py.Call(ep, "add_cluster", Py.Attr(Py.Import("ZCL_Cluster"), "ZCL_Cluster"), 0x0000, Constant("Cluster_Type", serverOrClient));
             return ep;
         }
 
-        /// <summary>A server endpoint whose cluster holds a read-only UInt8 (0x0000, value 5) and a read-write CharStr (0x0010).</summary>
-        static object ServerEndpoint(out object cluster)
+        /// <summary>Server cluster 0x0000 on A with a read-only UInt8 0x0000 (5) and a read-write CharStr 0x0010 ("abc"); client cluster 0x0000 on B.</summary>
+        object Clusters(out object client)
         {
-            object ep = NewEndpoint(Server, "SERVER", out cluster);
-            object attribute = Py.Attr(Py.Import("ZCL_Attribute"), "ZCL_Attribute"), zt = Py.Attr(Py.Import("ZCL_Types"), "ZCL_Type");
-            Py.Call(cluster, "add_attribute", Ops.Call(attribute, Py.Attr(zt, "UInt8"), 0, 0xFF, Constant("ZCL_Access", "READ_ONLY"), 5, cluster, 0x0000));
-            Py.Call(cluster, "add_attribute", Ops.Call(attribute, Py.Attr(zt, "CharStr"), 0, 16, Constant("ZCL_Access", "READ_WRITE"), "abc", cluster, 0x0010));
-            return ep;
+            object server = Py.Call(A, "add_cluster", Py.Attr(zc, "ZCL_Cluster"), 0x0000, Constant("Cluster_Type", "SERVER"));
+            object attribute = Py.Attr(Py.Import("ZCL_Attribute"), "ZCL_Attribute");
+            Py.Call(server, "add_attribute", Ops.Call(attribute, Py.Attr(zt, "UInt8"), 0, 0xFF, Constant("ZCL_Access", "READ_ONLY"), 5, server, 0x0000));
+            Py.Call(server, "add_attribute", Ops.Call(attribute, Py.Attr(zt, "CharStr"), 0, 16, Constant("ZCL_Access", "READ_WRITE"), "abc", server, 0x0010));
+            client = Py.Call(B, "add_cluster", Py.Attr(zc, "ZCL_Cluster"), 0x0000, Constant("Cluster_Type", "CLIENT"));
+            return server;
         }
 
-        /// <summary>Takes the frame the first endpoint queued for the radio and hands it to the second, as the radio would; returns it parsed.</summary>
-        static object Relay(object from, string fromAddress, object to)
+        static object Attribute(object cluster, int id) { return Py.Call(Py.Attr(cluster, "attributes"), "get", new Tuple(new object[] { null, id })); }
+        static object Value(object cluster, int id) { return Py.Attr(Attribute(cluster, id), "value"); }
+
+        /// <summary>Ticks both endpoints (and their once-a-second work) until done() holds; fails after 5 s.</summary>
+        void Until(System.Func<bool> done)
         {
-            object queue = Py.Attr(from, "TX_queue");
-            Assert.True(Py.Items(queue).Length == 1, string.Join("\n", errors));
-            object[] sent = Py.Items(Py.Call(queue, "pop", 0));
-            if (to != null) Py.Call(to, "handle_message", sent[1], new Tuple(new object[] { fromAddress, 0x5E, 0x0109, 0x0000, 0 }));
-            return Ops.Call(Py.Attr(Py.Import("ZCL_Frame"), "ZCL_Frame"), sent[1]);
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.ElapsedMilliseconds < 5000, "no answer; errors: " + string.Join("\n", errors));
+                foreach (object ep in new[] { A, B }) { Py.Call(ep, "tick"); Py.Call(ep, "tick_sec"); }
+                System.Threading.Thread.Sleep(5);
+            }
         }
 
-        static object Exchange(object ep, string zclFrame)
+        /// <summary>B's client cluster sends a command (a name on the cluster, or a tuple) to A's cluster; returns the records the answer's callback got, then the frame.</summary>
+        System.Collections.Generic.List<object> Send(object client, int cluster, object command, object payload, string response)
         {
-            Py.Call(ep, "handle_message", zclFrame, new Tuple(new object[] { Client, 0x5E, 0x0109, 0x0000, 0 }));
-            return Relay(ep, Server, null);
+            var got = new System.Collections.Generic.List<object>();
+            Ops.Call(Py.Attr(client, "send_command"), new object[] { To(AddrA, cluster), command is string name ? Py.Attr(client, name) : command, payload,
+                new BuiltinFunction("callback", a => { got.AddRange(Py.Items(a[2])); got.Add(a[1]); return null; }), Py.Attr(client, response) }, new[] { "callback", "response_identifier" });
+            Until(() => got.Count > 0);
+            return got;
         }
 
         [Fact]
         public void ReadAttributesAnswersValuesAndUnsupportedAttribute()
         {
-            object server = ServerEndpoint(out _), client = NewEndpoint(Client, "CLIENT", out object clientCluster);
-            object zc = Py.Import("ZCL_Cluster");
-            var records = new System.Collections.Generic.List<object>();
-            var callback = new BuiltinFunction("callback", a => { records.AddRange(Py.Items(a[2])); return null; });
-            object request = Ops.MakeList(Ops.Call(Py.Attr(zc, "ReadAttributeRecord"), 0x0000), Ops.Call(Py.Attr(zc, "ReadAttributeRecord"), 0x1234));
-            Ops.Call(Py.Attr(clientCluster, "send_command"), new object[] { new Tuple(new object[] { Server, 0x5E, 0x0109, 0x0000 }), Py.Attr(Py.Attr(zc, "ZCL_Cluster"), "READ_ATTRIBUTES"),
-                request, callback, Py.Attr(Py.Attr(zc, "ZCL_Cluster"), "READ_ATTRIBUTES_RESPONSE") }, new[] { "callback", "response_identifier" });
-            Relay(client, Client, server);
-            object answer = Relay(server, Server, client);
-            Assert.Equal("\x00\x00\x00\x20\x05\x34\x12\x86", Py.Attr(answer, "payload"));
-            Assert.Equal(2, records.Count);
-            Assert.Equal(5, Py.Attr(records[0], "value"));
-            Assert.Equal(Constant("ZCL_Status", "UNSUPPORTED_ATTRIBUTE"), Py.Attr(records[1], "status"));
+            Clusters(out object client);
+            var got = Send(client, 0x0000, "READ_ATTRIBUTES", Ops.MakeList(Ops.Call(Py.Attr(zc, "ReadAttributeRecord"), 0x0000), Ops.Call(Py.Attr(zc, "ReadAttributeRecord"), 0x1234)), "READ_ATTRIBUTES_RESPONSE");
+            Assert.Equal(5, Py.Attr(got[0], "value"));
+            Assert.Equal(Constant("ZCL_Status", "UNSUPPORTED_ATTRIBUTE"), Py.Attr(got[1], "status"));
         }
 
         [Fact]
-        public void UnansweredRequestTimesOutThroughErrorCallback()
+        public void WriteAttributesPlainUndividedAndNoResponse()
         {
-            NewEndpoint(Client, "CLIENT", out object clientCluster);
-            object zcl = Py.Attr(Py.Import("ZCL_Cluster"), "ZCL_Cluster");
-            var failures = new System.Collections.Generic.List<object>();
-            var errorCallback = new BuiltinFunction("error_callback", a => { failures.Add(a[1]); return null; });
-            Ops.Call(Py.Attr(clientCluster, "send_command"), new object[] { new Tuple(new object[] { Server, 0x5E, 0x0109, 0x0000 }), Py.Attr(zcl, "READ_ATTRIBUTES"),
-                "\x00\x00", errorCallback, Py.Attr(zcl, "READ_ATTRIBUTES_RESPONSE") }, new[] { "error_callback", "response_identifier" });
-            object conversation = Py.Items(Py.Attr(clientCluster, "conversations")).Last();
-            Py.Call(conversation, "use_main_timer");
-            Ops.SetAttrString(conversation, "timeout", 0);
-            System.Threading.Thread.Sleep(20);
-            Py.Call(clientCluster, "tick_sec");
-            Assert.Equal(new object[] { "Conversation timed out" }, failures.ToArray());
-            Assert.False(Ops.IsTrue(Py.Attr(conversation, "active")));
-        }
-
-        [Fact]
-        public void WriteAttributesChangesValueOrAnswersReadOnlyAndInvalidDataType()
-        {
-            object ep = ServerEndpoint(out object cluster);
-            object answer = Exchange(ep, "\x00\x22\x02\x10\x00\x42\x02hi\x00\x00\x20\x07\x10\x00\x21\x01\x00");
-            Assert.Equal(0x04, Py.Attr(answer, "command_identifier"));
-            Assert.Equal("\x88\x00\x00\x8d\x10\x00", Py.Attr(answer, "payload"));
-            Assert.Equal("hi", Py.Attr(Py.Call(Py.Attr(cluster, "attributes"), "get", new Tuple(new object[] { null, 0x0010 })), "value"));
+            object server = Clusters(out object client), write = Py.Attr(zc, "WriteAttributeRecord");
+            object plain = Ops.MakeList(Ops.Call(write, 0x0010, Py.Attr(zt, "CharStr"), "hi"), Ops.Call(write, 0x0000, Py.Attr(zt, "UInt8"), 7), Ops.Call(write, 0x0010, Py.Attr(zt, "UInt16"), 1));
+            var got = Send(client, 0x0000, "WRITE_ATTRIBUTES", plain, "WRITE_ATTRIBUTES_RESPONSE");
+            Assert.Equal(new object[] { Constant("ZCL_Status", "READ_ONLY"), 0x0000, Constant("ZCL_Status", "INVALID_DATA_TYPE"), 0x0010 },
+                got.Take(2).SelectMany(r => new[] { Py.Attr(r, "status"), Py.Attr(r, "attribute_id") }));
+            Assert.Equal("hi", Value(server, 0x0010));
+            got = Send(client, 0x0000, "WRITE_ATTRIBUTES_UNDIVIDED", Ops.MakeList(Ops.Call(write, 0x0010, Py.Attr(zt, "CharStr"), "no"), Ops.Call(write, 0x0000, Py.Attr(zt, "UInt8"), 7)), "WRITE_ATTRIBUTES_RESPONSE");
+            Assert.Equal(Constant("ZCL_Status", "READ_ONLY"), Py.Attr(got[0], "status"));
+            Assert.Equal("hi", Value(server, 0x0010));
+            Ops.Call(Py.Attr(client, "send_command"), To(AddrA, 0x0000), Zcl("WRITE_ATTRIBUTES_NO_RESPONSE"), Ops.MakeList(Ops.Call(write, 0x0010, Py.Attr(zt, "CharStr"), "ok")));
+            Until(() => "ok".Equals(Value(server, 0x0010)));
         }
 
         [Fact]
         public void DiscoverAttributesListsIdsAndTypes()
         {
-            object answer = Exchange(ServerEndpoint(out _), "\x00\x24\x0c\x00\x00\x0a");
-            Assert.Equal(0x0d, Py.Attr(answer, "command_identifier"));
-            Assert.Equal("\x01\x00\x00\x20\x10\x00\x42", Py.Attr(answer, "payload"));
+            Clusters(out object client);
+            object[] found = null;
+            object conversation = Ops.Call(Py.Attr(Py.Import("ZCL_Conversation"), "DiscoverAttributes_Conversation"), new object[] { client, To(AddrA, 0x0000), 1,
+                new BuiltinFunction("main_callback", a => found = Py.Items(a[2])) }, new[] { "attributes_per_request", "main_callback" });
+            Py.Call(Py.Attr(client, "conversations"), "append", conversation);
+            Until(() => found != null);
+            Assert.Equal(new object[] { 0x0000, Py.Attr(zt, "UInt8"), 0x0010, Py.Attr(zt, "CharStr") }, found.SelectMany(r => new[] { Py.Attr(r, "attribute_id"), Py.Attr(r, "attribute_type") }));
         }
 
         [Fact]
-        public void ConfiguredReportingReportsValueChanges()
+        public void ConfiguredReportingReportsChangesAndIntervalUntilStopped()
         {
-            object ep = ServerEndpoint(out object cluster);
-            Ops.SetAttrString(cluster, "min_reporting_interval", 0);
-            object answer = Exchange(ep, "\x00\x25\x06\x00\x00\x00\x20\x00\x00\x3c\x00\x01");
-            Assert.Equal(0x07, Py.Attr(answer, "command_identifier"));
-            Assert.Equal("\x00", Py.Attr(answer, "payload"));
-            Ops.SetAttrString(Py.Call(Py.Attr(cluster, "attributes"), "get", new Tuple(new object[] { null, 0x0000 })), "value", 9);
-            object report = Relay(ep, Server, null);
-            Assert.Equal(0x0a, Py.Attr(report, "command_identifier"));
-            Assert.Equal("\x00\x00\x20\x09", Py.Attr(report, "payload"));
+            object server = Clusters(out object client);
+            Ops.SetAttrString(server, "min_reporting_interval", 0);
+            var reports = new System.Collections.Generic.List<object>();
+            object configuration = Ops.Call(Py.Attr(zc, "AttributeReportingConfigurationRecord"), new object[] { 0, 0x0000, Py.Attr(zt, "UInt8"), 0, 1, 1, 0 },
+                new[] { "direction", "attribute_id", "attribute_type", "min_interval", "max_interval", "reportable_change", "timeout" });
+            Ops.Call(Py.Attr(client, "start_receiving_reports"), new object[] { AddrA, 0x5E, Ops.MakeList(configuration), new BuiltinFunction("report_callback", a => { reports.Add(Py.Attr(Py.Items(a[2])[0], "value")); return null; }) },
+                new[] { "addr_extended", "endpoint_id", "record_list", "report_callback" });
+            Until(() => reports.Count == 1);
+            Ops.SetAttrString(Attribute(server, 0x0000), "value", 9);
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            Until(() => reports.Count == 2);
+            Assert.True(watch.ElapsedMilliseconds < 800, "the change is reported before the next interval");
+            Assert.Equal(new object[] { 5, 9 }, reports);
+            Ops.Call(Py.Attr(client, "stop_receiving_reports"), new object[] { AddrA, 0x5E, Ops.MakeList(Ops.Call(Py.Attr(zc, "StopReportingRecord"), 0x0000)) }, new[] { "addr_extended", "endpoint_id", "record_list" });
+            Until(() => !Py.Items(Py.Attr(server, "conversations")).Any(c => Ops.IsTrue(Py.Attr(c, "active"))));
+            Ops.SetAttrString(Attribute(server, 0x0000), "value", 11);
+            watch.Restart();
+            Until(() => watch.ElapsedMilliseconds > 1500);
+            Assert.Equal(2, reports.Count);
         }
 
         [Fact]
         public void UnsupportedCommandGetsDefaultResponse()
         {
-            object answer = Exchange(ServerEndpoint(out _), "\x01\x23\x07");
-            Assert.Equal(0x0b, Py.Attr(answer, "command_identifier"));
-            Assert.Equal("\x07\x81", Py.Attr(answer, "payload"));
+            Clusters(out object client);
+            var got = Send(client, 0x0000, new Tuple(new object[] { Constant("ZCL_Misc", "CLUSTER_COMMAND"), 0x07 }), "", "DEFAULT_RESPONSE");
+            Assert.Equal(0x07, Py.Attr(got[0], "command_id"));
+            Assert.Equal(Constant("ZCL_Status", "UNSUP_CLUSTER_COMMAND"), Py.Attr(got[0], "status"));
+        }
+
+        [Fact]
+        public void UnansweredRequestTimesOutThroughErrorCallback()
+        {
+            Clusters(out object client);
+            var failures = new System.Collections.Generic.List<object>();
+            Ops.Call(Py.Attr(client, "send_command"), new object[] { new Tuple(new object[] { AddrA, 0x5F, 0x0109, 0x0000 }), Zcl("READ_ATTRIBUTES"), "\x00\x00",
+                new BuiltinFunction("error_callback", a => { failures.Add(a[1]); return null; }), Zcl("READ_ATTRIBUTES_RESPONSE") }, new[] { "error_callback", "response_identifier" });
+            object conversation = Py.Items(Py.Attr(client, "conversations")).Last();
+            Ops.SetAttrString(conversation, "timeout", 0);
+            Until(() => failures.Count > 0);
+            Assert.Equal(new object[] { "Conversation timed out" }, failures.ToArray());
+        }
+
+        [Fact]
+        public void BasicIdentifyAndTimeClustersAnswer()
+        {
+            object profile = Py.Import("ZCL_Profile"), read = Py.Attr(zc, "ReadAttributeRecord");
+            object[] servers = new object[3], clients = new object[3];
+            foreach (var (name, i) in new[] { ("Basic", 0), ("Identify", 1), ("Time", 2) })
+            {
+                servers[i] = Py.Call(A, "add_cluster", Py.Attr(profile, "ZCL_" + name + "Cluster_server"));
+                clients[i] = Py.Call(B, "add_cluster", Py.Attr(profile, "ZCL_" + name + "Cluster_client"));
+            }
+            var basic = Send(clients[0], 0x0000, "READ_ATTRIBUTES", Ops.MakeList(Ops.Call(read, 0x0000), Ops.Call(read, 0x0007)), "READ_ATTRIBUTES_RESPONSE");
+            Assert.Equal(new object[] { Py.Attr(zt, "UInt8"), 0, Py.Attr(zt, "Enum8"), 0 }, basic.Take(2).SelectMany(r => new[] { Py.Attr(r, "attribute_type"), Py.Attr(r, "value") }));
+            var identified = Send(clients[1], 0x0003, "IDENTIFY", Ops.Call(Py.Attr(profile, "IdentifyRecord"), 10), "DEFAULT_RESPONSE");
+            Assert.Equal(Constant("ZCL_Status", "SUCCESS"), Py.Attr(identified[0], "status"));
+            Assert.InRange((int)Value(servers[1], 0x0000), 8, 10);
+            var query = Send(clients[1], 0x0003, "IDENTIFY_QUERY", "", "IDENTIFY_QUERY_RESPONSE");
+            Assert.InRange((int)Py.Attr(query[0], "identify_time"), 8, 10);
+            var time = Send(clients[2], 0x000A, "READ_ATTRIBUTES", Ops.MakeList(Ops.Call(read, 0x0000)), "READ_ATTRIBUTES_RESPONSE");
+            double now = (System.DateTime.UtcNow - new System.DateTime(2000, 1, 1)).TotalSeconds;
+            Assert.InRange(System.Convert.ToDouble(Py.Attr(time[0], "value")), now - 5, now + 1);
         }
     }
 }
