@@ -2,7 +2,7 @@ using System;
 using IronPython.Runtime;
 
 public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule {
-    public virtual bool TryGetExtraValue(IronPython.Runtime.SymbolId key, ref object value) {
+    public override bool TryGetExtraValue(IronPython.Runtime.SymbolId key, out object value) {
         if (76 == key.Id) {
             value = __doc__.currentValue;
             return true;
@@ -143,9 +143,10 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
             value = Cluster_Type;
             return true;
         }
+        value = null;
         return false;
     }
-    public virtual bool TrySetExtraValue(IronPython.Runtime.SymbolId key, object value) {
+    public override bool TrySetExtraValue(IronPython.Runtime.SymbolId key, object value) {
         object newValue;
         if (76 == key.Id) {
             newValue = value;
@@ -304,5 +305,5 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
         }
         return false;
     }
-    public virtual IronPython.Runtime.SymbolId[] GetExtraKeys() => ExtraKeysCache;
+    public override IronPython.Runtime.SymbolId[] GetExtraKeys() => ExtraKeysCache;
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using IronPython.Runtime;
+using IronPython.Runtime.Calls;
+using IronPython.Runtime.Operations;
 
 [IronPython.Runtime.PythonTypeAttribute(typeof(IronPython.Runtime.Dict))]
 public partial class RPC_Interface : IronPython.Compiler.CompiledModule {
@@ -27,10 +29,10 @@ public partial class RPC_Interface : IronPython.Compiler.CompiledModule {
     private static int symbol_values;
     private static int symbol_register_method;
     private static int symbol_ERROR;
-    internal static readonly object startIndex;
+    internal static readonly object startIndex = 0;
     private static int symbol_send_error_message;
     private static int symbol_address;
-    internal static readonly object addressEndIndex;
+    internal static readonly object addressEndIndex = 4;
     private static int symbol_extra_data;
     private static int symbol_WARNING;
     private static int symbol___version__;
@@ -43,7 +45,7 @@ public partial class RPC_Interface : IronPython.Compiler.CompiledModule {
     public static IronPython.Runtime.SymbolId[] ExtraKeysCache;
     public RPC_Interface() {
     }
-    public virtual void Initialize() {
+    public override void Initialize() {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
         IronPython.Runtime.Operations.Ops.ImportStar(myModule__py, "Misc_Constants");
@@ -295,7 +297,7 @@ public partial class RPC_Interface : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public virtual bool TryGetExtraValue(IronPython.Runtime.SymbolId key, ref object value) {
+    public override bool TryGetExtraValue(IronPython.Runtime.SymbolId key, out object value) {
         if (76 == key.Id) {
             value = __doc__.currentValue;
             return true;
@@ -332,9 +334,10 @@ public partial class RPC_Interface : IronPython.Compiler.CompiledModule {
             value = False.currentValue;
             return true;
         }
+        value = null;
         return false;
     }
-    public virtual bool TrySetExtraValue(IronPython.Runtime.SymbolId key, object value) {
+    public override bool TrySetExtraValue(IronPython.Runtime.SymbolId key, object value) {
         object newValue;
         if (76 == key.Id) {
             newValue = value;
@@ -379,5 +382,18 @@ public partial class RPC_Interface : IronPython.Compiler.CompiledModule {
         }
         return false;
     }
-    public virtual IronPython.Runtime.SymbolId[] GetExtraKeys() => ExtraKeysCache;
+    public override IronPython.Runtime.SymbolId[] GetExtraKeys() => ExtraKeysCache;
+
+    private static Dict fly(object context, object locals) {
+        Dict classDict = Ops.MakeDict(8);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new Function4(myModule__py, "__init__", new CallTargetWithContext4(Init), new string[] { "self", "zigbee_node", "RPC_Manager", "dynamically_added" }, new object[] { false });
+        classDict[(object)"_register_methods"] = new Function1(myModule__py, "_register_methods", new CallTargetWithContext1(RegisterMethods), new string[] { "self" }, new object[0]);
+        classDict[(object)"_method_dict_helper"] = new Function3(myModule__py, "_method_dict_helper", new CallTargetWithContext3(MethodDictHelper), new string[] { "self", "curr_class", "temp_method_dict" }, new object[0]);
+        classDict[(object)"_send_error_message"] = new Function3(myModule__py, "_send_error_message", new CallTargetWithContext3(SendErrorMessage), new string[] { "self", "severity", "description" }, new object[0]);
+        classDict[(object)"_exception_handler_helper"] = new Function4(myModule__py, "_exception_handler_helper", new CallTargetWithContext4(ExceptionHandlerHelper), new string[] { "self", "method_name", "error", "request_identifier" }, new object[] { null });
+        classDict[(object)"_default_error_callback"] = new Function3(myModule__py, "_default_error_callback", new CallTargetWithContext3(DefaultErrorCallback), new string[] { "self", "conversation", "error_str" }, new object[0]);
+        classDict[(object)"_close"] = new Function1(myModule__py, "_close", new CallTargetWithContext1(Close), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
 }

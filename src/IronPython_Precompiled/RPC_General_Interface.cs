@@ -41,7 +41,7 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
 	static int symbol__write_interfaces_configuration;
 	static int symbol__write_endpoints_configuration;
 	static int symbol__write_clusters_configuration;
-	internal static readonly Object ModuleConstant1;
+	internal static readonly Object ModuleConstant1 = 3;
 	static int symbol_DEBUG;
 	static int symbol_WARNING;
 	static int symbol_RPC_Interface;
@@ -95,7 +95,7 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
 	static int symbol_register_device;
 	static int symbol_end_joining_time;
 	static int symbol_clock;
-	internal static readonly Object ModuleConstant2;
+	internal static readonly Object ModuleConstant2 = 0;
 	static int symbol_query_match_descriptor;
 	static int symbol_get_device;
 	static int symbol_query_active_endpoints;
@@ -103,7 +103,7 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
 	static int symbol_devices;
 	static int symbol_active;
 	static int symbol_addr_extended;
-	internal static readonly Object ModuleConstant3;
+	internal static readonly Object ModuleConstant3 = 1;
 	static int symbol_registered_records;
 	static int symbol_ModuleType;
 	static int symbol_ClassType;
@@ -115,13 +115,13 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
 	static int symbol_close;
 	static int symbol_strip;
 	static int symbol_split;
-	internal static readonly Object ModuleConstant4;
-	internal static readonly Object ModuleConstant5;
+	internal static readonly Object ModuleConstant4 = 2;
+	internal static readonly Object ModuleConstant5 = 4;
 	static int symbol_walk;
 	static int symbol_ROOT_FOLDER_NAME;
 	static int symbol_startswith;
 	static int symbol_ENDPOINT_FOLDER_NAME;
-	internal static readonly Object ModuleConstant6;
+	internal static readonly Object ModuleConstant6 = 16;
 	static int symbol_delete_folder;
 	static int symbol_upper;
 	static int symbol_SERVER;
@@ -181,6 +181,8 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
 	public static Object Configuration_Registry;
 	public static Object zigbee;
 	public static Object GeneralInterfaceClass;
+	static Object fkm { get { return GeneralInterfaceClass; } set { GeneralInterfaceClass = value; } }
+	internal static readonly Object fkn = ModuleConstant1, fko = ModuleConstant2, fkp = ModuleConstant3, fkq = ModuleConstant4, fkr = ModuleConstant5, fks = ModuleConstant6;
 	public static Object Error_Severity;
 	public static IronPython.Runtime.BuiltinWrapper str;
 	public static IronPython.Runtime.BuiltinWrapper isinstance;
@@ -367,5 +369,49 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
 			if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\RPC_General_Interface.py", define_line, "_send_debug_message", ref traceBackUpdated);
 		}
 		return result;
+	}
+
+	private static Dict ClassBody(object context, object locals) {
+		Dict classDict = Ops.MakeDict(48);
+		classDict[(object)"__module__"] = __name__;
+		classDict[(object)"MODULES_FILE"] = "WEB/python/modules.txt";
+		classDict[(object)"INTERFACES_FILE"] = "WEB/python/interfaces.txt";
+		classDict[(object)"ENDPOINTS_FILE"] = "WEB/python/endpoints.txt";
+		classDict[(object)"CLUSTERS_FILE"] = "WEB/python/clusters.txt";
+		classDict[(object)"MAX_MODULE_REMOVE_REFCOUNT"] = ModuleConstant1;
+		classDict[(object)"DEBUG_PRINT_SEVERITY_REGKEY"] = "DEBUG_PRINT_SEVERITY";
+		classDict[(object)"DEBUG_PRINT_SEVERITY_DEFAULT"] = GetModuleAttribute(myModule__py, Error_Severity, "Error_Severity", symbol_DEBUG);
+		classDict[(object)"DEBUG_PRINT_SEVERITY_DOCSTRING"] = "Messages of this severity or higher are printed (0 DEBUG, 1 WARNING, 2 ERROR, 3 NONE).";
+		classDict[(object)"DEBUG_RPC_SEVERITY_REGKEY"] = "DEBUG_RPC_SEVERITY";
+		classDict[(object)"DEBUG_RPC_SEVERITY_DEFAULT"] = GetModuleAttribute(myModule__py, Error_Severity, "Error_Severity", symbol_WARNING);
+		classDict[(object)"DEBUG_RPC_SEVERITY_DOCSTRING"] = "Messages of this severity or higher are queued as RPC messages (0 DEBUG, 1 WARNING, 2 ERROR, 3 NONE).";
+		classDict[(object)"__init__"] = new Function4(myModule__py, "__init__", new CallTargetWithContext4(Init), new string[] { "self", "zigbee_node", "RPC_Manager", "dynamically_added" }, new object[] { false });
+		classDict[(object)"_send_debug_message"] = new Function3(myModule__py, "_send_debug_message", new CallTargetWithContext3(SendDebugMessage), new string[] { "self", "severity", "message_dict" }, new object[0]);
+		classDict[(object)"registry_configuration"] = new FunctionN(myModule__py, "registry_configuration", new CallTargetWithContext6(fkw), new string[] { "self", "_params_dict", "request_identifier", "name", "value", "extra_params" }, new object[] { null, null, null }, false, true);
+		classDict[(object)"xbee_AT"] = new FunctionN(myModule__py, "xbee_AT", new CallTargetWithContext6(fkx), new string[] { "self", "_params_dict", "request_identifier", "command", "value", "extra_params" }, new object[] { null, null, null }, false, true);
+		classDict[(object)"add_module"] = new FunctionN(myModule__py, "add_module", new CallTargetWithContext5(add_module), new string[] { "self", "_params_dict", "request_identifier", "module_name", "extra_params" }, new object[] { null, null }, false, true);
+		classDict[(object)"remove_module"] = new FunctionN(myModule__py, "remove_module", new CallTargetWithContext5(remove_module), new string[] { "self", "_params_dict", "request_identifier", "module_name", "extra_params" }, new object[] { null, null }, false, true);
+		classDict[(object)"add_interface"] = new FunctionN(myModule__py, "add_interface", new CallTargetWithContext5(fla), new string[] { "self", "_params_dict", "request_identifier", "interface_class", "extra_params" }, new object[] { null, null }, false, true);
+		classDict[(object)"remove_interface"] = new FunctionN(myModule__py, "remove_interface", new CallTargetWithContext5(flb), new string[] { "self", "_params_dict", "request_identifier", "interface_class", "extra_params" }, new object[] { null, null }, false, true);
+		classDict[(object)"add_endpoint"] = new FunctionN(myModule__py, "add_endpoint", new CallTargetWithContext9(flc), new string[] { "self", "_params_dict", "request_identifier", "endpoint_id", "profile_id", "device_id", "device_version", "endpoint_class", "extra_params" }, new object[] { null, null, null, null, null, null }, false, true);
+		classDict[(object)"remove_endpoint"] = new FunctionN(myModule__py, "remove_endpoint", new CallTargetWithContext5(fld), new string[] { "self", "_params_dict", "request_identifier", "endpoint_id", "extra_params" }, new object[] { null, null }, false, true);
+		classDict[(object)"add_cluster"] = new FunctionN(myModule__py, "add_cluster", new CallTargetWithContext9(fle), new string[] { "self", "_params_dict", "request_identifier", "cluster_id", "endpoint_id", "server_or_client", "enable_APS_encryption", "cluster_class", "extra_params" }, new object[] { null, null, null, null, false, null }, false, true);
+		classDict[(object)"remove_cluster"] = new FunctionN(myModule__py, "remove_cluster", new CallTargetWithContext8(flf), new string[] { "self", "_params_dict", "request_identifier", "cluster_id", "endpoint_id", "server_or_client", "cluster_class", "extra_params" }, new object[] { null, null, null, null, null }, false, true);
+		classDict[(object)"add_device"] = new FunctionN(myModule__py, "add_device", new CallTargetWithContext8(flg), new string[] { "self", "_params_dict", "request_identifier", "join_time", "device_address", "installation_code", "link_key", "extra_params" }, new object[] { null, null, null, null, null }, false, true);
+		classDict[(object)"remove_device"] = new FunctionN(myModule__py, "remove_device", new CallTargetWithContext5(flh), new string[] { "self", "_params_dict", "request_identifier", "device_address", "extra_params" }, new object[] { null, null }, false, true);
+		classDict[(object)"enable_joining"] = new FunctionN(myModule__py, "enable_joining", new CallTargetWithContext5(fli), new string[] { "self", "_params_dict", "request_identifier", "join_time", "extra_params" }, new object[] { null, null }, false, true);
+		classDict[(object)"refresh_device_information"] = new FunctionN(myModule__py, "refresh_device_information", new CallTargetWithContext6(flj), new string[] { "self", "_params_dict", "request_identifier", "device_address", "full_refresh", "extra_params" }, new object[] { null, null, false }, false, true);
+		classDict[(object)"get_device_information"] = new FunctionN(myModule__py, "get_device_information", new CallTargetWithContext4(flk), new string[] { "self", "_params_dict", "request_identifier", "extra_params" }, new object[] { null }, false, true);
+		classDict[(object)"get_version"] = new FunctionN(myModule__py, "get_version", new CallTargetWithContext5(fll), new string[] { "self", "_params_dict", "request_identifier", "module_name", "extra_params" }, new object[] { null, null }, false, true);
+		classDict[(object)"help"] = new FunctionN(myModule__py, "help", new CallTargetWithContext4(flm), new string[] { "self", "_params_dict", "request_identifier", "extra_params" }, new object[] { null }, false, true);
+		classDict[(object)"_help_helper"] = new Function3(myModule__py, "_help_helper", new CallTargetWithContext3(fln), new string[] { "self", "dict_ref", "item_tuple_offset" }, new object[] { null });
+		classDict[(object)"exit"] = new FunctionN(myModule__py, "exit", new CallTargetWithContext3(flo), new string[] { "self", "_params_dict", "extra_params" }, new object[0], false, true);
+		classDict[(object)"_refresh_known_classes"] = new Function1(myModule__py, "_refresh_known_classes", new CallTargetWithContext1(flp), new string[] { "self" }, new object[0]);
+		classDict[(object)"_read_configuration"] = new Function1(myModule__py, "_read_configuration", new CallTargetWithContext1(flq), new string[] { "self" }, new object[0]);
+		classDict[(object)"_write_modules_configuration"] = new Function1(myModule__py, "_write_modules_configuration", new CallTargetWithContext1(_write_modules_configuration), new string[] { "self" }, new object[0]);
+		classDict[(object)"_write_interfaces_configuration"] = new Function1(myModule__py, "_write_interfaces_configuration", new CallTargetWithContext1(_write_interfaces_configuration), new string[] { "self" }, new object[0]);
+		classDict[(object)"_write_endpoints_configuration"] = new Function1(myModule__py, "_write_endpoints_configuration", new CallTargetWithContext1(_write_endpoints_configuration), new string[] { "self" }, new object[0]);
+		classDict[(object)"_write_clusters_configuration"] = new Function1(myModule__py, "_write_clusters_configuration", new CallTargetWithContext1(_write_clusters_configuration), new string[] { "self" }, new object[0]);
+		return classDict;
 	}
 }

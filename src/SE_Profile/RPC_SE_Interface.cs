@@ -42,9 +42,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
     /* static */ private static int symbol_CLIENT;
     /* static */ private static int symbol_remove_all_events;
     /* static */ private static int symbol_address;
-    /* static */  readonly internal static object fnd;
-    /* static */  readonly internal static object fne;
-    /* static */  readonly internal static object fnf;
+    /* static */  readonly internal static object fnd = 0;
+    /* static */  readonly internal static object fne = 1;
+    /* static */  readonly internal static object fnf = 3;
     /* static */ private static int symbol_ERROR;
     /* static */ private static int symbol_RPC_Interface;
     /* static */ private static int symbol__close;
@@ -122,7 +122,7 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
     public static IronPython.Runtime.SymbolId[]/*!*/ ExtraKeysCache;
     
     public RPC_SE_Interface() {}
-    public virtual void Initialize() {
+    public override void Initialize() {
         int lineNo;
         __doc__.CurrentValue = /* static */ null;
         lineNo = 21;
@@ -919,7 +919,7 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public virtual bool TryGetExtraValue(IronPython.Runtime.SymbolId name, ref object value) {
+    public override bool TryGetExtraValue(IronPython.Runtime.SymbolId name, out object value) {
         if (name.Id == symbol___doc__) { value = /* static */ __doc__.currentValue; return true; }
         if (name.Id == symbol___name__) { value = /* static */ __name__; return true; }
         if (name.Id == symbol___version__) { value = /* static */ __version__; return true; }
@@ -936,10 +936,11 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         if (name.Id == symbol_record_type) { value = /* static */ record_type; return true; }
         if (name.Id == symbol_False) { value = /* static */ False.currentValue; return true; }
         if (name.Id == symbol_SE_Clusters) { value = /* static */ SE_Clusters; return true; }
+        value = null;
         return false;
     }
 
-    public virtual bool TrySetExtraValue(IronPython.Runtime.SymbolId name, object value) {
+    public override bool TrySetExtraValue(IronPython.Runtime.SymbolId name, object value) {
         object val;
         if (name.Id == symbol___doc__) { val = (object)value; __doc__.CurrentValue = val; return true; }
         if (name.Id == symbol___name__) { /* static */ __name__ = value; return true; }
@@ -960,5 +961,48 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         return false;
     }
 
-    public virtual IronPython.Runtime.SymbolId[]/*!*/ GetExtraKeys() { return /* static */ ExtraKeysCache; } 
+    public override IronPython.Runtime.SymbolId[]/*!*/ GetExtraKeys() { return /* static */ ExtraKeysCache; } 
+
+    private static IronPython.Runtime.Dict fng(object context, object locals) {
+        IronPython.Runtime.Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(7);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"_get_cluster_helper"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_get_cluster_helper", new IronPython.Runtime.Calls.CallTargetWithContext4(fnh), new string[] { "self", "endpoint_id", "cluster_id", "server_or_client" }, new object[0]);
+        classDict[(object)"_SE_event_method_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_SE_event_method_helper", new IronPython.Runtime.Calls.CallTargetWithContext10(fni), new string[] { "self", "SE_cluster_id", "method_name", "SE_event_method", "record_type", "server_or_client", "request_identifier", "source_endpoint_id", "record", "extra_params" }, new object[] { null, IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new IronPython.Runtime.SymbolId(symbol_SERVER)), null, null, null }, false, true);
+        classDict[(object)"_SE_get_events_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_SE_get_events_helper", new IronPython.Runtime.Calls.CallTargetWithContext7(fnj), new string[] { "self", "SE_cluster_id", "method_name", "server_or_client", "request_identifier", "source_endpoint_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new IronPython.Runtime.SymbolId(symbol_SERVER)), null, null }, false, true);
+        classDict[(object)"_SE_clear_events_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_SE_clear_events_helper", new IronPython.Runtime.Calls.CallTargetWithContext6(fnk), new string[] { "self", "SE_cluster_id", "method_name", "request_identifier", "source_endpoint_id", "extra_params" }, new object[] { null, null }, false, true);
+        classDict[(object)"_SE_callback_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_SE_callback_helper", new IronPython.Runtime.Calls.CallTargetWithContext6(fnl), new string[] { "self", "method_name", "response_name", "response_record", "status", "response_frame" }, new object[] { null, null });
+        return classDict;
+    }
+
+    private static IronPython.Runtime.Dict fnm(object context, object locals) {
+        IronPython.Runtime.Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(28);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.Function4(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext4(fnn), new string[] { "self", "zigbee_node", "RPC_Manager", "dynamically_added" }, new object[] { false });
+        classDict[(object)"_close"] = new IronPython.Runtime.Calls.Function1(myModule__py, "_close", new IronPython.Runtime.Calls.CallTargetWithContext1(fno), new string[] { "self" }, new object[0]);
+        classDict[(object)"create_DRLC_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "create_DRLC_event", new IronPython.Runtime.Calls.CallTargetWithContext4(fnp), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID)) }, false, true);
+        classDict[(object)"cancel_DRLC_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "cancel_DRLC_event", new IronPython.Runtime.Calls.CallTargetWithContext4(fnq), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID)) }, false, true);
+        classDict[(object)"cancel_all_DRLC_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "cancel_all_DRLC_events", new IronPython.Runtime.Calls.CallTargetWithContext4(fnr), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID)) }, false, true);
+        classDict[(object)"get_active_DRLC_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_active_DRLC_events", new IronPython.Runtime.Calls.CallTargetWithContext4(fns), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID)) }, false, true);
+        classDict[(object)"_received_report_event_status_callback"] = new IronPython.Runtime.Calls.Function3(myModule__py, "_received_report_event_status_callback", new IronPython.Runtime.Calls.CallTargetWithContext3(fnt), new string[] { "self", "response_record", "response_frame" }, new object[] { null });
+        classDict[(object)"create_message_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "create_message_event", new IronPython.Runtime.Calls.CallTargetWithContext4(fnu), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"cancel_message_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "cancel_message_event", new IronPython.Runtime.Calls.CallTargetWithContext4(fnv), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"cancel_all_message_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "cancel_all_message_events", new IronPython.Runtime.Calls.CallTargetWithContext4(fnw), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"get_active_message_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_active_message_events", new IronPython.Runtime.Calls.CallTargetWithContext4(fnx), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"_received_message_confirmation_callback"] = new IronPython.Runtime.Calls.Function3(myModule__py, "_received_message_confirmation_callback", new IronPython.Runtime.Calls.CallTargetWithContext3(fny), new string[] { "self", "response_record", "response_frame" }, new object[] { null });
+        classDict[(object)"confirm_message_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "confirm_message_event", new IronPython.Runtime.Calls.CallTargetWithContext5(fnz), new string[] { "self", "_params_dict", "cluster_id", "record", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)), null }, false, true);
+        classDict[(object)"get_last_message_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_last_message_event", new IronPython.Runtime.Calls.CallTargetWithContext4(foa), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"clear_message_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "clear_message_events", new IronPython.Runtime.Calls.CallTargetWithContext4(fob), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"_received_display_message_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_received_display_message_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(foc), new string[] { "self", "status", "response_record", "response_frame" }, new object[] { null });
+        classDict[(object)"_received_cancel_message_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_received_cancel_message_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(fod), new string[] { "self", "status", "response_record", "response_frame" }, new object[] { null });
+        classDict[(object)"_updated_active_message_callback"] = new IronPython.Runtime.Calls.Function2(myModule__py, "_updated_active_message_callback", new IronPython.Runtime.Calls.CallTargetWithContext2(foe), new string[] { "self", "response_record" }, new object[0]);
+        classDict[(object)"create_price_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "create_price_event", new IronPython.Runtime.Calls.CallTargetWithContext4(fof), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"cancel_all_price_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "cancel_all_price_events", new IronPython.Runtime.Calls.CallTargetWithContext4(fog), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"get_active_price_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_active_price_events", new IronPython.Runtime.Calls.CallTargetWithContext4(foh), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"get_current_price_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_current_price_event", new IronPython.Runtime.Calls.CallTargetWithContext4(foi), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"get_scheduled_price_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_scheduled_price_events", new IronPython.Runtime.Calls.CallTargetWithContext5(foj), new string[] { "self", "_params_dict", "cluster_id", "record", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)), null }, false, true);
+        classDict[(object)"clear_price_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "clear_price_events", new IronPython.Runtime.Calls.CallTargetWithContext4(fok), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"_received_publish_price_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_received_publish_price_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(fol), new string[] { "self", "status", "response_record", "response_frame" }, new object[] { null });
+        classDict[(object)"_updated_active_price_callback"] = new IronPython.Runtime.Calls.Function2(myModule__py, "_updated_active_price_callback", new IronPython.Runtime.Calls.CallTargetWithContext2(fom), new string[] { "self", "response_record" }, new object[0]);
+        return classDict;
+    }
 }

@@ -37,6 +37,7 @@ namespace IronPython.Runtime
     {
         public readonly int Id;
         public SymbolId(int id) { Id = id; }
+        public static implicit operator int(SymbolId s) { return s.Id; }
         public override string ToString() { return SymbolTable.IdToString(this); }
     }
 

@@ -70,8 +70,8 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
     private static int symbol_handle_output_request;
     private static int symbol__buffer_object_to_tuple;
     private static int symbol_tick;
-    internal static readonly object fmh;
-    internal static readonly object fmi;
+    internal static readonly object fmh = 100;
+    internal static readonly object fmi = 0;
     private static int symbol_ctime;
     private static int symbol_time;
     private static int symbol_RCI_Manager;
@@ -97,7 +97,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
     private static int symbol_close;
     private static int symbol_remove;
     private static int symbol_acquire;
-    internal static readonly object fmj;
+    internal static readonly object fmj = 1;
     private static int symbol_release;
     private static int symbol_pop;
     private static int symbol_ERROR;
@@ -128,7 +128,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
     public RPC_Manager()
     {
     }
-    public virtual void Initialize()
+    public override void Initialize()
     {
         object go__exception__ = null;
         __doc__.CurrentValue = go__exception__;
@@ -1053,7 +1053,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref go__fallthrough__);
         }
     }
-    public virtual bool TryGetExtraValue(SymbolId key, ref object value)
+    public override bool TryGetExtraValue(SymbolId key, out object value)
     {
         if (76 == key.Id)
         {
@@ -1180,9 +1180,10 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             value = @staticmethod.currentValue;
             return true;
         }
+        value = null;
         return false;
     }
-    public virtual bool TrySetExtraValue(SymbolId key, object value)
+    public override bool TrySetExtraValue(SymbolId key, object value)
     {
         if (76 == key.Id)
         {
@@ -1311,8 +1312,50 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         return false;
     }
-    public virtual SymbolId[] GetExtraKeys()
+    public override SymbolId[] GetExtraKeys()
     {
         return ExtraKeysCache;
+    }
+
+    private static Dict fmk(object context, object locals) {
+        Dict classDict = Ops.MakeDict(40);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"ALIASES_FOLDER_NAME"] = "aliases";
+        classDict[(object)"MAX_BUFFER_ITEMS_REGKEY"] = "RPC_MAX_BUFFER_ITEMS";
+        classDict[(object)"MAX_BUFFER_ITEMS_DEFAULT"] = fmh;
+        classDict[(object)"MAX_BUFFER_ITEMS_DOCSTRING"] = "The most RPC responses and events kept for polling; the oldest are dropped first.";
+        classDict[(object)"USE_TIMESTAMPS_REGKEY"] = "RPC_USE_TIMESTAMPS";
+        classDict[(object)"USE_TIMESTAMPS_DEFAULT"] = false;
+        classDict[(object)"USE_TIMESTAMPS_DOCSTRING"] = "Adds a timestamp attribute to each RPC response and event.";
+        classDict[(object)"USE_PUSH_REGKEY"] = "RPC_USE_PUSH";
+        classDict[(object)"USE_PUSH_DEFAULT"] = false;
+        classDict[(object)"USE_PUSH_DOCSTRING"] = "Pushes RPC responses and events to the Connectware server instead of keeping them for polling.";
+        classDict[(object)"PUSHED_FILE_PREFIX_REGKEY"] = "RPC_PUSHED_FILE_PREFIX";
+        classDict[(object)"PUSHED_FILE_PREFIX_DEFAULT"] = "RPC";
+        classDict[(object)"PUSHED_FILE_PREFIX_DOCSTRING"] = "The start of the names of the files pushed to the Connectware server.";
+        classDict[(object)"PUSHED_FILE_EXTENSION_REGKEY"] = "RPC_PUSHED_FILE_EXTENSION";
+        classDict[(object)"PUSHED_FILE_EXTENSION_DEFAULT"] = "xml";
+        classDict[(object)"PUSHED_FILE_EXTENSION_DOCSTRING"] = "The extension of the files pushed to the Connectware server.";
+        classDict[(object)"cwm_module"] = null;
+        classDict[(object)"prev_time_stamp"] = fmi;
+        classDict[(object)"sequence_number"] = fmi;
+        classDict[(object)"_set_push_registry_callback"] = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(@staticmethod.CurrentValue, myModule__py, "staticmethod"), new Function2(myModule__py, "_set_push_registry_callback", new CallTargetWithContext2(fml), new string[] { "key", "new_value" }, new object[0]));
+        classDict[(object)"__init__"] = new Function1(myModule__py, "__init__", new CallTargetWithContext1(fmm), new string[] { "self" }, new object[0]);
+        classDict[(object)"_aliases_directory_helper"] = new Function1(myModule__py, "_aliases_directory_helper", new CallTargetWithContext1(fmn), new string[] { "self" }, new object[0]);
+        classDict[(object)"_read_alias_information"] = new Function1(myModule__py, "_read_alias_information", new CallTargetWithContext1(fmo), new string[] { "self" }, new object[0]);
+        classDict[(object)"_write_alias_file"] = new Function3(myModule__py, "_write_alias_file", new CallTargetWithContext3(fmp), new string[] { "self", "filename", "content_str" }, new object[0]);
+        classDict[(object)"_remove_alias_file"] = new Function2(myModule__py, "_remove_alias_file", new CallTargetWithContext2(fmq), new string[] { "self", "filename" }, new object[0]);
+        classDict[(object)"add_alias"] = new Function3(myModule__py, "add_alias", new CallTargetWithContext3(fmr), new string[] { "self", "alias_name", "alias_value" }, new object[0]);
+        classDict[(object)"remove_alias"] = new Function2(myModule__py, "remove_alias", new CallTargetWithContext2(fms), new string[] { "self", "alias_name" }, new object[0]);
+        classDict[(object)"register_method"] = new Function3(myModule__py, "register_method", new CallTargetWithContext3(fmt), new string[] { "self", "class_instance", "method" }, new object[0]);
+        classDict[(object)"register_record_class"] = new Function2(myModule__py, "register_record_class", new CallTargetWithContext2(fmu), new string[] { "self", "record_class" }, new object[0]);
+        classDict[(object)"process_message"] = new Function2(myModule__py, "process_message", new CallTargetWithContext2(fmv), new string[] { "self", "message" }, new object[0]);
+        classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(fmw), new string[] { "self", "message" }, new object[0]);
+        classDict[(object)"generate_message"] = new Function3(myModule__py, "generate_message", new CallTargetWithContext3(fmx), new string[] { "self", "message_type", "params_dict" }, new object[0]);
+        classDict[(object)"store_message"] = new Function2(myModule__py, "store_message", new CallTargetWithContext2(fmy), new string[] { "self", "message" }, new object[0]);
+        classDict[(object)"handle_output_request"] = new Function2(myModule__py, "handle_output_request", new CallTargetWithContext2(fmz), new string[] { "self", "message" }, new object[0]);
+        classDict[(object)"_buffer_object_to_tuple"] = new Function2(myModule__py, "_buffer_object_to_tuple", new CallTargetWithContext2(fna), new string[] { "self", "object" }, new object[0]);
+        classDict[(object)"tick"] = new Function1(myModule__py, "tick", new CallTargetWithContext1(fnb), new string[] { "self" }, new object[0]);
+        return classDict;
     }
 }

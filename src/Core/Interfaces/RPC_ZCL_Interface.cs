@@ -10,7 +10,7 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule
         return fpx(environment, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9], args[10], args[11], args[12], args[13], args[14], args[15]);
     }
 
-    public virtual bool TryGetExtraValue(SymbolId key, ref object value)
+    public override bool TryGetExtraValue(SymbolId key, out object value)
     {
         if ((76 == key.Id))
         {
@@ -174,10 +174,11 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule
             return true;
         }
 
+        value = null;
         return false;
     }
 
-    public virtual bool TrySetExtraValue(SymbolId key, object value)
+    public override bool TrySetExtraValue(SymbolId key, object value)
     {
         object newValue;
         if ((76 == key.Id))
@@ -353,7 +354,7 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule
         return false;
     }
 
-    public virtual SymbolId[] GetExtraKeys()
+    public override SymbolId[] GetExtraKeys()
     {
         return ExtraKeysCache;
     }

@@ -84,8 +84,8 @@ public partial class XML_RPC_Manager : CompiledModule {
     private static int symbol_store_message;
     private static int symbol_registered_methods;
     private static int symbol_Record;
-    internal static readonly object MethodEntryIndex;
-    internal static readonly object ZeroConstant;
+    internal static readonly object MethodEntryIndex = 1;
+    internal static readonly object ZeroConstant = 0;
     private static int symbol_remove;
     private static int symbol_strip;
     private static int symbol_upper;
@@ -100,8 +100,8 @@ public partial class XML_RPC_Manager : CompiledModule {
     private static int symbol_USE_TIMESTAMPS_DEFAULT;
     private static int symbol_set;
     private static int symbol_SubElement;
-    internal static readonly object MacLengthLimit;
-    internal static readonly object OneConstant;
+    internal static readonly object MacLengthLimit = 3;
+    internal static readonly object OneConstant = 2;
     private static int symbol_value;
     private static int symbol_get_attr_dict;
     private static int symbol_output_buffer_lock;
@@ -1422,6 +1422,32 @@ public partial class XML_RPC_Manager : CompiledModule {
 
     public override SymbolId[] GetExtraKeys() {
         return ExtraKeysCache;
+    }
+
+    private static Dict fwq(object context, object locals) {
+        Dict classDict = Ops.MakeDict(24);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"ALIAS_TAG"] = "alias";
+        classDict[(object)"ADD_ALIAS_TAG"] = "add_alias";
+        classDict[(object)"ADD_ALIAS_RESPONSE_TAG"] = "add_alias_response";
+        classDict[(object)"REMOVE_ALIAS_TAG"] = "remove_alias";
+        classDict[(object)"REMOVE_ALIAS_RESPONSE_TAG"] = "remove_alias_response";
+        classDict[(object)"LIST_ALIASES_TAG"] = "list_aliases";
+        classDict[(object)"LIST_ALIASES_RESPONSE_TAG"] = "list_aliases_response";
+        classDict[(object)"ALIASES_FOLDER_NAME"] = "XML_aliases";
+        classDict[(object)"add_alias"] = new Function3(myModule__py, "add_alias", new CallTargetWithContext3(AddAlias), new string[] { "self", "alias_name", "alias_value" }, new object[0]);
+        classDict[(object)"remove_alias"] = new Function2(myModule__py, "remove_alias", new CallTargetWithContext2(RemoveAlias), new string[] { "self", "alias_name" }, new object[0]);
+        classDict[(object)"process_message"] = new Function2(myModule__py, "process_message", new CallTargetWithContext2(ProcessMessage), new string[] { "self", "message" }, new object[0]);
+        classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(HandleMessage), new string[] { "self", "XML_tree" }, new object[0]);
+        classDict[(object)"_replace_aliases"] = new Function3(myModule__py, "_replace_aliases", new CallTargetWithContext3(ReplaceAliases), new string[] { "self", "curr_node", "parent_node" }, new object[] { null });
+        classDict[(object)"_parse_parameter"] = new Function2(myModule__py, "_parse_parameter", new CallTargetWithContext2(ParseParameter), new string[] { "self", "parameter" }, new object[0]);
+        classDict[(object)"_construct_record"] = new Function3(myModule__py, "_construct_record", new CallTargetWithContext3(ConstructRecord), new string[] { "self", "parameter", "record_type" }, new object[0]);
+        classDict[(object)"_num"] = new Function2(myModule__py, "_num", new CallTargetWithContext2(Num), new string[] { "self", "text" }, new object[0]);
+        classDict[(object)"generate_message"] = new Function3(myModule__py, "generate_message", new CallTargetWithContext3(GenerateMessage), new string[] { "self", "message_type", "params_dict" }, new object[0]);
+        classDict[(object)"_generate_parameter"] = new Function3(myModule__py, "_generate_parameter", new CallTargetWithContext3(GenerateParameter), new string[] { "self", "param_value", "tree_node" }, new object[0]);
+        classDict[(object)"handle_output_request"] = new Function2(myModule__py, "handle_output_request", new CallTargetWithContext2(HandleOutputRequest), new string[] { "self", "message" }, new object[0]);
+        classDict[(object)"_buffer_object_to_tuple"] = new Function2(myModule__py, "_buffer_object_to_tuple", new CallTargetWithContext2(BufferObjectToTuple), new string[] { "self", "object" }, new object[0]);
+        return classDict;
     }
 }
 #pragma warning restore 1591

@@ -37,14 +37,14 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule {
     public static IronPython.Runtime.BuiltinWrapper list;
 
     public static SymbolId[] ExtraKeysCache;
-    internal static readonly object foo;
-    internal static readonly object fop;
-    internal static readonly object foq;
-    internal static readonly object fos;
-    internal static readonly object fot;
-    internal static readonly object fou;
+    internal static readonly object foo = 0;
+    internal static readonly object fop = 1;
+    internal static readonly object foq = 2;
+    internal static readonly object fos = 3;
+    internal static readonly object fot = 4;
+    internal static readonly object fou = 0x20;
 
-    public virtual void Initialize() {
+    public override void Initialize() {
         dynamic doc = null;
         __doc__.CurrentValue = doc;
 
@@ -327,4 +327,43 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule {
     }
 
     #endregion
+
+    private static Dict fov(object context, object locals) {
+        Dict classDict = Ops.MakeDict(17);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"_address_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_address_helper", new IronPython.Runtime.Calls.CallTargetWithContext10(fow), new string[] { "self", "invert_cluster_for_local", "record_type", "destination_address", "destination_endpoint_id", "source_endpoint_id", "cluster_id", "server_or_client", "record_list", "extra_params" }, new object[] { true, null, null, null, null, null, null, null }, false, true);
+        classDict[(object)"_general_command_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_general_command_helper", new IronPython.Runtime.Calls.CallTargetWithContextN(fox), new string[] { "self", "_params_dict", "callback", "command_identifier", "response_identifier", "record_type", "conversation_type", "destination_address", "destination_endpoint_id", "source_endpoint_id", "cluster_id", "server_or_client", "record_list", "manufacturer_code", "extra_params" }, new object[] { null, null, null, null, null, null, null, null, null, null, null }, false, true);
+        classDict[(object)"_reporting_command_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_reporting_command_helper", new IronPython.Runtime.Calls.CallTargetWithContextN(foy), new string[] { "self", "_params_dict", "reporting_helper_method", "callback", "record_type", "destination_endpoint_id", "source_endpoint_id", "cluster_id", "server_or_client", "record_list", "manufacturer_code", "extra_params" }, new object[] { null, null, null, null, null, null, null }, false, true);
+        classDict[(object)"_callback_params_helper"] = new IronPython.Runtime.Calls.Function3(myModule__py, "_callback_params_helper", new IronPython.Runtime.Calls.CallTargetWithContext3(foz), new string[] { "self", "conversation", "response_frame" }, new object[0]);
+        classDict[(object)"_common_callback_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_common_callback_helper", new IronPython.Runtime.Calls.CallTargetWithContext6(fpa), new string[] { "self", "method_name", "response_name", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"_read_attributes_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_read_attributes_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(fpb), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"_write_attributes_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_write_attributes_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(fpc), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"_start_receiving_reports_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_start_receiving_reports_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(fpd), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"_stop_receiving_reports_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_stop_receiving_reports_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(fpe), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"_stop_sending_reports_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_stop_sending_reports_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(fpf), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"_discover_attributes_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_discover_attributes_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(fpg), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"_identify_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_identify_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(fph), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"_send_raw_ZCL_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_send_raw_ZCL_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(SendRawZclCallback), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"_generate_read_reporting_configuration_parameters"] = new IronPython.Runtime.Calls.Function5(myModule__py, "_generate_read_reporting_configuration_parameters", new IronPython.Runtime.Calls.CallTargetWithContext5(GenerateReadReportingConfigurationParameters), new string[] { "self", "record_list", "extra_data", "address", "manufacturer_code" }, new object[0]);
+        classDict[(object)"_read_reporting_configuration_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_read_reporting_configuration_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(ReadReportingConfigurationCallback), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict fpm(object context, object locals) {
+        Dict classDict = Ops.MakeDict(14);
+        classDict[(object)"__module__"] = __name__;
+        classDict[(object)"_report_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_report_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(fpl), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.Function4(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext4(fpn), new string[] { "self", "zigbee_node", "RPC_Manager", "dynamically_added" }, new object[] { false });
+        classDict[(object)"_close"] = new IronPython.Runtime.Calls.Function1(myModule__py, "_close", new IronPython.Runtime.Calls.CallTargetWithContext1(fpo), new string[] { "self" }, new object[0]);
+        classDict[(object)"read_attributes"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "read_attributes", new IronPython.Runtime.Calls.CallTargetWithContext4(fpp), new string[] { "self", "_params_dict", "request_identifier", "params" }, new object[] { null }, false, true);
+        classDict[(object)"write_attributes"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "write_attributes", new IronPython.Runtime.Calls.CallTargetWithContext5(fpq), new string[] { "self", "_params_dict", "request_identifier", "command_identifier", "extra_params" }, new object[] { null, null }, false, true);
+        classDict[(object)"discover_attributes"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "discover_attributes", new IronPython.Runtime.Calls.CallTargetWithContext4(fpr), new string[] { "self", "_params_dict", "request_identifier", "extra_params" }, new object[] { null }, false, true);
+        classDict[(object)"start_receiving_reports"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "start_receiving_reports", new IronPython.Runtime.Calls.CallTargetWithContext4(fps), new string[] { "self", "_params_dict", "request_identifier", "params" }, new object[] { null }, false, true);
+        classDict[(object)"stop_receiving_reports"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "stop_receiving_reports", new IronPython.Runtime.Calls.CallTargetWithContext4(fpt), new string[] { "self", "_params_dict", "request_identifier", "params" }, new object[] { null }, false, true);
+        classDict[(object)"stop_sending_reports"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "stop_sending_reports", new IronPython.Runtime.Calls.CallTargetWithContext4(fpu), new string[] { "self", "_params_dict", "request_identifier", "params" }, new object[] { null }, false, true);
+        classDict[(object)"read_reporting_configuration"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "read_reporting_configuration", new IronPython.Runtime.Calls.CallTargetWithContextN((e, a) => fpv(e, a[0], a[1], a[2], a[3], a[4], a[5], a[6], a[7], a[8], a[9], a[10], a[11], a[12])), new string[] { "self", "_params_dict", "request_identifier", "destination_address", "destination_endpoint_id", "source_endpoint_id", "cluster_id", "reporting_direction", "server_or_client", "record_list", "manufacturer_code", "remote_configuration", "extra_params" }, new object[] { null, null, null, null, null, null, null, null, null, null }, false, true);
+        classDict[(object)"identify"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "identify", new IronPython.Runtime.Calls.CallTargetWithContext8(fpw), new string[] { "self", "_params_dict", "request_identifier", "destination_address", "destination_endpoint_id", "source_endpoint_id", "identify_time", "extra_params" }, new object[] { null, null, null, null, null }, false, true);
+        classDict[(object)"send_raw_ZCL"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "send_raw_ZCL", new IronPython.Runtime.Calls.CallTargetWithContextN(fpx), new string[] { "self", "_params_dict", "request_identifier", "destination_address", "destination_endpoint_id", "source_endpoint_id", "cluster_id", "server_or_client", "manufacturer_code", "command_type", "command_identifier", "response_command_type", "response_command_identifier", "enable_APS_encryption", "payload", "extra_params" }, new object[] { null, null, null, null, null, null, null, null, null, null, null, null, null }, false, true);
+        return classDict;
+    }
 }
