@@ -146,6 +146,7 @@ namespace IronPython.Runtime
                 if (name == "__name__") { value = ModuleName; return true; }
                 if (name == "__dict__") { value = AsDict(); return true; }
             }
+            else if (name == "__dict__") { value = Globals; return true; }
             return Globals.TryGetValue(name, out value);
         }
 

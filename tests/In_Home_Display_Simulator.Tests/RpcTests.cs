@@ -1,0 +1,96 @@
+using System;
+using System.IO;
+using IronPython.Runtime;
+using IronPython.Runtime.Operations;
+using Xunit;
+
+namespace In_Home_Display_Simulator.Tests
+{
+    /// <summary>A ZigBee_Node with its RPC layer on the first stand-in radio.</summary>
+    public sealed class RpcNode : IDisposable
+    {
+        readonly XBeeRadios radios = new XBeeRadios();
+        readonly object serial;
+        public readonly object Node, Manager;
+        public RpcNode()
+        {
+            Directory.CreateDirectory("WEB/python");
+            object zigbee = Py.Import("zigbee");
+            serial = Py.CallKw(Py.Import("serial"), "Serial", new object[] { radios.Ports[0], 9600, 0 }, "rtscts");
+            Ops.SetAttrString(Py.Attr(zigbee, "default_xbee"), "serial", serial);
+            Node = Ops.Call(Py.Attr(Py.Import("ZigBee_Node"), "ZigBee_Node"), true);
+            Manager = Py.Attr(Node, "RPC_Manager");
+        }
+        public void Dispose()
+        {
+            foreach (object id in Py.Items(Py.Call(Py.Attr(Node, "endpoints"), "keys"))) Py.Call(Node, "remove_endpoint", id);
+            Py.Call(serial, "close");
+            radios.Dispose();
+        }
+    }
+
+    public class RpcTests : IClassFixture<RpcNode>
+    {
+        readonly RpcNode rpc;
+        public RpcTests(RpcNode rpc) { this.rpc = rpc; }
+
+        /// <summary>Queues the XML request, runs it with the manager's tick and polls the responses.</summary>
+        string Request(string xml)
+        {
+            Assert.StartsWith("<request_queued", (string)Py.Call(rpc.Manager, "process_message", xml));
+            Py.Call(rpc.Manager, "tick");
+            return (string)Py.Call(rpc.Manager, "handle_output_request", "<poll />");
+        }
+
+        [Fact]
+        public void XbeeAtRequestIsAnsweredWithTheRadiosValue()
+        {
+            Assert.Equal("<responses remaining=\"0\"><xbee_AT_response><request_identifier>0x7</request_identifier><command type=\"string\">VR</command><value>0x3175</value></xbee_AT_response></responses>",
+                Request("<xbee_AT><request_identifier>7</request_identifier><command type='string'>VR</command></xbee_AT>"));
+        }
+
+        [Fact]
+        public void AddEndpointRequestAddsItToTheNode()
+        {
+            Assert.Contains("<add_module_response>", Request("<add_module><module_name type='string'>ZCL_Endpoint</module_name></add_module>"));
+            string response = Request("<add_endpoint><endpoint_id>0x20</endpoint_id><profile_id>0x0109</profile_id><device_id>0x0501</device_id>"
+                + "<device_version>0</device_version><endpoint_class type='string'>ZCL_Endpoint</endpoint_class></add_endpoint>");
+            Assert.Contains("<add_endpoint_response><endpoint_class type=\"string\">ZCL_Endpoint</endpoint_class><endpoint_id>0x20</endpoint_id>", response);
+            Assert.Equal(0x0501, Py.Attr(Ops.GetIndex(Py.Attr(rpc.Node, "endpoints"), 0x20), "device_id"));
+        }
+
+        [Fact]
+        public void UnknownMethodIsAnsweredWithAnErrorMessage()
+        {
+            Assert.Equal("<responses remaining=\"0\"><message><description type=\"string\">Error while handling XML message: Unrecognized RPC method: no_such_method</description>"
+                + "<severity>0x2</severity></message></responses>", Request("<no_such_method />"));
+        }
+
+        [Fact]
+        public void MalformedRequestIsRefused()
+        {
+            Assert.StartsWith("Exception: Exception while parsing XML", Py.Raises(() => Py.Call(rpc.Manager, "process_message", "<xbee_AT>")));
+        }
+
+        [Fact]
+        public void SeRequestReadsTheLocalPriceCluster()
+        {
+            object se = Py.Import("SE_Profile");
+            object endpoint = Py.Call(rpc.Node, "add_endpoint", Py.Attr(se, "SE_Endpoint"), 0x21);
+            Py.Call(endpoint, "add_cluster", Py.Attr(se, "SE_PriceCluster_server"));
+            Py.Call(rpc.Node, "add_interface", Py.Attr(Py.Import("RPC_SE_Interface"), "RPC_SE_Interface"), rpc.Manager);
+            Assert.Equal("<responses remaining=\"0\"><get_active_price_events_response><request_identifier>0x3</request_identifier><source_endpoint_id>0x21</source_endpoint_id>"
+                + "<source_cluster_id>0x700</source_cluster_id><events_record_list type=\"list\" /></get_active_price_events_response></responses>",
+                Request("<get_active_price_events><request_identifier>3</request_identifier><source_endpoint_id>0x21</source_endpoint_id></get_active_price_events>"));
+        }
+
+        [Fact]
+        public void ZclRequestWithoutItsParametersIsAnsweredWithAnErrorMessage()
+        {
+            Py.Call(rpc.Node, "add_interface", Py.Attr(Py.Import("RPC_ZCL_Interface"), "RPC_ZCL_Interface"), rpc.Manager);
+            Assert.Equal("<responses remaining=\"0\"><message><description type=\"string\">Exception in RPC_ZCL_Interface.read_attributes: Missing required parameter.</description>"
+                + "<request_identifier>0x4</request_identifier><severity>0x2</severity></message></responses>",
+                Request("<read_attributes><request_identifier>4</request_identifier></read_attributes>"));
+        }
+    }
+}
