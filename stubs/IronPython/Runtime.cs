@@ -37,6 +37,7 @@ namespace IronPython.Runtime
     {
         public readonly int Id;
         public SymbolId(int id) { Id = id; }
+        public static implicit operator int(SymbolId s) { return s.Id; }
         public override string ToString() { return SymbolTable.IdToString(this); }
     }
 
@@ -145,6 +146,7 @@ namespace IronPython.Runtime
                 if (name == "__name__") { value = ModuleName; return true; }
                 if (name == "__dict__") { value = AsDict(); return true; }
             }
+            else if (name == "__dict__") { value = Globals; return true; }
             return Globals.TryGetValue(name, out value);
         }
 
