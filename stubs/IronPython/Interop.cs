@@ -293,6 +293,7 @@ namespace IronPython.Runtime.Operations
                 catch (Exception e) when (!(e is System.Threading.ThreadAbortException))
                 {
                     Console.Error.WriteLine(Ops.FormatException(e));
+                    Ops.ClearException((object)null);
                     return null;
                 }
             }
