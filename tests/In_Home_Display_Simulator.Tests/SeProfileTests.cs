@@ -15,6 +15,7 @@ namespace In_Home_Display_Simulator.Tests
         readonly object zigbee = Py.Import("zigbee"), se = Py.Import("SE_Profile"), serialA, serialB, xbeeB;
         readonly System.Collections.Generic.List<string> errors = new System.Collections.Generic.List<string>();
         readonly System.Collections.Generic.List<object> endpoints = new System.Collections.Generic.List<object>();
+        System.Collections.Generic.List<object> shownLog = new System.Collections.Generic.List<object>();
 
         public SeProfileTests(XBeeRadios radios)
         {
@@ -27,7 +28,7 @@ namespace In_Home_Display_Simulator.Tests
 
         public void Dispose()
         {
-            foreach (object ep in endpoints) Py.Call(ep, "close");
+            foreach (object ep in endpoints) { Py.Call(ep, "close"); Py.Call(Py.Attr(ep, "socket"), "close"); }
             Py.Call(serialA, "close"); Py.Call(serialB, "close");
         }
 
@@ -69,32 +70,90 @@ namespace In_Home_Display_Simulator.Tests
                 foreach (object ep in endpoints) Py.Call(ep, "tick");
                 System.Threading.Thread.Sleep(10);
             }
-            Assert.True(condition(), string.Join("\n", errors));
+            Assert.True(condition(), string.Join("\n", errors) + "\nshown: " + string.Join(",", shownLog.Select(o => o == null ? "None" : Ops.Repr(Py.Call(o, "get_id")))));
         }
 
         static object Address(string eui, int ep, int cluster) { return new Tuple(new object[] { eui, ep, 0x0109, cluster }); }
         object Cluster(object ep, string side, string cls) { return Ops.GetIndex(Py.Attr(ep, side + "_clusters"), Py.Attr(Py.Attr(se, cls), "cluster_id")); }
-        static object Now() { return Py.Call(Py.Attr(Py.Import("ZCL_Profile"), "ZCL_TimeCluster_server"), "get_time"); }
+        static object Now() { return Py.Call(Py.Import("__builtin__"), "int", Py.Call(Py.Attr(Py.Import("ZCL_Profile"), "ZCL_TimeCluster_server"), "get_time")); }
         static int Id(object record) { return (int)Py.Call(record, "get_id"); }
+
+        /// <summary>Sets a class-level callback (as the GUI does; stored in the class it binds to the cluster) for the duration of the action; collects its first argument.</summary>
+        void WithCallback(string cls, string name, System.Collections.Generic.List<object> got, Action action)
+        {
+            object clientClass = Py.Attr(se, cls);
+            Ops.SetAttrString(clientClass, name, new BuiltinFunction(name, a => { got.Add(a[1]); return null; }));
+            try { action(); } finally { Ops.SetAttrString(clientClass, name, null); }
+        }
+
+        object Price(int id, object start, int minutes)
+        {
+            return Py.CallKw(se, "PublishPriceRecord", new object[] { 0x1234, "peak", id, start, minutes, 1500 }, "start_time", "duration_in_minutes", "price");
+        }
 
         [Fact]
         public void PriceEventReachesTheDisplayAndEndsWhenItExpires()
         {
             object esp = Endpoint(Py.Attr(se, "SE_EnergyServicePortal"), 1, false), ipd = Endpoint(Py.Attr(se, "SE_InPremiseDisplay"), 2, true);
             object server = Cluster(esp, "server", "SE_PriceCluster_server"), client = Cluster(ipd, "client", "SE_PriceCluster_client");
-            var shown = new System.Collections.Generic.List<object>();
-            object clientClass = Py.Attr(se, "SE_PriceCluster_client");
-            Ops.SetAttrString(clientClass, "default_event_update_callback", new BuiltinFunction("price_update_callback", a => { shown.Add(a[a.Length - 1]); return null; }));
-            try
+            object status = Py.Attr(Py.Import("ZCL_Constants"), "ZCL_Status");
+            var shown = shownLog;
+            WithCallback("SE_PriceCluster_client", "default_event_update_callback", shown, () =>
             {
-                object record = Py.CallKw(se, "PublishPriceRecord", new object[] { 0x1234, "peak", 7, 0, 60, 1500 }, "start_time", "duration_in_minutes", "price");
-                object added = Py.Call(server, "add_event", record);
-                Console.WriteLine(Ops.Repr(added));
+                Assert.Equal(Py.Attr(status, "SUCCESS"), Py.Items(Py.Call(server, "add_event", Price(7, 0, 60)))[0]);
+                Assert.Equal(Py.Attr(status, "INVALID_FIELD"), Py.Items(Py.Call(server, "add_event", Price(9, Ops.Subtract(Now(), 120), 1)))[0]);
+                // discovery asks for the scheduled prices; the server answers with Publish Price
                 Py.Call(client, "discovered_matching_cluster", Address(AddressA, 1, 0x0700));
-                Until(() => shown.Count > 0);
-                Console.WriteLine(string.Join("\n", errors));
-            }
-            finally { Ops.SetAttrString(clientClass, "default_event_update_callback", null); }
+                Until(() => shown.Count == 1);
+                Assert.Equal(new object[] { 7, "peak", 1500 }, new[] { "issuer_event_id", "rate_label", "price" }.Select(n => Py.Attr(shown[0], n)));
+                Assert.Same(shown[0], Py.Attr(client, "active_event"));
+                // Get Current Price brings it back once the display has dropped it
+                Py.Call(client, "remove_all_events");
+                Py.Call(client, "get_current_event");
+                Until(() => shown.Count == 3 && shown[2] != null);
+                Assert.Null(shown[1]);
+                // a price event ending in a second replaces the overlapping one and is dropped when it ends
+                Py.Call(server, "discovered_matching_cluster", Address(AddressB, 2, 0x0700));
+                Py.Call(server, "add_event", Price(8, Ops.Subtract(Now(), 59), 1));
+                Until(() => shown.Count == 4);
+                Assert.Equal(8, Id(shown[3]));
+                Until(() => { Py.Call(ipd, "tick_sec"); return shown.Count == 5; });
+                Assert.Null(shown[4]);
+                Assert.Empty(Py.Items(Py.Attr(client, "events_record_list")));
+            });
+        }
+
+        [Fact]
+        public void MessageIsShownCancelledAndConfirmed()
+        {
+            object esp = Endpoint(Py.Attr(se, "SE_EnergyServicePortal"), 1, false), ipd = Endpoint(Py.Attr(se, "SE_InPremiseDisplay"), 2, true);
+            object server = Cluster(esp, "server", "SE_MessageCluster_server"), client = Cluster(ipd, "client", "SE_MessageCluster_client");
+            object status = Py.Attr(Py.Import("ZCL_Constants"), "ZCL_Status");
+            var shown = shownLog; var cancels = new System.Collections.Generic.List<object>(); var confirmations = new System.Collections.Generic.List<object>();
+            WithCallback("SE_MessageCluster_client", "default_event_update_callback", shown, () =>
+            WithCallback("SE_MessageCluster_client", "default_cancel_event_callback", cancels, () =>
+            WithCallback("SE_MessageCluster_server", "default_confirmation_callback", confirmations, () =>
+            {
+                Py.Call(client, "discovered_matching_cluster", Address(AddressA, 1, 0x0703));
+                Py.Call(server, "discovered_matching_cluster", Address(AddressB, 2, 0x0703));
+                object message = Py.Call(se, "DisplayMessageRecord", 0x21, 0x80, 0, 30, "Peak in 10 min");
+                Assert.Equal(Py.Attr(status, "SUCCESS"), Py.Items(Py.Call(server, "add_event", message))[0]);
+                Until(() => shown.Count == 1);
+                Assert.Equal("Peak in 10 min", Py.Attr(shown[0], "message"));
+                // cancelling an unknown message id: the display answers NOT_FOUND; the known id removes the message
+                Py.Call(server, "cancel_event", Py.Call(se, "CancelMessageRecord", 0x99, 0));
+                Py.Call(server, "cancel_event", Py.Call(se, "CancelMessageRecord", 0x21, 0));
+                Until(() => shown.Count == 2 && cancels.Count == 2);
+                Assert.Null(shown[1]);
+                Assert.Equal(Py.Attr(status, "NOT_FOUND"), cancels[0]);
+                // shown again and confirmed: the confirmation reaches the server's handler
+                Py.Call(server, "add_event", Py.Call(se, "DisplayMessageRecord", 0x22, 0x80, 0, 30, "Confirm me"));
+                Until(() => shown.Count == 3);
+                Py.Call(client, "confirm_event");
+                Until(() => confirmations.Count == 1);
+                Assert.Equal(0x22, Id(confirmations[0]));
+                Assert.Null(shown[3]);
+            })));
         }
     }
 }
