@@ -155,5 +155,34 @@ namespace In_Home_Display_Simulator.Tests
                 Assert.Null(shown[3]);
             })));
         }
+
+        /// <summary>No SE fragment has a DRLC client: the display side is a plain ZCL client cluster added as the GUI's get_cluster adds one.</summary>
+        [Fact]
+        public void LoadControlEventIsSentCancelledAndItsStatusReported()
+        {
+            object esp = Endpoint(Py.Attr(se, "SE_EnergyServicePortal"), 1, false), ipd = Endpoint(Py.Attr(se, "SE_InPremiseDisplay"), 2, true);
+            object server = Cluster(esp, "server", "SE_DemandResponseLoadControlCluster_server");
+            object client = Ops.Call(Py.Attr(ipd, "add_cluster"), new object[] { Py.Attr(Py.Import("ZCL_Cluster"), "ZCL_Cluster"), 0x0701, Py.Attr(Py.Attr(Py.Import("ZCL_Constants"), "Cluster_Type"), "CLIENT"), true },
+                new[] { "cluster_id", "server_or_client", "enable_APS_encryption" });
+            object status = Py.Attr(Py.Import("ZCL_Constants"), "ZCL_Status");
+            var reports = new System.Collections.Generic.List<object>();
+            WithCallback("SE_DemandResponseLoadControlCluster_server", "default_confirmation_callback", reports, () =>
+            {
+                Py.Call(server, "discovered_matching_cluster", Address(AddressB, 2, 0x0701));
+                object loadControl = Py.CallKw(se, "LoadControlEventRecord", new object[] { 5, 0x0008, 0, 0, 30, 1 }, "issuer_event_id", "device_class", "utility_enrollment_group", "start_time", "duration_in_minutes", "criticality_level");
+                Assert.Equal(Py.Attr(status, "SUCCESS"), Py.Items(Py.Call(server, "add_event", loadControl))[0]);
+                // the plain client takes the Load Control Event (command 0x00) and answers UNSUP_CLUSTER_COMMAND
+                Until(() => errors.Any(e => e.Contains("unsupported ZCL cluster command 0x0000")) && errors.Any(e => e.Contains("status = 0x81")));
+                object report = Py.CallKw(se, "ReportEventStatusRecord", new object[] { 5, 0x01, Now(), 1, 0x8000, 0x8000, -128, 0xFF, 0 },
+                    "issuer_event_id", "event_status", "event_status_time", "criticality_level_applied", "cooling_temperature_set_point_applied", "heating_temperature_set_point_applied", "average_load_adjustment_percentage_applied", "duty_cycle_applied", "event_control");
+                Py.Call(client, "send_command", Address(AddressA, 1, 0x0701), Py.Attr(Py.Attr(se, "SE_DemandResponseLoadControlCluster_commands"), "REPORT_EVENT_STATUS"), report);
+                Until(() => reports.Count == 1);
+                Assert.Equal(new object[] { 5, 0x01 }, new[] { "issuer_event_id", "event_status" }.Select(n => Py.Attr(reports[0], n)));
+                object cancel = Py.CallKw(se, "CancelLoadControlEventRecord", new object[] { 5, 0x0008 }, "issuer_event_id", "device_class");
+                Assert.Equal(Py.Attr(status, "SUCCESS"), Py.Items(Py.Call(server, "cancel_event", cancel))[0]);
+                Assert.Empty(Py.Items(Py.Attr(server, "events_record_list")));
+                Until(() => errors.Any(e => e.Contains("unsupported ZCL cluster command 0x0001")));
+            });
+        }
     }
 }
