@@ -89,6 +89,9 @@ namespace IronPython.Runtime
     {
         public readonly object Self, Function;
         public BoundMethod(object self, object function) { Self = self; Function = function; }
+        /// <summary>Python 2: bound methods are equal when they bind the same function to the same object.</summary>
+        public override bool Equals(object o) { var m = o as BoundMethod; return m != null && ReferenceEquals(m.Self, Self) && Equals(m.Function, Function); }
+        public override int GetHashCode() { return (Self == null ? 0 : System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(Self)) ^ (Function == null ? 0 : Function.GetHashCode()); }
         public override string ToString() { return "<bound method " + Ops.Str(Ops.GetAttrString(Function, "__name__")) + ">"; }
     }
 

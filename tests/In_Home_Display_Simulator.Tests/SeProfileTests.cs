@@ -11,7 +11,7 @@ namespace In_Home_Display_Simulator.Tests
     /// <summary>SE endpoints on two stand-in radios: A (radio 1, zigbee.default_xbee) and B (radio 2, a second zigbee.XBee).</summary>
     public class SeProfileTests : IClassFixture<XBeeRadios>, IDisposable
     {
-        const string AddressA = "[00:13:a2:00:40:a0:00:01]!", AddressB = "[00:13:a2:00:40:a0:00:02]!";
+        const string AddressA = "[00:13:A2:00:40:A0:00:01]!", AddressB = "[00:13:A2:00:40:A0:00:02]!";  // as the program writes them (Endpoint upper-cases what it receives)
         readonly object zigbee = Py.Import("zigbee"), se = Py.Import("SE_Profile"), serialA, serialB, xbeeB;
         readonly System.Collections.Generic.List<string> errors = new System.Collections.Generic.List<string>();
         readonly System.Collections.Generic.List<object> endpoints = new System.Collections.Generic.List<object>();
@@ -28,8 +28,12 @@ namespace In_Home_Display_Simulator.Tests
 
         public void Dispose()
         {
-            foreach (object ep in endpoints) { Py.Call(ep, "close"); Py.Call(Py.Attr(ep, "socket"), "close"); }
-            Py.Call(serialA, "close"); Py.Call(serialB, "close");
+            try { foreach (object ep in endpoints) Py.Call(ep, "close"); }
+            finally
+            {
+                foreach (object ep in endpoints) Py.Call(Py.Attr(ep, "socket"), "close");
+                Py.Call(serialA, "close"); Py.Call(serialB, "close");
+            }
         }
 
         object Node(string address)
@@ -38,8 +42,11 @@ namespace In_Home_Display_Simulator.Tests
             object node = Ops.Call(Py.Attr(mt, "Record")), dm = Ops.Call(Py.Attr(mt, "Record"));
             Ops.SetAttrString(node, "addr_extended", address);
             Ops.SetAttrString(node, "send_error_message", new BuiltinFunction("send_error_message", a => { errors.Add(Ops.Str(a[1])); return null; }));
-            foreach (string name in new[] { "received_zigbee_message", "received_TX_status", "get_device" })
+            object peer = Ops.Call(Py.Attr(mt, "Record"));  // the other node, known and active
+            Ops.SetAttrString(peer, "active", true);
+            foreach (string name in new[] { "received_zigbee_message", "received_TX_status" })
                 Ops.SetAttrString(dm, name, new BuiltinFunction(name, a => null));
+            Ops.SetAttrString(dm, "get_device", new BuiltinFunction("get_device", a => peer));
             Ops.SetAttrString(node, "device_manager", dm);
             return node;
         }
@@ -62,10 +69,10 @@ namespace In_Home_Display_Simulator.Tests
         }
 
         /// <summary>Ticks both endpoints until the condition holds (at most 5 s).</summary>
-        void Until(Func<bool> condition)
+        void Until(Func<bool> condition, int milliseconds = 5000)
         {
             var clock = System.Diagnostics.Stopwatch.StartNew();
-            while (!condition() && clock.ElapsedMilliseconds < 5000)
+            while (!condition() && clock.ElapsedMilliseconds < milliseconds)
             {
                 foreach (object ep in endpoints) Py.Call(ep, "tick");
                 System.Threading.Thread.Sleep(10);
@@ -79,9 +86,9 @@ namespace In_Home_Display_Simulator.Tests
         static int Id(object record) { return (int)Py.Call(record, "get_id"); }
 
         /// <summary>Sets a class-level callback (as the GUI does; stored in the class it binds to the cluster) for the duration of the action; collects its first argument.</summary>
-        void WithCallback(string cls, string name, System.Collections.Generic.List<object> got, Action action)
+        void WithCallback(string cls, string name, System.Collections.Generic.List<object> got, Action action, object module = null)
         {
-            object clientClass = Py.Attr(se, cls);
+            object clientClass = Py.Attr(module ?? se, cls);
             Ops.SetAttrString(clientClass, name, new BuiltinFunction(name, a => { got.Add(a[1]); return null; }));
             try { action(); } finally { Ops.SetAttrString(clientClass, name, null); }
         }
@@ -183,6 +190,27 @@ namespace In_Home_Display_Simulator.Tests
                 Assert.Empty(Py.Items(Py.Attr(server, "events_record_list")));
                 Until(() => errors.Any(e => e.Contains("unsupported ZCL cluster command 0x0001")));
             });
+        }
+
+        [Fact]
+        public void MeteringClientReadsSettingsAndReceivesSummationReports()
+        {
+            object gui = Py.Import("gui_extension");
+            object meter = Endpoint(Py.Attr(gui, "SE_MeteringDevice"), 1, false), ipd = Endpoint(Py.Attr(gui, "SE_InPremiseDisplay_gui"), 2, true);
+            object server = Ops.GetIndex(Py.Attr(meter, "server_clusters"), 0x0702), client = Ops.GetIndex(Py.Attr(ipd, "client_clusters"), 0x0702);
+            object summation = Ops.GetIndex(Py.Attr(server, "attributes"), new Tuple(new object[] { null, 0 }));
+            Ops.SetAttrString(summation, "value", 12345);
+            var settings = new System.Collections.Generic.List<object>();
+            WithCallback("SE_SimpleMeteringCluster_client_gui", "default_event_update_callback", settings, () =>
+            {
+                Py.Call(client, "discovered_matching_cluster", Address(AddressA, 1, 0x0702));
+                Until(() => settings.Count > 0);
+                Assert.Equal(12345, Py.Attr(settings.Last(), "CurrentSummationDelivered"));
+                // Configure Reporting reaches the meter, then the changed summation comes as Report Attributes (after the configured minimum interval, 5 s)
+                Until(() => Py.Items(Py.Attr(server, "conversations")).Any(c => ((PythonInstance)c).Class.Name == "ReportSender_Conversation"));
+                Ops.SetAttrString(summation, "value", 12400);
+                Until(() => { Py.Call(meter, "tick_sec"); return Ops.EqualRetBool(Py.Attr(settings.Last(), "CurrentSummationDelivered"), 12400); }, 8000);
+            }, gui);
         }
     }
 }
