@@ -212,5 +212,34 @@ namespace In_Home_Display_Simulator.Tests
                 Until(() => { Py.Call(meter, "tick_sec"); return Ops.EqualRetBool(Py.Attr(settings.Last(), "CurrentSummationDelivered"), 12400); }, 8000);
             }, gui);
         }
+
+        [Fact]
+        public void RangeExtenderComesUpAndStoredEventsAreReloadedAndScheduled()
+        {
+            object re = Endpoint(Py.Attr(se, "SE_RangeExtender"), 3, false);
+            foreach (string side in new[] { "server_clusters", "client_clusters" })
+                Assert.Equal(new object[] { 0x0000, 0x0003, 0x0800 }, Py.Items(Py.Call(Py.Import("__builtin__"), "sorted", Py.Call(Py.Attr(re, side), "keys"))));
+            Assert.False(Ops.IsTrue(Py.Attr(Cluster(re, "server", "SE_KeyEstablishmentCluster_server"), "enable_APS_encryption")));
+            Assert.Equal(new object[] { new Tuple(new object[] { null, 0x00 }), new Tuple(new object[] { null, 0x07 }), new Tuple(new object[] { null, 0x11 }) },
+                Py.Items(Py.Call(Py.Import("__builtin__"), "sorted", Py.Call(Py.Attr(Ops.GetIndex(Py.Attr(re, "server_clusters"), 0x0000), "attributes"), "keys"))));
+
+            // the ESP keeps its price event in a file; an ESP made again on that endpoint (as after a power cut) reloads it
+            object esp = Endpoint(Py.Attr(se, "SE_EnergyServicePortal"), 1, false);
+            Py.Call(Cluster(esp, "server", "SE_PriceCluster_server"), "add_event", Price(11, 0, 60));
+            endpoints.Remove(esp);
+            Py.Call(Py.Attr(esp, "socket"), "close");
+            object server = Cluster(Endpoint(Py.Attr(se, "SE_EnergyServicePortal"), 1, false), "server", "SE_PriceCluster_server");
+            Assert.Equal(new object[] { 11 }, Py.Items(Py.Attr(server, "events_record_list")).Select(r => (object)Id(r)));
+
+            object ipd = Endpoint(Py.Attr(se, "SE_InPremiseDisplay"), 2, true), client = Cluster(ipd, "client", "SE_PriceCluster_client");
+            var shown = shownLog;
+            WithCallback("SE_PriceCluster_client", "default_event_update_callback", shown, () =>
+            {
+                object[] sent = Py.Items(Py.Call(client, "get_scheduled_events", Address(AddressA, 1, 0x0700)));
+                Assert.Equal(new object[] { AddressA }, Py.Items(sent[1]));
+                Until(() => shown.Count == 1);
+                Assert.Equal(11, Id(shown[0]));
+            });
+        }
     }
 }
