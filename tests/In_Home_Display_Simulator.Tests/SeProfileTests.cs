@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using IronPython.Runtime;
@@ -13,9 +14,8 @@ namespace In_Home_Display_Simulator.Tests
     {
         const string AddressA = "[00:13:A2:00:40:A0:00:01]!", AddressB = "[00:13:A2:00:40:A0:00:02]!";  // as the program writes them (Endpoint upper-cases what it receives)
         readonly object zigbee = Py.Import("zigbee"), se = Py.Import("SE_Profile"), serialA, serialB, xbeeB;
-        readonly System.Collections.Generic.List<string> errors = new System.Collections.Generic.List<string>();
-        readonly System.Collections.Generic.List<object> endpoints = new System.Collections.Generic.List<object>();
-        System.Collections.Generic.List<object> shownLog = new System.Collections.Generic.List<object>();
+        readonly List<string> errors = new List<string>();
+        readonly List<object> endpoints = new List<object>();
 
         public SeProfileTests(XBeeRadios radios)
         {
@@ -68,7 +68,7 @@ namespace In_Home_Display_Simulator.Tests
             return ep;
         }
 
-        /// <summary>Ticks both endpoints until the condition holds (at most 5 s).</summary>
+        /// <summary>Ticks the endpoints until the condition holds (by default at most 5 s).</summary>
         void Until(Func<bool> condition, int milliseconds = 5000)
         {
             var clock = System.Diagnostics.Stopwatch.StartNew();
@@ -77,16 +77,17 @@ namespace In_Home_Display_Simulator.Tests
                 foreach (object ep in endpoints) Py.Call(ep, "tick");
                 System.Threading.Thread.Sleep(10);
             }
-            Assert.True(condition(), string.Join("\n", errors) + "\nshown: " + string.Join(",", shownLog.Select(o => o == null ? "None" : Ops.Repr(Py.Call(o, "get_id")))));
+            Assert.True(condition(), string.Join("\n", errors));
         }
 
         static object Address(string eui, int ep, int cluster) { return new Tuple(new object[] { eui, ep, 0x0109, cluster }); }
         object Cluster(object ep, string side, string cls) { return Ops.GetIndex(Py.Attr(ep, side + "_clusters"), Py.Attr(Py.Attr(se, cls), "cluster_id")); }
         static object Now() { return Py.Call(Py.Import("__builtin__"), "int", Py.Call(Py.Attr(Py.Import("ZCL_Profile"), "ZCL_TimeCluster_server"), "get_time")); }
         static int Id(object record) { return (int)Py.Call(record, "get_id"); }
+        static object Status(string name) { return Py.Attr(Py.Attr(Py.Import("ZCL_Constants"), "ZCL_Status"), name); }
 
         /// <summary>Sets a class-level callback (as the GUI does; stored in the class it binds to the cluster) for the duration of the action; collects its first argument.</summary>
-        void WithCallback(string cls, string name, System.Collections.Generic.List<object> got, Action action, object module = null)
+        void WithCallback(string cls, string name, List<object> got, Action action, object module = null)
         {
             object clientClass = Py.Attr(module ?? se, cls);
             Ops.SetAttrString(clientClass, name, new BuiltinFunction(name, a => { got.Add(a[1]); return null; }));
@@ -103,12 +104,11 @@ namespace In_Home_Display_Simulator.Tests
         {
             object esp = Endpoint(Py.Attr(se, "SE_EnergyServicePortal"), 1, false), ipd = Endpoint(Py.Attr(se, "SE_InPremiseDisplay"), 2, true);
             object server = Cluster(esp, "server", "SE_PriceCluster_server"), client = Cluster(ipd, "client", "SE_PriceCluster_client");
-            object status = Py.Attr(Py.Import("ZCL_Constants"), "ZCL_Status");
-            var shown = shownLog;
+            var shown = new List<object>();
             WithCallback("SE_PriceCluster_client", "default_event_update_callback", shown, () =>
             {
-                Assert.Equal(Py.Attr(status, "SUCCESS"), Py.Items(Py.Call(server, "add_event", Price(7, 0, 60)))[0]);
-                Assert.Equal(Py.Attr(status, "INVALID_FIELD"), Py.Items(Py.Call(server, "add_event", Price(9, Ops.Subtract(Now(), 120), 1)))[0]);
+                Assert.Equal(Status("SUCCESS"), Py.Items(Py.Call(server, "add_event", Price(7, 0, 60)))[0]);
+                Assert.Equal(Status("INVALID_FIELD"), Py.Items(Py.Call(server, "add_event", Price(9, Ops.Subtract(Now(), 120), 1)))[0]);
                 // discovery asks for the scheduled prices; the server answers with Publish Price
                 Py.Call(client, "discovered_matching_cluster", Address(AddressA, 1, 0x0700));
                 Until(() => shown.Count == 1);
@@ -135,8 +135,7 @@ namespace In_Home_Display_Simulator.Tests
         {
             object esp = Endpoint(Py.Attr(se, "SE_EnergyServicePortal"), 1, false), ipd = Endpoint(Py.Attr(se, "SE_InPremiseDisplay"), 2, true);
             object server = Cluster(esp, "server", "SE_MessageCluster_server"), client = Cluster(ipd, "client", "SE_MessageCluster_client");
-            object status = Py.Attr(Py.Import("ZCL_Constants"), "ZCL_Status");
-            var shown = shownLog; var cancels = new System.Collections.Generic.List<object>(); var confirmations = new System.Collections.Generic.List<object>();
+            var shown = new List<object>(); var cancels = new List<object>(); var confirmations = new List<object>();
             WithCallback("SE_MessageCluster_client", "default_event_update_callback", shown, () =>
             WithCallback("SE_MessageCluster_client", "default_cancel_event_callback", cancels, () =>
             WithCallback("SE_MessageCluster_server", "default_confirmation_callback", confirmations, () =>
@@ -144,7 +143,7 @@ namespace In_Home_Display_Simulator.Tests
                 Py.Call(client, "discovered_matching_cluster", Address(AddressA, 1, 0x0703));
                 Py.Call(server, "discovered_matching_cluster", Address(AddressB, 2, 0x0703));
                 object message = Py.Call(se, "DisplayMessageRecord", 0x21, 0x80, 0, 30, "Peak in 10 min");
-                Assert.Equal(Py.Attr(status, "SUCCESS"), Py.Items(Py.Call(server, "add_event", message))[0]);
+                Assert.Equal(Status("SUCCESS"), Py.Items(Py.Call(server, "add_event", message))[0]);
                 Until(() => shown.Count == 1);
                 Assert.Equal("Peak in 10 min", Py.Attr(shown[0], "message"));
                 // cancelling an unknown message id: the display answers NOT_FOUND; the known id removes the message
@@ -152,7 +151,7 @@ namespace In_Home_Display_Simulator.Tests
                 Py.Call(server, "cancel_event", Py.Call(se, "CancelMessageRecord", 0x21, 0));
                 Until(() => shown.Count == 2 && cancels.Count == 2);
                 Assert.Null(shown[1]);
-                Assert.Equal(Py.Attr(status, "NOT_FOUND"), cancels[0]);
+                Assert.Equal(Status("NOT_FOUND"), cancels[0]);
                 // shown again and confirmed: the confirmation reaches the server's handler
                 Py.Call(server, "add_event", Py.Call(se, "DisplayMessageRecord", 0x22, 0x80, 0, 30, "Confirm me"));
                 Until(() => shown.Count == 3);
@@ -171,13 +170,12 @@ namespace In_Home_Display_Simulator.Tests
             object server = Cluster(esp, "server", "SE_DemandResponseLoadControlCluster_server");
             object client = Ops.Call(Py.Attr(ipd, "add_cluster"), new object[] { Py.Attr(Py.Import("ZCL_Cluster"), "ZCL_Cluster"), 0x0701, Py.Attr(Py.Attr(Py.Import("ZCL_Constants"), "Cluster_Type"), "CLIENT"), true },
                 new[] { "cluster_id", "server_or_client", "enable_APS_encryption" });
-            object status = Py.Attr(Py.Import("ZCL_Constants"), "ZCL_Status");
-            var reports = new System.Collections.Generic.List<object>();
+            var reports = new List<object>();
             WithCallback("SE_DemandResponseLoadControlCluster_server", "default_confirmation_callback", reports, () =>
             {
                 Py.Call(server, "discovered_matching_cluster", Address(AddressB, 2, 0x0701));
                 object loadControl = Py.CallKw(se, "LoadControlEventRecord", new object[] { 5, 0x0008, 0, 0, 30, 1 }, "issuer_event_id", "device_class", "utility_enrollment_group", "start_time", "duration_in_minutes", "criticality_level");
-                Assert.Equal(Py.Attr(status, "SUCCESS"), Py.Items(Py.Call(server, "add_event", loadControl))[0]);
+                Assert.Equal(Status("SUCCESS"), Py.Items(Py.Call(server, "add_event", loadControl))[0]);
                 // the plain client takes the Load Control Event (command 0x00) and answers UNSUP_CLUSTER_COMMAND
                 Until(() => errors.Any(e => e.Contains("unsupported ZCL cluster command 0x0000")) && errors.Any(e => e.Contains("status = 0x81")));
                 object report = Py.CallKw(se, "ReportEventStatusRecord", new object[] { 5, 0x01, Now(), 1, 0x8000, 0x8000, -128, 0xFF, 0 },
@@ -186,7 +184,7 @@ namespace In_Home_Display_Simulator.Tests
                 Until(() => reports.Count == 1);
                 Assert.Equal(new object[] { 5, 0x01 }, new[] { "issuer_event_id", "event_status" }.Select(n => Py.Attr(reports[0], n)));
                 object cancel = Py.CallKw(se, "CancelLoadControlEventRecord", new object[] { 5, 0x0008 }, "issuer_event_id", "device_class");
-                Assert.Equal(Py.Attr(status, "SUCCESS"), Py.Items(Py.Call(server, "cancel_event", cancel))[0]);
+                Assert.Equal(Status("SUCCESS"), Py.Items(Py.Call(server, "cancel_event", cancel))[0]);
                 Assert.Empty(Py.Items(Py.Attr(server, "events_record_list")));
                 Until(() => errors.Any(e => e.Contains("unsupported ZCL cluster command 0x0001")));
             });
@@ -200,7 +198,7 @@ namespace In_Home_Display_Simulator.Tests
             object server = Ops.GetIndex(Py.Attr(meter, "server_clusters"), 0x0702), client = Ops.GetIndex(Py.Attr(ipd, "client_clusters"), 0x0702);
             object summation = Ops.GetIndex(Py.Attr(server, "attributes"), new Tuple(new object[] { null, 0 }));
             Ops.SetAttrString(summation, "value", 12345);
-            var settings = new System.Collections.Generic.List<object>();
+            var settings = new List<object>();
             WithCallback("SE_SimpleMeteringCluster_client_gui", "default_event_update_callback", settings, () =>
             {
                 Py.Call(client, "discovered_matching_cluster", Address(AddressA, 1, 0x0702));
@@ -232,7 +230,7 @@ namespace In_Home_Display_Simulator.Tests
             Assert.Equal(new object[] { 11 }, Py.Items(Py.Attr(server, "events_record_list")).Select(r => (object)Id(r)));
 
             object ipd = Endpoint(Py.Attr(se, "SE_InPremiseDisplay"), 2, true), client = Cluster(ipd, "client", "SE_PriceCluster_client");
-            var shown = shownLog;
+            var shown = new List<object>();
             WithCallback("SE_PriceCluster_client", "default_event_update_callback", shown, () =>
             {
                 object[] sent = Py.Items(Py.Call(client, "get_scheduled_events", Address(AddressA, 1, 0x0700)));
