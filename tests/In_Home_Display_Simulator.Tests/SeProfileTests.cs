@@ -32,6 +32,7 @@ namespace In_Home_Display_Simulator.Tests
             finally
             {
                 foreach (object ep in endpoints) Py.Call(Py.Attr(ep, "socket"), "close");
+                Ops.SetAttrString(Py.Attr(zigbee, "default_xbee"), "serial", null);  // as the GUI's close_serial leaves it
                 Py.Call(serialA, "close"); Py.Call(serialB, "close");
             }
         }
