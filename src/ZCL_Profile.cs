@@ -713,6 +713,7 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 		classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_SERVER));
 		classDict[(object)"IDENTIFY"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND)), literal01);
 		classDict[(object)"IDENTIFY_QUERY"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND)), literal02);
+		classDict[(object)"identify_end_time"] = literal01;
 		classDict[(object)"IDENTIFY_QUERY_RESPONSE"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND)), literal01);
 		classDict[(object)"IDENTIFY_TIME_ID"] = literal01;
 		classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext3(IdentifyClusterServer_init), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);

@@ -13,7 +13,8 @@ namespace In_Home_Display_Simulator.Tests
         public readonly string[] Ports = { Path.Combine(Path.GetTempPath(), "xbee-test-a"), Path.Combine(Path.GetTempPath(), "xbee-test-b") };
         readonly XBeeRadio.RadioNetwork network;
         public XBeeRadios() { network = new XBeeRadio.RadioNetwork(Ports); }
-        public void Dispose() { network.Dispose(); }
+        /// <summary>Stops the radios and leaves the program's XBee without a port, as close_serial does.</summary>
+        public void Dispose() { Ops.SetAttrString(Py.Attr(Py.Import("zigbee"), "default_xbee"), "serial", null); network.Dispose(); }
     }
 
     public class ZigbeeTests : IClassFixture<XBeeRadios>
