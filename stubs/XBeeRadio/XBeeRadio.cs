@@ -1,7 +1,8 @@
 // Stand-in for XBee Smart Energy radios (a device; see README.md): each radio speaks the XBee API
 // in mode 1 (7E, length, API id, data, checksum; no escaping) on a pseudo-terminal linked under a
 // port name. It answers local and remote AT commands from its table of settings and carries
-// explicit TX frames (0x11) to the other radios as explicit RX frames (0x91), with a TX status (0x8B).
+// explicit TX frames (0x11) to the other radios as explicit RX frames (0x91), with a TX status (0x8B);
+// like the firmware, it answers ZDO Node and Power descriptor requests itself.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -156,12 +157,22 @@ namespace XBeeRadio
                         var targets = broadcast ? net.Radios.Where(r => r != this).ToList() : new List<Radio> { target }.Where(r => r != null).ToList();
                         byte[] rx = Bytes(Address64, 8).Concat(Bytes((ulong)Address16, 2)).Concat(d.Skip(11).Take(6))
                             .Concat(new[] { (byte)(broadcast ? 0x02 : 0x01) }).Concat(d.Skip(19)).ToArray();
+                        if (target != null && d.Length > 19 && d[12] == 0 && d[13] == 0 && (d[14] == 2 || d[14] == 3) && d[15] == 0 && d[16] == 0)
+                        { Send(0x91, target.DescriptorResponse(d[14], d[19])); targets.Clear(); }  // the firmware answers these itself
                         foreach (Radio r in targets) r.Send(0x91, rx);
                         int to16 = target != null ? target.Address16 : 0xFFFE;
                         if (d[0] != 0) Send(0x8B, new[] { d[0], (byte)(to16 >> 8), (byte)to16, (byte)0, (byte)(broadcast || target != null ? 0x00 : 0x24), (byte)0 });
                         break;
                     }
             }
+        }
+
+        /// <summary>The explicit RX of this radio's Node (2) or Power (3) descriptor response to a request with that sequence number.</summary>
+        byte[] DescriptorResponse(byte request, byte sequence)
+        {
+            bool coordinator = this == net.Radios[0];
+            byte[] descriptor = request == 2 ? new byte[] { (byte)(coordinator ? 0 : 1), 0x40, (byte)(coordinator ? 0x8F : 0x8E), 0x1E, 0x10, 0x50, 0x50, 0, (byte)(coordinator ? 0x41 : 0), 0, 0x50, 0, 0 } : new byte[] { 0x10, 0xC1 };
+            return Bytes(Address64, 8).Concat(Bytes((ulong)Address16, 2)).Concat(new byte[] { 0, 0, 0x80, request, 0, 0, 0x01, sequence, 0, (byte)Address16, (byte)(Address16 >> 8) }).Concat(descriptor).ToArray();
         }
 
         /// <summary>Reads (no parameter) or writes a setting; the status is 0 for OK, 2 for an invalid command.</summary>

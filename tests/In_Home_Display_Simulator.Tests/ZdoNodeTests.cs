@@ -1,7 +1,106 @@
+using System;
+using Tuple = IronPython.Runtime.Tuple;
+using System.Collections.Generic;
+using System.IO;
+using IronPython.Runtime;
+using IronPython.Runtime.Operations;
 using Xunit;
 
 namespace In_Home_Display_Simulator.Tests
 {
+    /// <summary>A ZigBee_Node on radio 1 (zigbee.default_xbee), as the GUI starts it, and a second node's ZDO endpoint on radio 2.</summary>
+    public class ZdoNodeTests : IClassFixture<XBeeRadios>, IDisposable
+    {
+        const string NodeAddress = "[00:13:A2:00:40:A0:00:01]!", OtherAddress = "[00:13:A2:00:40:A0:00:02]!";
+        readonly object zigbee = Py.Import("zigbee"), zdo = Py.Import("ZDO_Profile");
+        readonly object serial, serial2, node, other;
+        readonly List<string> errors = new List<string>();
+
+        public ZdoNodeTests(XBeeRadios radios)
+        {
+            Directory.CreateDirectory("WEB/python");
+            serial = Py.CallKw(Py.Import("serial"), "Serial", new object[] { radios.Ports[0], 9600, 0 }, "rtscts");
+            Ops.SetAttrString(Py.Attr(zigbee, "default_xbee"), "serial", serial);
+            Py.Call(zigbee, "ddo_set_param", null, "AO", 3);
+            node = Py.Call(Py.Import("ZigBee_Node"), "ZigBee_Node", false);
+            serial2 = Py.CallKw(Py.Import("serial"), "Serial", new object[] { radios.Ports[1], 9600, 0 }, "rtscts");
+            other = OtherNode(Ops.Call(Py.Attr(zigbee, "XBee"), serial2));
+        }
+
+        public void Dispose()
+        {
+            foreach (object ep in Py.Items(Py.Call(Py.Attr(node, "endpoints"), "values"))) Py.Call(ep, "close");
+            Py.Call(other, "close");
+            Py.Call(serial, "close"); Py.Call(serial2, "close");
+        }
+
+        /// <summary>The ZDO endpoint of a second node on radio 2; its node holds that endpoint alone.</summary>
+        object OtherNode(object xbee2)
+        {
+            object socket = Py.Import("socket"), mt = Py.Import("Misc_Types");
+            object s = Ops.Call(Py.Attr(socket, "socket"), Py.Attr(socket, "AF_ZIGBEE"), Py.Attr(socket, "SOCK_DGRAM"), Py.Attr(socket, "XBS_PROT_TRANSPORT"), xbee2);
+            Py.Call(s, "bind", new Tuple(new object[] { "", 0, 0, 0 }));
+            Py.Call(s, "setblocking", 0);
+            Py.Call(s, "setsockopt", Py.Attr(socket, "XBS_SOL_EP"), Py.Attr(socket, "XBS_SO_EP_TX_STATUS"), 1);
+            object owner = Ops.Call(Py.Attr(mt, "Record")), manager = Ops.Call(Py.Attr(mt, "Record"));
+            Ops.SetAttrString(owner, "addr_extended", OtherAddress);
+            Ops.SetAttrString(owner, "get_nwk_addr", new BuiltinFunction("get_nwk_addr", a => 0x6B01));
+            Ops.SetAttrString(owner, "send_error_message", new BuiltinFunction("send_error_message", a => { errors.Add(Ops.Str(a[1])); return null; }));
+            Ops.SetAttrString(manager, "received_zigbee_message", new BuiltinFunction("received_zigbee_message", a => null));
+            Ops.SetAttrString(manager, "received_TX_status", new BuiltinFunction("received_TX_status", a => null));
+            Ops.SetAttrString(owner, "device_manager", manager);
+            object ep = Ops.Call(Py.Attr(zdo, "ZDO_Endpoint"), new object[] { 0, owner, false, s }, new[] { "existing_socket" });
+            Ops.SetAttrString(owner, "endpoints", new Dict { { 0, ep } });
+            return ep;
+        }
+
+        /// <summary>Gives the node an endpoint 0x5E (Smart Energy profile, device 0x0507) with a server cluster 0x0000.</summary>
+        void AddEndpoint()
+        {
+            object ep = Py.Call(node, "add_endpoint", Py.Attr(Py.Import("ZCL_Endpoint"), "ZCL_Endpoint"), 0x5E, 0x0109, 0x0507, 0);
+            Py.Call(ep, "add_cluster", Py.Attr(Py.Import("ZCL_Cluster"), "ZCL_Cluster"), 0x0000, Py.Attr(Py.Attr(Py.Import("Misc_Constants"), "Cluster_Type"), "SERVER"));
+        }
+
+        /// <summary>Ticks both nodes until the condition holds (at most 5 s).</summary>
+        void Until(Func<bool> condition)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < 5000)
+            {
+                Py.Call(node, "tick"); Py.Call(other, "tick");
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(condition(), string.Join("\n", errors));
+        }
+
+        object Ask(string cluster, params object[] args)
+        {
+            object result = null;
+            var callback = new BuiltinFunction("callback", a => { result = a[2]; return null; });
+            var all = new List<object>(args) { callback };
+            Ops.Call(Py.Attr(Ops.GetIndex(Py.Attr(other, "client_clusters"), Py.Attr(Py.Attr(Py.Import("ZDO_Constants"), "ZDO_Clusters"), cluster)), "send_command"), all.ToArray());
+            Until(() => result != null);
+            return result;
+        }
+
+        [Fact]
+        public void NodeAnswersDescriptorRequests()
+        {
+            object nodeDesc = Ask("NODE_DESC_REQ_CLUSTER_ID", NodeAddress, "[0000]!");
+            Assert.Equal(new object[] { 0, 0, 0x101E }, new[] { Py.Attr(nodeDesc, "status"), Py.Attr(nodeDesc, "logical_type"), Py.Attr(nodeDesc, "manufacturer_code") });
+            object power = Ask("POWER_DESC_REQ_CLUSTER_ID", NodeAddress, "[0000]!");
+            Assert.Equal(new object[] { 0, 1 }, new[] { Py.Attr(power, "status"), Py.Attr(power, "current_power_source") });
+            AddEndpoint();
+            object active = Ask("ACTIVE_EP_REQ_CLUSTER_ID", NodeAddress, "[0000]!");
+            Assert.Equal(new object[] { 0x5E }, Py.Items(Py.Attr(active, "endpoint_id_list")));
+            object simple = Ask("SIMPLE_DESC_REQ_CLUSTER_ID", NodeAddress, "[0000]!", 0x5E);
+            Assert.Equal(new object[] { 0x5E, 0x0109, 0x0507 }, new[] { Py.Attr(simple, "endpoint_id"), Py.Attr(simple, "profile_id"), Py.Attr(simple, "device_id") });
+            Assert.Equal(new object[] { 0x0000 }, Py.Items(Py.Attr(simple, "input_cluster_id_list")));
+            object match = Ask("MATCH_DESC_REQ_CLUSTER_ID", NodeAddress, "[0000]!", 0x0109, Ops.MakeList(0x0000), new List());
+            Assert.Equal(new object[] { 0x5E }, Py.Items(Py.Attr(match, "endpoint_id_list")));
+        }
+    }
+
     public class InstallCodeTests
     {
         [Fact]
