@@ -2,6 +2,7 @@ using System;
 using Tuple = IronPython.Runtime.Tuple;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using IronPython.Runtime;
 using IronPython.Runtime.Operations;
 using Xunit;
@@ -11,6 +12,7 @@ namespace In_Home_Display_Simulator.Tests
     /// <summary>A ZigBee_Node on radio 1 (zigbee.default_xbee), as the GUI starts it, and a second node's ZDO endpoint on radio 2.</summary>
     public class ZdoNodeTests : IClassFixture<XBeeRadios>, IDisposable
     {
+        const string DevicesFile = "WEB/python/zdo_devices.txt";
         const string NodeAddress = "[00:13:A2:00:40:A0:00:01]!", OtherAddress = "[00:13:A2:00:40:A0:00:02]!";
         readonly object zigbee = Py.Import("zigbee"), zdo = Py.Import("ZDO_Profile");
         readonly object serial, serial2, node, other;
@@ -19,29 +21,29 @@ namespace In_Home_Display_Simulator.Tests
         public ZdoNodeTests(XBeeRadios radios)
         {
             Directory.CreateDirectory("WEB/python");
+            File.Delete(DevicesFile);
             serial = Py.CallKw(Py.Import("serial"), "Serial", new object[] { radios.Ports[0], 9600, 0 }, "rtscts");
             Ops.SetAttrString(Py.Attr(zigbee, "default_xbee"), "serial", serial);
             Py.Call(zigbee, "ddo_set_param", null, "AO", 3);
             node = Py.Call(Py.Import("ZigBee_Node"), "ZigBee_Node", false);
+            Ops.SetAttrString(node, "message_method", new BuiltinFunction("message_method", a => { errors.Add(Ops.Str(a[1])); return null; }));
             serial2 = Py.CallKw(Py.Import("serial"), "Serial", new object[] { radios.Ports[1], 9600, 0 }, "rtscts");
             other = OtherNode(Ops.Call(Py.Attr(zigbee, "XBee"), serial2));
         }
 
         public void Dispose()
         {
-            foreach (object ep in Py.Items(Py.Call(Py.Attr(node, "endpoints"), "values"))) Py.Call(ep, "close");
-            Py.Call(other, "close");
+            for (var watch = System.Diagnostics.Stopwatch.StartNew(); watch.ElapsedMilliseconds < 300; System.Threading.Thread.Sleep(10)) { Py.Call(node, "tick"); Py.Call(other, "tick"); }
+            foreach (object n in new[] { node, Py.Attr(other, "zigbee_node") })
+                foreach (object ep in Py.Items(Py.Call(Py.Attr(n, "endpoints"), "values"))) { Py.Call(ep, "close"); Py.Call(Py.Attr(ep, "socket"), "close"); }
             Py.Call(serial, "close"); Py.Call(serial2, "close");
+            File.Delete(DevicesFile);
         }
 
-        /// <summary>The ZDO endpoint of a second node on radio 2; its node holds that endpoint alone.</summary>
+        /// <summary>The ZDO endpoint of a second node on radio 2; that node also has an endpoint 0x5E with a server cluster 0x0000.</summary>
         object OtherNode(object xbee2)
         {
-            object socket = Py.Import("socket"), mt = Py.Import("Misc_Types");
-            object s = Ops.Call(Py.Attr(socket, "socket"), Py.Attr(socket, "AF_ZIGBEE"), Py.Attr(socket, "SOCK_DGRAM"), Py.Attr(socket, "XBS_PROT_TRANSPORT"), xbee2);
-            Py.Call(s, "bind", new Tuple(new object[] { "", 0, 0, 0 }));
-            Py.Call(s, "setblocking", 0);
-            Py.Call(s, "setsockopt", Py.Attr(socket, "XBS_SOL_EP"), Py.Attr(socket, "XBS_SO_EP_TX_STATUS"), 1);
+            object mt = Py.Import("Misc_Types");
             object owner = Ops.Call(Py.Attr(mt, "Record")), manager = Ops.Call(Py.Attr(mt, "Record"));
             Ops.SetAttrString(owner, "addr_extended", OtherAddress);
             Ops.SetAttrString(owner, "get_nwk_addr", new BuiltinFunction("get_nwk_addr", a => 0x6B01));
@@ -49,9 +51,22 @@ namespace In_Home_Display_Simulator.Tests
             Ops.SetAttrString(manager, "received_zigbee_message", new BuiltinFunction("received_zigbee_message", a => null));
             Ops.SetAttrString(manager, "received_TX_status", new BuiltinFunction("received_TX_status", a => null));
             Ops.SetAttrString(owner, "device_manager", manager);
-            object ep = Ops.Call(Py.Attr(zdo, "ZDO_Endpoint"), new object[] { 0, owner, false, s }, new[] { "existing_socket" });
-            Ops.SetAttrString(owner, "endpoints", new Dict { { 0, ep } });
+            object ep = Ops.Call(Py.Attr(zdo, "ZDO_Endpoint"), new object[] { 0, owner, false, Socket(xbee2, 0) }, new[] { "existing_socket" });
+            object ep2 = Ops.Call(Py.Attr(Py.Import("ZCL_Endpoint"), "ZCL_Endpoint"), new object[] { 0x5E, owner, false, Socket(xbee2, 0x5E) }, new[] { "existing_socket" });
+            Ops.SetAttrString(ep2, "profile_id", 0x0109); Ops.SetAttrString(ep2, "device_id", 0x0500);
+            Py.Call(ep2, "add_cluster", Py.Attr(Py.Import("ZCL_Cluster"), "ZCL_Cluster"), 0x0000, Py.Attr(Py.Attr(Py.Import("Misc_Constants"), "Cluster_Type"), "SERVER"));
+            Ops.SetAttrString(owner, "endpoints", new Dict { { 0, ep }, { 0x5E, ep2 } });
             return ep;
+        }
+
+        static object Socket(object xbee, int endpoint)
+        {
+            object socket = Py.Import("socket");
+            object s = Ops.Call(Py.Attr(socket, "socket"), Py.Attr(socket, "AF_ZIGBEE"), Py.Attr(socket, "SOCK_DGRAM"), Py.Attr(socket, "XBS_PROT_TRANSPORT"), xbee);
+            Py.Call(s, "bind", new Tuple(new object[] { "", endpoint, 0, 0 }));
+            Py.Call(s, "setblocking", 0);
+            Py.Call(s, "setsockopt", Py.Attr(socket, "XBS_SOL_EP"), Py.Attr(socket, "XBS_SO_EP_TX_STATUS"), 1);
+            return s;
         }
 
         /// <summary>Gives the node an endpoint 0x5E (Smart Energy profile, device 0x0507) with a server cluster 0x0000.</summary>
@@ -62,12 +77,13 @@ namespace In_Home_Display_Simulator.Tests
         }
 
         /// <summary>Ticks both nodes until the condition holds (at most 5 s).</summary>
-        void Until(Func<bool> condition)
+        void Until(Func<bool> condition, bool tickOther = true)
         {
             var watch = System.Diagnostics.Stopwatch.StartNew();
             while (!condition() && watch.ElapsedMilliseconds < 5000)
             {
-                Py.Call(node, "tick"); Py.Call(other, "tick");
+                Py.Call(node, "tick");
+                if (tickOther) Py.Call(other, "tick");
                 System.Threading.Thread.Sleep(10);
             }
             Assert.True(condition(), string.Join("\n", errors));
@@ -98,6 +114,38 @@ namespace In_Home_Display_Simulator.Tests
             Assert.Equal(new object[] { 0x0000 }, Py.Items(Py.Attr(simple, "input_cluster_id_list")));
             object match = Ask("MATCH_DESC_REQ_CLUSTER_ID", NodeAddress, "[0000]!", 0x0109, Ops.MakeList(0x0000), new List());
             Assert.Equal(new object[] { 0x5E }, Py.Items(Py.Attr(match, "endpoint_id_list")));
+        }
+
+        [Fact]
+        public void RefreshDiscoversAndRegistersTheOtherNodeAndMarksItInactiveWhenItStopsAnswering()
+        {
+            object registry = Py.Import("Configuration_Registry"), manager = Py.Attr(node, "device_manager");
+            Py.Call(registry, "set_registry_value", "ZDO_REQUIRE_EXPLICIT_DEVICE_ADD", false);
+            try
+            {
+                Ops.SetAttrString(manager, "match_desc_profile_id", 0x0109);
+                Ops.SetAttrString(manager, "match_desc_input_cluster_list", Ops.MakeList(0x0000));
+                Py.Call(manager, "refresh");
+                Until(() => Py.Call(manager, "get_device", OtherAddress) is object d && Py.Attr(d, "_simple_descriptors") != null);
+                object device = Py.Call(manager, "get_device", OtherAddress);
+                Assert.Equal(new object[] { 0x5E }, Py.Items(Py.Attr(device, "active_endpoints")));
+                Assert.Contains(OtherAddress, File.ReadAllText(DevicesFile));
+                object restarted = Py.Call(Py.Import("ZDO_device_manager"), "ZDO_Device_Manager", node);
+                Assert.NotNull(Py.Call(restarted, "get_device", OtherAddress));
+
+                // the other node stops answering: the broadcast's timeout counts as a failed transmission to it
+                Py.Call(registry, "set_registry_value", "ZDO_MAX_SEQUENTIAL_TX_FAILURES", 1);
+                Py.Call(manager, "refresh");
+                object conversation = Py.Items(Py.Attr(Ops.GetIndex(Py.Attr(Ops.GetIndex(Py.Attr(node, "endpoints"), 0), "client_clusters"), 0x0006), "conversations")).Last();
+                Py.Call(conversation, "use_main_timer");
+                Ops.SetAttrString(conversation, "timeout", 0);
+                Until(() => !Ops.IsTrue(Py.Attr(device, "active")), tickOther: false);
+            }
+            finally
+            {
+                Py.Call(registry, "set_registry_value", "ZDO_REQUIRE_EXPLICIT_DEVICE_ADD", null);
+                Py.Call(registry, "set_registry_value", "ZDO_MAX_SEQUENTIAL_TX_FAILURES", null);
+            }
         }
     }
 
