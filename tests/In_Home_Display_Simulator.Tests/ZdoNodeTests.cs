@@ -147,6 +147,17 @@ namespace In_Home_Display_Simulator.Tests
                 Py.Call(registry, "set_registry_value", "ZDO_MAX_SEQUENTIAL_TX_FAILURES", null);
             }
         }
+
+        [Fact]
+        public void DeviceAnnounceReachesTheManager()
+        {
+            object manager = Py.Attr(node, "device_manager");
+            Py.Call(manager, "register_device", OtherAddress);
+            object device = Py.Call(manager, "get_device", OtherAddress);
+            object broadcast = Py.Attr(Py.Attr(Py.Import("Misc_Constants"), "Digi_XBee"), "BROADCAST_MAC");
+            Py.Call(other, "send_message", new Tuple(new object[] { broadcast, 0, 0, 0x0013 }), "\x01\x02\x6B\x02\x00\xA0\x40\x00\xA2\x13\x00\x8E");
+            Until(() => "[6B02]!".Equals(Py.Attr(device, "addr_short")));
+        }
     }
 
     public class InstallCodeTests

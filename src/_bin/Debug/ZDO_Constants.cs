@@ -69,7 +69,7 @@ using System.Runtime.CompilerServices;
 	internal static readonly object gnl = 0x8005;
 	internal static readonly object gnm = 0x0006;
 	internal static readonly object gnn = 0x8006;
-	internal static readonly object gno = 0x0013;
+	internal static readonly object gno = 0x8013;  // Device_annce (0x0013) keyed as a server cluster: ZDO_Endpoint files requests under cluster | 0x8000 and masks this id with CLIENT_MASK
 	internal static readonly object gnp = 0x0034;
 	internal static readonly object gnq = 0x0036;
 	private static int symbol___version__ = SymbolTable.StringToId("__version__").Id;
