@@ -2,7 +2,7 @@
 // in mode 1 (7E, length, API id, data, checksum; no escaping) on a pseudo-terminal linked under a
 // port name. It answers local and remote AT commands from its table of settings and carries
 // explicit TX frames (0x11) to the other radios as explicit RX frames (0x91), with a TX status (0x8B);
-// like the firmware, it answers ZDO Node and Power descriptor requests itself.
+// like the firmware, it answers ZDO Node/Power descriptor, Mgmt_Leave and Mgmt_Permit_Joining requests itself.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -54,6 +54,7 @@ namespace XBeeRadio
     sealed class Radio
     {
         static readonly string[] ExecuteCommands = { "WR", "AC", "FR", "RE", "NR", "CB" };
+        static readonly byte[] StackRequests = { 0x02, 0x03, 0x34, 0x36 };
         readonly RadioNetwork net;
         readonly Dictionary<string, byte[]> settings = new Dictionary<string, byte[]>();
         readonly object writeLock = new object();
@@ -157,8 +158,8 @@ namespace XBeeRadio
                         var targets = broadcast ? net.Radios.Where(r => r != this).ToList() : new List<Radio> { target }.Where(r => r != null).ToList();
                         byte[] rx = Bytes(Address64, 8).Concat(Bytes((ulong)Address16, 2)).Concat(d.Skip(11).Take(6))
                             .Concat(new[] { (byte)(broadcast ? 0x02 : 0x01) }).Concat(d.Skip(19)).ToArray();
-                        if (target != null && d.Length > 19 && d[12] == 0 && d[13] == 0 && (d[14] == 2 || d[14] == 3) && d[15] == 0 && d[16] == 0)
-                        { Send(0x91, target.DescriptorResponse(d[14], d[19])); targets.Clear(); }  // the firmware answers these itself
+                        if (target != null && d.Length > 19 && d[12] == 0 && d[13] == 0 && Array.IndexOf(StackRequests, d[14]) >= 0 && d[15] == 0 && d[16] == 0)
+                        { Send(0x91, target.ZdoResponse(d[14], d.Skip(19).ToArray())); targets.Clear(); }  // the firmware answers these itself
                         foreach (Radio r in targets) r.Send(0x91, rx);
                         int to16 = target != null ? target.Address16 : 0xFFFE;
                         if (d[0] != 0) Send(0x8B, new[] { d[0], (byte)(to16 >> 8), (byte)to16, (byte)0, (byte)(broadcast || target != null ? 0x00 : 0x24), (byte)0 });
@@ -167,12 +168,15 @@ namespace XBeeRadio
             }
         }
 
-        /// <summary>The explicit RX of this radio's Node (2) or Power (3) descriptor response to a request with that sequence number.</summary>
-        byte[] DescriptorResponse(byte request, byte sequence)
+        /// <summary>The explicit RX of this radio's answer to a ZDO request its stack handles: Node (2) or Power (3) descriptor,
+        /// Mgmt_Leave (0x34) or Mgmt_Permit_Joining (0x36, which sets NJ); the request's payload starts with its sequence number.</summary>
+        byte[] ZdoResponse(byte request, byte[] payload)
         {
             bool coordinator = this == net.Radios[0];
-            byte[] descriptor = request == 2 ? new byte[] { (byte)(coordinator ? 0 : 1), 0x40, (byte)(coordinator ? 0x8F : 0x8E), 0x1E, 0x10, 0x50, 0x50, 0, (byte)(coordinator ? 0x41 : 0), 0, 0x50, 0, 0 } : new byte[] { 0x10, 0xC1 };
-            return Bytes(Address64, 8).Concat(Bytes((ulong)Address16, 2)).Concat(new byte[] { 0, 0, 0x80, request, 0, 0, 0x01, sequence, 0, (byte)Address16, (byte)(Address16 >> 8) }).Concat(descriptor).ToArray();
+            byte[] answer = request == 2 ? new byte[] { 0, (byte)Address16, (byte)(Address16 >> 8), (byte)(coordinator ? 0 : 1), 0x40, (byte)(coordinator ? 0x8F : 0x8E), 0x1E, 0x10, 0x50, 0x50, 0, (byte)(coordinator ? 0x41 : 0), 0, 0x50, 0, 0 }
+                : request == 3 ? new byte[] { 0, (byte)Address16, (byte)(Address16 >> 8), 0x10, 0xC1 } : new byte[] { 0 };
+            if (request == 0x36 && payload.Length > 1) { byte[] ignored; At("NJ", new[] { payload[1] }, out ignored); }
+            return Bytes(Address64, 8).Concat(Bytes((ulong)Address16, 2)).Concat(new byte[] { 0, 0, 0x80, request, 0, 0, 0x01, payload[0] }).Concat(answer).ToArray();
         }
 
         /// <summary>Reads (no parameter) or writes a setting; the status is 0 for OK, 2 for an invalid command.</summary>

@@ -158,6 +158,23 @@ namespace In_Home_Display_Simulator.Tests
             Py.Call(other, "send_message", new Tuple(new object[] { broadcast, 0, 0, 0x0013 }), "\x01\x02\x6B\x02\x00\xA0\x40\x00\xA2\x13\x00\x8E");
             Until(() => "[6B02]!".Equals(Py.Attr(device, "addr_short")));
         }
+
+        [Fact]
+        public void EnableJoiningSetsNJAndPermitsJoiningOnTheOtherNodeAndRemoveDeviceSendsLeave()
+        {
+            object manager = Py.Attr(node, "device_manager");
+            Py.Call(manager, "register_device", OtherAddress);
+            Py.Call(manager, "query_match_descriptor", OtherAddress);
+            Until(() => Ops.IsTrue(Py.Attr(Py.Call(manager, "get_device", OtherAddress), "active")));
+            Py.Call(manager, "enable_joining", 60);
+            Assert.Equal("\xFE", Py.Call(zigbee, "ddo_get_param", null, "NJ"));
+            Until(() => "\xFE".Equals(Py.Call(zigbee, "ddo_get_param", OtherAddress, "NJ")));
+
+            Py.Call(manager, "remove_device", OtherAddress);
+            Assert.Null(Py.Call(manager, "get_device", OtherAddress));
+            Until(() => errors.Any(e => e.Contains("Leave request to " + OtherAddress + " was successful")));
+            Assert.Equal("Exception: Cannot unregister local device.", Py.Raises(() => Py.Call(manager, "remove_device", NodeAddress)));
+        }
     }
 
     public class InstallCodeTests
