@@ -89,11 +89,13 @@ namespace In_Home_Display_Simulator.Tests
             Assert.True(condition(), string.Join("\n", errors));
         }
 
+        /// <summary>Sends the other node's ZDO request to the node; gives the response record, or the error callback's text.</summary>
         object Ask(string cluster, params object[] args)
         {
             object result = null;
             var callback = new BuiltinFunction("callback", a => { result = a[2]; return null; });
-            var all = new List<object>(args) { callback };
+            var errorCallback = new BuiltinFunction("error_callback", a => { result = a[1]; return null; });
+            var all = new List<object>(args) { callback, errorCallback };
             Ops.Call(Py.Attr(Ops.GetIndex(Py.Attr(other, "client_clusters"), Py.Attr(Py.Attr(Py.Import("ZDO_Constants"), "ZDO_Clusters"), cluster)), "send_command"), all.ToArray());
             Until(() => result != null);
             return result;
@@ -112,6 +114,7 @@ namespace In_Home_Display_Simulator.Tests
             object simple = Ask("SIMPLE_DESC_REQ_CLUSTER_ID", NodeAddress, "[0000]!", 0x5E);
             Assert.Equal(new object[] { 0x5E, 0x0109, 0x0507 }, new[] { Py.Attr(simple, "endpoint_id"), Py.Attr(simple, "profile_id"), Py.Attr(simple, "device_id") });
             Assert.Equal(new object[] { 0x0000 }, Py.Items(Py.Attr(simple, "input_cluster_id_list")));
+            Assert.Equal("ZDO response contains unsuccessful status 0x83", Ask("SIMPLE_DESC_REQ_CLUSTER_ID", NodeAddress, "[0000]!", 0x10));
             object match = Ask("MATCH_DESC_REQ_CLUSTER_ID", NodeAddress, "[0000]!", 0x0109, Ops.MakeList(0x0000), new List());
             Assert.Equal(new object[] { 0x5E }, Py.Items(Py.Attr(match, "endpoint_id_list")));
         }
