@@ -24,6 +24,7 @@ namespace In_Home_Display_Simulator.Tests
         public void Dispose()
         {
             foreach (object id in Py.Items(Py.Call(Py.Attr(Node, "endpoints"), "keys"))) Py.Call(Node, "remove_endpoint", id);
+            foreach (object socket in Py.Items(Py.Call(Py.Attr(Node, "sockets"), "values"))) Py.Call(socket, "close");
             Py.Call(serial, "close");
             radios.Dispose();
         }
