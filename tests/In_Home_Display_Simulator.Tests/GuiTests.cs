@@ -92,5 +92,50 @@ namespace In_Home_Display_Simulator.Tests
             }
             finally { form.Close(); form.Dispose(); }
         }
+    
+        static void Type(Form form, string textBox, string text, string handler) { Control<TextBox>(form, textBox).Text = text; Click(form, handler); }
+
+        [Fact]
+        public void SettingsAreSetAndTheCertificateIsLoadedWrittenAndRemoved()
+        {
+            Form form = OpenConnected();
+            object zigbee = Py.Import("zigbee"), time = Py.Import("time"), sleep = Py.Attr(time, "sleep");
+            string certFile = System.IO.Path.GetTempFileName();
+            try
+            {
+                Click(form, "_refresh_settings_button_Click");
+                Assert.Equal("Refreshed XBee Settings", Status(form));
+                Type(form, "_ext_pan_id_textBox", "00000000000012AB", "_set_pan_id_button_Click");
+                Assert.Equal("Set Extended PAN ID to: 00000000000012AB", Status(form));
+                Assert.Equal("0x00000000000012AB", Text(form, "_ext_pan_id_textBox"));
+                Type(form, "_link_key_textBox", "5A6967426565416C6C69616E63653039", "_set_link_key_button_Click");
+                Assert.Equal("Set Link Key to: 5A6967426565416C6C69616E63653039", Status(form));
+                Assert.Equal("ZigBeeAlliance09", Py.Call(zigbee, "ddo_get_param", null, "KY"));
+                Type(form, "_install_code_textBox", "83FED3407A939723A5C639B26916D505C3B5", "_set_install_code_button_Click");
+                Assert.Equal("Set Install Code to: 83FED3407A939723A5C639B26916D505C3B5", Status(form));
+                Assert.Equal("\x66\xB6\x90\x09", ((string)Py.Call(zigbee, "ddo_get_param", null, "KY")).Substring(0, 4));
+                Type(form, "_install_code_textBox", "83FED3407A939723A5C639B26916D505C3B6", "_set_install_code_button_Click");
+                Assert.StartsWith("Failed to set Install Code - Install code CRC", Status(form));
+                Click(form, "_join_button_Click");
+                Assert.Equal("Attempting to join network", Status(form));
+                Click(form, "_enable_joining_button_Click");
+                Assert.Equal("Enabled Joining", Status(form));
+
+                System.IO.File.WriteAllLines(certFile, new[] { "CA Public Key: 0200FDE8A7F3D1084224962A4E7C54E69AC3F04DA6B8", "Implicit Cert: 0304", "Private Key: 00B8" });
+                var dialog = Control<OpenFileDialog>(form, "_openFileDialog1");
+                dialog.FileName = certFile;
+                Py.Call(form, "_openFileDialog1_FileOk", dialog, new System.ComponentModel.CancelEventArgs());
+                Assert.Equal("0200FDE8A7F3D1084224962A4E7C54E69AC3F04DA6B8|0304|00B8", Text(form, "_ca_public_key_textBox") + "|" + Text(form, "_implicit_cert_textBox") + "|" + Text(form, "_private_key_textBox"));
+                Ops.SetAttrString(time, "sleep", new IronPython.Runtime.BuiltinFunction("sleep", a => null));  // the radio needs no 5 s after WR and FR
+                Click(form, "_write_cert_button_Click");
+                Assert.Equal("Cert written to XBee", Status(form));
+                Assert.Equal("\x03\x04", Py.Call(zigbee, "ddo_get_param", null, "ZT"));
+                Click(form, "_remove_cert_button_Click");
+                Assert.Equal("Removed cert from XBee", Status(form));
+                Assert.Equal("\0", Py.Call(zigbee, "ddo_get_param", null, "ZT"));
+                Assert.Equal("", Text(form, "_implicit_cert_textBox"));
+            }
+            finally { Ops.SetAttrString(time, "sleep", sleep); System.IO.File.Delete(certFile); form.Close(); form.Dispose(); }
+        }
     }
 }
