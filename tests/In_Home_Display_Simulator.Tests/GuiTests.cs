@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using IronPython.Runtime;
 using IronPython.Runtime.Operations;
+using Tuple = IronPython.Runtime.Tuple;
 using Xunit;
 
 namespace In_Home_Display_Simulator.Tests
@@ -9,6 +11,55 @@ namespace In_Home_Display_Simulator.Tests
     /// <summary>GUI tests share one collection: Mono's WinForms does not take them in parallel. Run under Xvfb.</summary>
     [CollectionDefinition("GUI", DisableParallelization = true)]
     public class GuiCollection { }
+
+    /// <summary>The other side of the network on the coordinator radio (the form's node is on the router radio, so a trust center
+    /// does not hold the other devices back): a node (a record standing for ZigBee_Node) with its ZDO endpoint and the endpoints
+    /// added to it, each on a socket of that radio's own zigbee.XBee.</summary>
+    sealed class OtherNode : IDisposable
+    {
+        public const string Address = "[00:13:A2:00:40:A0:00:01]!";
+        public readonly object Node;
+        public readonly System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
+        readonly object serial, xbee;
+
+        public OtherNode(string port)
+        {
+            object zigbee = Py.Import("zigbee"), mt = Py.Import("Misc_Types");
+            serial = Py.CallKw(Py.Import("serial"), "Serial", new object[] { port, 9600, 0 }, "rtscts");
+            xbee = Ops.Call(Py.Attr(zigbee, "XBee"), serial);
+            Node = Ops.Call(Py.Attr(mt, "Record"));
+            object manager = Ops.Call(Py.Attr(mt, "Record"));
+            Ops.SetAttrString(manager, "received_zigbee_message", new BuiltinFunction("received_zigbee_message", a => null));
+            Ops.SetAttrString(manager, "received_TX_status", new BuiltinFunction("received_TX_status", a => null));
+            Ops.SetAttrString(Node, "device_manager", manager);
+            Ops.SetAttrString(Node, "addr_extended", Address);
+            Ops.SetAttrString(Node, "get_nwk_addr", new BuiltinFunction("get_nwk_addr", a => 0));
+            Ops.SetAttrString(Node, "send_error_message", new BuiltinFunction("send_error_message", a => { Messages.Add(Ops.Str(a[a.Length - 1])); return null; }));
+            Ops.SetAttrString(Node, "endpoints", new Dict());
+            Add(Py.Attr(Py.Import("ZDO_Profile"), "ZDO_Endpoint"), 0);
+        }
+
+        /// <summary>An endpoint of that class on the node, as ZigBee_Node.add_endpoint makes it but with a socket of the second radio.</summary>
+        public object Add(object endpointClass, int id)
+        {
+            object socket = Py.Import("socket");
+            object s = Ops.Call(Py.Attr(socket, "socket"), Py.Attr(socket, "AF_ZIGBEE"), Py.Attr(socket, "SOCK_DGRAM"), Py.Attr(socket, "XBS_PROT_TRANSPORT"), xbee);
+            Py.Call(s, "bind", new Tuple(new object[] { "", id, 0, 0 }));
+            Py.Call(s, "setblocking", 0);
+            Py.Call(s, "setsockopt", Py.Attr(socket, "XBS_SOL_EP"), Py.Attr(socket, "XBS_SO_EP_TX_STATUS"), 1);
+            object ep = Ops.Call(endpointClass, new object[] { id, Node, false, s }, new[] { "existing_socket" });
+            Ops.SetIndex(Py.Attr(Node, "endpoints"), id, ep);
+            return ep;
+        }
+
+        public void Tick() { foreach (object ep in Py.Items(Py.Call(Py.Attr(Node, "endpoints"), "values"))) Py.Call(ep, "tick"); }
+
+        public void Dispose()
+        {
+            foreach (object ep in Py.Items(Py.Call(Py.Attr(Node, "endpoints"), "values"))) Py.Call(ep, "close");
+            Py.Call(serial, "close");
+        }
+    }
 
     [Collection("GUI")]
     public class GuiTests : IClassFixture<XBeeRadios>
@@ -20,12 +71,12 @@ namespace In_Home_Display_Simulator.Tests
         static string Status(Form form) { return ((ToolStripStatusLabel)Py.Attr(form, "_statusbar")).Text; }
         static void Click(Form form, string handler) { Py.Call(form, handler, form, EventArgs.Empty); Pump(); }
 
-        /// <summary>The window with the XBee opened on the first stand-in radio, as Open does with the port selected.</summary>
+        /// <summary>The window with the XBee opened on the second stand-in radio (a router), as Open does with the port selected.</summary>
         Form OpenConnected()
         {
             Form form = OpenWindow();
             var ports = Control<ListBox>(form, "_port_listBox");
-            ports.SelectedIndex = ports.Items.Add(radios.Ports[0]);
+            ports.SelectedIndex = ports.Items.Add(radios.Ports[1]);
             Control<ComboBox>(form, "_baud_comboBox").Text = "9600";
             Click(form, "_open_button_Click");
             return form;
@@ -40,6 +91,18 @@ namespace In_Home_Display_Simulator.Tests
             form.Show();
             Pump();
             return form;
+        }
+
+        /// <summary>Runs the form's timer handler and ticks the other node until the condition holds (at most 5 s).</summary>
+        static void Until(Form form, OtherNode other, Func<bool> condition)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < 5000)
+            {
+                Click(form, "_timer1_Tick"); other?.Tick();
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(condition(), (other == null ? "" : string.Join("\n", other.Messages)) + "\nSTATUS:" + Status(form) + "\nDEBUG:" + string.Join("\n", Control<DataGridView>(form, "_debug_GridView").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value)))) + "\nTREE:" + string.Join("\n", Control<TreeView>(form, "_network_treeView").Nodes.Cast<TreeNode>().Select(n => n.Text)));
         }
 
         static void Pump() { for (int i = 0; i < 10; i++) Application.DoEvents(); }
@@ -73,11 +136,11 @@ namespace In_Home_Display_Simulator.Tests
             Form form = OpenConnected();
             try
             {
-                Assert.Equal("Connected to XBee on " + radios.Ports[0] + " - 9600", Status(form));
-                Assert.Equal(radios.Ports[0] + " - 9600", Text(form, "_COM_textBox"));
-                Assert.Equal("0x3175", Text(form, "_xbee_sw_version_textBox"));
+                Assert.Equal("Connected to XBee on " + radios.Ports[1] + " - 9600", Status(form));
+                Assert.Equal(radios.Ports[1] + " - 9600", Text(form, "_COM_textBox"));
+                Assert.Equal("0x3375", Text(form, "_xbee_sw_version_textBox"));
                 Assert.Equal("0x000000000000ABCD", Text(form, "_ext_pan_id_textBox"));
-                Assert.Equal("[0000]!", Text(form, "_net_addr_textBox"));
+                Assert.Equal("[6B01]!", Text(form, "_net_addr_textBox"));
                 Assert.True(Control<CheckBox>(form, "_enable_display_checkBox").Enabled);
                 Assert.True(Control<CheckBox>(form, "_enable_meter_checkBox").Enabled);
                 Click(form, "_close_button_Click");
@@ -136,6 +199,42 @@ namespace In_Home_Display_Simulator.Tests
                 Assert.Equal("", Text(form, "_implicit_cert_textBox"));
             }
             finally { Ops.SetAttrString(time, "sleep", sleep); System.IO.File.Delete(certFile); form.Close(); form.Dispose(); }
+        }
+    
+        [Fact]
+        public void NetworkTreeShowsTheOtherNodeAndReadsAndWritesAnAttribute()
+        {
+            Form form = OpenConnected();
+            var other = new OtherNode(radios.Ports[0]);
+            try
+            {
+                other.Add(Py.Attr(Py.Import("SE_Profile"), "SE_EnergyServicePortal"), 0x5E);
+                var tree = Control<TreeView>(form, "_network_treeView");
+                Control<TabControl>(form, "_tabControl1").SelectedIndex = 1;
+                Until(form, other, () => tree.Nodes.Count > 1 && tree.Nodes[1].Nodes.Count > 0);
+                TreeNode device = tree.Nodes[1], endpoint = device.Nodes[0];
+                Assert.EndsWith("[00:13:A2:00:40:A0:00:02]! (local device)", tree.Nodes[0].Text);
+                Assert.EndsWith(" - " + OtherNode.Address, device.Text);
+                Assert.Equal("Endpoint 0x5E - Energy Service Portal", endpoint.Text);
+                TreeNode basic = endpoint.Nodes[0].Nodes[0];
+                Assert.StartsWith("Cluster 0x0000", basic.Text);
+                Py.Call(form, "_before_expand_event", tree, new TreeViewCancelEventArgs(basic, false, TreeViewAction.Expand));
+                Until(form, other, () => basic.Nodes.Count > 1);
+                TreeNode attribute = basic.Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("Attribute 0x0011"));
+                tree.SelectedNode = device;
+                Pump();
+                Assert.Equal(OtherNode.Address, Text(form, "_node_eui_textBox"));
+                tree.SelectedNode = attribute;
+                Until(form, other, () => Text(form, "_attribute_type_name_textBox") == "Enum8");
+                Assert.Equal("0x0011|0x0000", Text(form, "_attribute_id_textBox") + "|" + Text(form, "_cluster_id_textBox"));
+                Control<TextBox>(form, "_attribute_write_value_textBox").Text = "3";
+                Click(form, "_attribute_write_button_Click");
+                Until(form, other, () => Text(form, "_attribute_value_textBox") == "3");
+                Control<TextBox>(form, "_attribute_value_textBox").Text = "";
+                Click(form, "_attribute_read_button_Click");
+                Until(form, other, () => Text(form, "_attribute_value_textBox") == "3");
+            }
+            finally { other.Dispose(); form.Close(); form.Dispose(); }
         }
     }
 }
