@@ -445,10 +445,11 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
     }
     private static Dict fwi(object context, object locals) {
         object clusterCommand = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND));
-        Dict classDict = Ops.MakeDict(8);
+        Dict classDict = Ops.MakeDict(9);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_METERING_CLUSTER_ID));
         classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_CLIENT));
+        classDict[(object)"enable_APS_encryption"] = Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True");
         classDict[(object)"GET_PROFILE"] = Ops.MakeTuple(clusterCommand, fqr);
         classDict[(object)"REQUEST_MIRROR_RESPONSE"] = Ops.MakeTuple(clusterCommand, fqq);
         classDict[(object)"REMOVE_MIRROR"] = Ops.MakeTuple(clusterCommand, frc);

@@ -715,6 +715,8 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 		classDict[(object)"IDENTIFY_QUERY"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND)), literal02);
 		classDict[(object)"IDENTIFY_QUERY_RESPONSE"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND)), literal01);
 		classDict[(object)"IDENTIFY_TIME_ID"] = literal01;
+		classDict[(object)"identify_end_time"] = literal01;
+		classDict[(object)"is_identifying"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
 		classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext3(IdentifyClusterServer_init), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
 		classDict[(object)"identify_time_write_callback"] = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(staticmethod.CurrentValue, myModule__py, "staticmethod"), new Function1(myModule__py, "identify_time_write_callback", new CallTargetWithContext1(IdentifyClusterServer_identify_time_write_callback), new string[] { "identify_time_attribute" }, new object[0]));
 		classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(IdentifyClusterServer_tick_sec), new string[] { "self" }, new object[0]);

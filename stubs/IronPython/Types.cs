@@ -89,6 +89,8 @@ namespace IronPython.Runtime
     {
         public readonly object Self, Function;
         public BoundMethod(object self, object function) { Self = self; Function = function; }
+        public override bool Equals(object o) { var m = o as BoundMethod; return m != null && ReferenceEquals(m.Self, Self) && Equals(m.Function, Function); }  // obj.f == obj.f
+        public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(Self) ^ Function.GetHashCode(); }
         public override string ToString() { return "<bound method " + Ops.Str(Ops.GetAttrString(Function, "__name__")) + ">"; }
     }
 

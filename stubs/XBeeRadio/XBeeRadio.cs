@@ -155,7 +155,7 @@ namespace XBeeRadio
                         Radio target = broadcast ? null : net.Find(dst64, dst16);
                         var targets = broadcast ? net.Radios.Where(r => r != this).ToList() : new List<Radio> { target }.Where(r => r != null).ToList();
                         byte[] rx = Bytes(Address64, 8).Concat(Bytes((ulong)Address16, 2)).Concat(d.Skip(11).Take(6))
-                            .Concat(new[] { (byte)(broadcast ? 0x02 : 0x01) }).Concat(d.Skip(19)).ToArray();
+                            .Concat(new[] { (byte)((broadcast ? 0x02 : 0x01) | (d[18] & 0x20)) }).Concat(d.Skip(19)).ToArray();
                         foreach (Radio r in targets) r.Send(0x91, rx);
                         int to16 = target != null ? target.Address16 : 0xFFFE;
                         if (d[0] != 0) Send(0x8B, new[] { d[0], (byte)(to16 >> 8), (byte)to16, (byte)0, (byte)(broadcast || target != null ? 0x00 : 0x24), (byte)0 });

@@ -105,6 +105,16 @@ namespace In_Home_Display_Simulator.Tests
             Assert.True(condition(), (other == null ? "" : string.Join("\n", other.Messages)) + "\nSTATUS:" + Status(form) + "\nDEBUG:" + string.Join("\n", Control<DataGridView>(form, "_debug_GridView").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value)))) + "\nTREE:" + string.Join("\n", Control<TreeView>(form, "_network_treeView").Nodes.Cast<TreeNode>().Select(n => n.Text)));
         }
 
+        /// <summary>Closes the port as the Close button does (the form's sockets stay bound to zigbee.default_xbee otherwise), then the window;
+        /// its timer is stopped, as Display_Form.Dispose leaves the components to the end of the program. The last TX statuses are taken in
+        /// first: one read after the port is opened again finds its endpoint gone.</summary>
+        static void Close(Form form)
+        {
+            Control<Timer>(form, "_timer1").Enabled = false;
+            for (int i = 0; i < 5; i++) { Click(form, "_timer1_Tick"); System.Threading.Thread.Sleep(20); }
+            try { Click(form, "_close_button_Click"); } finally { form.Close(); form.Dispose(); }
+        }
+
         static void Pump() { for (int i = 0; i < 10; i++) Application.DoEvents(); }
 
         static T Control<T>(Form form, string name) { return (T)Py.Attr(form, name); }
@@ -127,7 +137,7 @@ namespace In_Home_Display_Simulator.Tests
                 Py.Call(form, "_refresh_button_Click", form, EventArgs.Empty);
                 Assert.Equal(expected.Length, ports.Items.Count);
             }
-            finally { form.Close(); form.Dispose(); }
+            finally { Close(form); }
         }
     
         [Fact]
@@ -153,7 +163,7 @@ namespace In_Home_Display_Simulator.Tests
                 Click(form, "_open_button_Click");
                 Assert.StartsWith("Failure on serial port: /nonexistent/port - ", Status(form));
             }
-            finally { form.Close(); form.Dispose(); }
+            finally { Close(form); }
         }
     
         static void Type(Form form, string textBox, string text, string handler) { Control<TextBox>(form, textBox).Text = text; Click(form, handler); }
@@ -198,7 +208,7 @@ namespace In_Home_Display_Simulator.Tests
                 Assert.Equal("\0", Py.Call(zigbee, "ddo_get_param", null, "ZT"));
                 Assert.Equal("", Text(form, "_implicit_cert_textBox"));
             }
-            finally { Ops.SetAttrString(time, "sleep", sleep); System.IO.File.Delete(certFile); form.Close(); form.Dispose(); }
+            finally { Ops.SetAttrString(time, "sleep", sleep); System.IO.File.Delete(certFile); Close(form); }
         }
     
         [Fact]
@@ -234,7 +244,42 @@ namespace In_Home_Display_Simulator.Tests
                 Click(form, "_attribute_read_button_Click");
                 Until(form, other, () => Text(form, "_attribute_value_textBox") == "3");
             }
-            finally { other.Dispose(); form.Close(); form.Dispose(); }
+            finally { other.Dispose(); Close(form); }
+        }
+    
+        [Fact]
+        public void DisplayShowsTimePriceMessageAndTheOtherSidesMeter()
+        {
+            Form form = OpenConnected();
+            var other = new OtherNode(radios.Ports[0]);
+            object se = Py.Import("SE_Profile"), messageServer = Py.Attr(se, "SE_MessageCluster_server");
+            var confirmations = new System.Collections.Generic.List<object>();
+            Ops.SetAttrString(messageServer, "default_confirmation_callback", new BuiltinFunction("confirmed", a => { confirmations.Add(a[1]); return null; }));
+            try
+            {
+                object esp = other.Add(Py.Attr(se, "SE_EnergyServicePortal"), 0x5E), meter = other.Add(Py.Attr(Py.Import("gui_extension"), "SE_MeteringDevice"), 0x5F);
+                Ops.SetAttrString(Ops.GetIndex(Py.Attr(Ops.GetIndex(Py.Attr(meter, "server_clusters"), 0x0702), "attributes"), new Tuple(new object[] { null, 0 })), "value", 12345);
+                Py.Call(Ops.GetIndex(Py.Attr(esp, "server_clusters"), 0x0700), "add_event",
+                    Py.CallKw(se, "PublishPriceRecord", new object[] { 0x1234, "peak", 7, 0, 60, 1525, 0x20 }, "start_time", "duration_in_minutes", "price", "price_trailing_digit"));
+                Control<TabControl>(form, "_tabControl1").SelectedIndex = 2;
+                Control<CheckBox>(form, "_enable_display_checkBox").Checked = true;
+                Until(form, other, () => Text(form, "_price_client_textBox") != "$##.##" && !Text(form, "_meter_client_textBox").StartsWith("#") && Text(form, "_UTC_time_textBox") != "");
+                Assert.Equal("$15.25|0x0007|peak", Text(form, "_price_client_textBox") + "|" + Text(form, "_price_client_event_id_textBox") + "|" + Text(form, "_price_client_rate_label_textBox"));
+                Assert.Equal("00012.35", Text(form, "_meter_client_textBox"));
+                Assert.Equal(DateTime.Now.Year.ToString(), Text(form, "_currrent_time_textBox").Split(' ').Last());
+                Assert.InRange(long.Parse(Text(form, "_UTC_time_textBox")), 0x10000000, 0x7FFFFFFF);
+
+                object server = Ops.GetIndex(Py.Attr(esp, "server_clusters"), 0x0703);
+                Py.Call(server, "discovered_matching_cluster", new Tuple(new object[] { "[00:13:A2:00:40:A0:00:02]!", Py.Attr(Py.Attr(Py.Attr(form, "_extension"), "ipd"), "endpoint_id"), 0x0109, 0x0703 }));
+                Py.Call(server, "add_event", Py.Call(se, "DisplayMessageRecord", 0x22, 0x08, 0, 30, "Peak\nin 10 min"));
+                Until(form, other, () => Text(form, "_message_textBox") != "");
+                Assert.Equal(new[] { "Peak", "in 10 min" }, Control<TextBox>(form, "_message_textBox").Lines);
+                Assert.True(Control<Button>(form, "_message_confirm_button").Enabled);
+                Click(form, "_message_confirm_button_Click");
+                Until(form, other, () => confirmations.Count == 1);
+                Assert.Equal(0x22, Py.Call(confirmations[0], "get_id"));
+            }
+            finally { Ops.SetAttrString(messageServer, "default_confirmation_callback", null); other.Dispose(); Close(form); }
         }
     }
 }
