@@ -281,5 +281,35 @@ namespace In_Home_Display_Simulator.Tests
             }
             finally { Ops.SetAttrString(messageServer, "default_confirmation_callback", null); other.Dispose(); Close(form); }
         }
+    
+        [Fact]
+        public void MeterAdvancesWithAFixedAndALinearRateAndARemoteDisplayReadsIt()
+        {
+            Form form = OpenConnected();
+            var other = new OtherNode(radios.Ports[0]);
+            try
+            {
+                object ipd = other.Add(Py.Attr(Py.Import("gui_extension"), "SE_InPremiseDisplay_gui"), 0x5E);
+                Control<TabControl>(form, "_tabControl1").SelectedIndex = 3;
+                Control<TextBox>(form, "_fixed_sim_textBox").Text = "2500";
+                Control<RadioButton>(form, "_fixed_radioButton").Checked = true;
+                Control<CheckBox>(form, "_enable_meter_checkBox").Checked = true;
+                object meter = Py.Attr(Py.Attr(form, "_extension"), "meter");
+                object summation = Ops.GetIndex(Py.Attr(Ops.GetIndex(Py.Attr(meter, "server_clusters"), 0x0702), "attributes"), new Tuple(new object[] { null, 0 }));
+                Until(form, other, () => Text(form, "_meter_server_textBox") == "02500.00");
+                Assert.Equal(2500000, Py.Attr(summation, "value"));
+
+                object client = Ops.GetIndex(Py.Attr(ipd, "client_clusters"), 0x0702), meters = Py.Attr(client, "meters");
+                object address = new Tuple(new object[] { "[00:13:A2:00:40:A0:00:02]!", Py.Attr(meter, "endpoint_id"), 0x0109, 0x0702 });
+                Py.Call(client, "discovered_matching_cluster", address);
+                Until(form, other, () => Ops.IsTrue(Py.Call(meters, "has_key", address)));
+                Assert.Equal(2500000, Py.Attr(Ops.GetIndex(meters, address), "CurrentSummationDelivered"));
+
+                Control<TextBox>(form, "_linear_sim_textBox").Text = "3600";  // kWh an hour: 1000 a second at the divisor 1000
+                Control<RadioButton>(form, "_linear_radioButton").Checked = true;
+                Until(form, other, () => Convert.ToInt64(Py.Attr(summation, "value")) >= 2502000);
+            }
+            finally { other.Dispose(); Close(form); }
+        }
     }
 }
