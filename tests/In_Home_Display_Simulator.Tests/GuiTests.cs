@@ -102,7 +102,8 @@ namespace In_Home_Display_Simulator.Tests
                 Click(form, "_timer1_Tick"); other?.Tick();
                 System.Threading.Thread.Sleep(10);
             }
-            Assert.True(condition(), (other == null ? "" : string.Join("\n", other.Messages)) + "\nSTATUS:" + Status(form) + "\nDEBUG:" + string.Join("\n", Control<DataGridView>(form, "_debug_GridView").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value)))) + "\nTREE:" + string.Join("\n", Control<TreeView>(form, "_network_treeView").Nodes.Cast<TreeNode>().Select(n => n.Text)));
+            Assert.True(condition(), (other == null ? "" : string.Join("\n", other.Messages)) + "\nStatus: " + Status(form) + "\nDebug:\n" +
+                string.Join("\n", Control<DataGridView>(form, "_debug_GridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[2].Value)));
         }
 
         /// <summary>Closes the port as the Close button does (the form's sockets stay bound to zigbee.default_xbee otherwise), then the window;
@@ -310,6 +311,24 @@ namespace In_Home_Display_Simulator.Tests
                 Until(form, other, () => Convert.ToInt64(Py.Attr(summation, "value")) >= 2502000);
             }
             finally { other.Dispose(); Close(form); }
+        }
+    
+        [Fact]
+        public void DebugListsTheNodesAndTheZigbeeModulesMessagesAndResetClearsThem()
+        {
+            Form form = OpenConnected();
+            try
+            {
+                var grid = Control<DataGridView>(form, "_debug_GridView");
+                Control<TabControl>(form, "_tabControl1").SelectedIndex = 1;  // the tree refresh logs through the node
+                string[] types = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToArray();
+                Assert.Contains("ZigBee", types);
+                Assert.Contains("DEBUG", types);
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[2].Value == "Refreshing network tree");
+                Py.Call(form, "_reset_debug_button_Click", form, EventArgs.Empty);
+                Assert.Equal(0, grid.Rows.Count);
+            }
+            finally { Close(form); }
         }
     }
 }
