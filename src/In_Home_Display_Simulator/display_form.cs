@@ -2145,6 +2145,9 @@ public partial class display_form : IronPython.Compiler.CompiledModule {
             Ops.CallWithContext(ctx, Ops.GetAttr(ctx, Ops.GetAttr(ctx, self, new SymbolId(symbol_Controls)), new SymbolId(symbol_Add)), Ops.GetAttr(ctx, self, new SymbolId(symbol__statusStrip1)));
             lineNo = 749;
             Ops.SetAttrStackHelper("In-Home Display Simulator", self, new SymbolId(symbol_Text), ctx);
+            foreach (string button in new[] { "_open_button", "_close_button", "_refresh_button", "_set_pan_id_button", "_set_install_code_button", "_set_link_key_button", "_join_button", "_refresh_settings_button", "_enable_joining_button",
+                "_reset_debug_button", "_full_refresh_button", "_attribute_read_button", "_attribute_write_button", "_partial_refresh_button", "_message_confirm_button", "_write_cert_button", "_remove_cert_button", "_cert_file_button" })
+                Ops.SetAttrStackHelper(Ops.InPlaceAdd(Ops.GetAttr(ctx, Ops.GetAttr(ctx, self, SymbolTable.StringToId(button)), new SymbolId(symbol_Click)), Ops.GetAttr(ctx, self, SymbolTable.StringToId(button + "_Click"))), Ops.GetAttr(ctx, self, SymbolTable.StringToId(button)), new SymbolId(symbol_Click), ctx);
             lineNo = 750;
             Ops.SetAttrStackHelper(Ops.InPlaceAdd(Ops.GetAttr(ctx, self, new SymbolId(symbol_Load)), Ops.GetAttr(ctx, self, new SymbolId(symbol__Display_Form_Load))), self, new SymbolId(symbol_Load), ctx);
             lineNo = 751;

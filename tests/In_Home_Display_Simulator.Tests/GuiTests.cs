@@ -135,7 +135,7 @@ namespace In_Home_Display_Simulator.Tests
                 Assert.False(Control<CheckBox>(form, "_enable_meter_checkBox").Enabled);
 
                 ports.Items.Clear();
-                Py.Call(form, "_refresh_button_Click", form, EventArgs.Empty);
+                Control<Button>(form, "_refresh_button").PerformClick();
                 Assert.Equal(expected.Length, ports.Items.Count);
             }
             finally { Close(form); }
