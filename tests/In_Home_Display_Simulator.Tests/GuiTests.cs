@@ -87,6 +87,7 @@ namespace In_Home_Display_Simulator.Tests
         {
             typeof(System.Drawing.Point).ToString();
             object displayForm = Py.Import("display_form");
+            Ops.SetAttrString(Py.Attr(Py.Import("zigbee"), "default_xbee"), "serial", null);  // no port open, as at the program's start
             var form = (Form)Ops.Call(Py.Attr(Py.Attr(displayForm, "In_Home_Display_Simulator"), "Display_Form"));
             form.Show();
             Pump();
