@@ -225,6 +225,7 @@ namespace IronPython.Runtime.Operations
                 if (name == "__doc__") { value = f.Documentation; return true; }
                 if (name == "__module__") { value = f.Module == null ? null : f.Module.ModuleName; return true; }
             }
+            if (o is BuiltinFunction && name == "__name__") { value = ((BuiltinFunction)o).Name; return true; }
             if (o is BuiltinType)
             {
                 BuiltinType bt = (BuiltinType)o;
