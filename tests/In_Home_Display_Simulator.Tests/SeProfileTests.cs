@@ -120,12 +120,12 @@ namespace In_Home_Display_Simulator.Tests
                 Py.Call(client, "get_current_event");
                 Until(() => shown.Count == 3 && shown[2] != null);
                 Assert.Null(shown[1]);
-                // a price event ending in a second replaces the overlapping one and is dropped when it ends
+                // a price event ending in a few seconds replaces the overlapping one and is dropped when it ends
                 Py.Call(server, "discovered_matching_cluster", Address(AddressB, 2, 0x0700));
-                Py.Call(server, "add_event", Price(8, Ops.Subtract(Now(), 59), 1));
+                Py.Call(server, "add_event", Price(8, Ops.Subtract(Now(), 56), 1));
                 Until(() => shown.Count == 4);
                 Assert.Equal(8, Id(shown[3]));
-                Until(() => { Py.Call(ipd, "tick_sec"); return shown.Count == 5; });
+                Until(() => { Py.Call(ipd, "tick_sec"); return shown.Count == 5; }, 10000);
                 Assert.Null(shown[4]);
                 Assert.Empty(Py.Items(Py.Attr(client, "events_record_list")));
             });

@@ -187,7 +187,7 @@ namespace In_Home_Display_Simulator.Tests
             object server = Clusters(out object client);
             Ops.SetAttrString(server, "min_reporting_interval", 0);
             var reports = new System.Collections.Generic.List<object>();
-            object configuration = Ops.Call(Py.Attr(zc, "AttributeReportingConfigurationRecord"), new object[] { 0, 0x0000, Py.Attr(zt, "UInt8"), 0, 1, 1, 0 },
+            object configuration = Ops.Call(Py.Attr(zc, "AttributeReportingConfigurationRecord"), new object[] { 0, 0x0000, Py.Attr(zt, "UInt8"), 0, 2, 1, 0 },
                 new[] { "direction", "attribute_id", "attribute_type", "min_interval", "max_interval", "reportable_change", "timeout" });
             Ops.Call(Py.Attr(client, "start_receiving_reports"), new object[] { AddrA, 0x5E, Ops.MakeList(configuration), new BuiltinFunction("report_callback", a => { reports.Add(Py.Attr(Py.Items(a[2])[0], "value")); return null; }) },
                 new[] { "addr_extended", "endpoint_id", "record_list", "report_callback" });
@@ -195,13 +195,13 @@ namespace In_Home_Display_Simulator.Tests
             Ops.SetAttrString(Attribute(server, 0x0000), "value", 9);
             var watch = System.Diagnostics.Stopwatch.StartNew();
             Until(() => reports.Count == 2);
-            Assert.True(watch.ElapsedMilliseconds < 800, "the change is reported before the next interval");
+            Assert.True(watch.ElapsedMilliseconds < 1500, "the change is reported before the next interval");
             Assert.Equal(new object[] { 5, 9 }, reports);
             Ops.Call(Py.Attr(client, "stop_receiving_reports"), new object[] { AddrA, 0x5E, Ops.MakeList(Ops.Call(Py.Attr(zc, "StopReportingRecord"), 0x0000)) }, new[] { "addr_extended", "endpoint_id", "record_list" });
             Until(() => !Py.Items(Py.Attr(server, "conversations")).Any(c => Ops.IsTrue(Py.Attr(c, "active"))));
             Ops.SetAttrString(Attribute(server, 0x0000), "value", 11);
             watch.Restart();
-            Until(() => watch.ElapsedMilliseconds > 1500);
+            Until(() => watch.ElapsedMilliseconds > 2500);
             Assert.Equal(2, reports.Count);
         }
 

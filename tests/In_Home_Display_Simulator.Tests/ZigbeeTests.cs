@@ -62,8 +62,8 @@ namespace In_Home_Display_Simulator.Tests
             object serial = Connect(), serial2 = OpenSerial(1);
             object xbee2 = Ops.Call(Py.Attr(zigbee, "XBee"), serial2);
             Py.Call(xbee2, "send_zb", 0, new Tuple("[FFFF]!", 0, 0, 0x13), "\x01\x01\x6B\x02\x00\xA0\x40\x00\xA2\x13\x00\x8E");
-            System.Threading.Thread.Sleep(200);
             object[] nodes = Py.Items(Py.Call(zigbee, "get_node_list", false));
+            for (int i = 0; i < 100 && nodes.Length < 2; i++) { System.Threading.Thread.Sleep(50); nodes = Py.Items(Py.Call(zigbee, "get_node_list", false)); }
             Assert.Equal("router [00:13:a2:00:40:a0:00:02]! [6B01]!", Py.Attr(nodes[1], "type") + " " + Py.Attr(nodes[1], "addr_extended") + " " + Py.Attr(nodes[1], "addr_short"));
             Py.Call(serial, "close"); Py.Call(serial2, "close");
         }
