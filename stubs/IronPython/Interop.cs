@@ -86,11 +86,10 @@ namespace IronPython.Runtime.Operations
             PropertyInfo p = FindProperty(t, name, flags);
             if (p != null && p.CanWrite) { p.SetValue(target, Convert(value, p.PropertyType), null); return true; }
             FieldInfo f = t.GetField(name, flags);
-            if (f != null && !f.IsInitOnly) { f.SetValue(target, Convert(value, f.PropertyTypeOf())); return true; }
+            if (f != null && !f.IsInitOnly) { f.SetValue(target, Convert(value, f.FieldType)); return true; }
             if (value is BoundEvent) return true;
             return false;
         }
-        static Type PropertyTypeOf(this FieldInfo f) { return f.FieldType; }
 
         public static object GetIndex(object o, object index)
         {

@@ -628,6 +628,5 @@ namespace IronPython.Runtime.Operations
             }
             return sb.Append(quote).ToString();
         }
-        public static object Repr(object o, bool unused) { return Repr(o); }
     }
 }

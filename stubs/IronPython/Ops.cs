@@ -103,11 +103,7 @@ namespace IronPython.Runtime.Operations
                     catch { Modules.Remove(name); throw; }
                     return pm;
                 }
-                if (ClrNamespace.Exists(name))
-                {
-                    int i = name.IndexOf('.');
-                    return new ClrNamespace(name);
-                }
+                if (ClrNamespace.Exists(name)) return new ClrNamespace(name);
                 throw new PythonException(MakeException("ImportError", "No module named " + name));
             }
         }
@@ -145,7 +141,7 @@ namespace IronPython.Runtime.Operations
             throw new PythonException(MakeException("ImportError", "cannot import name " + name));
         }
 
-        /// <summary>from name import *: binds each name the importer holds that the module has.</summary>
+        /// <summary>from name import *: binds the module's public names (or those of __all__) in the importer.</summary>
         public static void ImportStar(ICallerContext context, string name)
         {
             object m = ImportModule(name);
@@ -154,20 +150,14 @@ namespace IronPython.Runtime.Operations
             object all;
             if (m is PythonModule && ((PythonModule)m).TryGetName("__all__", out all) && all != null)
                 allowed = new HashSet<string>(Iterate(all).Select(x => (string)x));
-            foreach (string n in (m is PythonModule ? ((PythonModule)m).CandidateNames() : target.CandidateNames()).ToList())
+            PythonModule source = m as PythonModule;
+            // a module gives all its public names; a .NET namespace each name the importer holds
+            foreach (string n in (source != null ? source.CandidateNames() : target.CandidateNames()).ToList())
             {
                 if (allowed != null ? !allowed.Contains(n) : n.StartsWith("_")) continue;
                 object v;
-                bool found = m is PythonModule ? ((PythonModule)m).TryGetName(n, out v) : ((ClrNamespace)m).TryGetMember(n, out v);
-                if (found && !target.SetExisting(n, v) && m is PythonModule) target.SetName(n, v);
-            }
-            PythonModule source = m as PythonModule;
-            if (source == null) return;
-            var have = new HashSet<string>(target.CandidateNames());
-            foreach (string n in allowed ?? (IEnumerable<string>)source.CandidateNames().Where(x => !x.StartsWith("_")).ToList())
-            {
-                object v;
-                if (!have.Contains(n) && source.TryGetName(n, out v)) target.SetName(n, v);
+                bool found = source != null ? source.TryGetName(n, out v) : ((ClrNamespace)m).TryGetMember(n, out v);
+                if (found && !target.SetExisting(n, v) && source != null) target.SetName(n, v);
             }
         }
 

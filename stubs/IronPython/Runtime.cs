@@ -276,7 +276,6 @@ namespace IronPython.Runtime.Calls
         public readonly object[] Defaults;
         readonly Delegate target;
         readonly FunctionEnvironment4Dictionary environment;
-        readonly bool arrayTarget;
         readonly FunctionCode code = new FunctionCode();
         public object Documentation;
         /// <summary>Set for a function defined with *args: the extra positional arguments come as a tuple.</summary>
@@ -289,7 +288,6 @@ namespace IronPython.Runtime.Calls
             Module = module; Name = name; this.target = target; ArgNames = argNames ?? new string[0]; Defaults = defaults ?? new object[0];
             ParameterInfo[] ps = target.Method.GetParameters();
             if (ps.Length > 0 && typeof(ICallerContext).IsAssignableFrom(ps[0].ParameterType)) environment = new FunctionEnvironment4Dictionary(module);
-            arrayTarget = target is CallTargetN || target is CallTargetWithContextN;
         }
 
         public object FunctionCode { get { return code; } }

@@ -42,12 +42,7 @@ namespace In_Home_Display_Simulator.Tests
         /// <summary>An endpoint of that class on the node, as ZigBee_Node.add_endpoint makes it but with a socket of the second radio.</summary>
         public object Add(object endpointClass, int id)
         {
-            object socket = Py.Import("socket");
-            object s = Ops.Call(Py.Attr(socket, "socket"), Py.Attr(socket, "AF_ZIGBEE"), Py.Attr(socket, "SOCK_DGRAM"), Py.Attr(socket, "XBS_PROT_TRANSPORT"), xbee);
-            Py.Call(s, "bind", new Tuple(new object[] { "", id, 0, 0 }));
-            Py.Call(s, "setblocking", 0);
-            Py.Call(s, "setsockopt", Py.Attr(socket, "XBS_SOL_EP"), Py.Attr(socket, "XBS_SO_EP_TX_STATUS"), 1);
-            object ep = Ops.Call(endpointClass, new object[] { id, Node, false, s }, new[] { "existing_socket" });
+            object ep = Ops.Call(endpointClass, new object[] { id, Node, false, Py.ZigbeeSocket(xbee, id) }, new[] { "existing_socket" });
             Ops.SetIndex(Py.Attr(Node, "endpoints"), id, ep);
             return ep;
         }

@@ -55,15 +55,7 @@ namespace In_Home_Display_Simulator.Tests
         /// <summary>An endpoint of the class on radio A (default socket) or radio B (a socket on the second XBee).</summary>
         object Endpoint(object cls, int id, bool onB)
         {
-            object socket = null;
-            if (onB)
-            {
-                object s = Py.Import("socket");
-                socket = Ops.Call(Py.Attr(s, "socket"), new object[] { Py.Attr(s, "AF_ZIGBEE"), Py.Attr(s, "SOCK_DGRAM"), Py.Attr(s, "XBS_PROT_TRANSPORT"), xbeeB }, new[] { "xbee" });
-                Py.Call(socket, "bind", new Tuple(new object[] { "", id, 0, 0 }));
-                Py.Call(socket, "setblocking", 0);
-                Py.Call(socket, "setsockopt", Py.Attr(s, "XBS_SOL_EP"), Py.Attr(s, "XBS_SO_EP_TX_STATUS"), 1);
-            }
+            object socket = onB ? Py.ZigbeeSocket(xbeeB, id) : null;
             object ep = Ops.Call(cls, new object[] { id, Node(onB ? AddressB : AddressA), socket }, new[] { "existing_socket" });
             endpoints.Add(ep);
             return ep;

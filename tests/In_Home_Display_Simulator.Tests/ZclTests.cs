@@ -71,15 +71,11 @@ namespace In_Home_Display_Simulator.Tests
         public ZclRadioTests(XBeeRadios radios)
         {
             if (Directory.Exists("WEB/python/saved_files")) Directory.Delete("WEB/python/saved_files", true);  // no saved reporting configurations of earlier runs
-            object zigbee = Py.Import("zigbee"), socket = Py.Import("socket");
+            object zigbee = Py.Import("zigbee");
             serialA = Py.CallKw(Py.Import("serial"), "Serial", new object[] { radios.Ports[0], 9600, 0 }, "rtscts");
             serialB = Py.CallKw(Py.Import("serial"), "Serial", new object[] { radios.Ports[1], 9600, 0 }, "rtscts");
             Ops.SetAttrString(Py.Attr(zigbee, "default_xbee"), "serial", serialA);
-            object socketB = Ops.Call(Py.Attr(socket, "socket"), new object[] { Py.Attr(socket, "AF_ZIGBEE"), Py.Attr(socket, "SOCK_DGRAM"), Py.Attr(socket, "XBS_PROT_TRANSPORT"),
-                Ops.Call(Py.Attr(zigbee, "XBee"), serialB) }, new[] { "xbee" });
-            Py.Call(socketB, "bind", new Tuple(new object[] { "", 0x5E, 0, 0 }));
-            Py.Call(socketB, "setblocking", 0);
-            Py.Call(socketB, "setsockopt", Py.Attr(socket, "XBS_SOL_EP"), Py.Attr(socket, "XBS_SO_EP_TX_STATUS"), 1);
+            object socketB = Py.ZigbeeSocket(Ops.Call(Py.Attr(zigbee, "XBee"), serialB), 0x5E);
             A = NewEndpoint(AddrA, null);
             B = NewEndpoint(AddrB, socketB);
         }

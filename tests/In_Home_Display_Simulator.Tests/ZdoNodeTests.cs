@@ -51,22 +51,12 @@ namespace In_Home_Display_Simulator.Tests
             Ops.SetAttrString(manager, "received_zigbee_message", new BuiltinFunction("received_zigbee_message", a => null));
             Ops.SetAttrString(manager, "received_TX_status", new BuiltinFunction("received_TX_status", a => null));
             Ops.SetAttrString(owner, "device_manager", manager);
-            object ep = Ops.Call(Py.Attr(zdo, "ZDO_Endpoint"), new object[] { 0, owner, false, Socket(xbee2, 0) }, new[] { "existing_socket" });
-            object ep2 = Ops.Call(Py.Attr(Py.Import("ZCL_Endpoint"), "ZCL_Endpoint"), new object[] { 0x5E, owner, false, Socket(xbee2, 0x5E) }, new[] { "existing_socket" });
+            object ep = Ops.Call(Py.Attr(zdo, "ZDO_Endpoint"), new object[] { 0, owner, false, Py.ZigbeeSocket(xbee2, 0) }, new[] { "existing_socket" });
+            object ep2 = Ops.Call(Py.Attr(Py.Import("ZCL_Endpoint"), "ZCL_Endpoint"), new object[] { 0x5E, owner, false, Py.ZigbeeSocket(xbee2, 0x5E) }, new[] { "existing_socket" });
             Ops.SetAttrString(ep2, "profile_id", 0x0109); Ops.SetAttrString(ep2, "device_id", 0x0500);
             Py.Call(ep2, "add_cluster", Py.Attr(Py.Import("ZCL_Cluster"), "ZCL_Cluster"), 0x0000, Py.Attr(Py.Attr(Py.Import("Misc_Constants"), "Cluster_Type"), "SERVER"));
             Ops.SetAttrString(owner, "endpoints", new Dict { { 0, ep }, { 0x5E, ep2 } });
             return ep;
-        }
-
-        static object Socket(object xbee, int endpoint)
-        {
-            object socket = Py.Import("socket");
-            object s = Ops.Call(Py.Attr(socket, "socket"), Py.Attr(socket, "AF_ZIGBEE"), Py.Attr(socket, "SOCK_DGRAM"), Py.Attr(socket, "XBS_PROT_TRANSPORT"), xbee);
-            Py.Call(s, "bind", new Tuple(new object[] { "", endpoint, 0, 0 }));
-            Py.Call(s, "setblocking", 0);
-            Py.Call(s, "setsockopt", Py.Attr(socket, "XBS_SOL_EP"), Py.Attr(socket, "XBS_SO_EP_TX_STATUS"), 1);
-            return s;
         }
 
         /// <summary>Gives the node an endpoint 0x5E (Smart Energy profile, device 0x0507) with a server cluster 0x0000.</summary>
