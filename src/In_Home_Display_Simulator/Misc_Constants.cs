@@ -160,7 +160,7 @@ public partial class Misc_Constants : IronPython.Compiler.CompiledModule {
     private static Dict bxh(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(bxi), new string[] { "self", "args" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(bxi), new string[] { "self", "args" }, new object[0], true);
         return classDict;
     }
 

@@ -193,7 +193,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
     private static int symbol_duration_in_minutes;
     internal static readonly object fqt = 0xFFFF;
     internal static readonly object fqu = -1;
-    internal static readonly object fqv = 0xFFFFFFFFL;
+    internal static readonly object fqv = (System.Numerics.BigInteger)0xFFFFFFFFL;
     internal static readonly object fqw = 60;
     internal static readonly object fqx = 59;
     private static int symbol_pack;

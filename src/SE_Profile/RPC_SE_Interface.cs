@@ -235,7 +235,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
                 object device_list = null;
                 try {
                     lineNo = 70;
-                    object event_result = IronPython.Runtime.Operations.Ops.CallWithContext(/* Context: __localEnv */ __localEnv, IronPython.Runtime.Operations.Ops.CallWithContext(/* Context: __localEnv */ __localEnv, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(/* static */ getattr.CurrentValue, /* Context: __localEnv */ __localEnv, "getattr"), cluster, SE_event_method), record);
+                    object event_method = IronPython.Runtime.Operations.Ops.CallWithContext(/* Context: __localEnv */ __localEnv, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(/* static */ getattr.CurrentValue, /* Context: __localEnv */ __localEnv, "getattr"), cluster, SE_event_method);
+                    // get_scheduled_events(address = None, record = None) takes the record second: it is handed on by name
+                    object event_result = IronPython.Runtime.Operations.Ops.EqualRetBool(SE_event_method, "get_scheduled_events") ? IronPython.Runtime.Operations.Ops.Call(__localEnv, event_method, new object[] { record }, new string[] { "record" }) : IronPython.Runtime.Operations.Ops.CallWithContext(/* Context: __localEnv */ __localEnv, event_method, record);
                     unpacked = new object[unpack_size];
                     unpack_enumerator = IronPython.Runtime.Operations.Ops.GetEnumeratorForUnpack(event_result);
                     unpacked_count = IronPython.Runtime.Operations.Ops.GetEnumeratorValues(unpack_enumerator, ref unpacked);

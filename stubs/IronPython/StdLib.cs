@@ -149,7 +149,7 @@ namespace IronPython.Runtime.Operations
     {
         public static Dict modules { get { return Ops.Modules; } }
         public static readonly List path = new List(new object[] { "." });
-        public static readonly List argv = new List(new object[] { "" });
+        public static readonly List argv = new List(Environment.GetCommandLineArgs());
         public const string platform = "cli";
         public const string version = "2.4.0 (IronPython 1.1 stand-in)";
         public const string byteorder = "little";

@@ -62,16 +62,17 @@ namespace In_Home_Display_Simulator.Tests
         readonly XBeeRadios radios;
         public GuiTests(XBeeRadios radios) { this.radios = radios; }
 
-        static string Text(Form form, string name) { return Control<System.Windows.Forms.Control>(form, name).Text; }
+        internal static string Text(Form form, string name) { return Control<System.Windows.Forms.Control>(form, name).Text; }
         static string Status(Form form) { return ((ToolStripStatusLabel)Py.Attr(form, "_statusbar")).Text; }
-        static void Click(Form form, string handler) { Py.Call(form, handler, form, EventArgs.Empty); Pump(); }
+        internal static void Click(Form form, string handler) { Py.Call(form, handler, form, EventArgs.Empty); Pump(); }
 
         /// <summary>The window with the XBee opened on the second stand-in radio (a router), as Open does with the port selected.</summary>
-        Form OpenConnected()
+        Form OpenConnected() { return OpenConnected(radios.Ports[1]); }
+        internal static Form OpenConnected(string port)
         {
             Form form = OpenWindow();
             var ports = Control<ListBox>(form, "_port_listBox");
-            ports.SelectedIndex = ports.Items.Add(radios.Ports[1]);
+            ports.SelectedIndex = ports.Items.Add(port);
             Control<ComboBox>(form, "_baud_comboBox").Text = "9600";
             Click(form, "_open_button_Click");
             return form;
@@ -105,7 +106,7 @@ namespace In_Home_Display_Simulator.Tests
         /// <summary>Closes the port as the Close button does (the form's sockets stay bound to zigbee.default_xbee otherwise), then the window;
         /// its timer is stopped, as Display_Form.Dispose leaves the components to the end of the program. The last TX statuses are taken in
         /// first: one read after the port is opened again finds its endpoint gone.</summary>
-        static void Close(Form form)
+        internal static void Close(Form form)
         {
             Control<Timer>(form, "_timer1").Enabled = false;
             for (int i = 0; i < 5; i++) { Click(form, "_timer1_Tick"); System.Threading.Thread.Sleep(20); }
@@ -114,7 +115,7 @@ namespace In_Home_Display_Simulator.Tests
 
         static void Pump() { for (int i = 0; i < 10; i++) Application.DoEvents(); }
 
-        static T Control<T>(Form form, string name) { return (T)Py.Attr(form, name); }
+        internal static T Control<T>(Form form, string name) { return (T)Py.Attr(form, name); }
 
         [Fact]
         public void WindowOpensWithFiveTabsAndThePortList()

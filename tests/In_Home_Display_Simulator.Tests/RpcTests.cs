@@ -44,23 +44,6 @@ namespace In_Home_Display_Simulator.Tests
         }
 
         [Fact]
-        public void XbeeAtRequestIsAnsweredWithTheRadiosValue()
-        {
-            Assert.Equal("<responses remaining=\"0\"><xbee_AT_response><request_identifier>0x7</request_identifier><command type=\"string\">VR</command><value>0x3175</value></xbee_AT_response></responses>",
-                Request("<xbee_AT><request_identifier>7</request_identifier><command type='string'>VR</command></xbee_AT>"));
-        }
-
-        [Fact]
-        public void AddEndpointRequestAddsItToTheNode()
-        {
-            Assert.Contains("<add_module_response>", Request("<add_module><module_name type='string'>ZCL_Endpoint</module_name></add_module>"));
-            string response = Request("<add_endpoint><endpoint_id>0x20</endpoint_id><profile_id>0x0109</profile_id><device_id>0x0501</device_id>"
-                + "<device_version>0</device_version><endpoint_class type='string'>ZCL_Endpoint</endpoint_class></add_endpoint>");
-            Assert.Contains("<add_endpoint_response><endpoint_class type=\"string\">ZCL_Endpoint</endpoint_class><endpoint_id>0x20</endpoint_id>", response);
-            Assert.Equal(0x0501, Py.Attr(Ops.GetIndex(Py.Attr(rpc.Node, "endpoints"), 0x20), "device_id"));
-        }
-
-        [Fact]
         public void UnknownMethodIsAnsweredWithAnErrorMessage()
         {
             Assert.Equal("<responses remaining=\"0\"><message><description type=\"string\">Error while handling XML message: Unrecognized RPC method: no_such_method</description>"

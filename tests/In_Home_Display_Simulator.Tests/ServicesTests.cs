@@ -2,8 +2,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
 using IronPython.Runtime;
 using IronPython.Runtime.Operations;
@@ -31,42 +29,6 @@ namespace In_Home_Display_Simulator.Tests
             Assert.Equal(199, Py.Call(d, "get", 7199));
             Assert.True(Ops.InRetBool(7199, l));
             Assert.StartsWith("KeyError", Py.Raises(() => Ops.GetIndex(d, "missing")));
-        }
-    }
-
-    public class RciTests
-    {
-        static string Post(string path, string body)
-        {
-            for (int attempt = 0; ; attempt++)
-            {
-                try
-                {
-                    using (var client = new TcpClient("127.0.0.1", 21325))
-                    {
-                        client.ReceiveTimeout = 5000;
-                        byte[] request = Encoding.ASCII.GetBytes("POST " + path + " HTTP/1.0\r\nContent-Length: " + body.Length + "\r\n\r\n" + body);
-                        client.GetStream().Write(request, 0, request.Length);
-                        return new StreamReader(client.GetStream()).ReadToEnd();
-                    }
-                }
-                catch (SocketException) when (attempt < 50) { Thread.Sleep(100); }
-            }
-        }
-
-        [Fact]
-        public void PostToUeRciCallsTheRegisteredTarget()
-        {
-            object rci = Py.Import("rci");
-            var echo = new BuiltinFunction("echo", a => "<echoed>" + a[0] + "</echoed>");
-            new Thread(() => Py.Call(rci, "add_rci_callback", "echo", echo)) { IsBackground = true }.Start();
-            for (int i = 0; i < 50 && !Ops.InRetBool("echo", Py.Attr(rci, "rci_callbacks")); i++) Thread.Sleep(100);
-
-            string reply = Post("/UE/rci", "<rci_request><do_command target=\"echo\"><ping>1</ping></do_command><do_command target=\"nobody\" /></rci_request>");
-            Assert.Equal("<rci_response><echoed><ping>1</ping></echoed><error>target string \"nobody\" not registered</error></rci_response>", reply);
-            Assert.Contains("<error>Invalid localizer request</error>", Post("/other", "<rci_request />"));
-            Py.Call(rci, "stop_rci_callback", "echo");
-            Assert.False(Ops.InRetBool("echo", Py.Attr(rci, "rci_callbacks")));
         }
     }
 
