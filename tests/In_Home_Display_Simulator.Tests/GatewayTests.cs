@@ -145,14 +145,6 @@ namespace In_Home_Display_Simulator.Tests
             gateway.Joined = true;
         }
 
-        /// <summary>Ticks the window until the condition holds (at most 10 s).</summary>
-        void Until(Func<bool> condition)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition() && watch.ElapsedMilliseconds < 10000) { gateway.Tick(); Thread.Sleep(20); }
-            Assert.True(condition(), gateway.Output.ToString());
-        }
-
         [Fact]
         public void PriceAndMessageFromAnEspAddedByRpcShowInTheWindowAndItsConfirmationComesBack()
         {
@@ -164,7 +156,7 @@ namespace In_Home_Display_Simulator.Tests
             Assert.Contains("<status>0x0</status>", gateway.Request("<create_message_event><request_identifier>4</request_identifier><source_endpoint_id>0x5E</source_endpoint_id>"
                 + "<record type='DisplayMessageRecord'><message_id>0x22</message_id><message_control>0x88</message_control><start_time>0</start_time>"
                 + "<duration_in_minutes>30</duration_in_minutes><message type='string'>Peak in 10 min</message></record></create_message_event>", "</create_message_event_response>"));
-            Until(() => Text("_message_textBox") == "Peak in 10 min" && Text("_price_client_textBox") == "$15.25");
+            GuiTests.Until(gateway.Form, null, () => Text("_message_textBox") == "Peak in 10 min" && Text("_price_client_textBox") == "$15.25");
             Assert.Equal("0x0007|peak", Text("_price_client_event_id_textBox") + "|" + Text("_price_client_rate_label_textBox"));
             GuiTests.Click(gateway.Form, "_message_confirm_button_Click");
             Assert.Contains("<record type=\"MessageConfirmationRecord\"><message_id>0x22</message_id>", gateway.PollUntil("</received_message_confirmation>"));

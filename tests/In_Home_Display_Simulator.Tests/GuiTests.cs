@@ -91,7 +91,7 @@ namespace In_Home_Display_Simulator.Tests
         }
 
         /// <summary>Runs the form's timer handler and ticks the other node until the condition holds (at most 5 s).</summary>
-        static void Until(Form form, OtherNode other, Func<bool> condition)
+        internal static void Until(Form form, OtherNode other, Func<bool> condition)
         {
             var watch = System.Diagnostics.Stopwatch.StartNew();
             while (!condition() && watch.ElapsedMilliseconds < 5000)
