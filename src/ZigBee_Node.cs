@@ -68,6 +68,7 @@ public class ZigBee_Node : CompiledModule
     private static int symbol_XML_RPC_Manager;
     private static int symbol_RPC_General_Interface;
     private static int symbol__send_debug_message;
+    private static int symbol__read_configuration;
     private static int symbol_clock;
     private const string SourceFile = "SE Framework\\src\\ZigBee_Node.py";
 
@@ -156,6 +157,8 @@ public class ZigBee_Node : CompiledModule
                 object general = Invoke(context, self, symbol_add_interface, Get(context, Ops.Import(myModule__py, "RPC_General_Interface"), symbol_RPC_General_Interface), manager);
                 line = 62;
                 Set(context, self, symbol_message_method, Get(context, general, symbol__send_debug_message));
+                line = 63;
+                Invoke(context, general, symbol__read_configuration);
             }
             completed = true;
             return null;

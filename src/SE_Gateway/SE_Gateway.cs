@@ -14,6 +14,7 @@ public class SE_Gateway : CompiledModule
     public static PythonModule myModule__py;
     public static BuiltinWrapper __doc__;
     public static object __name__;
+    public static object Configuration_Registry;
     public static object sys;
     public static object time;
     public static object thread;
@@ -30,6 +31,7 @@ public class SE_Gateway : CompiledModule
     public static BuiltinWrapper @int;
     public static BuiltinWrapper Exception;
     internal static readonly object Int1 = 1, Int2 = 2, DefaultBaudrate = 9600, NoFlowControl = 0x00, TickInterval = 0.1;
+    private static int symbol_read_from_file;
     private static int symbol_argv;
     private static int symbol_Serial;
     private static int symbol_default_xbee;
@@ -59,6 +61,8 @@ public class SE_Gateway : CompiledModule
         try {
             __doc__.CurrentValue = "Gateway start: a ZigBee node with its RPC layer, served over rci.";
             line = 3;
+            Configuration_Registry = Ops.Import(myModule__py, "Configuration_Registry");
+            Invoke(Global(Configuration_Registry, "Configuration_Registry"), symbol_read_from_file);
             sys = Ops.Import(myModule__py, "sys");
             time = Ops.Import(myModule__py, "time");
             thread = Ops.Import(myModule__py, "thread");

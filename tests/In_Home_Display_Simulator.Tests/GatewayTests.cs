@@ -14,15 +14,21 @@ namespace In_Home_Display_Simulator.Tests
     public class Gateway : IDisposable
     {
         public readonly XBeeRadios Radios = new XBeeRadios();
-        public readonly Process Process;
+        public Process Process;
         public readonly StringBuilder Output = new StringBuilder();
         public Action Tick = () => { };
+        readonly string folder = Path.Combine(Path.GetTempPath(), "se-gateway-test");
 
         public Gateway()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "se-gateway-test");  // its registry and saved files start empty
-            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);  // its registry and saved files start empty
             Directory.CreateDirectory(folder);
+            Start();
+        }
+
+        /// <summary>Starts SE_Gateway.exe in the gateway's folder and waits until rci serves its node.</summary>
+        public void Start()
+        {
             Process = Process.Start(new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SE_Gateway.exe") + " " + Radios.Ports[0])
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = folder });
             Process.OutputDataReceived += (s, e) => { lock (Output) Output.AppendLine(e.Data); };
@@ -194,13 +200,34 @@ namespace In_Home_Display_Simulator.Tests
         readonly Gateway gateway;
         public GatewayExitTests(Gateway gateway) { this.gateway = gateway; }
 
-        [Fact]
-        public void ExitRequestEndsTheStart()
+        void Exit()
         {
             Assert.StartsWith("<rci_response><request_queued timestamp=", Gateway.Command("rpc", "<exit />"));
             Assert.True(gateway.Process.WaitForExit(10000), gateway.Output.ToString());
             Assert.Equal(0, gateway.Process.ExitCode);
+        }
+
+        [Fact]
+        public void ExitRequestEndsTheStartAndTheNextStartReadsBackWhatItSaved()
+        {
+            gateway.Request("<registry_configuration><name type='string'>ZDO_REFRESH_RATE</name><value>150</value></registry_configuration>", "</registry_configuration_response>");
+            gateway.Request("<add_module><module_name type='string'>RPC_SE_Interface</module_name></add_module><add_interface><interface_class type='string'>RPC_SE_Interface</interface_class></add_interface>", "</add_interface_response>");
+            gateway.Request("<add_module><module_name type='string'>SE_Profile</module_name></add_module><add_endpoint><endpoint_id>0x5E</endpoint_id><endpoint_class type='string'>SE_EnergyServicePortal</endpoint_class></add_endpoint>", "</add_endpoint_response>");
+            gateway.Request("<create_price_event><source_endpoint_id>0x5E</source_endpoint_id><record type='PublishPriceRecord'><provider_id>0x1234</provider_id><issuer_event_id>7</issuer_event_id>"
+                + "<start_time>0</start_time><duration_in_minutes>60</duration_in_minutes><price>1525</price></record></create_price_event>", "</create_price_event_response>");
+            Exit();
             Assert.Contains("DEBUG: RPC Interface - Received exit", gateway.Output.ToString());
+
+            gateway.Start();
+            Assert.Contains("<name type=\"string\">ZDO_REFRESH_RATE</name><value>0x96</value>",
+                gateway.Request("<registry_configuration><name type='string'>ZDO_REFRESH_RATE</name></registry_configuration>", "</registry_configuration_response>"));
+            Assert.Contains("<price>0x5F5</price>", gateway.Request("<get_active_price_events><source_endpoint_id>0x5E</source_endpoint_id></get_active_price_events>", "</get_active_price_events_response>"));
+            gateway.Request("<refresh_device_information />", "</refresh_device_information_response>");
+            string devices = "";
+            for (int i = 0; i < 50 && !devices.Contains("<active_endpoints type=\"list\"><item>0x5E</item></active_endpoints>"); i++)
+                devices = gateway.Request("<get_device_information />", "</get_device_information_response>");
+            Assert.Contains("<active_endpoints type=\"list\"><item>0x5E</item></active_endpoints>", devices);
+            Exit();
         }
     }
 }
