@@ -65,6 +65,7 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
                             line = 585;
                             codeText = installation_code;
                         }
+                        else {
                         line = 586;
                         if (Ops.IsTrue(Ops.CallWithContext(environment, Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, environment, "isinstance"), installation_code, Ops.GetAttr(environment, Ops.CheckInitializedOrBuiltin(Misc_Types, environment, "Misc_Types"), new SymbolId(symbol_Base16String))))) {
                             line = 587;
@@ -97,6 +98,7 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
                                 line = 591;
                                 Ops.Raise(Ops.CallWithContext(environment, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, environment, "Exception"), "Invalid installation code format."), null, null);
                             }
+                        }
                         }
                         line = 592;
                         keyData = Ops.CallWithContext(environment, Ops.GetAttr(environment, Ops.CheckInitializedOrBuiltin(install_code, environment, "install_code"), new SymbolId(symbol_decode)), codeText);

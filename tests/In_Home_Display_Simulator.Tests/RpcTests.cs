@@ -69,6 +69,15 @@ namespace In_Home_Display_Simulator.Tests
         }
 
         [Fact]
+        public void DeviceIsAddedWithAnInstallationCodeGivenAsText()
+        {
+            Assert.EndsWith("registered with XBee.</description><severity>0x1</severity></message><add_device_response><request_identifier>0x5</request_identifier>"
+                + "<device_address type=\"MAC\">00:13:A2:00:40:A0:00:02</device_address></add_device_response></responses>",
+                Request("<add_device><request_identifier>5</request_identifier><device_address type='MAC'>[00:13:A2:00:40:A0:00:02]!</device_address>"
+                    + "<installation_code type='string'>83FED3407A939723A5C639B26916D505C3B5</installation_code></add_device>"));
+        }
+
+        [Fact]
         public void ZclRequestWithoutItsParametersIsAnsweredWithAnErrorMessage()
         {
             Py.Call(rpc.Node, "add_interface", Py.Attr(Py.Import("RPC_ZCL_Interface"), "RPC_ZCL_Interface"), rpc.Manager);
