@@ -152,6 +152,11 @@ namespace In_Home_Display_Simulator.Tests
                 Until(() => confirmations.Count == 1);
                 Assert.Equal(0x22, Id(confirmations[0]));
                 Assert.Null(shown[3]);
+                // the same display confirming 0x22 again is not reported twice: the next report is that of an unknown id
+                Py.Call(client, "confirm_event", confirmations[0]);
+                Py.Call(client, "confirm_event", Py.Call(se, "MessageConfirmationRecord", 0x99, 0));
+                Until(() => confirmations.Count == 2);
+                Assert.Equal(0x99, Id(confirmations[1]));
             })));
         }
 

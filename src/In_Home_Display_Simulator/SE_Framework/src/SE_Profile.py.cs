@@ -286,7 +286,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
                 }
                 entry = enumerator.Current;
                 line = 769;
-                if (Ops.EqualRetBool(Ops.GetIndex(entry, SE_Profile.fqr), Ops.GetIndex(address, SE_Profile.fqr))) {
+                if (Ops.EqualRetBool(Ops.GetIndex(entry, SE_Profile.fqr), address)) {
                     line = 771;
                     result = Ops.CheckInitializedOrBuiltin((object)SE_Profile.False.CurrentValue, (ICallerContext)context, "False");
                     completed = true;
