@@ -1041,7 +1041,7 @@ public partial class ZCL_Types : CompiledModule {
                 line = 405;
                 object invalid = Ops.Multiply("\u00FF", length);
                 done = true;
-                return invalid;
+                return length;
             }
             line = 406;
             object result = Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), Ops.GetAttr(context, self, new SymbolId(symbol_value)));
