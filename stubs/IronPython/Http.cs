@@ -32,11 +32,12 @@ namespace IronPython.Runtime.Operations
         internal static void Write(Stream s, string text) { byte[] b = StandardModules.Latin1.GetBytes(text); s.Write(b, 0, b.Length); }
     }
 
-    /// <summary>A handler's rfile: the request body the server has read (CPython keeps it in _rbuf).</summary>
+    /// <summary>A handler's rfile: the request body the server has read, handed out by read(size).</summary>
     public class HttpRequestFile
     {
-        public string _rbuf;
+        string _rbuf;
         public HttpRequestFile(string body) { _rbuf = body; }
+        public string read(int size) { string s = _rbuf.Substring(0, Math.Min(size, _rbuf.Length)); _rbuf = _rbuf.Substring(s.Length); return s; }
     }
 
     /// <summary>BaseHTTPServer.HTTPServer: listens at construction, serve_forever handles one request at a time.</summary>
@@ -81,6 +82,7 @@ namespace IronPython.Runtime.Operations
             d["protocol_version"] = "HTTP/1.0";
             d["__init__"] = new BuiltinFunction("__init__", a => { Handle(a[0], (TcpClient)a[1], a[2], a[3]); return null; });
             d["send_response"] = new BuiltinFunction("send_response", a => { SendResponse(a[0], a[1], a.Length > 2 ? a[2] : null); return null; });
+            d["end_headers"] = new BuiltinFunction("end_headers", a => { ((PythonFile)Ops.GetAttrString(a[0], "wfile")).write("\r\n"); return null; });
             return new PythonClass("BaseHTTPServer", "BaseHTTPRequestHandler", null, d);
         }
 

@@ -126,7 +126,9 @@ namespace In_Home_Display_Simulator.Tests
             string responses = gateway.Request("<xbee_AT><request_identifier>7</request_identifier><command type='string'>VR</command></xbee_AT>", "</xbee_AT_response>");
             Assert.Contains("<xbee_AT_response><request_identifier>0x7</request_identifier><command type=\"string\">VR</command><value>0x3175</value></xbee_AT_response>", responses);
             Assert.Equal("<rci_response><error>target string \"nobody\" not registered</error></rci_response>", Gateway.Command("nobody", "<poll />"));
-            Assert.Contains("<error>Invalid localizer request</error>", Gateway.Post("/other", "<rci_request />"));
+            string refused = Gateway.Post("/other", "<rci_request />");
+            Assert.StartsWith("HTTP/1.0 400 ", refused);
+            Assert.Contains("<error>Invalid localizer request</error>", refused);
         }
 
         /// <summary>Once, in the README's order: the window's display and meter enabled; by RPC the SE interface, an energy service

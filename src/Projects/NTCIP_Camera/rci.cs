@@ -352,13 +352,16 @@ public partial class rci : CompiledModule {
                 line = 134;
                 if (Ops.NotEqualRetBool(Ops.GetAttr(environment, self, new SymbolId(symbol_path)), "/UE/rci")) {
                     line = 135;
-                    CallAttr(environment, self, symbol_send_response, InvalidRequestResponse);
+                    CallAttr(environment, self, symbol_send_response, 400);
+                    CallAttr(environment, self, SymbolTable.StringToId("end_headers").Id);
+                    CallAttr(environment, Ops.GetAttr(environment, self, new SymbolId(symbol_wfile)), SymbolTable.StringToId("write").Id, InvalidRequestResponse);
                     line = 136;
                     completed = true;
                     return null;
                 }
                 line = 137;
-                object xml_str = Ops.GetAttr(environment, Ops.GetAttr(environment, self, new SymbolId(symbol_rfile)), new SymbolId(symbol__rbuf));
+                object content_length = System.Convert.ToInt32(Ops.GetIndex(Ops.GetAttr(environment, self, SymbolTable.StringToId("headers")), "content-length"));
+                object xml_str = CallAttr(environment, Ops.GetAttr(environment, self, new SymbolId(symbol_rfile)), SymbolTable.StringToId("read").Id, content_length);
                 line = 138;
                 object XML_response = Ops.CallWithContext(environment, Ops.CheckInitializedOrBuiltin(process_request, environment, "process_request"), xml_str);
                 line = 139;
@@ -371,7 +374,9 @@ public partial class rci : CompiledModule {
                     throw;
                 }
                 line = 141;
-                CallAttr(environment, self, symbol_send_response, InternalErrorResponse);
+                CallAttr(environment, self, symbol_send_response, 500);
+                CallAttr(environment, self, SymbolTable.StringToId("end_headers").Id);
+                CallAttr(environment, Ops.GetAttr(environment, self, new SymbolId(symbol_wfile)), SymbolTable.StringToId("write").Id, InternalErrorResponse);
                 Ops.ClearException(environment);
                 traceBackUpdated = false;
             }
