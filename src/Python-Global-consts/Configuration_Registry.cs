@@ -444,10 +444,10 @@ public class Configuration_Registry : CompiledModule {
                             poly_Pos = 116;
                             continue;
                         }
-                        // params = line.split()
+                        // params = line.split(None, 2)
                         poly_Pos = 117;
                         object poly_params;
-                        poly_params = Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, poly_line, new SymbolId(symbol_split)));
+                        poly_params = Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, poly_line, new SymbolId(symbol_split)), null, 2);
                         poly_Pos = 118;
                         if (Ops.EqualRetBool(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(len.CurrentValue, myModule__py, "len"), poly_params), DocStringIndexConstant)) {
                             // value = None

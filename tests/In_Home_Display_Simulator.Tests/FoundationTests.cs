@@ -77,12 +77,13 @@ namespace In_Home_Display_Simulator.Tests
             Assert.Equal(new object[] { 7 }, seen.ToArray());
             Assert.Contains("TEST_KEY int 7", File.ReadAllText("WEB/python/registry_settings.ini"));
 
-            File.WriteAllText("WEB/python/registry_settings.ini", "FILE_KEY long 9\nOTHER_KEY str hello\nFLAG_KEY bool False\n");
+            File.WriteAllText("WEB/python/registry_settings.ini", "FILE_KEY long 9\nOTHER_KEY str hello\nFLAG_KEY bool False\nSPACED_KEY str two words\n");
             Tuple read = (Tuple)Py.Call(cr, "read_from_file");
             Assert.Equal(true, read[0]);
             Assert.Equal("long", Ops.TypeName(Py.Call(cr, "get_registry_value", "FILE_KEY")));
             Assert.Equal(false, Py.Call(cr, "get_registry_value", "FLAG_KEY"));
             Assert.Equal("hello", Py.Call(cr, "get_registry_value", "OTHER_KEY"));
+            Assert.Equal("two words", Py.Call(cr, "get_registry_value", "SPACED_KEY"));
         }
 
         [Fact]
