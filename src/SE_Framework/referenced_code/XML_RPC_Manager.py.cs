@@ -481,7 +481,7 @@ public partial class XML_RPC_Manager : CompiledModule {
                                 LineNumber = 182;
                                 object parameterValue = Invoke(context, self, symbol__parse_parameter, parameter);
                                 LineNumber = 183;
-                                object isRecord = Ops.Is(Invoke(context, parameter, symbol_get, "type"), null);
+                                object isRecord = Ops.IsNot(Invoke(context, parameter, symbol_get, "type"), null);
                                 if (Ops.IsTrue(isRecord)) {
                                     isRecord = IsInstance(context, parameterValue, Member(context, Global(context, Misc_Types, "Misc_Types"), symbol_Record));
                                 }
