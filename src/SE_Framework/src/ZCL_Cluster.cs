@@ -107,7 +107,7 @@ public partial class ZCL_Cluster : CompiledModule {
         int line = 118;
         try {
             line = 121;
-            if (Ops.IsTrue(Ops.MakeTuple(manufacturer_code, Ops.GetAttr(__env__, Ops.CheckInitializedOrBuiltin(ZCL_Misc, __env__, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND)), command_id))) {
+            if (Ops.InRetBool(Ops.MakeTuple(manufacturer_code, command_id), Ops.GetAttr(__env__, self, new SymbolId(symbol_commands)))) {
                 line = 122;
                 Ops.DelIndex(Ops.GetAttr(__env__, self, new SymbolId(symbol_commands)), Ops.MakeTuple(manufacturer_code, command_id));
             }
