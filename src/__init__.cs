@@ -13,7 +13,7 @@ public class __init__ : CompiledModule {
     [PythonHiddenField]
     public static PythonModule myModule__py;
 
-    public static SymbolId[] ExtraKeysCache;
+    public static SymbolId[] ExtraKeysCache = new SymbolId[] { new SymbolId(76), new SymbolId(54) };
 
     public override void Initialize() {
         {
