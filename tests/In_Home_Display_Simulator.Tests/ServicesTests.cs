@@ -29,6 +29,9 @@ namespace In_Home_Display_Simulator.Tests
             Assert.Equal(199, Py.Call(d, "get", 7199));
             Assert.True(Ops.InRetBool(7199, l));
             Assert.StartsWith("KeyError", Py.Raises(() => Ops.GetIndex(d, "missing")));
+            // a read past the end leaves the list's lock free for another thread
+            Assert.StartsWith("IndexError", Py.Raises(() => Ops.GetIndex(l, 5000)));
+            Assert.True(Task.Run(() => Py.Call(l, "append", 1)).Wait(5000));
         }
     }
 

@@ -157,10 +157,13 @@ namespace SE.Framework.utils
                 funcException = false;
                 lineNumber = 22;
                 IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
-                lineNumber = 23;
-                val_5 = IronPython.Runtime.Operations.Ops.GetIndex(IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_list)), @key);
-                lineNumber = 24;
-                IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_release)));
+                try {
+                    lineNumber = 23;
+                    val_5 = IronPython.Runtime.Operations.Ops.GetIndex(IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_list)), @key);
+                    lineNumber = 24;
+                } finally {
+                    IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_release)));
+                }
                 lineNumber = 25;
                 return_val = val_5;
                 return_statement = true;
@@ -181,13 +184,16 @@ namespace SE.Framework.utils
                 funcException = false;
                 lineNumber = 27;
                 IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
-                lineNumber = 28;
-                if (@self == (object)IronPython.Runtime.Uninitialized.instance) IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-                object target_list = IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_list));
-                if (@key == (object)IronPython.Runtime.Uninitialized.instance) IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("key");
-                IronPython.Runtime.Operations.Ops.SetIndexStackHelper(@value, target_list, @key);
-                lineNumber = 29;
-                IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
+                try {
+                    lineNumber = 28;
+                    if (@self == (object)IronPython.Runtime.Uninitialized.instance) IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
+                    object target_list = IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_list));
+                    if (@key == (object)IronPython.Runtime.Uninitialized.instance) IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("key");
+                    IronPython.Runtime.Operations.Ops.SetIndexStackHelper(@value, target_list, @key);
+                    lineNumber = 29;
+                } finally {
+                    IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
+                }
                 return_val = null;
                 return_statement = true;
             } finally {
@@ -207,10 +213,13 @@ namespace SE.Framework.utils
                 funcException = false;
                 lineNumber = 31;
                 IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
-                lineNumber = 32;
-                IronPython.Runtime.Operations.Ops.DelIndex(IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_list)), @key);
-                lineNumber = 33;
-                IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
+                try {
+                    lineNumber = 32;
+                    IronPython.Runtime.Operations.Ops.DelIndex(IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_list)), @key);
+                    lineNumber = 33;
+                } finally {
+                    IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
+                }
                 lineNumber = 34;
                 return_val = IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(lock_list.@value, funcEnv, "value");
                 return_statement = true;
@@ -262,10 +271,13 @@ namespace SE.Framework.utils
                 funcException = false;
                 lineNumber = 41;
                 IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
-                lineNumber = 42;
-                IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_list)), new IronPython.Runtime.SymbolId(symbol_remove)), @l);
-                lineNumber = 43;
-                IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
+                try {
+                    lineNumber = 42;
+                    IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_list)), new IronPython.Runtime.SymbolId(symbol_remove)), @l);
+                    lineNumber = 43;
+                } finally {
+                    IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
+                }
                 return_val = null;
                 return_statement = true;
             } finally {
@@ -290,10 +302,13 @@ namespace SE.Framework.utils
                 funcException = false;
                 lineNumber = 45;
                 IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
-                lineNumber = 46;
-                val_0 = IronPython.Runtime.Operations.Ops.CallWithArgsTupleAndContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_list)), new IronPython.Runtime.SymbolId(symbol_pop)), new object[0], @parameters);
-                lineNumber = 47;
-                IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
+                try {
+                    lineNumber = 46;
+                    val_0 = IronPython.Runtime.Operations.Ops.CallWithArgsTupleAndContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_list)), new IronPython.Runtime.SymbolId(symbol_pop)), new object[0], @parameters);
+                    lineNumber = 47;
+                } finally {
+                    IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
+                }
                 lineNumber = 48;
                 return_val = val_0;
                 return_statement = true;
