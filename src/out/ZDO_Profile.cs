@@ -629,7 +629,7 @@ public partial class ZDO_Profile : CompiledModule
         Dict classDict = NewClassDict(6);
         classDict[(object)"server_or_client"] = ZdoConstant(Cluster_Type, "Cluster_Type", symbol_CLIENT);
         classDict[(object)"response_record_type"] = null;
-        classDict[(object)"send_command"] = new FunctionN(myModule__py, "send_command", new CallTargetWithContext7(gsl), new string[] { "self", "dest_addr_extended", "record", "callback", "error_callback", "timeout_callback", "timeout" }, new object[4]);
+        classDict[(object)"send_command"] = new FunctionN(myModule__py, "send_command", new CallTargetWithContextN(gsl), new string[] { "self", "dest_addr_extended", "record", "callback", "error_callback", "timeout_callback", "timeout" }, new object[4]);
         classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(gsm), new string[] { "self", "frame" }, new object[0]);
         classDict[(object)"default_callback"] = new Function4(myModule__py, "default_callback", new CallTargetWithContext4(gsn), new string[] { "self", "conversation", "frame", "record" }, new object[0]);
         return classDict;
