@@ -589,10 +589,10 @@ public partial class display_form : IronPython.Compiler.CompiledModule {
         global::IronPython.Runtime.Operations.Ops.ImportStar((global::IronPython.Runtime.Calls.ICallerContext)display_form.myModule__py, @"System.IO");
         global::IronPython.Runtime.Operations.Ops.ImportStar((global::IronPython.Runtime.Calls.ICallerContext)display_form.myModule__py, @"System.IO.Ports");
         gui_extension = global::IronPython.Runtime.Operations.Ops.Import(display_form.myModule__py, @"gui_extension");
-        In_Home_Display_Simulator = global::IronPython.Runtime.Operations.Ops.MakeClass((global::IronPython.Runtime.Calls.ICallerContext)display_form.myModule__py, (string)__name__, "In_Home_Display_Simulator", global::IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), nj(null, null));
+        In_Home_Display_Simulator = global::IronPython.Runtime.Operations.Ops.MakeClass((global::IronPython.Runtime.Calls.ICallerContext)display_form.myModule__py, (string)__name__, "In_Home_Display_Simulator", global::IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), In_Home_Display_SimulatorClassDict(null, null));
     }
     
-    public static object nl(global::IronPython.Runtime.Calls.FunctionEnvironmentNDictionary frame, object self) {
+    public static object Display_Form_init(global::IronPython.Runtime.Calls.FunctionEnvironmentNDictionary frame, object self) {
         
         int lineNo = 0;
 
@@ -622,7 +622,7 @@ public partial class display_form : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object nm(global::IronPython.Runtime.Calls.FunctionEnvironmentNDictionary frame, object self, object disposing) {
+    public static object Dispose(global::IronPython.Runtime.Calls.FunctionEnvironmentNDictionary frame, object self, object disposing) {
         
 
         try {
@@ -641,40 +641,40 @@ public partial class display_form : IronPython.Compiler.CompiledModule {
         }
     }
 
-    private static Dict nj(object context, object locals) {
+    private static Dict In_Home_Display_SimulatorClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"Display_Form"] = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "Display_Form", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(Form, (ICallerContext)myModule__py, "Form") }), nk(null, null));
+        classDict[(object)"Display_Form"] = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "Display_Form", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(Form, (ICallerContext)myModule__py, "Form") }), Display_FormClassDict(null, null));
         return classDict;
     }
 
-    private static Dict nk(object context, object locals) {
+    private static Dict Display_FormClassDict(object context, object locals) {
         ICallerContext module = myModule__py;
         Dict classDict = Ops.MakeDict(32);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new Function1(myModule__py, "__init__", new CallTargetWithContext1(nl), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new Function1(myModule__py, "__init__", new CallTargetWithContext1(Display_Form_init), new string[] { "self" }, new object[0]);
         object returnsNone = Ops.CallWithContext(module, Ops.CheckInitializedOrBuiltin(returns, module, "returns"), new object[] { null });
         object acceptsSelfBool = Ops.CallWithContext(module, Ops.CheckInitializedOrBuiltin(accepts, module, "accepts"), Ops.CallWithContext(module, Ops.CheckInitializedOrBuiltin(Self, module, "Self")), Ops.CheckInitializedOrBuiltin(@bool.CurrentValue, module, "bool"));
-        classDict[(object)"Dispose"] = Ops.CallWithContext(module, acceptsSelfBool, Ops.CallWithContext(module, returnsNone, new Function2(myModule__py, "Dispose", new CallTargetWithContext2(nm), new string[] { "self", "disposing" }, new object[0])));
-        classDict[(object)"InitializeComponent"] = new Function1(myModule__py, "InitializeComponent", new CallTargetWithContext1(nn), new string[] { "self" }, new object[0]);
-        classDict[(object)"_open_button_Click"] = Handler("_open_button_Click", no);
-        classDict[(object)"_Display_Form_Load"] = Handler("_Display_Form_Load", np);
-        classDict[(object)"_refresh_button_Click"] = Handler("_refresh_button_Click", nq);
-        classDict[(object)"_close_button_Click"] = Handler("_close_button_Click", nr);
-        classDict[(object)"_set_pan_id_button_Click"] = Handler("_set_pan_id_button_Click", ns);
-        classDict[(object)"_set_install_code_button_Click"] = Handler("_set_install_code_button_Click", nu);
-        classDict[(object)"_set_link_key_button_Click"] = Handler("_set_link_key_button_Click", nv);
-        classDict[(object)"_join_button_Click"] = Handler("_join_button_Click", nw);
-        classDict[(object)"_refresh_settings_button_Click"] = Handler("_refresh_settings_button_Click", nx);
-        classDict[(object)"_enable_joining_button_Click"] = Handler("_enable_joining_button_Click", ny);
-        classDict[(object)"_timer1_Tick"] = Handler("_timer1_Tick", nz);
-        classDict[(object)"_reset_debug_button_Click"] = Handler("_reset_debug_button_Click", oa);
-        classDict[(object)"_debug_row_resize"] = Handler("_debug_row_resize", ob);
-        classDict[(object)"_full_refresh_button_Click"] = Handler("_full_refresh_button_Click", oc);
-        classDict[(object)"_before_expand_event"] = Handler("_before_expand_event", od);
-        classDict[(object)"_tree_select_event"] = Handler("_tree_select_event", oe);
-        classDict[(object)"_attribute_read_button_Click"] = Handler("_attribute_read_button_Click", of);
-        classDict[(object)"_attribute_write_button_Click"] = Handler("_attribute_write_button_Click", og);
+        classDict[(object)"Dispose"] = Ops.CallWithContext(module, acceptsSelfBool, Ops.CallWithContext(module, returnsNone, new Function2(myModule__py, "Dispose", new CallTargetWithContext2(Dispose), new string[] { "self", "disposing" }, new object[0])));
+        classDict[(object)"InitializeComponent"] = new Function1(myModule__py, "InitializeComponent", new CallTargetWithContext1(InitializeComponent), new string[] { "self" }, new object[0]);
+        classDict[(object)"_open_button_Click"] = Handler("_open_button_Click", _open_button_Click);
+        classDict[(object)"_Display_Form_Load"] = Handler("_Display_Form_Load", _Display_Form_Load);
+        classDict[(object)"_refresh_button_Click"] = Handler("_refresh_button_Click", _refresh_button_Click);
+        classDict[(object)"_close_button_Click"] = Handler("_close_button_Click", _close_button_Click);
+        classDict[(object)"_set_pan_id_button_Click"] = Handler("_set_pan_id_button_Click", _set_pan_id_button_Click);
+        classDict[(object)"_set_install_code_button_Click"] = Handler("_set_install_code_button_Click", _set_install_code_button_Click);
+        classDict[(object)"_set_link_key_button_Click"] = Handler("_set_link_key_button_Click", _set_link_key_button_Click);
+        classDict[(object)"_join_button_Click"] = Handler("_join_button_Click", _join_button_Click);
+        classDict[(object)"_refresh_settings_button_Click"] = Handler("_refresh_settings_button_Click", _refresh_settings_button_Click);
+        classDict[(object)"_enable_joining_button_Click"] = Handler("_enable_joining_button_Click", _enable_joining_button_Click);
+        classDict[(object)"_timer1_Tick"] = Handler("_timer1_Tick", _timer1_Tick);
+        classDict[(object)"_reset_debug_button_Click"] = Handler("_reset_debug_button_Click", _reset_debug_button_Click);
+        classDict[(object)"_debug_row_resize"] = Handler("_debug_row_resize", _debug_row_resize);
+        classDict[(object)"_full_refresh_button_Click"] = Handler("_full_refresh_button_Click", _full_refresh_button_Click);
+        classDict[(object)"_before_expand_event"] = Handler("_before_expand_event", _before_expand_event);
+        classDict[(object)"_tree_select_event"] = Handler("_tree_select_event", _tree_select_event);
+        classDict[(object)"_attribute_read_button_Click"] = Handler("_attribute_read_button_Click", _attribute_read_button_Click);
+        classDict[(object)"_attribute_write_button_Click"] = Handler("_attribute_write_button_Click", _attribute_write_button_Click);
         classDict[(object)"_partial_refresh_button_Click"] = Handler("_partial_refresh_button_Click", _partial_refresh_button_Click);
         classDict[(object)"_message_confirm_button_Click"] = Handler("_message_confirm_button_Click", _message_confirm_button_Click);
         classDict[(object)"_enable_display_checkBox_CheckedChanged"] = Handler("_enable_display_checkBox_CheckedChanged", _enable_display_checkBox_CheckedChanged);
@@ -692,7 +692,7 @@ public partial class display_form : IronPython.Compiler.CompiledModule {
         return new Function3(myModule__py, name, target, new string[] { "self", "sender", "e" }, new object[0]);
     }
 
-    public static object nn(FunctionEnvironmentNDictionary ctx, object self) {
+    public static object InitializeComponent(FunctionEnvironmentNDictionary ctx, object self) {
         bool traceUpdated = false;
         bool completed = false;
         int lineNo = 0;

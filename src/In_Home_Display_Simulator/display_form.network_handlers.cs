@@ -3,7 +3,7 @@ using System;
 
 public partial class display_form : CompiledModule {
 
-public static object nw(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+public static object _join_button_Click(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
     bool executeElseClause272 = false;int oldLineNo273 = 2078;
     bool completed274 = false;
     try {
@@ -35,7 +35,7 @@ public static object nw(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary 
     return null;
 }
 
-public static object nx(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+public static object _refresh_settings_button_Click(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
     bool executeElseClause287 = false;int oldLineNo288 = 2087;
     bool completed289 = false;
     try {
@@ -67,7 +67,7 @@ public static object nx(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary 
     return null;
 }
 
-public static object ny(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+public static object _enable_joining_button_Click(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
     bool executeElseClause302 = false;int oldLineNo303 = 2096;
     bool completed304 = false;
     try {
@@ -99,7 +99,7 @@ public static object ny(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary 
     return null;
 }
 
-public static object nz(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+public static object _timer1_Tick(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
     bool executeElseClause318 = false;int oldLineNo319 = 2105;
     bool completed317 = false;
     try {
@@ -111,7 +111,7 @@ public static object nz(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary 
     return null;
 }
 
-public static object oa(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+public static object _reset_debug_button_Click(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
     bool executeElseClause322 = false;int oldLineNo323 = 2110;
     bool completed321 = false;
     try {
@@ -123,7 +123,7 @@ public static object oa(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary 
     return null;
 }
 
-public static object ob(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+public static object _debug_row_resize(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
     bool executeElseClause326 = false;int oldLineNo327 = 2115;
     bool completed325 = false;
     try {
@@ -135,7 +135,7 @@ public static object ob(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary 
     return null;
 }
 
-public static object oc(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+public static object _full_refresh_button_Click(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
     bool executeElseClause330 = false;int oldLineNo331 = 2120;
     bool completed329 = false;
     try {
@@ -155,7 +155,7 @@ public static object oc(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary 
     return null;
 }
 
-public static object od(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+public static object _before_expand_event(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
     bool executeElseClause346 = false;int oldLineNo347 = 2129;
     bool completed345 = false;
     try {
@@ -177,7 +177,7 @@ public static object od(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary 
     return null;
 }
 
-public static object oe(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+public static object _tree_select_event(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
     bool executeElseClause361 = false;int oldLineNo362 = 2136;
     bool completed360 = false;
     try {
@@ -222,7 +222,7 @@ public static object oe(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary 
     return null;
 }
 
-public static object of(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+public static object _attribute_read_button_Click(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
     bool executeElseClause375 = false;int oldLineNo376 = 2155;
     bool completed374 = false;
     try {
@@ -234,7 +234,7 @@ public static object of(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary 
     return null;
 }
 
-public static object og(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+public static object _attribute_write_button_Click(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object sender, object e) {
     bool executeElseClause380 = false;int oldLineNo381 = 2160;
     bool completed379 = false;
     try {

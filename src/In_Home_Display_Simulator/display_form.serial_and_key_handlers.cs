@@ -7,7 +7,7 @@ using IronPython.Compiler;
 
 public partial class display_form : IronPython.Compiler.CompiledModule {
 
-	public static object no(FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+	public static object _open_button_Click(FunctionEnvironmentNDictionary a, object self, object sender, object e) {
 		bool errorOcurred = false;
 		bool lastExceptionSet = false;
 		int statement = 2004;
@@ -65,7 +65,7 @@ public partial class display_form : IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public static object np(FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+	public static object _Display_Form_Load(FunctionEnvironmentNDictionary a, object self, object sender, object e) {
 		bool lastExceptionSet = false;
 		bool errorOcurred = false;
 		int statement = 2026;
@@ -87,7 +87,7 @@ public partial class display_form : IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public static object nq(FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+	public static object _refresh_button_Click(FunctionEnvironmentNDictionary a, object self, object sender, object e) {
 		bool lastExceptionSet = false;
 		bool errorOcurred = false;
 		int statement = 2033;
@@ -103,7 +103,7 @@ public partial class display_form : IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public static object nr(FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+	public static object _close_button_Click(FunctionEnvironmentNDictionary a, object self, object sender, object e) {
 		bool lastExceptionSet = false;
 		bool errorOcurred = false;
 		int statement = 2038;
@@ -133,7 +133,7 @@ public partial class display_form : IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public static object ns(FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+	public static object _set_pan_id_button_Click(FunctionEnvironmentNDictionary a, object self, object sender, object e) {
 		bool lastExceptionSet = false;
 		bool errorOcurred = false;
 		int statement = 2048;
@@ -171,7 +171,7 @@ public partial class display_form : IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public static object nu(FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+	public static object _set_install_code_button_Click(FunctionEnvironmentNDictionary a, object self, object sender, object e) {
 		bool lastExceptionSet = false;
 		bool errorOcurred = false;
 		int statement = 2058;
@@ -209,7 +209,7 @@ public partial class display_form : IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public static object nv(FunctionEnvironmentNDictionary a, object self, object sender, object e) {
+	public static object _set_link_key_button_Click(FunctionEnvironmentNDictionary a, object self, object sender, object e) {
 		bool lastExceptionSet = false;
 		bool errorOcurred = false;
 		int statement = 2068;
