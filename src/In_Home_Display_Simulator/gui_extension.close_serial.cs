@@ -1,5 +1,5 @@
 public partial class gui_extension : IronPython.Compiler.CompiledModule {
-    public static object dv(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary context, object self) {
+    public static object close_serial(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary context, object self) {
         bool completed = false;
         bool traceFlag = default;
         object socket, endpoint, serialPort;
@@ -72,7 +72,7 @@ public partial class gui_extension : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object dw(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary context, object self) {
+    public static object clear_serial_settings(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary context, object self) {
         bool completed = false;
         bool traceFlag = default;
         int line = default;

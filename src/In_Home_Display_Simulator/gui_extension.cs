@@ -511,39 +511,39 @@ public partial class gui_extension : CompiledModule {
         classDict[(object)"POLL_STATUS_INTERVAL"] = bh;
         classDict[(object)"ZIGBEE_MESSAGE"] = ai;
         classDict[(object)"__init__"] = new IronPython.Runtime.Calls.Function2(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext2(GUI_Extension__init__Function), new string[] { "self", "form" }, new object[0]);
-        classDict[(object)"init_zigbee_node"] = new IronPython.Runtime.Calls.Function1(myModule__py, "init_zigbee_node", new IronPython.Runtime.Calls.CallTargetWithContext1(dl), new string[] { "self" }, new object[0]);
-        classDict[(object)"init_IPD"] = new IronPython.Runtime.Calls.Function1(myModule__py, "init_IPD", new IronPython.Runtime.Calls.CallTargetWithContext1(dm), new string[] { "self" }, new object[0]);
-        classDict[(object)"remove_IPD"] = new IronPython.Runtime.Calls.Function1(myModule__py, "remove_IPD", new IronPython.Runtime.Calls.CallTargetWithContext1(dn), new string[] { "self" }, new object[0]);
-        classDict[(object)"init_meter"] = new IronPython.Runtime.Calls.Function1(myModule__py, "init_meter", new IronPython.Runtime.Calls.CallTargetWithContext1(dp), new string[] { "self" }, new object[0]);
+        classDict[(object)"init_zigbee_node"] = new IronPython.Runtime.Calls.Function1(myModule__py, "init_zigbee_node", new IronPython.Runtime.Calls.CallTargetWithContext1(init_zigbee_node), new string[] { "self" }, new object[0]);
+        classDict[(object)"init_IPD"] = new IronPython.Runtime.Calls.Function1(myModule__py, "init_IPD", new IronPython.Runtime.Calls.CallTargetWithContext1(init_IPD), new string[] { "self" }, new object[0]);
+        classDict[(object)"remove_IPD"] = new IronPython.Runtime.Calls.Function1(myModule__py, "remove_IPD", new IronPython.Runtime.Calls.CallTargetWithContext1(remove_IPD), new string[] { "self" }, new object[0]);
+        classDict[(object)"init_meter"] = new IronPython.Runtime.Calls.Function1(myModule__py, "init_meter", new IronPython.Runtime.Calls.CallTargetWithContext1(init_meter), new string[] { "self" }, new object[0]);
         classDict[(object)"remove_meter"] = new IronPython.Runtime.Calls.Function1(myModule__py, "remove_meter", new IronPython.Runtime.Calls.CallTargetWithContext1(remove_meter), new string[] { "self" }, new object[0]);
         classDict[(object)"tick"] = new IronPython.Runtime.Calls.Function1(myModule__py, "tick", new IronPython.Runtime.Calls.CallTargetWithContext1(tick), new string[] { "self" }, new object[0]);
         classDict[(object)"tick_sec"] = new IronPython.Runtime.Calls.Function1(myModule__py, "tick_sec", new IronPython.Runtime.Calls.CallTargetWithContext1(tick_sec), new string[] { "self" }, new object[0]);
         classDict[(object)"refreshPortList"] = new IronPython.Runtime.Calls.Function1(myModule__py, "refreshPortList", new IronPython.Runtime.Calls.CallTargetWithContext1(refreshPortList), new string[] { "self" }, new object[0]);
         classDict[(object)"open_serial"] = new IronPython.Runtime.Calls.Function3(myModule__py, "open_serial", new IronPython.Runtime.Calls.CallTargetWithContext3(open_serial), new string[] { "self", "portname", "baudrate" }, new object[0]);
-        classDict[(object)"close_serial"] = new IronPython.Runtime.Calls.Function1(myModule__py, "close_serial", new IronPython.Runtime.Calls.CallTargetWithContext1(dv), new string[] { "self" }, new object[0]);
-        classDict[(object)"clear_serial_settings"] = new IronPython.Runtime.Calls.Function1(myModule__py, "clear_serial_settings", new IronPython.Runtime.Calls.CallTargetWithContext1(dw), new string[] { "self" }, new object[0]);
-        classDict[(object)"get_xbee_settings"] = new IronPython.Runtime.Calls.Function1(myModule__py, "get_xbee_settings", new IronPython.Runtime.Calls.CallTargetWithContext1(dx), new string[] { "self" }, new object[0]);
-        classDict[(object)"poll_modem_status"] = new IronPython.Runtime.Calls.Function1(myModule__py, "poll_modem_status", new IronPython.Runtime.Calls.CallTargetWithContext1(dy), new string[] { "self" }, new object[0]);
-        classDict[(object)"set_ext_pan_id"] = new IronPython.Runtime.Calls.Function2(myModule__py, "set_ext_pan_id", new IronPython.Runtime.Calls.CallTargetWithContext2(dz), new string[] { "self", "pan_id" }, new object[0]);
-        classDict[(object)"set_link_key"] = new IronPython.Runtime.Calls.Function2(myModule__py, "set_link_key", new IronPython.Runtime.Calls.CallTargetWithContext2(ea), new string[] { "self", "link_key" }, new object[0]);
-        classDict[(object)"set_install_code"] = new IronPython.Runtime.Calls.Function2(myModule__py, "set_install_code", new IronPython.Runtime.Calls.CallTargetWithContext2(eb), new string[] { "self", "install_string" }, new object[0]);
+        classDict[(object)"close_serial"] = new IronPython.Runtime.Calls.Function1(myModule__py, "close_serial", new IronPython.Runtime.Calls.CallTargetWithContext1(close_serial), new string[] { "self" }, new object[0]);
+        classDict[(object)"clear_serial_settings"] = new IronPython.Runtime.Calls.Function1(myModule__py, "clear_serial_settings", new IronPython.Runtime.Calls.CallTargetWithContext1(clear_serial_settings), new string[] { "self" }, new object[0]);
+        classDict[(object)"get_xbee_settings"] = new IronPython.Runtime.Calls.Function1(myModule__py, "get_xbee_settings", new IronPython.Runtime.Calls.CallTargetWithContext1(get_xbee_settings), new string[] { "self" }, new object[0]);
+        classDict[(object)"poll_modem_status"] = new IronPython.Runtime.Calls.Function1(myModule__py, "poll_modem_status", new IronPython.Runtime.Calls.CallTargetWithContext1(poll_modem_status), new string[] { "self" }, new object[0]);
+        classDict[(object)"set_ext_pan_id"] = new IronPython.Runtime.Calls.Function2(myModule__py, "set_ext_pan_id", new IronPython.Runtime.Calls.CallTargetWithContext2(set_ext_pan_id), new string[] { "self", "pan_id" }, new object[0]);
+        classDict[(object)"set_link_key"] = new IronPython.Runtime.Calls.Function2(myModule__py, "set_link_key", new IronPython.Runtime.Calls.CallTargetWithContext2(set_link_key), new string[] { "self", "link_key" }, new object[0]);
+        classDict[(object)"set_install_code"] = new IronPython.Runtime.Calls.Function2(myModule__py, "set_install_code", new IronPython.Runtime.Calls.CallTargetWithContext2(set_install_code), new string[] { "self", "install_string" }, new object[0]);
         classDict[(object)"join_network"] = new IronPython.Runtime.Calls.Function1(myModule__py, "join_network", new IronPython.Runtime.Calls.CallTargetWithContext1(join_network), new string[] { "self" }, new object[0]);
         classDict[(object)"enable_joining"] = new IronPython.Runtime.Calls.Function1(myModule__py, "enable_joining", new IronPython.Runtime.Calls.CallTargetWithContext1(enable_joining), new string[] { "self" }, new object[0]);
         classDict[(object)"get_cert_from_file"] = new IronPython.Runtime.Calls.Function2(myModule__py, "get_cert_from_file", new IronPython.Runtime.Calls.CallTargetWithContext2(get_cert_from_file), new string[] { "self", "filename" }, new object[0]);
         classDict[(object)"write_cert"] = new IronPython.Runtime.Calls.Function4(myModule__py, "write_cert", new IronPython.Runtime.Calls.CallTargetWithContext4(write_cert), new string[] { "self", "ca_public_key_str", "implicit_cert_str", "private_key_str" }, new object[0]);
         classDict[(object)"remove_cert"] = new IronPython.Runtime.Calls.Function1(myModule__py, "remove_cert", new IronPython.Runtime.Calls.CallTargetWithContext1(remove_cert), new string[] { "self" }, new object[0]);
-        classDict[(object)"refresh_network_tree"] = new IronPython.Runtime.Calls.Function2(myModule__py, "refresh_network_tree", new IronPython.Runtime.Calls.CallTargetWithContext2(eh), new string[] { "self", "refresh" }, new object[] { IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True") });
+        classDict[(object)"refresh_network_tree"] = new IronPython.Runtime.Calls.Function2(myModule__py, "refresh_network_tree", new IronPython.Runtime.Calls.CallTargetWithContext2(refresh_network_tree), new string[] { "self", "refresh" }, new object[] { IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True") });
         classDict[(object)"select_device"] = new IronPython.Runtime.Calls.Function2(myModule__py, "select_device", new IronPython.Runtime.Calls.CallTargetWithContext2(select_device), new string[] { "self", "device_node" }, new object[0]);
         classDict[(object)"select_endpoint"] = new IronPython.Runtime.Calls.Function2(myModule__py, "select_endpoint", new IronPython.Runtime.Calls.CallTargetWithContext2(select_endpoint), new string[] { "self", "endpoint_node" }, new object[0]);
         classDict[(object)"select_server_client"] = new IronPython.Runtime.Calls.Function2(myModule__py, "select_server_client", new IronPython.Runtime.Calls.CallTargetWithContext2(select_server_client), new string[] { "self", "server_client_node" }, new object[0]);
-        classDict[(object)"select_cluster"] = new IronPython.Runtime.Calls.Function2(myModule__py, "select_cluster", new IronPython.Runtime.Calls.CallTargetWithContext2(el), new string[] { "self", "cluster_node" }, new object[0]);
-        classDict[(object)"select_attribute"] = new IronPython.Runtime.Calls.Function2(myModule__py, "select_attribute", new IronPython.Runtime.Calls.CallTargetWithContext2(em), new string[] { "self", "attribute_node" }, new object[0]);
-        classDict[(object)"clear_network_fields"] = new IronPython.Runtime.Calls.Function1(myModule__py, "clear_network_fields", new IronPython.Runtime.Calls.CallTargetWithContext1(en), new string[] { "self" }, new object[0]);
-        classDict[(object)"read_attribute"] = new IronPython.Runtime.Calls.Function1(myModule__py, "read_attribute", new IronPython.Runtime.Calls.CallTargetWithContext1(eo), new string[] { "self" }, new object[0]);
-        classDict[(object)"_read_attributes_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_read_attributes_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(ep), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
-        classDict[(object)"_read_attributes_error_callback"] = new IronPython.Runtime.Calls.Function3(myModule__py, "_read_attributes_error_callback", new IronPython.Runtime.Calls.CallTargetWithContext3(eq), new string[] { "self", "conversation", "error_str" }, new object[0]);
-        classDict[(object)"_value"] = new IronPython.Runtime.Calls.Function2(myModule__py, "_value", new IronPython.Runtime.Calls.CallTargetWithContext2(er), new string[] { "self", "str" }, new object[0]);
-        classDict[(object)"write_attribute"] = new IronPython.Runtime.Calls.Function1(myModule__py, "write_attribute", new IronPython.Runtime.Calls.CallTargetWithContext1(es), new string[] { "self" }, new object[0]);
+        classDict[(object)"select_cluster"] = new IronPython.Runtime.Calls.Function2(myModule__py, "select_cluster", new IronPython.Runtime.Calls.CallTargetWithContext2(select_cluster), new string[] { "self", "cluster_node" }, new object[0]);
+        classDict[(object)"select_attribute"] = new IronPython.Runtime.Calls.Function2(myModule__py, "select_attribute", new IronPython.Runtime.Calls.CallTargetWithContext2(select_attribute), new string[] { "self", "attribute_node" }, new object[0]);
+        classDict[(object)"clear_network_fields"] = new IronPython.Runtime.Calls.Function1(myModule__py, "clear_network_fields", new IronPython.Runtime.Calls.CallTargetWithContext1(clear_network_fields), new string[] { "self" }, new object[0]);
+        classDict[(object)"read_attribute"] = new IronPython.Runtime.Calls.Function1(myModule__py, "read_attribute", new IronPython.Runtime.Calls.CallTargetWithContext1(read_attribute), new string[] { "self" }, new object[0]);
+        classDict[(object)"_read_attributes_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_read_attributes_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(_read_attributes_callback), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"_read_attributes_error_callback"] = new IronPython.Runtime.Calls.Function3(myModule__py, "_read_attributes_error_callback", new IronPython.Runtime.Calls.CallTargetWithContext3(_read_attributes_error_callback), new string[] { "self", "conversation", "error_str" }, new object[0]);
+        classDict[(object)"_value"] = new IronPython.Runtime.Calls.Function2(myModule__py, "_value", new IronPython.Runtime.Calls.CallTargetWithContext2(_value), new string[] { "self", "str" }, new object[0]);
+        classDict[(object)"write_attribute"] = new IronPython.Runtime.Calls.Function1(myModule__py, "write_attribute", new IronPython.Runtime.Calls.CallTargetWithContext1(write_attribute), new string[] { "self" }, new object[0]);
         classDict[(object)"_write_attributes_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_write_attributes_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(_write_attributes_callback), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
         classDict[(object)"_write_attributes_error_callback"] = new IronPython.Runtime.Calls.Function3(myModule__py, "_write_attributes_error_callback", new IronPython.Runtime.Calls.CallTargetWithContext3(_write_attributes_error_callback), new string[] { "self", "conversation", "error_str" }, new object[0]);
         classDict[(object)"get_cluster"] = new IronPython.Runtime.Calls.Function3(myModule__py, "get_cluster", new IronPython.Runtime.Calls.CallTargetWithContext3(get_cluster), new string[] { "self", "server_or_client", "cluster_id" }, new object[0]);
@@ -554,10 +554,10 @@ public partial class gui_extension : CompiledModule {
         classDict[(object)"price_update_callback"] = new IronPython.Runtime.Calls.Function2(myModule__py, "price_update_callback", new IronPython.Runtime.Calls.CallTargetWithContext2(price_update_callback), new string[] { "self", "price_record" }, new object[0]);
         classDict[(object)"message_update_callback"] = new IronPython.Runtime.Calls.Function2(myModule__py, "message_update_callback", new IronPython.Runtime.Calls.CallTargetWithContext2(message_update_callback), new string[] { "self", "message_record" }, new object[0]);
         classDict[(object)"confirm_message"] = new IronPython.Runtime.Calls.Function1(myModule__py, "confirm_message", new IronPython.Runtime.Calls.CallTargetWithContext1(confirm_message), new string[] { "self" }, new object[0]);
-        classDict[(object)"meter_update_callback"] = new IronPython.Runtime.Calls.Function2(myModule__py, "meter_update_callback", new IronPython.Runtime.Calls.CallTargetWithContext2(fe), new string[] { "self", "meter_settings" }, new object[0]);
-        classDict[(object)"clear_display"] = new IronPython.Runtime.Calls.Function1(myModule__py, "clear_display", new IronPython.Runtime.Calls.CallTargetWithContext1(ff), new string[] { "self" }, new object[0]);
-        classDict[(object)"meter_tick_sec"] = new IronPython.Runtime.Calls.Function1(myModule__py, "meter_tick_sec", new IronPython.Runtime.Calls.CallTargetWithContext1(fg), new string[] { "self" }, new object[0]);
-        classDict[(object)"clear_meter"] = new IronPython.Runtime.Calls.Function1(myModule__py, "clear_meter", new IronPython.Runtime.Calls.CallTargetWithContext1(fh), new string[] { "self" }, new object[0]);
+        classDict[(object)"meter_update_callback"] = new IronPython.Runtime.Calls.Function2(myModule__py, "meter_update_callback", new IronPython.Runtime.Calls.CallTargetWithContext2(meter_update_callback), new string[] { "self", "meter_settings" }, new object[0]);
+        classDict[(object)"clear_display"] = new IronPython.Runtime.Calls.Function1(myModule__py, "clear_display", new IronPython.Runtime.Calls.CallTargetWithContext1(clear_display), new string[] { "self" }, new object[0]);
+        classDict[(object)"meter_tick_sec"] = new IronPython.Runtime.Calls.Function1(myModule__py, "meter_tick_sec", new IronPython.Runtime.Calls.CallTargetWithContext1(meter_tick_sec), new string[] { "self" }, new object[0]);
+        classDict[(object)"clear_meter"] = new IronPython.Runtime.Calls.Function1(myModule__py, "clear_meter", new IronPython.Runtime.Calls.CallTargetWithContext1(clear_meter), new string[] { "self" }, new object[0]);
         classDict[(object)"_handle_message"] = new IronPython.Runtime.Calls.Function3(myModule__py, "_handle_message", new IronPython.Runtime.Calls.CallTargetWithContext3(_handle_message), new string[] { "self", "severity", "message_dict" }, new object[0]);
         classDict[(object)"_handle_zigbee_message"] = new IronPython.Runtime.Calls.Function2(myModule__py, "_handle_zigbee_message", new IronPython.Runtime.Calls.CallTargetWithContext2(_handle_zigbee_message), new string[] { "self", "zigbee_message" }, new object[0]);
         return classDict;
@@ -567,15 +567,15 @@ public partial class gui_extension : CompiledModule {
         Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(3);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"device_id"] = IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Devices, myModule__py, "SE_Devices"), new SymbolId(symbol_IN_PREMISE_DISPLAY));
-        classDict[(object)"_extra_init"] = new IronPython.Runtime.Calls.Function1(myModule__py, "_extra_init", new IronPython.Runtime.Calls.CallTargetWithContext1(_extra_init), new string[] { "self" }, new object[0]);
+        classDict[(object)"_extra_init"] = new IronPython.Runtime.Calls.Function1(myModule__py, "_extra_init", new IronPython.Runtime.Calls.CallTargetWithContext1(SE_InPremiseDisplay_gui__extra_init), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
     private static Dict SE_SimpleMeterSettingsClassDict(object context, object locals) {
         Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(6);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContextN(__init__), new string[] { "self", "CurrentSummationDelivered", "Status", "UnitofMeasure", "Multiplier", "Divisor", "SummationFormatting", "MeteringDeviceType" }, new object[] { d, d, d, at, at, d, d });
-        classDict[(object)"__str__"] = new IronPython.Runtime.Calls.Function1(myModule__py, "__str__", new IronPython.Runtime.Calls.CallTargetWithContext1(__str__), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContextN(SE_SimpleMeterSettings_init), new string[] { "self", "CurrentSummationDelivered", "Status", "UnitofMeasure", "Multiplier", "Divisor", "SummationFormatting", "MeteringDeviceType" }, new object[] { d, d, d, at, at, d, d });
+        classDict[(object)"__str__"] = new IronPython.Runtime.Calls.Function1(myModule__py, "__str__", new IronPython.Runtime.Calls.CallTargetWithContext1(SE_SimpleMeterSettings_str), new string[] { "self" }, new object[0]);
         classDict[(object)"value_str"] = new IronPython.Runtime.Calls.Function1(myModule__py, "value_str", new IronPython.Runtime.Calls.CallTargetWithContext1(value_str), new string[] { "self" }, new object[0]);
         classDict[(object)"set_value"] = new IronPython.Runtime.Calls.Function2(myModule__py, "set_value", new IronPython.Runtime.Calls.CallTargetWithContext2(set_value), new string[] { "self", "new_value" }, new object[0]);
         classDict[(object)"calc_value"] = new IronPython.Runtime.Calls.Function1(myModule__py, "calc_value", new IronPython.Runtime.Calls.CallTargetWithContext1(calc_value), new string[] { "self" }, new object[0]);
@@ -586,7 +586,7 @@ public partial class gui_extension : CompiledModule {
         Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(9);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"default_event_update_callback"] = null;
-        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext3(__init__), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext3(SE_SimpleMeteringCluster_client_gui_init), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
         classDict[(object)"discovered_matching_cluster"] = new IronPython.Runtime.Calls.Function2(myModule__py, "discovered_matching_cluster", new IronPython.Runtime.Calls.CallTargetWithContext2(discovered_matching_cluster), new string[] { "self", "address" }, new object[0]);
         classDict[(object)"remove_matching_cluster"] = new IronPython.Runtime.Calls.Function2(myModule__py, "remove_matching_cluster", new IronPython.Runtime.Calls.CallTargetWithContext2(remove_matching_cluster), new string[] { "self", "address" }, new object[0]);
         classDict[(object)"read_meter_settings_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "read_meter_settings_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(read_meter_settings_callback), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
@@ -617,11 +617,11 @@ public partial class gui_extension : CompiledModule {
         Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(3);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"device_id"] = IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Devices, myModule__py, "SE_Devices"), new SymbolId(symbol_METERING_DEVICE));
-        classDict[(object)"_extra_init"] = new IronPython.Runtime.Calls.Function1(myModule__py, "_extra_init", new IronPython.Runtime.Calls.CallTargetWithContext1(fi), new string[] { "self" }, new object[0]);
+        classDict[(object)"_extra_init"] = new IronPython.Runtime.Calls.Function1(myModule__py, "_extra_init", new IronPython.Runtime.Calls.CallTargetWithContext1(SE_MeteringDevice__extra_init), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    public static object fi(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self) {
+    public static object SE_MeteringDevice__extra_init(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self) {
         bool completed = false;
         bool traceback = default(bool);
         int line = default(int);
@@ -664,11 +664,11 @@ public partial class gui_extension : CompiledModule {
         classDict[(object)"REMOVE_MIRROR"] = bf;
         classDict[(object)"GET_PROFILE_RESPONSE"] = d;
         classDict[(object)"REQUEST_MIRROR"] = at;
-        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext3(gf), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext3(SE_SimpleMeteringCluster_server_init), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
         return classDict;
     }
 
-    public static object gf(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary context, object self, object endpoint, object extra_params) {
+    public static object SE_SimpleMeteringCluster_server_init(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary context, object self, object endpoint, object extra_params) {
         bool completed = false;
         bool traceback = default(bool);
         int line = default(int);

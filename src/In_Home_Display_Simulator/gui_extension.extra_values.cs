@@ -5,7 +5,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Compiler;
 
 public partial class gui_extension : CompiledModule {
-  public static object gf(FunctionEnvironment32Dictionary environment, object[] args) => gf(environment, args[0], args[1], args[2]);
+  public static object SE_SimpleMeteringCluster_server_init(FunctionEnvironment32Dictionary environment, object[] args) => SE_SimpleMeteringCluster_server_init(environment, args[0], args[1], args[2]);
 
   public override bool TryGetExtraValue(SymbolId name, out object result) {
     if (name.Id == 76) { result = __doc__.currentValue; return true; }

@@ -4,7 +4,7 @@ using IronPython.Runtime.Calls;
 using System;
 
 public partial class gui_extension : IronPython.Compiler.CompiledModule {
-    public static object dl (FunctionEnvironmentNDictionary context, object self) {
+    public static object init_zigbee_node (FunctionEnvironmentNDictionary context, object self) {
         bool completed = false;
         bool traceBackUpdated = default;
         int lineNumber = default;
@@ -51,7 +51,7 @@ public partial class gui_extension : IronPython.Compiler.CompiledModule {
         
     }
     
-    public static object dm (FunctionEnvironmentNDictionary context, object self) {
+    public static object init_IPD (FunctionEnvironmentNDictionary context, object self) {
         bool traceBackUpdated = default;
         int lineNumber = default;
         bool completed = false;
@@ -87,7 +87,7 @@ public partial class gui_extension : IronPython.Compiler.CompiledModule {
         
     }
     
-    public static object dn (FunctionEnvironmentNDictionary context, object self) {
+    public static object remove_IPD (FunctionEnvironmentNDictionary context, object self) {
         object exception;
         bool traceBackUpdated = default;
         int lineNumber = default;
@@ -142,7 +142,7 @@ public partial class gui_extension : IronPython.Compiler.CompiledModule {
         
     }
     
-    public static object dp (FunctionEnvironmentNDictionary context, object self) {
+    public static object init_meter (FunctionEnvironmentNDictionary context, object self) {
         bool traceBackUpdated = default, completed = false;
         object meteringCluster, multiplier, divisor;
         int lineNumber = default;

@@ -102,7 +102,7 @@ public partial class gui_extension : CompiledModule {
         return null;
     }
 
-    public static object _extra_init(FunctionEnvironment8Dictionary __localEnv, object self) {
+    public static object SE_InPremiseDisplay_gui__extra_init(FunctionEnvironment8Dictionary __localEnv, object self) {
         bool traced = false;
         int line = 1027;
         bool done = false;
@@ -123,7 +123,7 @@ public partial class gui_extension : CompiledModule {
         return null;
     }
 
-    public static object __init__(FunctionEnvironment8Dictionary __localEnv, object self, object CurrentSummationDelivered, object Status, object UnitofMeasure, object Multiplier, object Divisor, object SummationFormatting, object MeteringDeviceType) {
+    public static object SE_SimpleMeterSettings_init(FunctionEnvironment8Dictionary __localEnv, object self, object CurrentSummationDelivered, object Status, object UnitofMeasure, object Multiplier, object Divisor, object SummationFormatting, object MeteringDeviceType) {
         bool traced = false;
         int line = 1039;
         bool done = false;
@@ -152,11 +152,11 @@ public partial class gui_extension : CompiledModule {
         return null;
     }
 
-    public static object __init__(FunctionEnvironment8Dictionary __localEnv, object[] args) {
-        return __init__(__localEnv, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7]);
+    public static object SE_SimpleMeterSettings_init(FunctionEnvironment8Dictionary __localEnv, object[] args) {
+        return SE_SimpleMeterSettings_init(__localEnv, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7]);
     }
 
-    public static object __str__(FunctionEnvironment8Dictionary __localEnv, object self) {
+    public static object SE_SimpleMeterSettings_str(FunctionEnvironment8Dictionary __localEnv, object self) {
         bool traced = false;
         int line = 1050;
         bool done = false;
@@ -254,7 +254,7 @@ public partial class gui_extension : CompiledModule {
         return rv;
     }
 
-    public static object __init__(FunctionEnvironment16Dictionary __localEnv, object self, object endpoint, object extra_params) {
+    public static object SE_SimpleMeteringCluster_client_gui_init(FunctionEnvironment16Dictionary __localEnv, object self, object endpoint, object extra_params) {
         bool traced = false;
         int line = 1092;
         bool done = false;
@@ -270,7 +270,7 @@ public partial class gui_extension : CompiledModule {
         return null;
     }
 
-    public static object __init__(FunctionEnvironment16Dictionary __localEnv, object[] args) {
-        return __init__(__localEnv, args[0], args[1], args[2]);
+    public static object SE_SimpleMeteringCluster_client_gui_init(FunctionEnvironment16Dictionary __localEnv, object[] args) {
+        return SE_SimpleMeteringCluster_client_gui_init(__localEnv, args[0], args[1], args[2]);
     }
 }

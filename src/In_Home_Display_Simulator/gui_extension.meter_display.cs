@@ -10,7 +10,7 @@ using IronPython.Runtime.Exceptions;
 using IronPython.Runtime.Operations;
 
 public partial class gui_extension : CompiledModule {
-    public static object fe(FunctionEnvironmentNDictionary a, object @self, object @meter_settings) {
+    public static object meter_update_callback(FunctionEnvironmentNDictionary a, object @self, object @meter_settings) {
         bool normalflow = false;
         object posttryvalue;
         bool funceval = default(bool);
@@ -34,7 +34,7 @@ public partial class gui_extension : CompiledModule {
         }
         return result;
     }
-    public static object ff(FunctionEnvironmentNDictionary a, object @self) {
+    public static object clear_display(FunctionEnvironmentNDictionary a, object @self) {
         bool normalflow = false;
         object posttryvalue;
         bool funceval = default(bool);
@@ -93,7 +93,7 @@ public partial class gui_extension : CompiledModule {
         }
         return result;
     }
-    public static object fg(FunctionEnvironmentNDictionary a, object @self) {
+    public static object meter_tick_sec(FunctionEnvironmentNDictionary a, object @self) {
         bool funceval = default(bool);
         int curline = default(int);
         bool normalflow = false;
@@ -158,7 +158,7 @@ public partial class gui_extension : CompiledModule {
         }
         return result;
     }
-    public static object fh(FunctionEnvironmentNDictionary a, object @self) {
+    public static object clear_meter(FunctionEnvironmentNDictionary a, object @self) {
         bool normalflow = false;
         object posttryvalue;
         bool funceval = default(bool);

@@ -5,7 +5,7 @@ using IronPython.Compiler;
 using System;
 
 public partial class gui_extension : CompiledModule {
-    public static object eh(FunctionEnvironmentNDictionary environment, object self, object refresh) {
+    public static object refresh_network_tree(FunctionEnvironmentNDictionary environment, object self, object refresh) {
         ICallerContext context = (ICallerContext)environment;
         bool tracebackUpdated = false;
         int lineNumber = 0;

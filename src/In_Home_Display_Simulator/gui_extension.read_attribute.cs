@@ -4,7 +4,7 @@ using FunctionEnvironmentNDictionary = IronPython.Runtime.Calls.FunctionEnvironm
 
     public partial class gui_extension : IronPython.Compiler.CompiledModule {
 
-        public static object en(FunctionEnvironmentNDictionary context, object self) {
+        public static object clear_network_fields(FunctionEnvironmentNDictionary context, object self) {
             bool completed = false;
             bool traceUpdated = false;
             int line = 686;
@@ -66,7 +66,7 @@ using FunctionEnvironmentNDictionary = IronPython.Runtime.Calls.FunctionEnvironm
             Ops.SetAttrStackHelper(value, control, new SymbolId(attributeSymbol), context);
         }
 
-        public static object eo(FunctionEnvironmentNDictionary context, object self) {
+        public static object read_attribute(FunctionEnvironmentNDictionary context, object self) {
             bool traceUpdated = false;
             bool completed = false;
             int line = 710;

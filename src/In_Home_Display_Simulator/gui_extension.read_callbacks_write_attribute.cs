@@ -6,7 +6,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class gui_extension : IronPython.Compiler.CompiledModule {
-    public static object ep(FunctionEnvironmentNDictionary context, object self, object conversation, object response_frame, object response_list)
+    public static object _read_attributes_callback(FunctionEnvironmentNDictionary context, object self, object conversation, object response_frame, object response_list)
     {
         bool hasReturned = false;
         bool traceBackUpdated = default(bool);
@@ -60,7 +60,7 @@ public partial class gui_extension : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object eq(FunctionEnvironmentNDictionary context, object self, object conversation, object error_str)
+    public static object _read_attributes_error_callback(FunctionEnvironmentNDictionary context, object self, object conversation, object error_str)
     {
         bool hasReturned = false;
         bool traceBackUpdated = default(bool);
@@ -83,7 +83,7 @@ public partial class gui_extension : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object er(FunctionEnvironmentNDictionary context, object self, object str)
+    public static object _value(FunctionEnvironmentNDictionary context, object self, object str)
     {
         bool traceBackUpdated = default(bool);
         int lineNumber = default(int);
@@ -157,7 +157,7 @@ public partial class gui_extension : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object es(FunctionEnvironmentNDictionary context, object self)
+    public static object write_attribute(FunctionEnvironmentNDictionary context, object self)
     {
         bool traceBackUpdated = default(bool);
         int lineNumber = default(int);

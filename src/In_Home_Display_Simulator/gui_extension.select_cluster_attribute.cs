@@ -4,7 +4,7 @@ using IronPython.Runtime.Operations;
 
 public partial class gui_extension : IronPython.Compiler.CompiledModule
 {
-    public static object el(FunctionEnvironmentNDictionary a, object self, object cluster_node) {
+    public static object select_cluster(FunctionEnvironmentNDictionary a, object self, object cluster_node) {
         ICallerContext context = (ICallerContext)a;
         bool traceUpdated = false;
         bool completed = false;
@@ -61,7 +61,7 @@ public partial class gui_extension : IronPython.Compiler.CompiledModule
         return null;
     }
 
-    public static object em(FunctionEnvironmentNDictionary a, object self, object attribute_node) {
+    public static object select_attribute(FunctionEnvironmentNDictionary a, object self, object attribute_node) {
         ICallerContext context = (ICallerContext)a;
         bool traceUpdated = false;
         bool completed = false;

@@ -4,7 +4,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class gui_extension : CompiledModule {
-    public static object dx(FunctionEnvironmentNDictionary context, object self) {
+    public static object get_xbee_settings(FunctionEnvironmentNDictionary context, object self) {
 
         bool completed = false;
         bool traceBackUpdated = default(bool);
@@ -159,7 +159,7 @@ public partial class gui_extension : CompiledModule {
         return result;
     }
 
-    public static object dy(FunctionEnvironmentNDictionary context, object self) {
+    public static object poll_modem_status(FunctionEnvironmentNDictionary context, object self) {
 
         bool completed = false;
         bool traceBackUpdated = default(bool);
@@ -196,7 +196,7 @@ public partial class gui_extension : CompiledModule {
         return result;
     }
 
-    public static object dz(FunctionEnvironmentNDictionary context, object self, object pan_id) {
+    public static object set_ext_pan_id(FunctionEnvironmentNDictionary context, object self, object pan_id) {
 
         bool completed = false;
         bool traceBackUpdated = default(bool);
@@ -224,7 +224,7 @@ public partial class gui_extension : CompiledModule {
         return result;
     }
 
-    public static object ea(FunctionEnvironmentNDictionary context, object self, object link_key) {
+    public static object set_link_key(FunctionEnvironmentNDictionary context, object self, object link_key) {
 
         bool completed = false;
         bool traceBackUpdated = default(bool);
@@ -252,7 +252,7 @@ public partial class gui_extension : CompiledModule {
         return result;
     }
 
-    public static object eb(FunctionEnvironmentNDictionary context, object self, object install_string) {
+    public static object set_install_code(FunctionEnvironmentNDictionary context, object self, object install_string) {
 
         bool completed = false;
         bool traceBackUpdated = default(bool);
