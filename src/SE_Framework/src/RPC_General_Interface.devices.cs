@@ -3,7 +3,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule {
-    public static object flg(FunctionEnvironmentNDictionary environment, object self, object _params_dict, object request_identifier, object join_time, object device_address, object installation_code, object link_key, object extra_params) {
+    public static object add_device(FunctionEnvironmentNDictionary environment, object self, object _params_dict, object request_identifier, object join_time, object device_address, object installation_code, object link_key, object extra_params) {
         bool tracebackUpdated = default(bool);
         int line = default(int);
         bool completed = false;
@@ -194,9 +194,9 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
         return result;
     }
 
-    public static object flg(FunctionEnvironmentNDictionary environment, object[] arguments) => flg(environment, arguments[0], arguments[1], arguments[2], arguments[3], arguments[4], arguments[5], arguments[6], arguments[7]);
+    public static object add_device(FunctionEnvironmentNDictionary environment, object[] arguments) => add_device(environment, arguments[0], arguments[1], arguments[2], arguments[3], arguments[4], arguments[5], arguments[6], arguments[7]);
 
-    public static object flh(FunctionEnvironmentNDictionary environment, object self, object _params_dict, object request_identifier, object device_address, object extra_params) {
+    public static object remove_device(FunctionEnvironmentNDictionary environment, object self, object _params_dict, object request_identifier, object device_address, object extra_params) {
         bool tracebackUpdated = default(bool);
         int line = default(int);
         bool completed = false;
@@ -283,5 +283,5 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
         return result;
     }
 
-    public static object flh(FunctionEnvironmentNDictionary environment, object[] arguments) => flh(environment, arguments[0], arguments[1], arguments[2], arguments[3], arguments[4]);
+    public static object remove_device(FunctionEnvironmentNDictionary environment, object[] arguments) => remove_device(environment, arguments[0], arguments[1], arguments[2], arguments[3], arguments[4]);
 }

@@ -8,7 +8,7 @@ using Op = IronPython.Runtime.Operations.Ops;
 
 public partial class RPC_General_Interface : global::IronPython.Compiler.CompiledModule {
 
-	public static object flo(FunctionEnvironmentNDictionary context,object self,object _params_dict,object extra_params) {
+	public static object exit(FunctionEnvironmentNDictionary context,object self,object _params_dict,object extra_params) {
 		var succeeded = false;
 		var traceBackUpdated = false;
 		int line = 848;
@@ -24,9 +24,9 @@ public partial class RPC_General_Interface : global::IronPython.Compiler.Compile
 		}
 	}
 
-	public static object flo(FunctionEnvironmentNDictionary context,object[] args) => flo(context,args[0],args[1],args[2]);
+	public static object exit(FunctionEnvironmentNDictionary context,object[] args) => exit(context,args[0],args[1],args[2]);
 
-	public static object flp(FunctionEnvironmentNDictionary context,object self) {
+	public static object _refresh_known_classes(FunctionEnvironmentNDictionary context,object self) {
 		var traceBackUpdated = false;
 		var succeeded = false;
 		int line = 856;

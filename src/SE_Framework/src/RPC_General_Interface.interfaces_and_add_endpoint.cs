@@ -6,7 +6,7 @@ using IronPython.Runtime.Operations;
 
 public partial class RPC_General_Interface {
 
-    public static object fla(FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object interface_class, object extra_params) {
+    public static object add_interface(FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object interface_class, object extra_params) {
         bool _ib_fla = true;
         int _ip_fla = 281;
         bool _ok_fla = false;
@@ -79,11 +79,11 @@ public partial class RPC_General_Interface {
         }
         return null;
     }
-    public static object fla(FunctionEnvironmentNDictionary a, object[] b) {
-        return fla(a, b[0], b[1], b[2], b[3], b[4]);
+    public static object add_interface(FunctionEnvironmentNDictionary a, object[] b) {
+        return add_interface(a, b[0], b[1], b[2], b[3], b[4]);
     }
 
-    public static object flb(FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object interface_class, object extra_params) {
+    public static object remove_interface(FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object interface_class, object extra_params) {
         bool _ib_flb = true;
         int _ip_flb = 319;
         bool _ok_flb = false;
@@ -176,11 +176,11 @@ public partial class RPC_General_Interface {
         }
         return null;
     }
-    public static object flb(FunctionEnvironmentNDictionary a, object[] b) {
-        return flb(a, b[0], b[1], b[2], b[3], b[4]);
+    public static object remove_interface(FunctionEnvironmentNDictionary a, object[] b) {
+        return remove_interface(a, b[0], b[1], b[2], b[3], b[4]);
     }
 
-    public static object flc(FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object endpoint_id, object profile_id, object device_id, object device_version, object endpoint_class, object extra_params) {
+    public static object add_endpoint(FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object endpoint_id, object profile_id, object device_id, object device_version, object endpoint_class, object extra_params) {
         bool _ib_flc = true;
         int _ip_flc = 374;
         bool _ok_flc = false;
@@ -259,8 +259,8 @@ public partial class RPC_General_Interface {
         }
         return null;
     }
-    public static object flc(FunctionEnvironmentNDictionary a, object[] b) {
-        return flc(a, b[0], b[1], b[2], b[3], b[4], b[5], b[6], b[7], b[8]);
+    public static object add_endpoint(FunctionEnvironmentNDictionary a, object[] b) {
+        return add_endpoint(a, b[0], b[1], b[2], b[3], b[4], b[5], b[6], b[7], b[8]);
     }
 
 }

@@ -9,7 +9,7 @@ public partial class RPC_General_Interface: CompiledModule
 	#region Generated Global Methods
 
 	// global methods
-	public static object fli(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object join_time, object extra_params)
+	public static object enable_joining(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object join_time, object extra_params)
     {
         bool DBG = default(bool);
         int curLoc = default(int);
@@ -114,12 +114,12 @@ public partial class RPC_General_Interface: CompiledModule
         }
     }
 
-	public static object fli(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object[] c)
+	public static object enable_joining(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object[] c)
 	{
-		return fli(a, c[0], c[1], c[2], c[3], c[4]);
+		return enable_joining(a, c[0], c[1], c[2], c[3], c[4]);
 	}
 
-	public static object flj(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object device_address, object full_refresh, object extra_params)
+	public static object refresh_device_information(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object device_address, object full_refresh, object extra_params)
     {
         bool DBG = default(bool);
         int curLoc = default(int);
@@ -274,12 +274,12 @@ public partial class RPC_General_Interface: CompiledModule
         }
     }
 
-	public static object flj(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object[] c)
+	public static object refresh_device_information(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object[] c)
 	{
-		return flj(a, c[0], c[1], c[2], c[3], c[4], c[5]);
+		return refresh_device_information(a, c[0], c[1], c[2], c[3], c[4], c[5]);
 	}
 
-	public static object flk(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object extra_params)
+	public static object get_device_information(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object extra_params)
     {
         bool DBG = default(bool);
         int curLoc = default(int);
@@ -347,9 +347,9 @@ public partial class RPC_General_Interface: CompiledModule
         }
     }
 
-	public static object flk(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object[] c)
+	public static object get_device_information(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object[] c)
 	{
-		return flk(a, c[0], c[1], c[2], c[3]);
+		return get_device_information(a, c[0], c[1], c[2], c[3]);
 	}
 
 	#endregion

@@ -6,7 +6,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class RPC_General_Interface : CompiledModule {
-    public static object flq(FunctionEnvironmentNDictionary context, object self) {
+    public static object _read_configuration(FunctionEnvironmentNDictionary context, object self) {
         bool traceUpdated = default(bool);
         int lineNo = default(int);
         bool completed = false;

@@ -12,7 +12,7 @@ using IronPython.Runtime.Exceptions;
 using IronPython.Modules;
 
 public partial class RPC_General_Interface : CompiledModule {
-    public static object fkw(FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object name, object value, object extra_params) {
+    public static object registry_configuration(FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object name, object value, object extra_params) {
         bool tracebackRecorded = default(bool);
         int line = default(int);
         bool completed = false;
@@ -119,10 +119,10 @@ public partial class RPC_General_Interface : CompiledModule {
         }
         return result;
     }
-    public static object fkw(FunctionEnvironmentNDictionary a, Object[] c) {
-        return fkw(a, c[0], c[1], c[2], c[3], c[4], c[5]);
+    public static object registry_configuration(FunctionEnvironmentNDictionary a, Object[] c) {
+        return registry_configuration(a, c[0], c[1], c[2], c[3], c[4], c[5]);
     }
-    public static object fkx(FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object command, object value, object extra_params) {
+    public static object xbee_AT(FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object command, object value, object extra_params) {
         bool tracebackRecorded = default(bool);
         int line = default(int);
         bool completed = false;
@@ -259,7 +259,7 @@ public partial class RPC_General_Interface : CompiledModule {
         }
         return result;
     }
-    public static object fkx(FunctionEnvironmentNDictionary a, Object[] c) {
-        return fkx(a, c[0], c[1], c[2], c[3], c[4], c[5]);
+    public static object xbee_AT(FunctionEnvironmentNDictionary a, Object[] c) {
+        return xbee_AT(a, c[0], c[1], c[2], c[3], c[4], c[5]);
     }
 }

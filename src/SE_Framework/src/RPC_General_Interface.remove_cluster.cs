@@ -7,7 +7,7 @@ using IronPython.Runtime.Operations;
 using IronPython.Runtime.Calls;
 
 public partial class RPC_General_Interface : CompiledModule {
-    public static object flf(FunctionEnvironmentNDictionary context, object self, object _params_dict, object request_identifier, object cluster_id, object endpoint_id, object server_or_client, object cluster_class, object extra_params) {
+    public static object remove_cluster(FunctionEnvironmentNDictionary context, object self, object _params_dict, object request_identifier, object cluster_id, object endpoint_id, object server_or_client, object cluster_class, object extra_params) {
         bool forward_exception = default;
         int lineNo = default;
         bool __pythonTraceBackHandled = false;
@@ -107,7 +107,7 @@ public partial class RPC_General_Interface : CompiledModule {
             if (!__pythonTraceBackHandled) Ops.UpdateTraceBack(context, "SE Framework\\src\\RPC_General_Interface.py", lineNo, "remove_cluster", ref forward_exception);
         }
     }
-    public static object flf(FunctionEnvironmentNDictionary context, object[] args) {
-        return flf(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7]);
+    public static object remove_cluster(FunctionEnvironmentNDictionary context, object[] args) {
+        return remove_cluster(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7]);
     }
 }

@@ -1,5 +1,5 @@
 public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule {
-	public static object fld(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary context, object self, object _params_dict, object request_identifier, object endpoint_id, object extra_params) {
+	public static object remove_endpoint(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary context, object self, object _params_dict, object request_identifier, object endpoint_id, object extra_params) {
 		bool traceBackUpdated = false;
 		int lineNumber = 423;
 		bool completed = false;
@@ -180,10 +180,10 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
 		}
 		return result;
 	}
-	public static object fld(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary context, object[] args)
-		=> fld(context, args[0], args[1], args[2], args[3], args[4]);
+	public static object remove_endpoint(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary context, object[] args)
+		=> remove_endpoint(context, args[0], args[1], args[2], args[3], args[4]);
 
-	public static object fle(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary context, object self, object _params_dict, object request_identifier, object cluster_id, object endpoint_id, object server_or_client, object enable_APS_encryption, object cluster_class, object extra_params) {
+	public static object add_cluster(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary context, object self, object _params_dict, object request_identifier, object cluster_id, object endpoint_id, object server_or_client, object enable_APS_encryption, object cluster_class, object extra_params) {
 		bool traceBackUpdated = false;
 		int lineNumber = 460;
 		bool completed = false;
@@ -460,6 +460,6 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
 		}
 		return result;
 	}
-	public static object fle(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary context, object[] args)
-		=> fle(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8]);
+	public static object add_cluster(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary context, object[] args)
+		=> add_cluster(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8]);
 }

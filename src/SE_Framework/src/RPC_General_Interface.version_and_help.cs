@@ -8,7 +8,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule {
-    public static object fll(FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object module_name, object extra_params) {
+    public static object get_version(FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object module_name, object extra_params) {
         object __finally_retval__ = default(object);
         bool __debug__ = false;
         int __line__ = 0;
@@ -104,8 +104,8 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
         }
         return __finally_retval__;
     }
-    public static object fll(FunctionEnvironmentNDictionary a, object[] c) => fll(a, c[0], c[1], c[2], c[3], c[4]);
-    public static object flm(FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object extra_params) {
+    public static object get_version(FunctionEnvironmentNDictionary a, object[] c) => get_version(a, c[0], c[1], c[2], c[3], c[4]);
+    public static object help(FunctionEnvironmentNDictionary a, object self, object _params_dict, object request_identifier, object extra_params) {
         object __finally_retval__ = default(object);
         bool __debug__ = false;
         int __line__ = 0;
@@ -241,8 +241,8 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
         }
         return __finally_retval__;
     }
-    public static object flm(FunctionEnvironmentNDictionary a, object[] c) => flm(a, c[0], c[1], c[2], c[3]);
-    public static object fln(FunctionEnvironmentNDictionary a, object self, object dict_ref, object item_tuple_offset) {
+    public static object help(FunctionEnvironmentNDictionary a, object[] c) => help(a, c[0], c[1], c[2], c[3]);
+    public static object _help_helper(FunctionEnvironmentNDictionary a, object self, object dict_ref, object item_tuple_offset) {
         object __finally_retval__ = default(object);
         bool __debug__ = false;
         int __line__ = 0;
