@@ -49,7 +49,7 @@ public partial class RPC_Interface : IronPython.Compiler.CompiledModule {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
         IronPython.Runtime.Operations.Ops.ImportStar(myModule__py, "Misc_Constants");
-        RPC_InterfaceClass = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string)__name__, "RPC_Interface", IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), fly(null, null));
+        RPC_InterfaceClass = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string)__name__, "RPC_Interface", IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), RPC_InterfaceClassDict(null, null));
     }
     public static object Init(IronPython.Runtime.Calls.FunctionEnvironment16Dictionary context, object self, object zigbee_node, object RPC_Manager, object dynamically_added) {
         bool completed = false;
@@ -384,7 +384,7 @@ public partial class RPC_Interface : IronPython.Compiler.CompiledModule {
     }
     public override IronPython.Runtime.SymbolId[] GetExtraKeys() => ExtraKeysCache;
 
-    private static Dict fly(object context, object locals) {
+    private static Dict RPC_InterfaceClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(8);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new Function4(myModule__py, "__init__", new CallTargetWithContext4(Init), new string[] { "self", "zigbee_node", "RPC_Manager", "dynamically_added" }, new object[] { false });
