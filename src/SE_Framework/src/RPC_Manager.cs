@@ -156,7 +156,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         });
         Lock = Ops.ImportOneFrom(((ICallerContext) myModule__py), @go__exception__, "Lock");
         debug_last_line = 33;
-        fmg = Ops.MakeClass(((ICallerContext) myModule__py), (string) __name__, "RPC_Manager", Ops.MakeTuple(new object[] {}), fmk(null, null));
+        fmg = Ops.MakeClass(((ICallerContext) myModule__py), (string) __name__, "RPC_Manager", Ops.MakeTuple(new object[] {}), RPC_ManagerClassDict(null, null));
         debug_last_line = 303;
         Ops.CallWithContext(((ICallerContext) myModule__py), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(Configuration_Registry, ((ICallerContext) myModule__py), "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_REGKEY))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_DEFAULT))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_DOCSTRING))));
         debug_last_line = 304;
@@ -169,7 +169,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         Ops.CallWithContext(((ICallerContext) myModule__py), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(Configuration_Registry, ((ICallerContext) myModule__py), "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_REGKEY))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_DEFAULT))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_DOCSTRING))));
         debug_last_line = 16707566;
     }
-    public static object fml(FunctionEnvironmentNDictionary go__local__, object key, object new_value)
+    public static object _set_push_registry_callback(FunctionEnvironmentNDictionary go__local__, object key, object new_value)
     {
         bool go__fallthrough__ = default(bool);
         int debug_last_line = default(int);
@@ -227,7 +227,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_set_push_registry_callback", ref go__fallthrough__);
         }
     }
-    public static object fmm(FunctionEnvironmentNDictionary go__local__, object self)
+    public static object RPC_Manager_init(FunctionEnvironmentNDictionary go__local__, object self)
     {
         bool go__finally__ = false;
         object go__return__;
@@ -329,7 +329,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "__init__", ref go__fallthrough__);
         }
     }
-    public static object fmn(FunctionEnvironmentNDictionary go__local__, object self)
+    public static object _aliases_directory_helper(FunctionEnvironmentNDictionary go__local__, object self)
     {
         bool go__fallthrough__ = default(bool);
         int debug_last_line = default(int);
@@ -348,7 +348,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_aliases_directory_helper", ref go__fallthrough__);
         }
     }
-    public static object fmo(FunctionEnvironmentNDictionary go__local__, object self)
+    public static object _read_alias_information(FunctionEnvironmentNDictionary go__local__, object self)
     {
         bool go__fallthrough__ = default(bool);
         int debug_last_line = default(int);
@@ -422,7 +422,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_read_alias_information", ref go__fallthrough__);
         }
     }
-    public static object fmp(FunctionEnvironmentNDictionary go__local__, object self, object filename, object content_str)
+    public static object _write_alias_file(FunctionEnvironmentNDictionary go__local__, object self, object filename, object content_str)
     {
         bool go__fallthrough__ = default(bool);
         int debug_last_line = default(int);
@@ -482,7 +482,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_write_alias_file", ref go__fallthrough__);
         }
     }
-    public static object fmq(FunctionEnvironmentNDictionary go__local__, object self, object filename)
+    public static object _remove_alias_file(FunctionEnvironmentNDictionary go__local__, object self, object filename)
     {
         bool go__fallthrough__ = default(bool);
         int debug_last_line = default(int);
@@ -530,7 +530,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_remove_alias_file", ref go__fallthrough__);
         }
     }
-    public static object fmr(FunctionEnvironmentNDictionary go__local__, object self, object alias_name, object alias_value)
+    public static object add_alias(FunctionEnvironmentNDictionary go__local__, object self, object alias_name, object alias_value)
     {
         bool go__finally__ = false;
         object go__return__;
@@ -550,7 +550,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "add_alias", ref go__fallthrough__);
         }
     }
-    public static object fms(FunctionEnvironmentNDictionary go__local__, object self, object alias_name)
+    public static object remove_alias(FunctionEnvironmentNDictionary go__local__, object self, object alias_name)
     {
         bool go__finally__ = false;
         object go__return__;
@@ -570,7 +570,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "remove_alias", ref go__fallthrough__);
         }
     }
-    public static object fmt(FunctionEnvironmentNDictionary go__local__, object self, object class_instance, object method)
+    public static object register_method(FunctionEnvironmentNDictionary go__local__, object self, object class_instance, object method)
     {
         bool go__fallthrough__ = default(bool);
         int debug_last_line = default(int);
@@ -649,7 +649,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_method", ref go__fallthrough__);
         }
     }
-    public static object fmu(FunctionEnvironmentNDictionary go__local__, object self, object record_class)
+    public static object register_record_class(FunctionEnvironmentNDictionary go__local__, object self, object record_class)
     {
         bool go__finally__ = false;
         object go__return__;
@@ -673,7 +673,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_record_class", ref go__fallthrough__);
         }
     }
-    public static object fmv(FunctionEnvironmentNDictionary go__local__, object self, object message)
+    public static object process_message(FunctionEnvironmentNDictionary go__local__, object self, object message)
     {
         bool go__finally__ = false;
         object go__return__;
@@ -693,7 +693,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "process_message", ref go__fallthrough__);
         }
     }
-    public static object fmw(FunctionEnvironmentNDictionary go__local__, object self, object message)
+    public static object handle_message(FunctionEnvironmentNDictionary go__local__, object self, object message)
     {
         bool go__finally__ = false;
         object go__return__;
@@ -713,7 +713,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "handle_message", ref go__fallthrough__);
         }
     }
-    public static object fmx(FunctionEnvironmentNDictionary go__local__, object self, object message_type, object params_dict)
+    public static object generate_message(FunctionEnvironmentNDictionary go__local__, object self, object message_type, object params_dict)
     {
         bool go__finally__ = false;
         object go__return__;
@@ -733,7 +733,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "generate_message", ref go__fallthrough__);
         }
     }
-    public static object fmy(FunctionEnvironmentNDictionary go__local__, object self, object message)
+    public static object store_message(FunctionEnvironmentNDictionary go__local__, object self, object message)
     {
         bool go__fallthrough__ = default(bool);
         int debug_last_line = default(int);
@@ -797,7 +797,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "store_message", ref go__fallthrough__);
         }
     }
-    public static object fmz(FunctionEnvironmentNDictionary go__local__, object self, object message)
+    public static object handle_output_request(FunctionEnvironmentNDictionary go__local__, object self, object message)
     {
         bool go__finally__ = false;
         object go__return__;
@@ -817,7 +817,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "handle_output_request", ref go__fallthrough__);
         }
     }
-    public static object fna(FunctionEnvironmentNDictionary go__local__, object self, object @object)
+    public static object _buffer_object_to_tuple(FunctionEnvironmentNDictionary go__local__, object self, object @object)
     {
         bool go__finally__ = false;
         object go__return__;
@@ -839,7 +839,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_buffer_object_to_tuple", ref go__fallthrough__);
         }
     }
-    public static object fnb(FunctionEnvironmentNDictionary go__local__, object self)
+    public static object tick(FunctionEnvironmentNDictionary go__local__, object self)
     {
         bool go__fallthrough__ = default(bool);
         int debug_last_line = default(int);
@@ -1317,7 +1317,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         return ExtraKeysCache;
     }
 
-    private static Dict fmk(object context, object locals) {
+    private static Dict RPC_ManagerClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(40);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"ALIASES_FOLDER_NAME"] = "aliases";
@@ -1339,23 +1339,23 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         classDict[(object)"cwm_module"] = null;
         classDict[(object)"prev_time_stamp"] = fmi;
         classDict[(object)"sequence_number"] = fmi;
-        classDict[(object)"_set_push_registry_callback"] = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(@staticmethod.CurrentValue, myModule__py, "staticmethod"), new Function2(myModule__py, "_set_push_registry_callback", new CallTargetWithContext2(fml), new string[] { "key", "new_value" }, new object[0]));
-        classDict[(object)"__init__"] = new Function1(myModule__py, "__init__", new CallTargetWithContext1(fmm), new string[] { "self" }, new object[0]);
-        classDict[(object)"_aliases_directory_helper"] = new Function1(myModule__py, "_aliases_directory_helper", new CallTargetWithContext1(fmn), new string[] { "self" }, new object[0]);
-        classDict[(object)"_read_alias_information"] = new Function1(myModule__py, "_read_alias_information", new CallTargetWithContext1(fmo), new string[] { "self" }, new object[0]);
-        classDict[(object)"_write_alias_file"] = new Function3(myModule__py, "_write_alias_file", new CallTargetWithContext3(fmp), new string[] { "self", "filename", "content_str" }, new object[0]);
-        classDict[(object)"_remove_alias_file"] = new Function2(myModule__py, "_remove_alias_file", new CallTargetWithContext2(fmq), new string[] { "self", "filename" }, new object[0]);
-        classDict[(object)"add_alias"] = new Function3(myModule__py, "add_alias", new CallTargetWithContext3(fmr), new string[] { "self", "alias_name", "alias_value" }, new object[0]);
-        classDict[(object)"remove_alias"] = new Function2(myModule__py, "remove_alias", new CallTargetWithContext2(fms), new string[] { "self", "alias_name" }, new object[0]);
-        classDict[(object)"register_method"] = new Function3(myModule__py, "register_method", new CallTargetWithContext3(fmt), new string[] { "self", "class_instance", "method" }, new object[0]);
-        classDict[(object)"register_record_class"] = new Function2(myModule__py, "register_record_class", new CallTargetWithContext2(fmu), new string[] { "self", "record_class" }, new object[0]);
-        classDict[(object)"process_message"] = new Function2(myModule__py, "process_message", new CallTargetWithContext2(fmv), new string[] { "self", "message" }, new object[0]);
-        classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(fmw), new string[] { "self", "message" }, new object[0]);
-        classDict[(object)"generate_message"] = new Function3(myModule__py, "generate_message", new CallTargetWithContext3(fmx), new string[] { "self", "message_type", "params_dict" }, new object[0]);
-        classDict[(object)"store_message"] = new Function2(myModule__py, "store_message", new CallTargetWithContext2(fmy), new string[] { "self", "message" }, new object[0]);
-        classDict[(object)"handle_output_request"] = new Function2(myModule__py, "handle_output_request", new CallTargetWithContext2(fmz), new string[] { "self", "message" }, new object[0]);
-        classDict[(object)"_buffer_object_to_tuple"] = new Function2(myModule__py, "_buffer_object_to_tuple", new CallTargetWithContext2(fna), new string[] { "self", "object" }, new object[0]);
-        classDict[(object)"tick"] = new Function1(myModule__py, "tick", new CallTargetWithContext1(fnb), new string[] { "self" }, new object[0]);
+        classDict[(object)"_set_push_registry_callback"] = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(@staticmethod.CurrentValue, myModule__py, "staticmethod"), new Function2(myModule__py, "_set_push_registry_callback", new CallTargetWithContext2(_set_push_registry_callback), new string[] { "key", "new_value" }, new object[0]));
+        classDict[(object)"__init__"] = new Function1(myModule__py, "__init__", new CallTargetWithContext1(RPC_Manager_init), new string[] { "self" }, new object[0]);
+        classDict[(object)"_aliases_directory_helper"] = new Function1(myModule__py, "_aliases_directory_helper", new CallTargetWithContext1(_aliases_directory_helper), new string[] { "self" }, new object[0]);
+        classDict[(object)"_read_alias_information"] = new Function1(myModule__py, "_read_alias_information", new CallTargetWithContext1(_read_alias_information), new string[] { "self" }, new object[0]);
+        classDict[(object)"_write_alias_file"] = new Function3(myModule__py, "_write_alias_file", new CallTargetWithContext3(_write_alias_file), new string[] { "self", "filename", "content_str" }, new object[0]);
+        classDict[(object)"_remove_alias_file"] = new Function2(myModule__py, "_remove_alias_file", new CallTargetWithContext2(_remove_alias_file), new string[] { "self", "filename" }, new object[0]);
+        classDict[(object)"add_alias"] = new Function3(myModule__py, "add_alias", new CallTargetWithContext3(add_alias), new string[] { "self", "alias_name", "alias_value" }, new object[0]);
+        classDict[(object)"remove_alias"] = new Function2(myModule__py, "remove_alias", new CallTargetWithContext2(remove_alias), new string[] { "self", "alias_name" }, new object[0]);
+        classDict[(object)"register_method"] = new Function3(myModule__py, "register_method", new CallTargetWithContext3(register_method), new string[] { "self", "class_instance", "method" }, new object[0]);
+        classDict[(object)"register_record_class"] = new Function2(myModule__py, "register_record_class", new CallTargetWithContext2(register_record_class), new string[] { "self", "record_class" }, new object[0]);
+        classDict[(object)"process_message"] = new Function2(myModule__py, "process_message", new CallTargetWithContext2(process_message), new string[] { "self", "message" }, new object[0]);
+        classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(handle_message), new string[] { "self", "message" }, new object[0]);
+        classDict[(object)"generate_message"] = new Function3(myModule__py, "generate_message", new CallTargetWithContext3(generate_message), new string[] { "self", "message_type", "params_dict" }, new object[0]);
+        classDict[(object)"store_message"] = new Function2(myModule__py, "store_message", new CallTargetWithContext2(store_message), new string[] { "self", "message" }, new object[0]);
+        classDict[(object)"handle_output_request"] = new Function2(myModule__py, "handle_output_request", new CallTargetWithContext2(handle_output_request), new string[] { "self", "message" }, new object[0]);
+        classDict[(object)"_buffer_object_to_tuple"] = new Function2(myModule__py, "_buffer_object_to_tuple", new CallTargetWithContext2(_buffer_object_to_tuple), new string[] { "self", "object" }, new object[0]);
+        classDict[(object)"tick"] = new Function1(myModule__py, "tick", new CallTargetWithContext1(tick), new string[] { "self" }, new object[0]);
         return classDict;
     }
 }
