@@ -194,7 +194,7 @@ public partial class XML_RPC_Manager : CompiledModule {
         Configuration_Registry = Ops.Import(myModule__py, "Configuration_Registry");
         XML_RPC_ManagerClass = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "XML_RPC_Manager",
             Ops.MakeTuple(new object[] { Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(RPC_Manager, (ICallerContext)myModule__py, "RPC_Manager"), new SymbolId(symbol_RPC_Manager)) }),
-            fwq(null, null));
+            XML_RPC_ManagerClassDict(null, null));
     }
 
     public static object AddAlias(FunctionEnvironment32Dictionary a, object self, object alias_name, object alias_value) {
@@ -1424,7 +1424,7 @@ public partial class XML_RPC_Manager : CompiledModule {
         return ExtraKeysCache;
     }
 
-    private static Dict fwq(object context, object locals) {
+    private static Dict XML_RPC_ManagerClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(24);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"ALIAS_TAG"] = "alias";
