@@ -1,5 +1,5 @@
 public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule {
-    public static object fpc(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary environment, object self, object conversation, object response_frame, object response_list) {
+    public static object _write_attributes_callback(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary environment, object self, object conversation, object response_frame, object response_list) {
         IronPython.Runtime.Calls.ICallerContext context = environment;
         bool tracebackUpdated = false;
         int line = 0;
@@ -84,7 +84,7 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object fpd(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary environment, object self, object conversation, object response_frame, object response_list) {
+    public static object _start_receiving_reports_callback(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary environment, object self, object conversation, object response_frame, object response_list) {
         IronPython.Runtime.Calls.ICallerContext context = environment;
         bool completed = false;
         bool tracebackUpdated = false;
@@ -100,7 +100,7 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object fpe(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary environment, object self, object conversation, object response_frame, object response_list) {
+    public static object _stop_receiving_reports_callback(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary environment, object self, object conversation, object response_frame, object response_list) {
         IronPython.Runtime.Calls.ICallerContext context = environment;
         bool completed = false;
         bool tracebackUpdated = false;
@@ -116,7 +116,7 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object fpf(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary environment, object self, object conversation, object response_frame, object response_list) {
+    public static object _stop_sending_reports_callback(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary environment, object self, object conversation, object response_frame, object response_list) {
         IronPython.Runtime.Calls.ICallerContext context = environment;
         bool completed = false;
         bool tracebackUpdated = false;
@@ -132,7 +132,7 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object fpg(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary environment, object self, object conversation, object response_frame, object response_list) {
+    public static object _discover_attributes_callback(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary environment, object self, object conversation, object response_frame, object response_list) {
         IronPython.Runtime.Calls.ICallerContext context = environment;
         bool completed = false;
         bool tracebackUpdated = false;
@@ -148,7 +148,7 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object fph(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary environment, object self, object conversation, object response_frame, object response_list) {
+    public static object _identify_callback(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary environment, object self, object conversation, object response_frame, object response_list) {
         IronPython.Runtime.Calls.ICallerContext context = environment;
         bool tracebackUpdated = false;
         int line = 0;

@@ -5,9 +5,9 @@ using IronPython.Runtime.Operations;
 
 public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule
 {
-    public static object fpx(FunctionEnvironment16Dictionary environment, object[] args)
+    public static object send_raw_ZCL(FunctionEnvironment16Dictionary environment, object[] args)
     {
-        return fpx(environment, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9], args[10], args[11], args[12], args[13], args[14], args[15]);
+        return send_raw_ZCL(environment, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9], args[10], args[11], args[12], args[13], args[14], args[15]);
     }
 
     public override bool TryGetExtraValue(SymbolId key, out object value)

@@ -15,7 +15,7 @@ public partial class RPC_ZCL_Interface : CompiledModule {
     /// <summary>
     /// Generator code for _general_command_helper(...) 
     /// </summary>
-    public static object fox(FunctionEnvironment32Dictionary a, object self, object _params_dict, object callback, object command_identifier, object response_identifier, object record_type, object conversation_type, object destination_address, object destination_endpoint_id, object source_endpoint_id, object cluster_id, object server_or_client, object record_list, object manufacturer_code, object extra_params) {
+    public static object _general_command_helper(FunctionEnvironment32Dictionary a, object self, object _params_dict, object callback, object command_identifier, object response_identifier, object record_type, object conversation_type, object destination_address, object destination_endpoint_id, object source_endpoint_id, object cluster_id, object server_or_client, object record_list, object manufacturer_code, object extra_params) {
         bool bad_call_temp = default(bool);
         int tls = default(int);
         try {
@@ -144,14 +144,14 @@ public partial class RPC_ZCL_Interface : CompiledModule {
         }
     }
 
-    public static object fox(FunctionEnvironment32Dictionary a, object[] p) {
-        return fox(a, p[0], p[1], p[2], p[3], p[4], p[5], p[6], p[7], p[8], p[9], p[10], p[11], p[12], p[13], p[14]);
+    public static object _general_command_helper(FunctionEnvironment32Dictionary a, object[] p) {
+        return _general_command_helper(a, p[0], p[1], p[2], p[3], p[4], p[5], p[6], p[7], p[8], p[9], p[10], p[11], p[12], p[13], p[14]);
     }
 
     /// <summary>
     /// Generator code for _reporting_command_helper(...) 
     /// </summary>
-    public static object foy(FunctionEnvironment32Dictionary a, object self, object _params_dict, object reporting_helper_method, object callback, object record_type, object destination_endpoint_id, object source_endpoint_id, object cluster_id, object server_or_client, object record_list, object manufacturer_code, object extra_params) {
+    public static object _reporting_command_helper(FunctionEnvironment32Dictionary a, object self, object _params_dict, object reporting_helper_method, object callback, object record_type, object destination_endpoint_id, object source_endpoint_id, object cluster_id, object server_or_client, object record_list, object manufacturer_code, object extra_params) {
         bool bad_call_temp = default(bool);
         int tls = default(int);
         try {
@@ -230,14 +230,14 @@ public partial class RPC_ZCL_Interface : CompiledModule {
         }
     }
 
-    public static object foy(FunctionEnvironment32Dictionary a, object[] p) {
-        return foy(a, p[0], p[1], p[2], p[3], p[4], p[5], p[6], p[7], p[8], p[9], p[10], p[11]);
+    public static object _reporting_command_helper(FunctionEnvironment32Dictionary a, object[] p) {
+        return _reporting_command_helper(a, p[0], p[1], p[2], p[3], p[4], p[5], p[6], p[7], p[8], p[9], p[10], p[11]);
     }
 
     /// <summary>
     /// Generator code for _callback_params_helper(...) 
     /// </summary>
-    public static object foz(FunctionEnvironment32Dictionary a, object self, object conversation, object response_frame) {
+    public static object _callback_params_helper(FunctionEnvironment32Dictionary a, object self, object conversation, object response_frame) {
         bool succeeded = false;
         bool bad_call_temp = default(bool);
         int tls = default(int);
@@ -319,7 +319,7 @@ public partial class RPC_ZCL_Interface : CompiledModule {
     /// <summary>
     /// Generator code for _common_callback_helper(...) 
     /// </summary>
-    public static object fpa(FunctionEnvironment32Dictionary a, object self, object method_name, object response_name, object conversation, object response_frame, object response_list) {
+    public static object _common_callback_helper(FunctionEnvironment32Dictionary a, object self, object method_name, object response_name, object conversation, object response_frame, object response_list) {
         bool bad_call_temp = default(bool);
         int tls = default(int);
         try {
@@ -383,14 +383,14 @@ public partial class RPC_ZCL_Interface : CompiledModule {
         }
     }
 
-    public static object fpa(FunctionEnvironment32Dictionary a, object[] p) {
-        return fpa(a, p[0], p[1], p[2], p[3], p[4], p[5]);
+    public static object _common_callback_helper(FunctionEnvironment32Dictionary a, object[] p) {
+        return _common_callback_helper(a, p[0], p[1], p[2], p[3], p[4], p[5]);
     }
 
     /// <summary>
     /// Generator code for _read_attributes_callback(...) 
     /// </summary>
-    public static object fpb(FunctionEnvironment32Dictionary a, object self, object conversation, object response_frame, object response_list) {
+    public static object _read_attributes_callback(FunctionEnvironment32Dictionary a, object self, object conversation, object response_frame, object response_list) {
         bool succeeded = false;
         bool bad_call_temp = default(bool);
         int tls = default(int);

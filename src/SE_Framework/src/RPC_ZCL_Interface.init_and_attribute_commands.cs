@@ -5,7 +5,7 @@ using IronPython.Runtime.Operations;
 
 public partial class RPC_ZCL_Interface : CompiledModule
 {
-    public static object fpl(FunctionEnvironment32Dictionary context, object self, object conversation, object response_frame, object response_list) {
+    public static object _report_callback(FunctionEnvironment32Dictionary context, object self, object conversation, object response_frame, object response_list) {
         bool debugging = false;
         int line = 0;
         bool completed = false;
@@ -106,7 +106,7 @@ public partial class RPC_ZCL_Interface : CompiledModule
     }
     
     
-    public static object fpn(FunctionEnvironment16Dictionary context, object self, object zigbee_node, object RPC_Manager, object dynamically_added) {
+    public static object RPC_ZCL_Interface_init(FunctionEnvironment16Dictionary context, object self, object zigbee_node, object RPC_Manager, object dynamically_added) {
         bool completed = false;
         bool debugging = false;
         int line = 0;
@@ -128,7 +128,7 @@ public partial class RPC_ZCL_Interface : CompiledModule
     }
     
     
-    public static object fpo(FunctionEnvironment16Dictionary context, object self) {
+    public static object _close(FunctionEnvironment16Dictionary context, object self) {
         bool completed = false;
         bool debugging = false;
         int line = 0;
@@ -150,11 +150,11 @@ public partial class RPC_ZCL_Interface : CompiledModule
     }
     
     
-    public static object fpp(FunctionEnvironment16Dictionary context, object[] args) {
-        return fpp(context, args[0], args[1], args[2], args[3]);
+    public static object read_attributes(FunctionEnvironment16Dictionary context, object[] args) {
+        return read_attributes(context, args[0], args[1], args[2], args[3]);
     }
     
-    public static object fpp(FunctionEnvironment16Dictionary context, object self, object _params_dict, object request_identifier, object @params) {
+    public static object read_attributes(FunctionEnvironment16Dictionary context, object self, object _params_dict, object request_identifier, object @params) {
         bool debugging = false;
         int line = 0;
         bool completed = false;
@@ -191,11 +191,11 @@ public partial class RPC_ZCL_Interface : CompiledModule
     }
     
     
-    public static object fpq(FunctionEnvironment16Dictionary context, object[] args) {
-        return fpq(context, args[0], args[1], args[2], args[3], args[4]);
+    public static object write_attributes(FunctionEnvironment16Dictionary context, object[] args) {
+        return write_attributes(context, args[0], args[1], args[2], args[3], args[4]);
     }
     
-    public static object fpq(FunctionEnvironment16Dictionary context, object self, object _params_dict, object request_identifier, object command_identifier, object extra_params) {
+    public static object write_attributes(FunctionEnvironment16Dictionary context, object self, object _params_dict, object request_identifier, object command_identifier, object extra_params) {
         bool debugging = false;
         int line = 0;
         bool completed = false;
@@ -245,12 +245,12 @@ public partial class RPC_ZCL_Interface : CompiledModule
     }
     
     
-    public static object fpr(FunctionEnvironment16Dictionary context, object[] args) {
-        return fpr(context, args[0], args[1], args[2], args[3]);
+    public static object discover_attributes(FunctionEnvironment16Dictionary context, object[] args) {
+        return discover_attributes(context, args[0], args[1], args[2], args[3]);
     }
     
     
-    public static object fpr(FunctionEnvironment16Dictionary context, object self, object _params_dict, object request_identifier, object extra_params) {
+    public static object discover_attributes(FunctionEnvironment16Dictionary context, object self, object _params_dict, object request_identifier, object extra_params) {
         bool debugging = false;
         int line = 0;
         bool completed = false;

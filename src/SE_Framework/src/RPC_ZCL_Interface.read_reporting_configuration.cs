@@ -7,7 +7,7 @@ using IronPython.Runtime.Operations;
 
 public partial class RPC_ZCL_Interface : CompiledModule
 {
-    public static object fpv(FunctionEnvironment16Dictionary a, object self, object _params_dict, object request_identifier, object destination_address, object destination_endpoint_id, object source_endpoint_id, object cluster_id, object reporting_direction, object server_or_client, object record_list, object manufacturer_code, object remote_configuration, object extra_params) {
+    public static object read_reporting_configuration(FunctionEnvironment16Dictionary a, object self, object _params_dict, object request_identifier, object destination_address, object destination_endpoint_id, object source_endpoint_id, object cluster_id, object reporting_direction, object server_or_client, object record_list, object manufacturer_code, object remote_configuration, object extra_params) {
         bool c = false;
         int ce = 0;
         bool completed = false;
@@ -179,5 +179,5 @@ public partial class RPC_ZCL_Interface : CompiledModule
         return null;
     }
 
-    public static object fpv(FunctionEnvironment16Dictionary a, object[] c) => fpv(a, c[0], c[1], c[2], c[3], c[4], c[5], c[6], c[7], c[8], c[9], c[10], c[11], c[12]);
+    public static object read_reporting_configuration(FunctionEnvironment16Dictionary a, object[] c) => read_reporting_configuration(a, c[0], c[1], c[2], c[3], c[4], c[5], c[6], c[7], c[8], c[9], c[10], c[11], c[12]);
 }

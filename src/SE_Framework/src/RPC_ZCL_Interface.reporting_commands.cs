@@ -5,7 +5,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class RPC_ZCL_Interface : CompiledModule {
-    public static object fps(FunctionEnvironment16Dictionary environment, object self, object _params_dict, object request_identifier, object @params) {
+    public static object start_receiving_reports(FunctionEnvironment16Dictionary environment, object self, object _params_dict, object request_identifier, object @params) {
         ICallerContext context = environment;
         bool traceBackUpdated = false;
         int line = 0;
@@ -48,8 +48,8 @@ public partial class RPC_ZCL_Interface : CompiledModule {
         }
         return null;
     }
-    public static object fps(FunctionEnvironment16Dictionary environment, object[] arguments) => fps(environment, arguments[0], arguments[1], arguments[2], arguments[3]);
-    public static object fpt(FunctionEnvironment16Dictionary environment, object self, object _params_dict, object request_identifier, object @params) {
+    public static object start_receiving_reports(FunctionEnvironment16Dictionary environment, object[] arguments) => start_receiving_reports(environment, arguments[0], arguments[1], arguments[2], arguments[3]);
+    public static object stop_receiving_reports(FunctionEnvironment16Dictionary environment, object self, object _params_dict, object request_identifier, object @params) {
         ICallerContext context = environment;
         bool traceBackUpdated = false;
         int line = 0;
@@ -92,8 +92,8 @@ public partial class RPC_ZCL_Interface : CompiledModule {
         }
         return null;
     }
-    public static object fpt(FunctionEnvironment16Dictionary environment, object[] arguments) => fpt(environment, arguments[0], arguments[1], arguments[2], arguments[3]);
-    public static object fpu(FunctionEnvironment16Dictionary environment, object self, object _params_dict, object request_identifier, object @params) {
+    public static object stop_receiving_reports(FunctionEnvironment16Dictionary environment, object[] arguments) => stop_receiving_reports(environment, arguments[0], arguments[1], arguments[2], arguments[3]);
+    public static object stop_sending_reports(FunctionEnvironment16Dictionary environment, object self, object _params_dict, object request_identifier, object @params) {
         ICallerContext context = environment;
         bool traceBackUpdated = false;
         int line = 0;
@@ -136,5 +136,5 @@ public partial class RPC_ZCL_Interface : CompiledModule {
         }
         return null;
     }
-    public static object fpu(FunctionEnvironment16Dictionary environment, object[] arguments) => fpu(environment, arguments[0], arguments[1], arguments[2], arguments[3]);
+    public static object stop_sending_reports(FunctionEnvironment16Dictionary environment, object[] arguments) => stop_sending_reports(environment, arguments[0], arguments[1], arguments[2], arguments[3]);
 }
