@@ -1,5 +1,5 @@
 public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
-    public static object fzw(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary environment, object self, object frame, object conversation) {
+    public static object configure_reporting_handler(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary environment, object self, object frame, object conversation) {
         bool traceBackFlag = default;
         int line = default;
         bool completed = false;
@@ -207,7 +207,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object fzx(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary environment, object self, object frame, object conversation) {
+    public static object configure_reporting_response_handler(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary environment, object self, object frame, object conversation) {
         bool completed = false;
         bool traceBackFlag = default;
         int line = default;

@@ -311,49 +311,49 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         lastLoc__style = 34;
         Configuration_Registry = Ops.Import(myModule__py, "Configuration_Registry");
         lastLoc__style = 36;
-        fyh = Ops.MakeClass(myModule__py, (string)(__name__), "ZCL_Cluster", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster, myModule__py, "Cluster"), new SymbolId(symbol_Cluster))), fza(null, null));
+        fyh = Ops.MakeClass(myModule__py, (string)(__name__), "ZCL_Cluster", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster, myModule__py, "Cluster"), new SymbolId(symbol_Cluster))), ZCL_ClusterClassDict(null, null));
         lastLoc__style = 985;
-        ZCL_Exception = Ops.MakeClass(myModule__py, (string)(__name__), "ZCL_Exception", Ops.MakeTuple(Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception")), gan(null, null));
+        ZCL_Exception = Ops.MakeClass(myModule__py, (string)(__name__), "ZCL_Exception", Ops.MakeTuple(Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception")), ZCL_ExceptionClassDict(null, null));
         lastLoc__style = 997;
-        ReadAttributeRecord = Ops.MakeClass(myModule__py, (string)(__name__), "ReadAttributeRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), gap(null, null));
+        ReadAttributeRecord = Ops.MakeClass(myModule__py, (string)(__name__), "ReadAttributeRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), ReadAttributeRecordClassDict(null, null));
         lastLoc__style = 1011;
-        ReadAttributeStatusRecord = Ops.MakeClass(myModule__py, (string)(__name__), "ReadAttributeStatusRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), gat(null, null));
+        ReadAttributeStatusRecord = Ops.MakeClass(myModule__py, (string)(__name__), "ReadAttributeStatusRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), ReadAttributeStatusRecordClassDict(null, null));
         lastLoc__style = 1053;
-        WriteAttributeRecord = Ops.MakeClass(myModule__py, (string)(__name__), "WriteAttributeRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), gay(null, null));
+        WriteAttributeRecord = Ops.MakeClass(myModule__py, (string)(__name__), "WriteAttributeRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), WriteAttributeRecordClassDict(null, null));
         lastLoc__style = 1077;
-        WriteAttributeStatusRecord = Ops.MakeClass(myModule__py, (string)(__name__), "WriteAttributeStatusRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), gbc(null, null));
+        WriteAttributeStatusRecord = Ops.MakeClass(myModule__py, (string)(__name__), "WriteAttributeStatusRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), WriteAttributeStatusRecordClassDict(null, null));
         lastLoc__style = 1094;
-        WriteAttributeResponseRecord = Ops.MakeClass(myModule__py, (string)(__name__), "WriteAttributeResponseRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), gbg(null, null));
+        WriteAttributeResponseRecord = Ops.MakeClass(myModule__py, (string)(__name__), "WriteAttributeResponseRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), WriteAttributeResponseRecordClassDict(null, null));
         lastLoc__style = 1106;
-        AttributeReportingConfigurationRecord = Ops.MakeClass(myModule__py, (string)(__name__), "AttributeReportingConfigurationRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), gbi(null, null));
+        AttributeReportingConfigurationRecord = Ops.MakeClass(myModule__py, (string)(__name__), "AttributeReportingConfigurationRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), AttributeReportingConfigurationRecordClassDict(null, null));
         lastLoc__style = 1178;
-        AttributeReportingConfigurationResponseRecord = Ops.MakeClass(myModule__py, (string)(__name__), "AttributeReportingConfigurationResponseRecord", Ops.MakeTuple(Ops.CheckInitializedOrBuiltin(AttributeReportingConfigurationRecord, myModule__py, "AttributeReportingConfigurationRecord")), gbp(null, null));
+        AttributeReportingConfigurationResponseRecord = Ops.MakeClass(myModule__py, (string)(__name__), "AttributeReportingConfigurationResponseRecord", Ops.MakeTuple(Ops.CheckInitializedOrBuiltin(AttributeReportingConfigurationRecord, myModule__py, "AttributeReportingConfigurationRecord")), AttributeReportingConfigurationResponseRecordClassDict(null, null));
         lastLoc__style = 1219;
-        AttributeReportRecord = Ops.MakeClass(myModule__py, (string)(__name__), "AttributeReportRecord", Ops.MakeTuple(Ops.CheckInitializedOrBuiltin(WriteAttributeRecord, myModule__py, "WriteAttributeRecord")), gbt(null, null));
+        AttributeReportRecord = Ops.MakeClass(myModule__py, (string)(__name__), "AttributeReportRecord", Ops.MakeTuple(Ops.CheckInitializedOrBuiltin(WriteAttributeRecord, myModule__py, "WriteAttributeRecord")), AttributeReportRecordClassDict(null, null));
         lastLoc__style = 1224;
-        AttributeStatusRecord = Ops.MakeClass(myModule__py, (string)(__name__), "AttributeStatusRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), gbu(null, null));
+        AttributeStatusRecord = Ops.MakeClass(myModule__py, (string)(__name__), "AttributeStatusRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), AttributeStatusRecordClassDict(null, null));
         lastLoc__style = 1242;
-        StopReportingRecord = Ops.MakeClass(myModule__py, (string)(__name__), "StopReportingRecord", Ops.MakeTuple(Ops.CheckInitializedOrBuiltin(ReadAttributeRecord, myModule__py, "ReadAttributeRecord")), gby(null, null));
+        StopReportingRecord = Ops.MakeClass(myModule__py, (string)(__name__), "StopReportingRecord", Ops.MakeTuple(Ops.CheckInitializedOrBuiltin(ReadAttributeRecord, myModule__py, "ReadAttributeRecord")), StopReportingRecordClassDict(null, null));
         lastLoc__style = 1247;
-        StopReportingStatusRecord = Ops.MakeClass(myModule__py, (string)(__name__), "StopReportingStatusRecord", Ops.MakeTuple(Ops.CheckInitializedOrBuiltin(AttributeStatusRecord, myModule__py, "AttributeStatusRecord")), gbz(null, null));
+        StopReportingStatusRecord = Ops.MakeClass(myModule__py, (string)(__name__), "StopReportingStatusRecord", Ops.MakeTuple(Ops.CheckInitializedOrBuiltin(AttributeStatusRecord, myModule__py, "AttributeStatusRecord")), StopReportingStatusRecordClassDict(null, null));
         lastLoc__style = 1258;
-        ReadReportingConfigurationRecord = Ops.MakeClass(myModule__py, (string)(__name__), "ReadReportingConfigurationRecord", Ops.MakeTuple(Ops.CheckInitializedOrBuiltin(ReadAttributeRecord, myModule__py, "ReadAttributeRecord")), gcb(null, null));
+        ReadReportingConfigurationRecord = Ops.MakeClass(myModule__py, (string)(__name__), "ReadReportingConfigurationRecord", Ops.MakeTuple(Ops.CheckInitializedOrBuiltin(ReadAttributeRecord, myModule__py, "ReadAttributeRecord")), ReadReportingConfigurationRecordClassDict(null, null));
         lastLoc__style = 1263;
-        ReadReportingConfigurationResponseRecord = Ops.MakeClass(myModule__py, (string)(__name__), "ReadReportingConfigurationResponseRecord", Ops.MakeTuple(Ops.CheckInitializedOrBuiltin(AttributeReportingConfigurationResponseRecord, myModule__py, "AttributeReportingConfigurationResponseRecord")), gcc(null, null));
+        ReadReportingConfigurationResponseRecord = Ops.MakeClass(myModule__py, (string)(__name__), "ReadReportingConfigurationResponseRecord", Ops.MakeTuple(Ops.CheckInitializedOrBuiltin(AttributeReportingConfigurationResponseRecord, myModule__py, "AttributeReportingConfigurationResponseRecord")), ReadReportingConfigurationResponseRecordClassDict(null, null));
         lastLoc__style = 1284;
-        AttributeRecord = Ops.MakeClass(myModule__py, (string)(__name__), "AttributeRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), gce(null, null));
+        AttributeRecord = Ops.MakeClass(myModule__py, (string)(__name__), "AttributeRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), AttributeRecordClassDict(null, null));
         lastLoc__style = 1300;
-        DiscoverAttributeRecord = Ops.MakeClass(myModule__py, (string)(__name__), "DiscoverAttributeRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), gci(null, null));
+        DiscoverAttributeRecord = Ops.MakeClass(myModule__py, (string)(__name__), "DiscoverAttributeRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), DiscoverAttributeRecordClassDict(null, null));
         lastLoc__style = 1316;
-        AttributeInformationRecord = Ops.MakeClass(myModule__py, (string)(__name__), "AttributeInformationRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), gcm(null, null));
+        AttributeInformationRecord = Ops.MakeClass(myModule__py, (string)(__name__), "AttributeInformationRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), AttributeInformationRecordClassDict(null, null));
         lastLoc__style = 1332;
-        DefaultResponseRecord = Ops.MakeClass(myModule__py, (string)(__name__), "DefaultResponseRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), gcq(null, null));
+        DefaultResponseRecord = Ops.MakeClass(myModule__py, (string)(__name__), "DefaultResponseRecord", Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))), DefaultResponseRecordClassDict(null, null));
         lastLoc__style = 1350;
         Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Configuration_Registry, myModule__py, "Configuration_Registry"), new SymbolId(symbol_add_registry_entry)), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(fyh, myModule__py, "ZCL_Cluster"), new SymbolId(symbol_DISABLE_DEFAULT_RESPONSE_REGKEY)), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(fyh, myModule__py, "ZCL_Cluster"), new SymbolId(symbol_DISABLE_DEFAULT_RESPONSE_DEFAULT)), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(fyh, myModule__py, "ZCL_Cluster"), new SymbolId(symbol_DISABLE_DEFAULT_RESPONSE_DOCSTRING)));
         lastLoc__style = 16707566;
     }
 
-    private static Dict fza(object context, object locals) {
+    private static Dict ZCL_ClusterClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(59);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"READ_ATTRIBUTES"] = Ops.MakeTuple(Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_GENERAL_COMMAND)), fyi);
@@ -383,13 +383,13 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         classDict[(object)"remove_command"] = new Function3(myModule__py, "remove_command", new CallTargetWithContext3(remove_command), new string[] { "self", "command_id", "manufacturer_code" }, new object[] { null });
         classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(handle_message), new string[] { "self", "frame" }, new object[0]);
         classDict[(object)"handle_frame"] = new Function3(myModule__py, "handle_frame", new CallTargetWithContext3(handle_frame), new string[] { "self", "frame", "conversation" }, new object[] { null });
-        classDict[(object)"send_command"] = new FunctionN(myModule__py, "send_command", new CallTargetWithContextN(fzi), new string[] { "self", "address", "command_identifier", "payload", "manufacturer_code", "callback", "error_callback", "timeout_callback", "TX_success_callback", "response_identifier", "disable_default_response", "extra_data" }, new object[] { null, null, null, null, null, null, null, null });
-        classDict[(object)"send_response"] = new FunctionN(myModule__py, "send_response", new CallTargetWithContextN(fzj), new string[] { "self", "original_frame", "command_identifier", "payload", "callback", "error_callback", "timeout_callback", "TX_success_callback", "response_identifier", "disable_default_response", "extra_data" }, new object[] { null, null, null, null, null, null, null });
-        classDict[(object)"_send_command_helper"] = new FunctionN(myModule__py, "_send_command_helper", new CallTargetWithContext10(fzk), new string[] { "self", "frame", "payload", "conversation_type", "callback", "error_callback", "timeout_callback", "TX_success_callback", "response_identifier", "extra_data" }, new object[] { null, null, null, null, null, null });
-        classDict[(object)"default_handler"] = new Function3(myModule__py, "default_handler", new CallTargetWithContext3(fzl), new string[] { "self", "frame", "conversation" }, new object[0]);
-        classDict[(object)"_extract_record_list_helper"] = new Function5(myModule__py, "_extract_record_list_helper", new CallTargetWithContext5(fzm), new string[] { "self", "payload", "record_type", "can_have_success_byte", "ignore_bytes" }, new object[] { Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False"), fyi });
-        classDict[(object)"_command_handler_helper"] = new Function3(myModule__py, "_command_handler_helper", new CallTargetWithContext3(fzn), new string[] { "self", "frame", "record_type" }, new object[0]);
-        classDict[(object)"_response_handler_helper"] = new FunctionN(myModule__py, "_response_handler_helper", new CallTargetWithContext6(fzo), new string[] { "self", "frame", "record_type", "can_have_success_byte", "ignore_bytes", "conversation" }, new object[] { Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False"), fyi, null });
+        classDict[(object)"send_command"] = new FunctionN(myModule__py, "send_command", new CallTargetWithContextN(send_command), new string[] { "self", "address", "command_identifier", "payload", "manufacturer_code", "callback", "error_callback", "timeout_callback", "TX_success_callback", "response_identifier", "disable_default_response", "extra_data" }, new object[] { null, null, null, null, null, null, null, null });
+        classDict[(object)"send_response"] = new FunctionN(myModule__py, "send_response", new CallTargetWithContextN(send_response), new string[] { "self", "original_frame", "command_identifier", "payload", "callback", "error_callback", "timeout_callback", "TX_success_callback", "response_identifier", "disable_default_response", "extra_data" }, new object[] { null, null, null, null, null, null, null });
+        classDict[(object)"_send_command_helper"] = new FunctionN(myModule__py, "_send_command_helper", new CallTargetWithContext10(_send_command_helper), new string[] { "self", "frame", "payload", "conversation_type", "callback", "error_callback", "timeout_callback", "TX_success_callback", "response_identifier", "extra_data" }, new object[] { null, null, null, null, null, null });
+        classDict[(object)"default_handler"] = new Function3(myModule__py, "default_handler", new CallTargetWithContext3(default_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"_extract_record_list_helper"] = new Function5(myModule__py, "_extract_record_list_helper", new CallTargetWithContext5(_extract_record_list_helper), new string[] { "self", "payload", "record_type", "can_have_success_byte", "ignore_bytes" }, new object[] { Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False"), fyi });
+        classDict[(object)"_command_handler_helper"] = new Function3(myModule__py, "_command_handler_helper", new CallTargetWithContext3(_command_handler_helper), new string[] { "self", "frame", "record_type" }, new object[0]);
+        classDict[(object)"_response_handler_helper"] = new FunctionN(myModule__py, "_response_handler_helper", new CallTargetWithContext6(_response_handler_helper), new string[] { "self", "frame", "record_type", "can_have_success_byte", "ignore_bytes", "conversation" }, new object[] { Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False"), fyi, null });
         classDict[(object)"read_attributes_handler"] = new Function3(myModule__py, "read_attributes_handler", new CallTargetWithContext3(read_attributes_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
         classDict[(object)"read_attributes_response_handler"] = new Function3(myModule__py, "read_attributes_response_handler", new CallTargetWithContext3(read_attributes_response_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
         classDict[(object)"_write_handler_helper"] = new Function4(myModule__py, "_write_handler_helper", new CallTargetWithContext4(_write_handler_helper), new string[] { "self", "frame", "undivided", "has_response" }, new object[] { Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False"), Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True") });
@@ -397,53 +397,53 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         classDict[(object)"write_attributes_undivided_handler"] = new Function3(myModule__py, "write_attributes_undivided_handler", new CallTargetWithContext3(write_attributes_undivided_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
         classDict[(object)"write_attributes_no_response_handler"] = new Function3(myModule__py, "write_attributes_no_response_handler", new CallTargetWithContext3(write_attributes_no_response_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
         classDict[(object)"write_attributes_response_handler"] = new Function3(myModule__py, "write_attributes_response_handler", new CallTargetWithContext3(write_attributes_response_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
-        classDict[(object)"configure_reporting_handler"] = new Function3(myModule__py, "configure_reporting_handler", new CallTargetWithContext3(fzw), new string[] { "self", "frame", "conversation" }, new object[0]);
-        classDict[(object)"configure_reporting_response_handler"] = new Function3(myModule__py, "configure_reporting_response_handler", new CallTargetWithContext3(fzx), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"configure_reporting_handler"] = new Function3(myModule__py, "configure_reporting_handler", new CallTargetWithContext3(configure_reporting_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"configure_reporting_response_handler"] = new Function3(myModule__py, "configure_reporting_response_handler", new CallTargetWithContext3(configure_reporting_response_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
         classDict[(object)"read_reporting_configurations"] = new Function4(myModule__py, "read_reporting_configurations", new CallTargetWithContext4(read_reporting_configurations), new string[] { "self", "address", "attribute_record_list", "manufacturer_code" }, new object[] { null });
         classDict[(object)"read_reporting_configuration_handler"] = new Function3(myModule__py, "read_reporting_configuration_handler", new CallTargetWithContext3(read_reporting_configuration_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
         classDict[(object)"read_reporting_configuration_response_handler"] = new Function3(myModule__py, "read_reporting_configuration_response_handler", new CallTargetWithContext3(read_reporting_configuration_response_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
-        classDict[(object)"report_attributes_handler"] = new Function3(myModule__py, "report_attributes_handler", new CallTargetWithContext3(gab), new string[] { "self", "frame", "conversation" }, new object[0]);
-        classDict[(object)"default_response_handler"] = new Function3(myModule__py, "default_response_handler", new CallTargetWithContext3(gac), new string[] { "self", "frame", "conversation" }, new object[0]);
-        classDict[(object)"discover_attributes_handler"] = new Function3(myModule__py, "discover_attributes_handler", new CallTargetWithContext3(gad), new string[] { "self", "frame", "conversation" }, new object[0]);
-        classDict[(object)"discover_attributes_response_handler"] = new Function3(myModule__py, "discover_attributes_response_handler", new CallTargetWithContext3(gae), new string[] { "self", "frame", "conversation" }, new object[0]);
-        classDict[(object)"send_default_response"] = new Function3(myModule__py, "send_default_response", new CallTargetWithContext3(gaf), new string[] { "self", "frame", "status" }, new object[0]);
-        classDict[(object)"start_receiving_reports"] = new FunctionN(myModule__py, "start_receiving_reports", new CallTargetWithContext9(gag), new string[] { "self", "addr_extended", "endpoint_id", "record_list", "manufacturer_code", "main_callback", "report_callback", "main_error_callback", "main_extra_data" }, new object[] { null, null, null, null, null });
+        classDict[(object)"report_attributes_handler"] = new Function3(myModule__py, "report_attributes_handler", new CallTargetWithContext3(report_attributes_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"default_response_handler"] = new Function3(myModule__py, "default_response_handler", new CallTargetWithContext3(default_response_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"discover_attributes_handler"] = new Function3(myModule__py, "discover_attributes_handler", new CallTargetWithContext3(discover_attributes_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"discover_attributes_response_handler"] = new Function3(myModule__py, "discover_attributes_response_handler", new CallTargetWithContext3(discover_attributes_response_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"send_default_response"] = new Function3(myModule__py, "send_default_response", new CallTargetWithContext3(send_default_response), new string[] { "self", "frame", "status" }, new object[0]);
+        classDict[(object)"start_receiving_reports"] = new FunctionN(myModule__py, "start_receiving_reports", new CallTargetWithContext9(start_receiving_reports), new string[] { "self", "addr_extended", "endpoint_id", "record_list", "manufacturer_code", "main_callback", "report_callback", "main_error_callback", "main_extra_data" }, new object[] { null, null, null, null, null });
         classDict[(object)"_start_receiving_reports_callback"] = new Function4(myModule__py, "_start_receiving_reports_callback", new CallTargetWithContext4(_start_receiving_reports_callback), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
         classDict[(object)"_stop_reporting_helper"] = new FunctionN(myModule__py, "_stop_reporting_helper", new CallTargetWithContext9(_stop_reporting_helper), new string[] { "self", "reporting_direction", "addr_extended", "endpoint_id", "record_list", "manufacturer_code", "main_callback", "main_error_callback", "main_extra_data" }, new object[] { null, null, null, null });
         classDict[(object)"stop_sending_reports"] = new FunctionN(myModule__py, "stop_sending_reports", new CallTargetWithContext3(stop_sending_reports), new string[] { "self", "params", "default_params" }, new object[0], true, true);
-        classDict[(object)"stop_receiving_reports"] = new FunctionN(myModule__py, "stop_receiving_reports", new CallTargetWithContext3(gak), new string[] { "self", "params", "default_params" }, new object[0], true, true);
-        classDict[(object)"_stop_reporting_callback"] = new Function4(myModule__py, "_stop_reporting_callback", new CallTargetWithContext4(gal), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
-        classDict[(object)"_close"] = new Function1(myModule__py, "_close", new CallTargetWithContext1(gam), new string[] { "self" }, new object[0]);
+        classDict[(object)"stop_receiving_reports"] = new FunctionN(myModule__py, "stop_receiving_reports", new CallTargetWithContext3(stop_receiving_reports), new string[] { "self", "params", "default_params" }, new object[0], true, true);
+        classDict[(object)"_stop_reporting_callback"] = new Function4(myModule__py, "_stop_reporting_callback", new CallTargetWithContext4(_stop_reporting_callback), new string[] { "self", "conversation", "response_frame", "response_list" }, new object[0]);
+        classDict[(object)"_close"] = new Function1(myModule__py, "_close", new CallTargetWithContext1(_close), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gan(object context, object locals) {
+    private static Dict ZCL_ExceptionClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext2(gao), new string[] { "self", "args" }, new object[0], true, false);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext2(ZCL_Exception_init), new string[] { "self", "args" }, new object[0], true, false);
         return classDict;
     }
 
-    private static Dict gap(object context, object locals) {
+    private static Dict ReadAttributeRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext3(gaq), new string[] { "self", "attribute_id", "extra_params" }, new object[] { null }, false, true);
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gar), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gas), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext3(ReadAttributeRecord_init), new string[] { "self", "attribute_id", "extra_params" }, new object[] { null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(ReadAttributeRecord_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(ReadAttributeRecord_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gat(object context, object locals) {
+    private static Dict ReadAttributeStatusRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(5);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext6(gau), new string[] { "self", "attribute_id", "status", "attribute_type", "value", "extra_params" }, new object[] { null, null, null, null }, false, true);
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gav), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext6(ReadAttributeStatusRecord_init), new string[] { "self", "attribute_id", "status", "attribute_type", "value", "extra_params" }, new object[] { null, null, null, null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(ReadAttributeStatusRecord_extract), new string[] { "self", "buffer" }, new object[0]);
         classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(ExportReadAttributeStatusRecord), new string[] { "self" }, new object[0]);
         classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(GetReadAttributeStatusRecordDict), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gay(object context, object locals) {
+    private static Dict WriteAttributeRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext5(InitAttributeRecord), new string[] { "self", "attribute_id", "attribute_type", "value", "extra_params" }, new object[] { null, null, null }, false, true);
@@ -452,7 +452,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return classDict;
     }
 
-    private static Dict gbc(object context, object locals) {
+    private static Dict WriteAttributeStatusRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext4(InitAttributeStatusRecord), new string[] { "self", "status", "attribute_id", "extra_params" }, new object[] { null, null }, false, true);
@@ -461,41 +461,41 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return classDict;
     }
 
-    private static Dict gbg(object context, object locals) {
+    private static Dict WriteAttributeResponseRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext6(InitAttributeStatusValueRecord), new string[] { "self", "status", "attribute_id", "attribute_type", "value", "extra_params" }, new object[] { null, null, null, null }, false, true);
         return classDict;
     }
 
-    private static Dict gbi(object context, object locals) {
+    private static Dict AttributeReportingConfigurationRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(7);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext9(InitReportingConfigurationRecord), new string[] { "self", "direction", "attribute_id", "attribute_type", "min_interval", "max_interval", "reportable_change", "timeout", "extra_params" }, new object[] { null, null, null, null, null, null, null }, false, true);
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gbk), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gbl), new string[] { "self" }, new object[0]);
-        classDict[(object)"to_file_packed"] = new Function1(myModule__py, "to_file_packed", new CallTargetWithContext1(gbm), new string[] { "self" }, new object[0]);
-        classDict[(object)"from_file_packed"] = new Function2(myModule__py, "from_file_packed", new CallTargetWithContext2(gbn), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(gbo), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(AttributeReportingConfigurationRecord_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(AttributeReportingConfigurationRecord_export), new string[] { "self" }, new object[0]);
+        classDict[(object)"to_file_packed"] = new Function1(myModule__py, "to_file_packed", new CallTargetWithContext1(to_file_packed), new string[] { "self" }, new object[0]);
+        classDict[(object)"from_file_packed"] = new Function2(myModule__py, "from_file_packed", new CallTargetWithContext2(from_file_packed), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(AttributeReportingConfigurationRecord_get_attr_dict), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gbp(object context, object locals) {
+    private static Dict AttributeReportingConfigurationResponseRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext10(gbq), new string[] { "self", "status", "direction", "attribute_id", "attribute_type", "min_interval", "max_interval", "reportable_change", "timeout", "extra_params" }, new object[] { null, null, null, null, null, null, null, null }, false, true);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext10(AttributeReportingConfigurationResponseRecord_init), new string[] { "self", "status", "direction", "attribute_id", "attribute_type", "min_interval", "max_interval", "reportable_change", "timeout", "extra_params" }, new object[] { null, null, null, null, null, null, null, null }, false, true);
         classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(ReadReportingConfigRecordExtract), new string[] { "self", "buffer" }, new object[0]);
         classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(ReadReportingConfigRecordExport), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gbt(object context, object locals) {
+    private static Dict AttributeReportRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(1);
         classDict[(object)"__module__"] = __name__;
         return classDict;
     }
 
-    private static Dict gbu(object context, object locals) {
+    private static Dict AttributeStatusRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext5(AttributeStatusRecordInit), new string[] { "self", "status", "direction", "attribute_id", "extra_params" }, new object[] { null, null, null }, false, true);
@@ -504,33 +504,33 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return classDict;
     }
 
-    private static Dict gby(object context, object locals) {
+    private static Dict StopReportingRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(1);
         classDict[(object)"__module__"] = __name__;
         return classDict;
     }
 
-    private static Dict gbz(object context, object locals) {
+    private static Dict StopReportingStatusRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(GetAttrDict), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gcb(object context, object locals) {
+    private static Dict ReadReportingConfigurationRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(1);
         classDict[(object)"__module__"] = __name__;
         return classDict;
     }
 
-    private static Dict gcc(object context, object locals) {
+    private static Dict ReadReportingConfigurationResponseRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(GetStatusAttrDict), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gce(object context, object locals) {
+    private static Dict AttributeRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext4(AttributeRecordInit), new string[] { "self", "direction", "attribute_id", "extra_params" }, new object[] { null, null }, false, true);
@@ -539,7 +539,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return classDict;
     }
 
-    private static Dict gci(object context, object locals) {
+    private static Dict DiscoverAttributeRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext4(DiscoverAttributesInit), new string[] { "self", "starting_attribute", "max_attributes", "extra_params" }, new object[] { null, null }, false, true);
@@ -548,7 +548,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return classDict;
     }
 
-    private static Dict gcm(object context, object locals) {
+    private static Dict AttributeInformationRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext4(AttributeInformationRecordInit), new string[] { "self", "attribute_id", "attribute_type", "extra_params" }, new object[] { null, null }, false, true);
@@ -557,7 +557,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return classDict;
     }
 
-    private static Dict gcq(object context, object locals) {
+    private static Dict DefaultResponseRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext4(DefaultResponseRecordInit), new string[] { "self", "command_id", "status", "extra_params" }, new object[] { null, null }, false, true);

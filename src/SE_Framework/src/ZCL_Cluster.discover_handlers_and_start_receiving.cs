@@ -5,7 +5,7 @@ using IronPython.Runtime.Operations;
 
 public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
     
-    public static object gad(FunctionEnvironmentNDictionary environment, object self, object frame, object conversation) {
+    public static object discover_attributes_handler(FunctionEnvironmentNDictionary environment, object self, object frame, object conversation) {
         ICallerContext context = (ICallerContext)environment;
         bool err=false;
         int line=737;
@@ -92,7 +92,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return null;
     }
     
-    public static object gae(FunctionEnvironmentNDictionary environment, object self, object frame, object conversation) {
+    public static object discover_attributes_response_handler(FunctionEnvironmentNDictionary environment, object self, object frame, object conversation) {
         ICallerContext context = (ICallerContext)environment;
         bool err=false;
         int line=772;
@@ -111,7 +111,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return temp39;
     }
     
-    public static object gaf(FunctionEnvironmentNDictionary environment, object self, object frame, object status) {
+    public static object send_default_response(FunctionEnvironmentNDictionary environment, object self, object frame, object status) {
         ICallerContext context = (ICallerContext)environment;
         bool err=false;
         int line=778;
@@ -127,7 +127,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return null;
     }
     
-    public static object gag(FunctionEnvironmentNDictionary environment, object self, object addr_extended, object endpoint_id, object record_list, object manufacturer_code, object main_callback, object report_callback, object main_error_callback, object main_extra_data) {
+    public static object start_receiving_reports(FunctionEnvironmentNDictionary environment, object self, object addr_extended, object endpoint_id, object record_list, object manufacturer_code, object main_callback, object report_callback, object main_error_callback, object main_extra_data) {
         ICallerContext context = (ICallerContext)environment;
         bool err=false;
         int line=789;
@@ -181,7 +181,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return null;
     }
     
-    public static object gag(FunctionEnvironmentNDictionary environment, object[] args) {
-        return gag(environment, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8]);
+    public static object start_receiving_reports(FunctionEnvironmentNDictionary environment, object[] args) {
+        return start_receiving_reports(environment, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8]);
     }
 }

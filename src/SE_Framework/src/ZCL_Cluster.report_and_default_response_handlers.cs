@@ -5,7 +5,7 @@ using IronPython.Runtime.Operations;
 
 public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
 
-    public static object gab(FunctionEnvironmentNDictionary a, object self, object frame, object conversation) {
+    public static object report_attributes_handler(FunctionEnvironmentNDictionary a, object self, object frame, object conversation) {
         ICallerContext context = (ICallerContext)a;
         bool traceBackUpdated = false;
         int line = 680;
@@ -83,7 +83,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return status;
     }
 
-    public static object gac(FunctionEnvironmentNDictionary a, object self, object frame, object conversation) {
+    public static object default_response_handler(FunctionEnvironmentNDictionary a, object self, object frame, object conversation) {
         ICallerContext context = (ICallerContext)a;
         bool traceBackUpdated = false;
         int line = 712;

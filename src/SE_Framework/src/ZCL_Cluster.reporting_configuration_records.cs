@@ -1,5 +1,5 @@
 public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
-    public static object gbk(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self, object buffer) {
+    public static object AttributeReportingConfigurationRecord_extract(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self, object buffer) {
         bool traceBackSet = false;
         int line = 0;
         bool completed = false;
@@ -55,7 +55,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         }
         return consumed;
     }
-    public static object gbl(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self) {
+    public static object AttributeReportingConfigurationRecord_export(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self) {
         bool traceBackSet = false;
         int line = 0;
         bool completed = false;
@@ -89,7 +89,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         }
         return packed;
     }
-    public static object gbm(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self) {
+    public static object to_file_packed(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self) {
         bool traceBackSet = false;
         int line = 0;
         bool completed = false;
@@ -115,7 +115,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         }
         return packed;
     }
-    public static object gbn(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self, object buffer) {
+    public static object from_file_packed(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self, object buffer) {
         bool traceBackSet = false;
         int line = 0;
         bool completed = false;
@@ -153,7 +153,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object gbo(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self) {
+    public static object AttributeReportingConfigurationRecord_get_attr_dict(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self) {
         bool traceBackSet = false;
         int line = 0;
         bool completed = false;
@@ -189,7 +189,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         }
         return retval;
     }
-    public static object gbq(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self, object status, object direction, object attribute_id, object attribute_type, object min_interval, object max_interval, object reportable_change, object timeout, object extra_params) {
+    public static object AttributeReportingConfigurationResponseRecord_init(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self, object status, object direction, object attribute_id, object attribute_type, object min_interval, object max_interval, object reportable_change, object timeout, object extra_params) {
         bool traceBackSet = false;
         int line = 0;
         bool completed = false;
@@ -204,5 +204,5 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object gbq(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object[] args) => gbq(environment, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9]);
+    public static object AttributeReportingConfigurationResponseRecord_init(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object[] args) => AttributeReportingConfigurationResponseRecord_init(environment, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9]);
 }

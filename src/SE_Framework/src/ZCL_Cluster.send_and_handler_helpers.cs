@@ -5,7 +5,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class ZCL_Cluster : CompiledModule {
-    public static object fzk(FunctionEnvironmentNDictionary context, object self, object frame, object payload, object conversation_type, object callback, object error_callback, object timeout_callback, object TX_success_callback, object response_identifier, object extra_data) {
+    public static object _send_command_helper(FunctionEnvironmentNDictionary context, object self, object frame, object payload, object conversation_type, object callback, object error_callback, object timeout_callback, object TX_success_callback, object response_identifier, object extra_data) {
 
         bool tracebackUpdated = false;
         int line = 0;
@@ -90,11 +90,11 @@ public partial class ZCL_Cluster : CompiledModule {
         return result;
     }
 
-    public static object fzk(FunctionEnvironmentNDictionary context, object[] args) {
-        return fzk(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9]);
+    public static object _send_command_helper(FunctionEnvironmentNDictionary context, object[] args) {
+        return _send_command_helper(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9]);
     }
 
-    public static object fzl(FunctionEnvironmentNDictionary context, object self, object frame, object conversation) {
+    public static object default_handler(FunctionEnvironmentNDictionary context, object self, object frame, object conversation) {
 
         bool tracebackUpdated = false;
         int line = 0;
@@ -135,7 +135,7 @@ public partial class ZCL_Cluster : CompiledModule {
         return result;
     }
 
-    public static object fzm(FunctionEnvironmentNDictionary context, object self, object payload, object record_type, object can_have_success_byte, object ignore_bytes) {
+    public static object _extract_record_list_helper(FunctionEnvironmentNDictionary context, object self, object payload, object record_type, object can_have_success_byte, object ignore_bytes) {
 
         bool tracebackUpdated = false;
         int line = 0;
@@ -209,7 +209,7 @@ public partial class ZCL_Cluster : CompiledModule {
         return result;
     }
 
-    public static object fzn(FunctionEnvironmentNDictionary context, object self, object frame, object record_type) {
+    public static object _command_handler_helper(FunctionEnvironmentNDictionary context, object self, object frame, object record_type) {
 
         bool tracebackUpdated = false;
         int line = 0;
@@ -236,7 +236,7 @@ public partial class ZCL_Cluster : CompiledModule {
         return result;
     }
 
-    public static object fzo(FunctionEnvironmentNDictionary context, object self, object frame, object record_type, object can_have_success_byte, object ignore_bytes, object conversation) {
+    public static object _response_handler_helper(FunctionEnvironmentNDictionary context, object self, object frame, object record_type, object can_have_success_byte, object ignore_bytes, object conversation) {
 
         bool tracebackUpdated = false;
         int line = 0;
@@ -280,7 +280,7 @@ public partial class ZCL_Cluster : CompiledModule {
         return result;
     }
 
-    public static object fzo(FunctionEnvironmentNDictionary context, object[] args) {
-        return fzo(context, args[0], args[1], args[2], args[3], args[4], args[5]);
+    public static object _response_handler_helper(FunctionEnvironmentNDictionary context, object[] args) {
+        return _response_handler_helper(context, args[0], args[1], args[2], args[3], args[4], args[5]);
     }
 }

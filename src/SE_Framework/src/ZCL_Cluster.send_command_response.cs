@@ -2,7 +2,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
     // send_command(self, address, command_identifier, payload, manufacturer_code=None,
     // callback=None, error_callback=None, timeout_callback=None, TX_success_callback=None,
     // response_identifier=None, disable_default_response=None, extra_data=None)
-    public static object fzi(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object address, object command_identifier, object payload, object manufacturer_code, object callback, object error_callback, object timeout_callback, object TX_success_callback, object response_identifier, object disable_default_response, object extra_data) {
+    public static object send_command(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object address, object command_identifier, object payload, object manufacturer_code, object callback, object error_callback, object timeout_callback, object TX_success_callback, object response_identifier, object disable_default_response, object extra_data) {
         bool completed = false;
         bool traceback_updated = false;
         int line = 234;
@@ -96,12 +96,12 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object fzi(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object[] c) => fzi(a, c[0], c[1], c[2], c[3], c[4], c[5], c[6], c[7], c[8], c[9], c[10], c[11]);
+    public static object send_command(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object[] c) => send_command(a, c[0], c[1], c[2], c[3], c[4], c[5], c[6], c[7], c[8], c[9], c[10], c[11]);
 
     // send_response(self, original_frame, command_identifier, payload, callback=None,
     // error_callback=None, timeout_callback=None, TX_success_callback=None,
     // response_identifier=None, disable_default_response=None, extra_data=None)
-    public static object fzj(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object original_frame, object command_identifier, object payload, object callback, object error_callback, object timeout_callback, object TX_success_callback, object response_identifier, object disable_default_response, object extra_data) {
+    public static object send_response(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object original_frame, object command_identifier, object payload, object callback, object error_callback, object timeout_callback, object TX_success_callback, object response_identifier, object disable_default_response, object extra_data) {
         bool completed = false;
         bool traceback_updated = false;
         int line = 297;
@@ -165,5 +165,5 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object fzj(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object[] c) => fzj(a, c[0], c[1], c[2], c[3], c[4], c[5], c[6], c[7], c[8], c[9], c[10]);
+    public static object send_response(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object[] c) => send_response(a, c[0], c[1], c[2], c[3], c[4], c[5], c[6], c[7], c[8], c[9], c[10]);
 }

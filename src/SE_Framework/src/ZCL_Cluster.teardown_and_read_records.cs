@@ -1,7 +1,7 @@
 public partial class ZCL_Cluster
 {
 	// Generating function for method: ZCL_Cluster.stop_receiving_reports
-	public static object gak(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object @params, object default_params) {
+	public static object stop_receiving_reports(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object @params, object default_params) {
 		string[] range5 = { "SE Framework\\src\\ZCL_Cluster.py", "stop_receiving_reports" };
 		bool updateTraceBackHandled6 = false;
 		bool tb = false;
@@ -21,11 +21,11 @@ public partial class ZCL_Cluster
 			}
 		}
 	}
-	public static object gak(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object[] args) {
-		return gak(a, args[0], args[1], args[2]);
+	public static object stop_receiving_reports(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object[] args) {
+		return stop_receiving_reports(a, args[0], args[1], args[2]);
 	}
 	// Generating function for method: ZCL_Cluster._stop_reporting_callback
-	public static object gal(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object conversation, object response_frame, object response_list) {
+	public static object _stop_reporting_callback(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self, object conversation, object response_frame, object response_list) {
 		string[] range46 = { "SE Framework\\src\\ZCL_Cluster.py", "_stop_reporting_callback" };
 		bool updateTraceBackHandled47 = false;
 		bool tb = false;
@@ -130,7 +130,7 @@ public partial class ZCL_Cluster
 		}
 	}
 	// Generating function for method: ZCL_Cluster._close
-	public static object gam(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self) {
+	public static object _close(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary a, object self) {
 		string[] range216 = { "SE Framework\\src\\ZCL_Cluster.py", "_close" };
 		bool updateTraceBackHandled217 = false;
 		bool tb = false;
@@ -183,7 +183,7 @@ public partial class ZCL_Cluster
 		return result;
 	}
 	// Generating function for method: ZCL_Cluster.__init__
-	public static object gao(IronPython.Runtime.Calls.FunctionEnvironment4Dictionary a, object self, object args) {
+	public static object ZCL_Exception_init(IronPython.Runtime.Calls.FunctionEnvironment4Dictionary a, object self, object args) {
 		string[] range111 = { "SE Framework\\src\\ZCL_Cluster.py", "__init__" };
 		bool updateTraceBackHandled112 = false;
 		bool tb = false;
@@ -209,11 +209,11 @@ public partial class ZCL_Cluster
 			}
 		}
 	}
-	public static object gao(IronPython.Runtime.Calls.FunctionEnvironment4Dictionary a, object[] args) {
-		return gao(a, args[0], args[1]);
+	public static object ZCL_Exception_init(IronPython.Runtime.Calls.FunctionEnvironment4Dictionary a, object[] args) {
+		return ZCL_Exception_init(a, args[0], args[1]);
 	}
 	// Generating function for method: ZCL_Cluster.__init__
-	public static object gaq(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary a, object self, object attribute_id, object extra_params) {
+	public static object ReadAttributeRecord_init(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary a, object self, object attribute_id, object extra_params) {
 		string[] range149 = { "SE Framework\\src\\ZCL_Cluster.py", "__init__" };
 		bool updateTraceBackHandled150 = false;
 		bool tb = false;
@@ -229,11 +229,11 @@ public partial class ZCL_Cluster
 			}
 		}
 	}
-	public static object gaq(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary a, object[] args) {
-		return gaq(a, args[0], args[1], args[2]);
+	public static object ReadAttributeRecord_init(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary a, object[] args) {
+		return ReadAttributeRecord_init(a, args[0], args[1], args[2]);
 	}
 	// Generating function for method: ZCL_Cluster.extract
-	public static object gar(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary a, object self, object buffer) {
+	public static object ReadAttributeRecord_extract(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary a, object self, object buffer) {
 		string[] range156 = { "SE Framework\\src\\ZCL_Cluster.py", "extract" };
 		bool updateTraceBackHandled157 = false;
 		bool tb = false;
@@ -251,7 +251,7 @@ public partial class ZCL_Cluster
 		}
 	}
 	// Generating function for method: ZCL_Cluster.export
-	public static object gas(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary a, object self) {
+	public static object ReadAttributeRecord_export(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary a, object self) {
 		string[] range164 = { "SE Framework\\src\\ZCL_Cluster.py", "export" };
 		bool updateTraceBackHandled165 = false;
 		bool tb = false;
@@ -268,7 +268,7 @@ public partial class ZCL_Cluster
 		}
 	}
 	// Generating function for method: ZCL_Cluster.__init__
-	public static object gau(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary a, object self, object attribute_id, object status, object attribute_type, object value, object extra_params) {
+	public static object ReadAttributeStatusRecord_init(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary a, object self, object attribute_id, object status, object attribute_type, object value, object extra_params) {
 		string[] range180 = { "SE Framework\\src\\ZCL_Cluster.py", "__init__" };
 		bool updateTraceBackHandled181 = false;
 		bool tb = false;
@@ -290,11 +290,11 @@ public partial class ZCL_Cluster
 			}
 		}
 	}
-	public static object gau(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary a, object[] args) {
-		return gau(a, args[0], args[1], args[2], args[3], args[4], args[5]);
+	public static object ReadAttributeStatusRecord_init(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary a, object[] args) {
+		return ReadAttributeStatusRecord_init(a, args[0], args[1], args[2], args[3], args[4], args[5]);
 	}
 	// Generating function for method: ZCL_Cluster.extract
-	public static object gav(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary a, object self, object buffer) {
+	public static object ReadAttributeStatusRecord_extract(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary a, object self, object buffer) {
 		string[] range187 = { "SE Framework\\src\\ZCL_Cluster.py", "extract" };
 		bool updateTraceBackHandled188 = false;
 		bool tb = false;
