@@ -110,13 +110,13 @@ public partial class ZCL_Constants : IronPython.Compiler.CompiledModule {
             // filename:ZCL_Constants, Line:23
             IronPython.Runtime.Operations.Ops.ImportStar(myModule__py, "ZDO_Constants");
             // filename:ZCL_Constants, Line:25
-            ZCL_Status = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Status", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), gdx(null, null));
+            ZCL_Status = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Status", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), ZCL_StatusClassDict(null, null));
             // filename:ZCL_Constants, Line:53
-            ZCL_Access = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Access", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), gdy(null, null));
+            ZCL_Access = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Access", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), ZCL_AccessClassDict(null, null));
             // filename:ZCL_Constants, Line:59
-            ZCL_Misc = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Misc", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), gdz(null, null));
+            ZCL_Misc = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Misc", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), ZCL_MiscClassDict(null, null));
             // filename:ZCL_Constants, Line:69
-            ZCL_Clusters = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Clusters", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), gea(null, null));
+            ZCL_Clusters = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Clusters", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), ZCL_ClustersClassDict(null, null));
     }
     
     public override bool TryGetExtraValue(IronPython.Runtime.SymbolId name, out object value)
@@ -189,7 +189,7 @@ public partial class ZCL_Constants : IronPython.Compiler.CompiledModule {
         return ExtraKeysCache;
     }
 
-    private static Dict gdx(object context, object locals) {
+    private static Dict ZCL_StatusClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(26);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"SUCCESS"] = gcu;
@@ -220,7 +220,7 @@ public partial class ZCL_Constants : IronPython.Compiler.CompiledModule {
         return classDict;
     }
 
-    private static Dict gdy(object context, object locals) {
+    private static Dict ZCL_AccessClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(5);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"NO_REMOTE_ACCESS"] = gcu;
@@ -230,7 +230,7 @@ public partial class ZCL_Constants : IronPython.Compiler.CompiledModule {
         return classDict;
     }
 
-    private static Dict gdz(object context, object locals) {
+    private static Dict ZCL_MiscClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(11);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"CLIENT_TO_SERVER"] = gcu;
@@ -246,7 +246,7 @@ public partial class ZCL_Constants : IronPython.Compiler.CompiledModule {
         return classDict;
     }
 
-    private static Dict gea(object context, object locals) {
+    private static Dict ZCL_ClustersClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"BASIC_CLUSTER_ID"] = gcu;
