@@ -86,9 +86,9 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
         ZCL_Cluster = Ops.Import(myModule__py, "ZCL_Cluster");
         select = Ops.Import(myModule__py, "select");
         socket = Ops.Import(myModule__py, "socket");
-        gfr = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "ZCL_Endpoint", Ops.MakeTuple(new object[] {Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(Endpoint, (ICallerContext)myModule__py, "Endpoint"), new SymbolId(symbol_Endpoint))}), gfz(null, null));
+        gfr = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "ZCL_Endpoint", Ops.MakeTuple(new object[] {Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(Endpoint, (ICallerContext)myModule__py, "Endpoint"), new SymbolId(symbol_Endpoint))}), ZCL_EndpointClassDict(null, null));
     }
-    public static object gga(FunctionEnvironment8Dictionary environment, object self, object payload, object source_address) {
+    public static object handle_message(FunctionEnvironment8Dictionary environment, object self, object payload, object source_address) {
         ICallerContext context = (ICallerContext)environment;
         bool traceBackState = false;
         int line = 0;
@@ -198,7 +198,7 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object ggb(FunctionEnvironment8Dictionary environment, object self, object frame) {
+    public static object _default_response_helper(FunctionEnvironment8Dictionary environment, object self, object frame) {
         ICallerContext context = (ICallerContext)environment;
         bool traceBackState = false;
         int line = 0;
@@ -239,7 +239,7 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object ggc(FunctionEnvironment8Dictionary environment, object self, object frame, object status) {
+    public static object send_default_response(FunctionEnvironment8Dictionary environment, object self, object frame, object status) {
         ICallerContext context = (ICallerContext)environment;
         bool traceBackState = false;
         int line = 0;
@@ -435,12 +435,12 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
         return ExtraKeysCache;
     }
 
-    private static Dict gfz(object context, object locals) {
+    private static Dict ZCL_EndpointClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"handle_message"] = new Function3(myModule__py, "handle_message", new CallTargetWithContext3(gga), new string[] { "self", "payload", "source_address" }, new object[0]);
-        classDict[(object)"_default_response_helper"] = new Function2(myModule__py, "_default_response_helper", new CallTargetWithContext2(ggb), new string[] { "self", "frame" }, new object[0]);
-        classDict[(object)"send_default_response"] = new Function3(myModule__py, "send_default_response", new CallTargetWithContext3(ggc), new string[] { "self", "frame", "status" }, new object[0]);
+        classDict[(object)"handle_message"] = new Function3(myModule__py, "handle_message", new CallTargetWithContext3(handle_message), new string[] { "self", "payload", "source_address" }, new object[0]);
+        classDict[(object)"_default_response_helper"] = new Function2(myModule__py, "_default_response_helper", new CallTargetWithContext2(_default_response_helper), new string[] { "self", "frame" }, new object[0]);
+        classDict[(object)"send_default_response"] = new Function3(myModule__py, "send_default_response", new CallTargetWithContext3(send_default_response), new string[] { "self", "frame", "status" }, new object[0]);
         return classDict;
     }
 }
