@@ -47,7 +47,7 @@ public partial class ZCL_Frame : IronPython.Compiler.CompiledModule {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
         @struct = Ops.Import(myModule__py, "struct");
-        ZCL_FrameClass = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "ZCL_Frame", Ops.MakeTuple(new object[] { }), ggk(null, null));
+        ZCL_FrameClass = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "ZCL_Frame", Ops.MakeTuple(new object[] { }), ZCL_FrameClassDict(null, null));
     }
 
     public static object FrameInit(FunctionEnvironment4Dictionary context, object self, object buffer, object address) {
@@ -264,7 +264,7 @@ public partial class ZCL_Frame : IronPython.Compiler.CompiledModule {
         return ExtraKeysCache;
     }
 
-    private static Dict ggk(object context, object locals) {
+    private static Dict ZCL_FrameClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(3);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(FrameInit), new string[] { "self", "buffer", "address" }, new object[] { null, null });
