@@ -177,19 +177,19 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 		i = (30);
 		ZCL_Profile.Misc_Types = Ops.Import(myModule__py, "Misc_Types");
 		i = (33);
-		ZCL_Profile.ZCL_BasicCluster_server = Ops.MakeClass(myModule__py, (string)ZCL_Profile.__name__, "ZCL_BasicCluster_server", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, ((object)(Ops.CheckInitializedOrBuiltin(ZCL_Profile.ZCL_Cluster, myModule__py, "ZCL_Cluster"))), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), ghf(null, null));
+		ZCL_Profile.ZCL_BasicCluster_server = Ops.MakeClass(myModule__py, (string)ZCL_Profile.__name__, "ZCL_BasicCluster_server", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, ((object)(Ops.CheckInitializedOrBuiltin(ZCL_Profile.ZCL_Cluster, myModule__py, "ZCL_Cluster"))), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), ZCL_BasicCluster_serverClassDict(null, null));
 		i = (69);
-		ZCL_Profile.ZCL_BasicCluster_client = Ops.MakeClass(myModule__py, (string)ZCL_Profile.__name__, "ZCL_BasicCluster_client", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, ((object)(Ops.CheckInitializedOrBuiltin(ZCL_Profile.ZCL_Cluster, myModule__py, "ZCL_Cluster"))), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), ghh(null, null));
+		ZCL_Profile.ZCL_BasicCluster_client = Ops.MakeClass(myModule__py, (string)ZCL_Profile.__name__, "ZCL_BasicCluster_client", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, ((object)(Ops.CheckInitializedOrBuiltin(ZCL_Profile.ZCL_Cluster, myModule__py, "ZCL_Cluster"))), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), ZCL_BasicCluster_clientClassDict(null, null));
 		i = (75);
-		ZCL_Profile.IdentifyRecord = Ops.MakeClass(myModule__py, (string)ZCL_Profile.__name__, "IdentifyRecord", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, ((object)(Ops.CheckInitializedOrBuiltin(ZCL_Profile.Misc_Types, myModule__py, "Misc_Types"))), new IronPython.Runtime.SymbolId(symbol_Record))}), ghi(null, null));
+		ZCL_Profile.IdentifyRecord = Ops.MakeClass(myModule__py, (string)ZCL_Profile.__name__, "IdentifyRecord", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, ((object)(Ops.CheckInitializedOrBuiltin(ZCL_Profile.Misc_Types, myModule__py, "Misc_Types"))), new IronPython.Runtime.SymbolId(symbol_Record))}), IdentifyRecordClassDict(null, null));
 		i = (87);
-		ZCL_Profile.ZCL_IdentifyCluster_server = Ops.MakeClass(myModule__py, (string)ZCL_Profile.__name__, "ZCL_IdentifyCluster_server", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, ((object)(Ops.CheckInitializedOrBuiltin(ZCL_Profile.ZCL_Cluster, myModule__py, "ZCL_Cluster"))), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), ghm(null, null));
+		ZCL_Profile.ZCL_IdentifyCluster_server = Ops.MakeClass(myModule__py, (string)ZCL_Profile.__name__, "ZCL_IdentifyCluster_server", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, ((object)(Ops.CheckInitializedOrBuiltin(ZCL_Profile.ZCL_Cluster, myModule__py, "ZCL_Cluster"))), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), ZCL_IdentifyCluster_serverClassDict(null, null));
 		i = (162);
-		ZCL_Profile.ZCL_IdentifyCluster_client = Ops.MakeClass(myModule__py, (string)ZCL_Profile.__name__, "ZCL_IdentifyCluster_client", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, ((object)(Ops.CheckInitializedOrBuiltin(ZCL_Profile.ZCL_Cluster, myModule__py, "ZCL_Cluster"))), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), ghs(null, null));
+		ZCL_Profile.ZCL_IdentifyCluster_client = Ops.MakeClass(myModule__py, (string)ZCL_Profile.__name__, "ZCL_IdentifyCluster_client", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, ((object)(Ops.CheckInitializedOrBuiltin(ZCL_Profile.ZCL_Cluster, myModule__py, "ZCL_Cluster"))), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), ZCL_IdentifyCluster_clientClassDict(null, null));
 		i = (189);
-		ZCL_Profile.ZCL_TimeCluster_server = Ops.MakeClass(myModule__py, (string)ZCL_Profile.__name__, "ZCL_TimeCluster_server", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, ((object)(Ops.CheckInitializedOrBuiltin(ZCL_Profile.ZCL_Cluster, myModule__py, "ZCL_Cluster"))), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), ghv(null, null));
+		ZCL_Profile.ZCL_TimeCluster_server = Ops.MakeClass(myModule__py, (string)ZCL_Profile.__name__, "ZCL_TimeCluster_server", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, ((object)(Ops.CheckInitializedOrBuiltin(ZCL_Profile.ZCL_Cluster, myModule__py, "ZCL_Cluster"))), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), ZCL_TimeCluster_serverClassDict(null, null));
 		i = (234);
-		ZCL_Profile.ZCL_TimeCluster_client = Ops.MakeClass(myModule__py, (string)ZCL_Profile.__name__, "ZCL_TimeCluster_client", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, ((object)(Ops.CheckInitializedOrBuiltin(ZCL_Profile.ZCL_Cluster, myModule__py, "ZCL_Cluster"))), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), ghz(null, null));
+		ZCL_Profile.ZCL_TimeCluster_client = Ops.MakeClass(myModule__py, (string)ZCL_Profile.__name__, "ZCL_TimeCluster_client", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, ((object)(Ops.CheckInitializedOrBuiltin(ZCL_Profile.ZCL_Cluster, myModule__py, "ZCL_Cluster"))), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), ZCL_TimeCluster_clientClassDict(null, null));
 		i = (16707566);
 	}
 	public static object BasicClusterServer_init(FunctionEnvironment32Dictionary func__env, object self/*param*/, object endpoint/*param*/, object extra_params/*param*/) {
@@ -668,7 +668,7 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 	}
 	public override IronPython.Runtime.SymbolId[] GetExtraKeys() { return ZCL_Profile.ExtraKeysCache; }
 
-	private static Dict ghf(object context, object locals) {
+	private static Dict ZCL_BasicCluster_serverClassDict(object context, object locals) {
 		Dict classDict = Ops.MakeDict(16);
 		classDict[(object)"__module__"] = __name__;
 		classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Clusters, myModule__py, "ZCL_Clusters"), new SymbolId(symbol_BASIC_CLUSTER_ID));
@@ -689,7 +689,7 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 		return classDict;
 	}
 
-	private static Dict ghh(object context, object locals) {
+	private static Dict ZCL_BasicCluster_clientClassDict(object context, object locals) {
 		Dict classDict = Ops.MakeDict(3);
 		classDict[(object)"__module__"] = __name__;
 		classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Clusters, myModule__py, "ZCL_Clusters"), new SymbolId(symbol_BASIC_CLUSTER_ID));
@@ -697,7 +697,7 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 		return classDict;
 	}
 
-	private static Dict ghi(object context, object locals) {
+	private static Dict IdentifyRecordClassDict(object context, object locals) {
 		Dict classDict = Ops.MakeDict(4);
 		classDict[(object)"__module__"] = __name__;
 		classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(IdentifyRecord_init), new string[] { "self", "identify_time" }, new object[] { null });
@@ -706,7 +706,7 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 		return classDict;
 	}
 
-	private static Dict ghm(object context, object locals) {
+	private static Dict ZCL_IdentifyCluster_serverClassDict(object context, object locals) {
 		Dict classDict = Ops.MakeDict(12);
 		classDict[(object)"__module__"] = __name__;
 		classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Clusters, myModule__py, "ZCL_Clusters"), new SymbolId(symbol_IDENTIFY_CLUSTER_ID));
@@ -725,7 +725,7 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 		return classDict;
 	}
 
-	private static Dict ghs(object context, object locals) {
+	private static Dict ZCL_IdentifyCluster_clientClassDict(object context, object locals) {
 		Dict classDict = Ops.MakeDict(8);
 		classDict[(object)"__module__"] = __name__;
 		classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Clusters, myModule__py, "ZCL_Clusters"), new SymbolId(symbol_IDENTIFY_CLUSTER_ID));
@@ -738,7 +738,7 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 		return classDict;
 	}
 
-	private static Dict ghv(object context, object locals) {
+	private static Dict ZCL_TimeCluster_serverClassDict(object context, object locals) {
 		Dict classDict = Ops.MakeDict(16);
 		classDict[(object)"__module__"] = __name__;
 		classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Clusters, myModule__py, "ZCL_Clusters"), new SymbolId(symbol_TIME_CLUSTER_ID));
@@ -759,7 +759,7 @@ public partial class ZCL_Profile : IronPython.Compiler.CompiledModule {
 		return classDict;
 	}
 
-	private static Dict ghz(object context, object locals) {
+	private static Dict ZCL_TimeCluster_clientClassDict(object context, object locals) {
 		Dict classDict = Ops.MakeDict(3);
 		classDict[(object)"__module__"] = __name__;
 		classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Clusters, myModule__py, "ZCL_Clusters"), new SymbolId(symbol_TIME_CLUSTER_ID));
