@@ -229,13 +229,13 @@ public partial class ZCL_Types : CompiledModule {
         __version__ = "1.0.0";
         Ops.ImportStar(myModule__py, "ZCL_Constants");
         @struct = Ops.Import(myModule__py, "struct");
-        _ZCL_Type_Configure = Ops.MakeClass(myModule__py, (string)__name__, "_ZCL_Type_Configure", Ops.MakeTuple(new object[0]), gla(null, null));
-        ZCL_Type = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type", Ops.MakeTuple(new object[0]), glc(null, null));
+        _ZCL_Type_Configure = Ops.MakeClass(myModule__py, (string)__name__, "_ZCL_Type_Configure", Ops.MakeTuple(new object[0]), _ZCL_Type_ConfigureClassDict(null, null));
+        ZCL_Type = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type", Ops.MakeTuple(new object[0]), ZCL_TypeClassDict(null, null));
 
-        ZCL_Type_Null = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Null", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type, myModule__py, "ZCL_Type") }), glp(null, null));
+        ZCL_Type_Null = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Null", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type, myModule__py, "ZCL_Type") }), ZCL_Type_NullClassDict(null, null));
         AddType(symbol_NoData, ZCL_Type_Null, "ZCL_Type_Null", "No data", Zero, null);
 
-        ZCL_Type_General_Data = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_General_Data", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type, myModule__py, "ZCL_Type") }), glt(null, null));
+        ZCL_Type_General_Data = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_General_Data", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type, myModule__py, "ZCL_Type") }), ZCL_Type_General_DataClassDict(null, null));
         AddType(symbol_Data8, ZCL_Type_General_Data, "ZCL_Type_General_Data", "8-bit data", One, null);
         AddType(symbol_Data16, ZCL_Type_General_Data, "ZCL_Type_General_Data", "16-bit data", Two, null);
         AddType(symbol_Data24, ZCL_Type_General_Data, "ZCL_Type_General_Data", "24-bit data", Three, null);
@@ -245,7 +245,7 @@ public partial class ZCL_Types : CompiledModule {
         AddType(symbol_Data56, ZCL_Type_General_Data, "ZCL_Type_General_Data", "56-bit data", Seven, null);
         AddType(symbol_Data64, ZCL_Type_General_Data, "ZCL_Type_General_Data", "64-bit data", Eight, null);
 
-        ZCL_Type_Unsigned_Integer = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Unsigned_Integer", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type, myModule__py, "ZCL_Type") }), glu(null, null));
+        ZCL_Type_Unsigned_Integer = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Unsigned_Integer", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type, myModule__py, "ZCL_Type") }), ZCL_Type_Unsigned_IntegerClassDict(null, null));
         AddType(symbol_UInt8, ZCL_Type_Unsigned_Integer, "ZCL_Type_Unsigned_Integer", "Unsigned 8-bit integer", One, AllOnes8);
         AddType(symbol_UInt16, ZCL_Type_Unsigned_Integer, "ZCL_Type_Unsigned_Integer", "Unsigned 16-bit integer", Two, AllOnes16);
         AddType(symbol_UInt24, ZCL_Type_Unsigned_Integer, "ZCL_Type_Unsigned_Integer", "Unsigned 24-bit integer", Three, AllOnes24);
@@ -256,10 +256,10 @@ public partial class ZCL_Types : CompiledModule {
         AddType(symbol_UInt64, ZCL_Type_Unsigned_Integer, "ZCL_Type_Unsigned_Integer", "Unsigned 64-bit integer", Eight, AllOnes64);
 
         FALSE = Zero; TRUE = One;
-        ZCL_Type_Logical = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Logical", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type_Unsigned_Integer, myModule__py, "ZCL_Type_Unsigned_Integer") }), glx(null, null));
+        ZCL_Type_Logical = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Logical", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type_Unsigned_Integer, myModule__py, "ZCL_Type_Unsigned_Integer") }), ZCL_Type_LogicalClassDict(null, null));
         AddType(symbol_Boolean, ZCL_Type_Logical, "ZCL_Type_Logical", "Boolean", One, AllOnes8);
 
-        ZCL_Type_Bitmap = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Bitmap", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type_Unsigned_Integer, myModule__py, "ZCL_Type_Unsigned_Integer") }), glz(null, null));
+        ZCL_Type_Bitmap = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Bitmap", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type_Unsigned_Integer, myModule__py, "ZCL_Type_Unsigned_Integer") }), ZCL_Type_BitmapClassDict(null, null));
         AddType(symbol_Bitmap8, ZCL_Type_Bitmap, "ZCL_Type_Bitmap", "8-bit bitmap", One, null);
         AddType(symbol_Bitmap16, ZCL_Type_Bitmap, "ZCL_Type_Bitmap", "16-bit bitmap", Two, null);
         AddType(symbol_Bitmap24, ZCL_Type_Bitmap, "ZCL_Type_Bitmap", "24-bit bitmap", Three, null);
@@ -269,7 +269,7 @@ public partial class ZCL_Types : CompiledModule {
         AddType(symbol_Bitmap56, ZCL_Type_Bitmap, "ZCL_Type_Bitmap", "56-bit bitmap", Seven, null);
         AddType(symbol_Bitmap64, ZCL_Type_Bitmap, "ZCL_Type_Bitmap", "64-bit bitmap", Eight, null);
 
-        ZCL_Type_Signed_Integer = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Signed_Integer", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type_Unsigned_Integer, myModule__py, "ZCL_Type_Unsigned_Integer") }), gmb(null, null));
+        ZCL_Type_Signed_Integer = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Signed_Integer", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type_Unsigned_Integer, myModule__py, "ZCL_Type_Unsigned_Integer") }), ZCL_Type_Signed_IntegerClassDict(null, null));
         AddType(symbol_Int8, ZCL_Type_Signed_Integer, "ZCL_Type_Signed_Integer", "Signed 8-bit integer", One, Ops.Negate(SignBit8));
         AddType(symbol_Int16, ZCL_Type_Signed_Integer, "ZCL_Type_Signed_Integer", "Signed 16-bit integer", Two, Ops.Negate(SignBit16));
         AddType(symbol_Int24, ZCL_Type_Signed_Integer, "ZCL_Type_Signed_Integer", "Signed 24-bit integer", Three, Ops.Negate(SignBit24));
@@ -279,29 +279,29 @@ public partial class ZCL_Types : CompiledModule {
         AddType(symbol_Int56, ZCL_Type_Signed_Integer, "ZCL_Type_Signed_Integer", "Signed 56-bit integer", Seven, Ops.Negate(SignBit56));
         AddType(symbol_Int64, ZCL_Type_Signed_Integer, "ZCL_Type_Signed_Integer", "Signed 64-bit integer", Eight, Ops.Negate(SignBit64));
 
-        ZCL_Type_Enumeration = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Enumeration", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type_Unsigned_Integer, myModule__py, "ZCL_Type_Unsigned_Integer") }), gmd(null, null));
+        ZCL_Type_Enumeration = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Enumeration", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type_Unsigned_Integer, myModule__py, "ZCL_Type_Unsigned_Integer") }), ZCL_Type_EnumerationClassDict(null, null));
         AddType(symbol_Enum8, ZCL_Type_Enumeration, "ZCL_Type_Enumeration", "8-bit enumeration", One, AllOnes8);
         AddType(symbol_Enum16, ZCL_Type_Enumeration, "ZCL_Type_Enumeration", "16-bit enumeration", Two, AllOnes16);
 
-        ZCL_Type_Floating_Point = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Floating_Point", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type, myModule__py, "ZCL_Type") }), gme(null, null));
+        ZCL_Type_Floating_Point = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Floating_Point", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type, myModule__py, "ZCL_Type") }), ZCL_Type_Floating_PointClassDict(null, null));
         AddType(symbol_SinglePrec, ZCL_Type_Floating_Point, "ZCL_Type_Floating_Point", "Single precision", Four, null);
         AddType(symbol_DoublePrec, ZCL_Type_Floating_Point, "ZCL_Type_Floating_Point", "Double precision", Eight, null);
 
-        ZCL_Type_String = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_String", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type, myModule__py, "ZCL_Type") }), gmi(null, null));
+        ZCL_Type_String = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_String", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type, myModule__py, "ZCL_Type") }), ZCL_Type_StringClassDict(null, null));
         AddType(symbol_CharStr, ZCL_Type_String, "ZCL_Type_String", "Character string", One, null);
         AddType(symbol_OctetStr, ZCL_Type_String, "ZCL_Type_String", "Octet string", One, null);
         AddType(symbol_LongCharStr, ZCL_Type_String, "ZCL_Type_String", "Long character string", Two, null);
         AddType(symbol_LongOctetStr, ZCL_Type_String, "ZCL_Type_String", "Long octet string", Two, null);
 
-        ZCL_Type_UTCTime = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_UTCTime", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type_Unsigned_Integer, myModule__py, "ZCL_Type_Unsigned_Integer") }), gmn(null, null));
+        ZCL_Type_UTCTime = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_UTCTime", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type_Unsigned_Integer, myModule__py, "ZCL_Type_Unsigned_Integer") }), ZCL_Type_UTCTimeClassDict(null, null));
         AddType(symbol_UTCTime, ZCL_Type_UTCTime, "ZCL_Type_UTCTime", "UTCTime", Four, AllOnes32);
 
-        ZCL_Type_Identifier = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Identifier", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type_Unsigned_Integer, myModule__py, "ZCL_Type_Unsigned_Integer") }), gmo(null, null));
+        ZCL_Type_Identifier = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Identifier", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type_Unsigned_Integer, myModule__py, "ZCL_Type_Unsigned_Integer") }), ZCL_Type_IdentifierClassDict(null, null));
         AddType(symbol_ClusterID, ZCL_Type_Identifier, "ZCL_Type_Identifier", "Cluster ID", Two, AllOnes16);
         AddType(symbol_AttributeID, ZCL_Type_Identifier, "ZCL_Type_Identifier", "Attribute ID", Two, AllOnes16);
         AddType(symbol_BACnetOID, ZCL_Type_Identifier, "ZCL_Type_Identifier", "BACnet OID", Four, AllOnes32);
 
-        ZCL_Type_Miscellaneous = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Miscellaneous", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type_Unsigned_Integer, myModule__py, "ZCL_Type_Unsigned_Integer") }), gmp(null, null));
+        ZCL_Type_Miscellaneous = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Type_Miscellaneous", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZCL_Type_Unsigned_Integer, myModule__py, "ZCL_Type_Unsigned_Integer") }), ZCL_Type_MiscellaneousClassDict(null, null));
         AddType(symbol_IEEEAddr, ZCL_Type_Miscellaneous, "ZCL_Type_Miscellaneous", "IEEE address", Eight, AllOnes64);
         AddType(symbol_SecurityKey, ZCL_Type_Miscellaneous, "ZCL_Type_Miscellaneous", "128-bit security key", Sixteen, null);
     }
@@ -1262,14 +1262,14 @@ public partial class ZCL_Types : CompiledModule {
         return ExtraKeysCache;
     }
 
-    private static Dict gla(object context, object locals) {
+    private static Dict _ZCL_Type_ConfigureClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(ConfigureInit), new string[] { "self", "type_class", "name", "length", "invalid_value" }, new object[0]);
         return classDict;
     }
 
-    private static Dict glc(object context, object locals) {
+    private static Dict ZCL_TypeClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(71);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"NoData"] = Zero;
@@ -1345,7 +1345,7 @@ public partial class ZCL_Types : CompiledModule {
         return classDict;
     }
 
-    private static Dict glp(object context, object locals) {
+    private static Dict ZCL_Type_NullClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(NullInit), new string[] { "self", "type", "value" }, new object[] { null });
@@ -1354,13 +1354,13 @@ public partial class ZCL_Types : CompiledModule {
         return classDict;
     }
 
-    private static Dict glt(object context, object locals) {
+    private static Dict ZCL_Type_General_DataClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(1);
         classDict[(object)"__module__"] = __name__;
         return classDict;
     }
 
-    private static Dict glu(object context, object locals) {
+    private static Dict ZCL_Type_Unsigned_IntegerClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"is_analog"] = Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True");
@@ -1369,7 +1369,7 @@ public partial class ZCL_Types : CompiledModule {
         return classDict;
     }
 
-    private static Dict glx(object context, object locals) {
+    private static Dict ZCL_Type_LogicalClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(5);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"is_analog"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
@@ -1379,7 +1379,7 @@ public partial class ZCL_Types : CompiledModule {
         return classDict;
     }
 
-    private static Dict glz(object context, object locals) {
+    private static Dict ZCL_Type_BitmapClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(3);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"is_analog"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
@@ -1387,21 +1387,21 @@ public partial class ZCL_Types : CompiledModule {
         return classDict;
     }
 
-    private static Dict gmb(object context, object locals) {
+    private static Dict ZCL_Type_Signed_IntegerClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(SignedIntegerExtract), new string[] { "self", "buffer" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gmd(object context, object locals) {
+    private static Dict ZCL_Type_EnumerationClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"is_analog"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
         return classDict;
     }
 
-    private static Dict gme(object context, object locals) {
+    private static Dict ZCL_Type_Floating_PointClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(5);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"is_analog"] = Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True");
@@ -1411,7 +1411,7 @@ public partial class ZCL_Types : CompiledModule {
         return classDict;
     }
 
-    private static Dict gmi(object context, object locals) {
+    private static Dict ZCL_Type_StringClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(6);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"_ZCL_Type_String__valid"] = Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True");
@@ -1422,20 +1422,20 @@ public partial class ZCL_Types : CompiledModule {
         return classDict;
     }
 
-    private static Dict gmn(object context, object locals) {
+    private static Dict ZCL_Type_UTCTimeClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(1);
         classDict[(object)"__module__"] = __name__;
         return classDict;
     }
 
-    private static Dict gmo(object context, object locals) {
+    private static Dict ZCL_Type_IdentifierClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"is_analog"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
         return classDict;
     }
 
-    private static Dict gmp(object context, object locals) {
+    private static Dict ZCL_Type_MiscellaneousClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"is_analog"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
