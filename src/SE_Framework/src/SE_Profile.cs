@@ -1,228 +1,358 @@
 using System;
-using System.Collections;
-
 using IronPython.Runtime;
-using IronPython.Runtime.Calls;
-using IronPython.Runtime.Operations;
 
+[PythonType(typeof(Dict))]
 public partial class SE_Profile : IronPython.Compiler.CompiledModule {
-    private const string SourceFile = "SE Framework\\src\\SE_Profile.py";
-
-    private static object Attr(ICallerContext context, object target, int symbol) {
-        return Ops.GetAttr(context, target, new SymbolId(symbol));
-    }
-
-    private static object Global(object value, ICallerContext context, string name) {
-        return Ops.CheckInitializedOrBuiltin(value, context, name);
-    }
-
-    private static void SetSelfAttr(ICallerContext context, object self, int symbol, object value) {
-        if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-        Ops.SetAttrStackHelper(value, self, new SymbolId(symbol), context);
-    }
-
-    private static void SendClusterMessage(ICallerContext context, object self, int severitySymbol, string format, params object[] values) {
-        object sendErrorMessage = Attr(context, self, symbol_send_error_message);
-        object severity = Attr(context, Global(Error_Severity, context, "Error_Severity"), severitySymbol);
-        object[] items = new object[3 + values.Length];
-        items[0] = Attr(context, self, symbol_cluster_id);
-        items[1] = Ops.GetAttr(context, Ops.GetAttr(context, self, SymbolTable.Class), SymbolTable.Name);
-        items[2] = Attr(context, Attr(context, self, symbol_endpoint), symbol_endpoint_id);
-        Array.Copy(values, 0, items, 3, values.Length);
-        Ops.CallWithContext(context, sendErrorMessage, severity, Ops.Mod(format, Ops.MakeTuple(items)));
-    }
-
-    public static object _extra_init(FunctionEnvironment8Dictionary environment, object self) {
-        ICallerContext context = (ICallerContext)environment;
-        bool completed = false;
-        bool traceBackFlag = false;
-        int line = 0;
-        object result;
-        try {
-            traceBackFlag = false;
-            line = 68;
-            Ops.CallWithContext(context, Attr(context, Global(SE_Endpoint, context, "SE_Endpoint"), symbol__extra_init), self);
-            line = 70;
-            Ops.CallWithContext(context, Attr(context, self, symbol_add_cluster), Global(SE_MessageCluster_client, context, "SE_MessageCluster_client"));
-            line = 71;
-            Ops.CallWithContext(context, Attr(context, self, symbol_add_cluster), Global(SE_PriceCluster_client, context, "SE_PriceCluster_client"));
-            line = 72;
-            Ops.CallWithContext(context, Attr(context, self, symbol_add_cluster), Global(SE_SimpleMeteringCluster_client, context, "SE_SimpleMeteringCluster_client"));
-            line = 73;
-            Ops.CallWithContext(context, Attr(context, self, symbol_add_cluster), Attr(context, Global(ZCL_Profile, context, "ZCL_Profile"), symbol_ZCL_TimeCluster_client));
-            result = null;
-            completed = true;
-        } finally { if (!completed) Ops.UpdateTraceBack(context, SourceFile, line, "_extra_init", ref traceBackFlag); }
-        return result;
-    }
-    public static object __init__(FunctionEnvironment32Dictionary environment, object self, object endpoint, object extra_params) {
-        ICallerContext context = (ICallerContext)environment;
-        bool completed = false;
-        bool traceBackFlag = false;
-        int line = 0;
-        object result;
-        try {
-            traceBackFlag = false;
-            line = 100;
-            Ops.CallWithArgsTupleAndKeywordDictAndContext(context, Ops.GetAttr(context, Attr(context, Global(ZCL_Cluster, context, "ZCL_Cluster"), symbol_ZCL_Cluster), SymbolTable.Init), new object[] { self, endpoint }, new string[0], null, extra_params);
-            line = 101;
-            SetSelfAttr(context, self, symbol_events_record_list, Ops.MakeList(new object[0]));
-            line = 102;
-            SetSelfAttr(context, self, symbol_client_addresses, Ops.MakeList(new object[0]));
-            line = 103;
-            line = 104;
-            SetSelfAttr(context, self, symbol_events_directory, Ops.Add(Attr(context, self, symbol_directory), "/SE_events"));
-            line = 105;
-            line = 107;
-            if (Ops.IsTrue(Ops.Not(Ops.CallWithContext(context, Attr(context, Attr(context, Global(os, context, "os"), symbol_path), symbol_exists), Attr(context, self, symbol_events_directory))))) {
-                line = 108;
-                Ops.CallWithContext(context, Attr(context, Global(os, context, "os"), symbol_makedirs), Attr(context, self, symbol_events_directory));
-            }
-            line = 109;
-            SetSelfAttr(context, self, symbol_events_record_list, Ops.CallWithContext(context, Attr(context, self, symbol__get_saved_events), Attr(context, self, symbol_event_record_type)));
-            line = 110;
-            result = null;
-            completed = true;
-        } finally { if (!completed) Ops.UpdateTraceBack(context, SourceFile, line, "__init__", ref traceBackFlag); }
-        return result;
-    }
-    public static object __init__(FunctionEnvironment32Dictionary environment, object[] args) { return __init__(environment, args[0], args[1], args[2]); }
-    public static object _get_saved_events(FunctionEnvironment32Dictionary environment, object self, object record_class) {
-        ICallerContext context = (ICallerContext)environment;
-        bool traceBackFlag = false;
-        int line = 0;
-        bool completed = false;
-        object events, fileNames, path, file, record, index, other, error;
-        IEnumerator fileEnumerator;
-        IEnumerator eventEnumerator;
-        object result;
-        try {
-            traceBackFlag = false;
-            line = 113;
-            line = 115;
-            events = Ops.MakeList(new object[0]);
-            line = 116;
-            fileNames = Ops.CallWithContext(context, Attr(context, Global(os, context, "os"), symbol_listdir), Attr(context, self, symbol_events_directory));
-            line = 117;
-            fileEnumerator = Ops.GetEnumeratorForIteration(fileNames);
-            while (true) {
-                if (!fileEnumerator.MoveNext()) {
-                    break;
-                }
-                path = fileEnumerator.Current;
-                line = 118;
-                path = Ops.Add(Ops.Add(Attr(context, self, symbol_events_directory), "/"), path);
-                line = 119;
-                file = null;
-                line = 120;
-                try {
-                    line = 121;
-                    file = Ops.CallWithContext(context, Global(open.CurrentValue, context, "open"), path, "rb");
-                    line = 122;
-                    record = Ops.CallWithContext(context, record_class);
-                    line = 123;
-                    Ops.CallWithContext(context, Attr(context, record, symbol_from_file), file);
-                    line = 125;
-                    if (Ops.IsTrue(Ops.CallWithContext(context, Attr(context, record, symbol_check_if_ended)))) {
-                        line = 127;
-                        SendClusterMessage(context, self, symbol_DEBUG, "Cluster 0x%04X (%s), endpoint 0x%02X - Deleting event file %s, event has already ended", path);
-                        line = 128;
-                        Ops.CallWithContext(context, Attr(context, file, symbol_close));
-                        line = 129;
-                        Ops.CallWithContext(context, Attr(context, Global(os, context, "os"), symbol_remove), path);
-                    } else {
-                        line = 131;
-                        index = fqr;
-                        line = 132;
-                        eventEnumerator = Ops.GetEnumeratorForIteration(events);
-                        while (true) {
-                            if (!eventEnumerator.MoveNext()) {
-                                break;
-                            }
-                            other = eventEnumerator.Current;
-                            line = 133;
-                            if (Ops.LessThanRetBool(Attr(context, record, symbol__utc_start_time), Attr(context, other, symbol__utc_start_time))) {
-                                line = 134;
-                                break;
-                            }
-                            line = 135;
-                            index = Ops.InPlaceAdd(index, fqq);
-                        }
-                        line = 136;
-                        Ops.CallWithContext(context, Attr(context, events, symbol_insert), index, record);
-                        line = 137;
-                        Ops.CallWithContext(context, Attr(context, file, symbol_close));
-                        line = 138;
-                        SendClusterMessage(context, self, symbol_DEBUG, "Cluster 0x%04X (%s), endpoint 0x%02X - Added event from file %s", path);
-                    }
-                } catch (System.Exception exception) {
-                    Ops.UpdateTraceBack(context, SourceFile, line, "_get_saved_events", ref traceBackFlag);
-                    object pythonException = Ops.ExtractException(exception, context);
-                    line = 139;
-                    error = Ops.CheckException(pythonException, Global(Exception.CurrentValue, context, "Exception"));
-                    if (error == null) {
-                        throw;
-                    }
-                    line = 140;
-                    SendClusterMessage(context, self, symbol_ERROR, "Cluster 0x%04X (%s), endpoint 0x%02X - Error while reading from file %s: %s", path, error);
-                    line = 141;
-                    if (Ops.IsNotRetBool(file, null)) {
-                        line = 142;
-                        Ops.CallWithContext(context, Attr(context, file, symbol_close));
-                    }
-                    Ops.ClearException(context);
-                    traceBackFlag = false;
-                }
-            }
-            line = 144;
-            result = events;
-            completed = true;
-        } finally { if (!completed) Ops.UpdateTraceBack(context, SourceFile, line, "_get_saved_events", ref traceBackFlag); }
-        return result;
-    }
-    public static object _write_event_file(FunctionEnvironment32Dictionary environment, object self, object SE_event_record) {
-        ICallerContext context = (ICallerContext)environment;
-        bool traceBackFlag = false;
-        int line = 0;
-        bool completed = false;
-        object path, file, error;
-        object result;
-        try {
-            traceBackFlag = false;
-            line = 147;
-            line = 148;
-            path = Ops.Add(Attr(context, self, symbol_events_directory), Ops.Mod("/0x%08X", Ops.CallWithContext(context, Attr(context, SE_event_record, symbol_get_id))));
-            line = 149;
-            file = null;
-            line = 150;
-            try {
-                line = 151;
-                file = Ops.CallWithContext(context, Global(open.CurrentValue, context, "open"), path, "wb");
-                line = 152;
-                Ops.CallWithContext(context, Attr(context, SE_event_record, symbol_to_file), file);
-                line = 153;
-                Ops.CallWithContext(context, Attr(context, file, symbol_close));
-            } catch (System.Exception exception) {
-                Ops.UpdateTraceBack(context, SourceFile, line, "_write_event_file", ref traceBackFlag);
-                object pythonException = Ops.ExtractException(exception, context);
-                line = 154;
-                error = Ops.CheckException(pythonException, Global(Exception.CurrentValue, context, "Exception"));
-                if (error == null) {
-                    throw;
-                }
-                line = 155;
-                SendClusterMessage(context, self, symbol_ERROR, "Cluster 0x%04X (%s), endpoint 0x%02X - Error while writing to event file %s: %s", path, error);
-                line = 156;
-                if (Ops.IsNotRetBool(file, null)) {
-                    line = 157;
-                    Ops.CallWithContext(context, Attr(context, file, symbol_close));
-                }
-                Ops.ClearException(context);
-                traceBackFlag = false;
-            }
-            result = null;
-            completed = true;
-        } finally { if (!completed) Ops.UpdateTraceBack(context, SourceFile, line, "_write_event_file", ref traceBackFlag); }
-        return result;
+    [PythonHiddenField]
+    public static PythonModule myModule__py;
+    public static BuiltinWrapper __doc__;
+    public static object __name__;
+    public static object __version__;
+    public static object @struct;
+    public static object ZCL_Cluster;
+    public static object ZCL_Endpoint;
+    public static object ZCL_Profile;
+    public static object ZCL_Types;
+    public static object ZCL_Attribute;
+    public static object Misc_Types;
+    public static object os;
+    public static object Configuration_Registry;
+    public static object time;
+    public static object SE_Endpoint;
+    public static object SE_EnergyServicePortal;
+    public static object SE_InPremiseDisplay;
+    public static object SE_RangeExtender;
+    public static object SE_EventCluster_server;
+    public static object SE_EventCluster_client;
+    public static object SE_Event_Record;
+    public static object DisplayMessageRecord;
+    public static object CancelMessageRecord;
+    public static object MessageConfirmationRecord;
+    public static object SE_MessageCluster_commands;
+    public static object SE_MessageCluster_server;
+    public static object SE_MessageCluster_client;
+    public static object PublishPriceRecord;
+    public static object GetScheduledPricesRecord;
+    public static object SE_PriceCluster_commands;
+    public static object SE_PriceCluster_server;
+    public static object SE_PriceCluster_client;
+    public static object LoadControlEventRecord;
+    public static object CancelLoadControlEventRecord;
+    public static object CancelAllLoadControlEventsRecord;
+    public static object ReportEventStatusRecord;
+    public static object GetScheduledEventsRecord;
+    public static object SE_DemandResponseLoadControlCluster_commands;
+    public static object SE_DemandResponseLoadControlCluster_server;
+    public static object SE_SimpleMeteringCluster_client;
+    public static object SE_KeyEstablishmentCluster_server;
+    public static object SE_KeyEstablishmentCluster_client;
+    public static object SE_Misc;
+    public static object SE_Devices;
+    public static BuiltinWrapper open;
+    public static object Error_Severity;
+    public static BuiltinWrapper Exception;
+    public static BuiltinWrapper isinstance;
+    public static BuiltinWrapper list;
+    public static object ZCL_Status;
+    public static BuiltinWrapper False;
+    public static object get_scheduled_events_record_type;
+    public static BuiltinWrapper str;
+    public static object Cluster_Type;
+    public static BuiltinWrapper True;
+    public static BuiltinWrapper @int;
+    public static object ZCL_Misc;
+    public static object SE_Clusters;
+    public static BuiltinWrapper len;
+    public static object ZCL_Access;
+    public static BuiltinWrapper chr;
+    public static BuiltinWrapper ord;
+    private static int symbol_profile_id;
+    private static int symbol__extra_init;
+    private static int symbol_SE_PROFILE_ID;
+    private static int symbol_ZCL_Endpoint;
+    private static int symbol_add_cluster;
+    private static int symbol_ZCL_BasicCluster_server;
+    private static int symbol_ZCL_BasicCluster_client;
+    private static int symbol_ZCL_IdentifyCluster_server;
+    private static int symbol_ZCL_IdentifyCluster_client;
+    private static int symbol_device_id;
+    private static int symbol_device_version;
+    private static int symbol_ENERGY_SERVICE_PORTAL;
+    internal static readonly object fqq = 1;
+    private static int symbol_ZCL_TimeCluster_server;
+    private static int symbol_IN_PREMISE_DISPLAY;
+    private static int symbol_ZCL_TimeCluster_client;
+    private static int symbol_RANGE_EXTENDER;
+    private static int symbol_server_or_client;
+    private static int symbol_enable_APS_encryption;
+    private static int symbol_event_record_type;
+    private static int symbol_confirmation_record_type;
+    private static int symbol_get_scheduled_events_record_type;
+    private static int symbol_send_event_command;
+    private static int symbol_send_event_response_identifier;
+    private static int symbol_cancel_event_command;
+    private static int symbol_cancel_event_response_identifier;
+    private static int symbol_allow_overlapping_events;
+    private static int symbol_default_confirmation_callback;
+    private static int symbol__get_saved_events;
+    private static int symbol__write_event_file;
+    private static int symbol__remove_event_file;
+    private static int symbol_send_event;
+    private static int symbol_add_event;
+    private static int symbol_cancel_event;
+    private static int symbol_cancel_all_events;
+    private static int symbol_event_confirmation_handler;
+    private static int symbol_get_current_event_handler;
+    private static int symbol_get_scheduled_events_handler;
+    private static int symbol_discovered_matching_cluster;
+    private static int symbol_remove_matching_cluster;
+    private static int symbol_tick_sec;
+    private static int symbol_ignore_duplicate_command_callback;
+    private static int symbol_send_event_error_callback;
+    private static int symbol_send_cancel_event_error_callback;
+    private static int symbol_send_cancel_all_events_error_callback;
+    private static int symbol_SERVER;
+    private static int symbol_ZCL_Cluster;
+    private static int symbol_DEFAULT_RESPONSE;
+    private static int symbol_events_record_list;
+    private static int symbol_client_addresses;
+    private static int symbol_directory;
+    private static int symbol_events_directory;
+    private static int symbol_path;
+    private static int symbol_exists;
+    private static int symbol_makedirs;
+    private static int symbol_listdir;
+    private static int symbol_from_file;
+    private static int symbol_check_if_ended;
+    private static int symbol_send_error_message;
+    private static int symbol_DEBUG;
+    private static int symbol_cluster_id;
+    private static int symbol_endpoint;
+    private static int symbol_endpoint_id;
+    private static int symbol_close;
+    private static int symbol_remove;
+    internal static readonly object fqr = 0;
+    private static int symbol__utc_start_time;
+    private static int symbol_insert;
+    private static int symbol_ERROR;
+    private static int symbol_get_id;
+    private static int symbol_to_file;
+    private static int symbol_send_command;
+    private static int symbol_TX_success_callback;
+    private static int symbol_WARNING;
+    private static int symbol_DUPLICATE_EXISTS;
+    private static int symbol_get_time;
+    private static int symbol__utc_end_time;
+    private static int symbol_INVALID_FIELD;
+    private static int symbol_SUCCESS;
+    private static int symbol_extract;
+    private static int symbol_payload;
+    private static int symbol_ZCL_Exception;
+    private static int symbol_MALFORMED_COMMAND;
+    private static int symbol_confirm_event;
+    private static int symbol_address;
+    private static int symbol_NOT_FOUND;
+    private static int symbol_start_time;
+    private static int symbol_number_of_events;
+    internal static readonly object fqs = 4;
+    private static int symbol__receiving_devices;
+    private static int symbol_status;
+    private static int symbol_error_callback;
+    private static int symbol_extra_data;
+    private static int symbol_cancel_event_record_type;
+    private static int symbol_get_current_event_command;
+    private static int symbol_get_current_event_command_payload;
+    private static int symbol_get_scheduled_events_command;
+    private static int symbol_confirm_event_command;
+    private static int symbol_default_send_event_callback;
+    private static int symbol_default_cancel_event_callback;
+    private static int symbol_default_event_update_callback;
+    private static int symbol_SE_CLIENT_ACTIVE_EVENT_CHECK_RATE_REGKEY;
+    private static int symbol_SE_CLIENT_ACTIVE_EVENT_CHECK_RATE_DEFAULT;
+    private static int symbol_SE_CLIENT_ACTIVE_EVENT_CHECK_RATE_DOCSTRING;
+    private static int symbol_send_event_handler;
+    private static int symbol_cancel_event_handler;
+    private static int symbol_get_current_event;
+    private static int symbol_get_scheduled_events;
+    private static int symbol_remove_event;
+    private static int symbol_update_active_event;
+    private static int symbol_remove_all_events;
+    private static int symbol_ignore_not_found_command_callback;
+    private static int symbol_get_current_event_error_callback;
+    private static int symbol_get_scheduled_events_error_callback;
+    private static int symbol_confirm_event_error_callback;
+    private static int symbol_CLIENT;
+    private static int symbol_server_addresses;
+    private static int symbol_active_event;
+    private static int symbol_clock;
+    private static int symbol_last_active_event_check_time;
+    private static int symbol_add_registry_entry;
+    private static int symbol_get_registry_value;
+    private static int symbol_update_times;
+    private static int symbol_adjust_duration;
+    private static int symbol_duration_in_minutes;
+    internal static readonly object fqt = 0xFFFF;
+    internal static readonly object fqu = -1;
+    internal static readonly object fqv = (System.Numerics.BigInteger)0xFFFFFFFFL;
+    internal static readonly object fqw = 60;
+    internal static readonly object fqx = 59;
+    private static int symbol_pack;
+    private static int symbol_export;
+    private static int symbol_read;
+    private static int symbol_unpack;
+    private static int symbol_Record;
+    private static int symbol_message_id;
+    private static int symbol_message_control;
+    private static int symbol_message;
+    private static int symbol__confirmation_list;
+    private static int symbol_confirmation_time;
+    internal static readonly object fqy = 11;
+    private static int symbol_ZCL_Type;
+    private static int symbol_generator;
+    private static int symbol_CharStr;
+    private static int symbol_value;
+    internal static readonly object fqz = 5;
+    internal static readonly object fra = 8;
+    private static int symbol_GET_LAST_MESSAGE;
+    private static int symbol_MESSAGE_CONFIRMATION;
+    private static int symbol_DISPLAY_MESSAGE;
+    private static int symbol_CANCEL_MESSAGE;
+    private static int symbol_CLUSTER_COMMAND;
+    private static int symbol_MESSAGE_CLUSTER_ID;
+    private static int symbol_add_command;
+    internal static readonly object frb = 3;
+    internal static readonly object frc = 2;
+    private static int symbol_provider_id;
+    private static int symbol_rate_label;
+    private static int symbol_issuer_event_id;
+    private static int symbol_current_time;
+    private static int symbol_unit_of_measure;
+    private static int symbol_currency;
+    private static int symbol_price_trailing_digit;
+    private static int symbol_number_of_price_tiers;
+    private static int symbol_price;
+    private static int symbol_price_ratio;
+    private static int symbol_generation_price;
+    private static int symbol_generation_price_ratio;
+    private static int symbol_alternate_cost_delivered;
+    private static int symbol_alternate_cost_unit;
+    private static int symbol_alternate_cost_trailing_digit;
+    internal static readonly object frd = 840;
+    internal static readonly object fre = 0x21;
+    internal static readonly object frf = 0x60;
+    internal static readonly object frg = 0xFF;
+    internal static readonly object frh = 40;
+    private static int symbol_OctetStr;
+    internal static readonly object fri = 12;
+    internal static readonly object frj = 39;
+    private static int symbol_GET_CURRENT_PRICE;
+    private static int symbol_GET_SCHEDULED_PRICES;
+    private static int symbol_PUBLISH_PRICE;
+    private static int symbol_PRICE_CLUSTER_ID;
+    private static int symbol_add_attribute;
+    private static int symbol_PowerSafe_ZCL_Attribute;
+    private static int symbol_READ_WRITE;
+    private static int symbol_device_class;
+    private static int symbol_utility_enrollment_group;
+    private static int symbol_criticality_level;
+    private static int symbol_cooling_temperature_offset;
+    private static int symbol_heating_temperature_offset;
+    private static int symbol_cooling_temperature_set_point;
+    private static int symbol_heating_temperature_set_point;
+    private static int symbol_average_load_adjustment_percentage;
+    private static int symbol_duty_cycle;
+    private static int symbol_event_control;
+    private static int symbol__termination_time;
+    internal static readonly object frk = 0x0FFF;
+    internal static readonly object frl = -32768;
+    internal static readonly object frm = -128;
+    internal static readonly object frn = 23;
+    internal static readonly object fro = 1440;
+    private static int symbol_cancel_control;
+    private static int symbol_effective_time;
+    private static int symbol_default_signature;
+    private static int symbol_Base16String;
+    internal static readonly object frp = 42;
+    private static int symbol_event_status;
+    private static int symbol_event_status_time;
+    private static int symbol_criticality_level_applied;
+    private static int symbol_cooling_temperature_set_point_applied;
+    private static int symbol_heating_temperature_set_point_applied;
+    private static int symbol_average_load_adjustment_percentage_applied;
+    private static int symbol_duty_cycle_applied;
+    private static int symbol_signature_type;
+    private static int symbol_signature;
+    internal static readonly object frq = 18;
+    private static int symbol_REPORT_EVENT_STATUS;
+    private static int symbol_GET_SCHEDULED_EVENTS;
+    private static int symbol_LOAD_CONTROL_EVENT;
+    private static int symbol_CANCEL_LOAD_CONTROL_EVENT;
+    private static int symbol_CANCEL_ALL_LOAD_CONTROL_EVENTS;
+    private static int symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID;
+    private static int symbol_GET_PROFILE;
+    private static int symbol_REQUEST_MIRROR_RESPONSE;
+    private static int symbol_REMOVE_MIRROR;
+    private static int symbol_GET_PROFILE_RESPONSE;
+    private static int symbol_REQUEST_MIRROR;
+    private static int symbol_METERING_CLUSTER_ID;
+    private static int symbol_KEY_ESTABLISHMENT_CLUSTER_ID;
+    private static int symbol___version__;
+    private static int symbol_struct;
+    private static int symbol_ZCL_Profile;
+    private static int symbol_ZCL_Types;
+    private static int symbol_ZCL_Attribute;
+    private static int symbol_Misc_Types;
+    private static int symbol_os;
+    private static int symbol_Configuration_Registry;
+    private static int symbol_time;
+    private static int symbol_SE_Endpoint;
+    private static int symbol_SE_EnergyServicePortal;
+    private static int symbol_SE_InPremiseDisplay;
+    private static int symbol_SE_RangeExtender;
+    private static int symbol_SE_EventCluster_server;
+    private static int symbol_SE_EventCluster_client;
+    private static int symbol_SE_Event_Record;
+    private static int symbol_DisplayMessageRecord;
+    private static int symbol_CancelMessageRecord;
+    private static int symbol_MessageConfirmationRecord;
+    private static int symbol_SE_MessageCluster_commands;
+    private static int symbol_SE_MessageCluster_server;
+    private static int symbol_SE_MessageCluster_client;
+    private static int symbol_PublishPriceRecord;
+    private static int symbol_GetScheduledPricesRecord;
+    private static int symbol_SE_PriceCluster_commands;
+    private static int symbol_SE_PriceCluster_server;
+    private static int symbol_SE_PriceCluster_client;
+    private static int symbol_LoadControlEventRecord;
+    private static int symbol_CancelLoadControlEventRecord;
+    private static int symbol_CancelAllLoadControlEventsRecord;
+    private static int symbol_ReportEventStatusRecord;
+    private static int symbol_GetScheduledEventsRecord;
+    private static int symbol_SE_DemandResponseLoadControlCluster_commands;
+    private static int symbol_SE_DemandResponseLoadControlCluster_server;
+    private static int symbol_SE_SimpleMeteringCluster_client;
+    private static int symbol_SE_KeyEstablishmentCluster_server;
+    private static int symbol_SE_KeyEstablishmentCluster_client;
+    private static int symbol_SE_Misc;
+    private static int symbol_SE_Devices;
+    private static int symbol_open;
+    private static int symbol_Error_Severity;
+    private static int symbol_Exception;
+    private static int symbol_isinstance;
+    private static int symbol_list;
+    private static int symbol_ZCL_Status;
+    private static int symbol_False;
+    private static int symbol_str;
+    private static int symbol_Cluster_Type;
+    private static int symbol_True;
+    private static int symbol_int;
+    private static int symbol_ZCL_Misc;
+    private static int symbol_SE_Clusters;
+    private static int symbol_len;
+    private static int symbol_ZCL_Access;
+    private static int symbol_chr;
+    private static int symbol_ord;
+    public static SymbolId[] ExtraKeysCache;
+    public SE_Profile() {
     }
 }
