@@ -1,7 +1,7 @@
 #pragma warning disable 109
 using System;
 public partial class SE_Profile : global::IronPython.Compiler.CompiledModule {
-	public static object @fwc(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary __environment__, object self) {
+	public static object GetScheduledEventsRecord_export(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary __environment__, object self) {
 		bool __debugging__ = false;
 		object __result__;
 		bool return__ = default;
@@ -21,7 +21,7 @@ public partial class SE_Profile : global::IronPython.Compiler.CompiledModule {
 			if (!__debugging__) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(__environment__, "SE Framework\\src\\SE_Profile.py", __line__, "export", ref return__);
 		}
 	}
-	public static object @fwf(global::IronPython.Runtime.Calls.FunctionEnvironment16Dictionary __environment__, object self, object endpoint, object extra_params) {
+	public static object SE_DemandResponseLoadControlCluster_server_init(global::IronPython.Runtime.Calls.FunctionEnvironment16Dictionary __environment__, object self, object endpoint, object extra_params) {
 		bool __debugging__ = false;
 		object __result__;
 		bool return__ = default;
@@ -43,8 +43,8 @@ public partial class SE_Profile : global::IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public static object @fwf(global::IronPython.Runtime.Calls.FunctionEnvironment16Dictionary __environment__, object[] __0__) => fwf(__environment__, __0__[0], __0__[1], __0__[2]);
-	public static object @fwg(global::IronPython.Runtime.Calls.FunctionEnvironment16Dictionary __environment__, object self, object cancel_event_record) {
+	public static object SE_DemandResponseLoadControlCluster_server_init(global::IronPython.Runtime.Calls.FunctionEnvironment16Dictionary __environment__, object[] __0__) => SE_DemandResponseLoadControlCluster_server_init(__environment__, __0__[0], __0__[1], __0__[2]);
+	public static object SE_DemandResponseLoadControlCluster_server_cancel_event(global::IronPython.Runtime.Calls.FunctionEnvironment16Dictionary __environment__, object self, object cancel_event_record) {
 		bool return__ = default;
 		int __line__ = default;
 		bool __debugging__ = false;
@@ -122,7 +122,7 @@ public partial class SE_Profile : global::IronPython.Compiler.CompiledModule {
 		}
 		return __result__;
 	}
-	public static object @fwh(global::IronPython.Runtime.Calls.FunctionEnvironment16Dictionary __environment__, object self, object cancel_all_events_record) {
+	public static object SE_DemandResponseLoadControlCluster_server_cancel_all_events(global::IronPython.Runtime.Calls.FunctionEnvironment16Dictionary __environment__, object self, object cancel_all_events_record) {
 		bool __debugging__ = false;
 		object __result__;
 		bool return__ = default;

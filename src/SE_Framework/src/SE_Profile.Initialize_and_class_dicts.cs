@@ -32,64 +32,64 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         e = 33;
         time = IronPython.Runtime.Operations.Ops.Import(myModule__py, "time");
         e = 35;
-        SE_Endpoint = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_Endpoint", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Endpoint, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "ZCL_Endpoint"), new IronPython.Runtime.SymbolId(symbol_ZCL_Endpoint))}), frr(null, null));
+        SE_Endpoint = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_Endpoint", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Endpoint, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "ZCL_Endpoint"), new IronPython.Runtime.SymbolId(symbol_ZCL_Endpoint))}), SE_EndpointClassDict(null, null));
         e = 48;
-        SE_EnergyServicePortal = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_EnergyServicePortal", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Endpoint, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_Endpoint")}), frt(null, null));
+        SE_EnergyServicePortal = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_EnergyServicePortal", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Endpoint, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_Endpoint")}), SE_EnergyServicePortalClassDict(null, null));
         e = 62;
-        SE_InPremiseDisplay = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_InPremiseDisplay", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Endpoint, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_Endpoint")}), frv(null, null));
+        SE_InPremiseDisplay = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_InPremiseDisplay", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Endpoint, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_Endpoint")}), SE_InPremiseDisplayClassDict(null, null));
         e = 75;
-        SE_RangeExtender = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_RangeExtender", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Endpoint, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_Endpoint")}), frx(null, null));
+        SE_RangeExtender = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_RangeExtender", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Endpoint, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_Endpoint")}), SE_RangeExtenderClassDict(null, null));
         e = 84;
-        SE_EventCluster_server = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_EventCluster_server", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Cluster, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "ZCL_Cluster"), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), fry(null, null));
+        SE_EventCluster_server = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_EventCluster_server", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Cluster, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "ZCL_Cluster"), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), SE_EventCluster_serverClassDict(null, null));
         e = 387;
-        SE_EventCluster_client = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_EventCluster_client", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Cluster, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "ZCL_Cluster"), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), fsr(null, null));
+        SE_EventCluster_client = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_EventCluster_client", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Cluster, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "ZCL_Cluster"), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), SE_EventCluster_clientClassDict(null, null));
         e = 669;
-        SE_Event_Record = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_Event_Record", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), fti(null, null));
+        SE_Event_Record = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_Event_Record", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), SE_Event_RecordClassDict(null, null));
         e = 749;
-        DisplayMessageRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "DisplayMessageRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Event_Record, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_Event_Record")}), fts(null, null));
+        DisplayMessageRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "DisplayMessageRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Event_Record, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_Event_Record")}), DisplayMessageRecordClassDict(null, null));
         e = 798;
-        CancelMessageRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "CancelMessageRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), fty(null, null));
+        CancelMessageRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "CancelMessageRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), CancelMessageRecordClassDict(null, null));
         e = 818;
-        MessageConfirmationRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "MessageConfirmationRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), fud(null, null));
+        MessageConfirmationRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "MessageConfirmationRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), MessageConfirmationRecordClassDict(null, null));
         e = 840;
-        SE_MessageCluster_commands = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_MessageCluster_commands", IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), fui(null, null));
+        SE_MessageCluster_commands = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_MessageCluster_commands", IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), SE_MessageCluster_commandsClassDict(null, null));
         e = 848;
-        SE_MessageCluster_server = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_MessageCluster_server", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_EventCluster_server, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_EventCluster_server"), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_MessageCluster_commands, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_MessageCluster_commands")}), fuj(null, null));
+        SE_MessageCluster_server = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_MessageCluster_server", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_EventCluster_server, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_EventCluster_server"), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_MessageCluster_commands, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_MessageCluster_commands")}), SE_MessageCluster_serverClassDict(null, null));
         e = 898;
-        SE_MessageCluster_client = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_MessageCluster_client", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_EventCluster_client, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_EventCluster_client"), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_MessageCluster_commands, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_MessageCluster_commands")}), fun(null, null));
+        SE_MessageCluster_client = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_MessageCluster_client", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_EventCluster_client, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_EventCluster_client"), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_MessageCluster_commands, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_MessageCluster_commands")}), SE_MessageCluster_clientClassDict(null, null));
         e = 926;
-        PublishPriceRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "PublishPriceRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Event_Record, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_Event_Record")}), fup(null, null));
+        PublishPriceRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "PublishPriceRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Event_Record, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_Event_Record")}), PublishPriceRecordClassDict(null, null));
         e = 1021;
-        GetScheduledPricesRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "GetScheduledPricesRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), fuu(null, null));
+        GetScheduledPricesRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "GetScheduledPricesRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), GetScheduledPricesRecordClassDict(null, null));
         e = 1038;
-        SE_PriceCluster_commands = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_PriceCluster_commands", IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), fuy(null, null));
+        SE_PriceCluster_commands = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_PriceCluster_commands", IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), SE_PriceCluster_commandsClassDict(null, null));
         e = 1045;
-        SE_PriceCluster_server = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_PriceCluster_server", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_EventCluster_server, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_EventCluster_server"), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_PriceCluster_commands, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_PriceCluster_commands")}), fuz(null, null));
+        SE_PriceCluster_server = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_PriceCluster_server", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_EventCluster_server, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_EventCluster_server"), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_PriceCluster_commands, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_PriceCluster_commands")}), SE_PriceCluster_serverClassDict(null, null));
         e = 1080;
-        SE_PriceCluster_client = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_PriceCluster_client", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_EventCluster_client, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_EventCluster_client"), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_PriceCluster_commands, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_PriceCluster_commands")}), fvd(null, null));
+        SE_PriceCluster_client = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_PriceCluster_client", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_EventCluster_client, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_EventCluster_client"), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_PriceCluster_commands, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_PriceCluster_commands")}), SE_PriceCluster_clientClassDict(null, null));
         e = 1107;
-        LoadControlEventRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "LoadControlEventRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Event_Record, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_Event_Record")}), fvf(null, null));
+        LoadControlEventRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "LoadControlEventRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Event_Record, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_Event_Record")}), LoadControlEventRecordClassDict(null, null));
         e = 1184;
-        CancelLoadControlEventRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "CancelLoadControlEventRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), fvl(null, null));
+        CancelLoadControlEventRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "CancelLoadControlEventRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), CancelLoadControlEventRecordClassDict(null, null));
         e = 1219;
-        CancelAllLoadControlEventsRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "CancelAllLoadControlEventsRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), fvq(null, null));
+        CancelAllLoadControlEventsRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "CancelAllLoadControlEventsRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), CancelAllLoadControlEventsRecordClassDict(null, null));
         e = 1232;
-        ReportEventStatusRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "ReportEventStatusRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), fvu(null, null));
+        ReportEventStatusRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "ReportEventStatusRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), ReportEventStatusRecordClassDict(null, null));
         e = 1296;
-        GetScheduledEventsRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "GetScheduledEventsRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), fvz(null, null));
+        GetScheduledEventsRecord = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "GetScheduledEventsRecord", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Misc_Types, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "Misc_Types"), new IronPython.Runtime.SymbolId(symbol_Record))}), GetScheduledEventsRecordClassDict(null, null));
         e = 1311;
-        SE_DemandResponseLoadControlCluster_commands = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_DemandResponseLoadControlCluster_commands", IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), fwd(null, null));
+        SE_DemandResponseLoadControlCluster_commands = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_DemandResponseLoadControlCluster_commands", IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), SE_DemandResponseLoadControlCluster_commandsClassDict(null, null));
         e = 1320;
-        SE_DemandResponseLoadControlCluster_server = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_DemandResponseLoadControlCluster_server", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_EventCluster_server, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_EventCluster_server"), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_DemandResponseLoadControlCluster_commands, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_DemandResponseLoadControlCluster_commands")}), fwe(null, null));
+        SE_DemandResponseLoadControlCluster_server = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_DemandResponseLoadControlCluster_server", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_EventCluster_server, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_EventCluster_server"), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_DemandResponseLoadControlCluster_commands, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE_DemandResponseLoadControlCluster_commands")}), SE_DemandResponseLoadControlCluster_serverClassDict(null, null));
         e = 1393;
-        SE_SimpleMeteringCluster_client = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_SimpleMeteringCluster_client", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Cluster, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "ZCL_Cluster"), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), fwi(null, null));
+        SE_SimpleMeteringCluster_client = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_SimpleMeteringCluster_client", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Cluster, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "ZCL_Cluster"), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), SE_SimpleMeteringCluster_clientClassDict(null, null));
         e = 1417;
-        SE_KeyEstablishmentCluster_server = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_KeyEstablishmentCluster_server", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Cluster, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "ZCL_Cluster"), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), fwj(null, null));
+        SE_KeyEstablishmentCluster_server = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_KeyEstablishmentCluster_server", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Cluster, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "ZCL_Cluster"), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), SE_KeyEstablishmentCluster_serverClassDict(null, null));
         e = 1421;
-        SE_KeyEstablishmentCluster_client = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_KeyEstablishmentCluster_client", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Cluster, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "ZCL_Cluster"), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), fwk(null, null));
+        SE_KeyEstablishmentCluster_client = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "SE_KeyEstablishmentCluster_client", IronPython.Runtime.Operations.Ops.MakeTuple(new object[]{IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZCL_Cluster, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "ZCL_Cluster"), new IronPython.Runtime.SymbolId(symbol_ZCL_Cluster))}), SE_KeyEstablishmentCluster_clientClassDict(null, null));
         e = 16707566;
     }
-    public static object frs(IronPython.Runtime.Calls.FunctionEnvironment4Dictionary context, object self) {
+    public static object SE_Endpoint__extra_init(IronPython.Runtime.Calls.FunctionEnvironment4Dictionary context, object self) {
         bool completed = false;
         bool traceBackUpdated = default;
         int line = default;
@@ -117,7 +117,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object fru(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self) {
+    public static object SE_EnergyServicePortal__extra_init(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self) {
         bool completed = false;
         bool traceBackUpdated = default;
         int line = default;
@@ -143,22 +143,22 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    private static Dict frr(object context, object locals) {
+    private static Dict SE_EndpointClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(3);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"profile_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Misc, myModule__py, "SE_Misc"), new SymbolId(symbol_SE_PROFILE_ID));
-        classDict[(object)"_extra_init"] = new Function1(myModule__py, "_extra_init", new CallTargetWithContext1(frs), new string[] { "self" }, new object[0]);
+        classDict[(object)"_extra_init"] = new Function1(myModule__py, "_extra_init", new CallTargetWithContext1(SE_Endpoint__extra_init), new string[] { "self" }, new object[0]);
         return classDict;
     }
-    private static Dict frt(object context, object locals) {
+    private static Dict SE_EnergyServicePortalClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"device_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Devices, myModule__py, "SE_Devices"), new SymbolId(symbol_ENERGY_SERVICE_PORTAL));
         classDict[(object)"device_version"] = fqq;
-        classDict[(object)"_extra_init"] = new Function1(myModule__py, "_extra_init", new CallTargetWithContext1(fru), new string[] { "self" }, new object[0]);
+        classDict[(object)"_extra_init"] = new Function1(myModule__py, "_extra_init", new CallTargetWithContext1(SE_EnergyServicePortal__extra_init), new string[] { "self" }, new object[0]);
         return classDict;
     }
-    private static Dict frv(object context, object locals) {
+    private static Dict SE_InPremiseDisplayClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"device_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Devices, myModule__py, "SE_Devices"), new SymbolId(symbol_IN_PREMISE_DISPLAY));
@@ -166,14 +166,14 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         classDict[(object)"_extra_init"] = new Function1(myModule__py, "_extra_init", new CallTargetWithContext1(_extra_init), new string[] { "self" }, new object[0]);
         return classDict;
     }
-    private static Dict frx(object context, object locals) {
+    private static Dict SE_RangeExtenderClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(3);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"device_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Devices, myModule__py, "SE_Devices"), new SymbolId(symbol_RANGE_EXTENDER));
         classDict[(object)"device_version"] = fqq;
         return classDict;
     }
-    private static Dict fry(object context, object locals) {
+    private static Dict SE_EventCluster_serverClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(30);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_SERVER));
@@ -190,14 +190,14 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(__init__), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
         classDict[(object)"_get_saved_events"] = new Function2(myModule__py, "_get_saved_events", new CallTargetWithContext2(_get_saved_events), new string[] { "self", "record_class" }, new object[0]);
         classDict[(object)"_write_event_file"] = new Function2(myModule__py, "_write_event_file", new CallTargetWithContext2(_write_event_file), new string[] { "self", "SE_event_record" }, new object[0]);
-        classDict[(object)"_remove_event_file"] = new Function2(myModule__py, "_remove_event_file", new CallTargetWithContext2(fsc), new string[] { "self", "event_id" }, new object[0]);
-        classDict[(object)"send_event"] = new Function3(myModule__py, "send_event", new CallTargetWithContext3(fsd), new string[] { "self", "event_record", "address_list" }, new object[] { null });
-        classDict[(object)"add_event"] = new Function2(myModule__py, "add_event", new CallTargetWithContext2(fse), new string[] { "self", "event_record" }, new object[0]);
-        classDict[(object)"cancel_event"] = new Function3(myModule__py, "cancel_event", new CallTargetWithContext3(fsf), new string[] { "self", "cancel_event_record", "remove_event" }, new object[] { Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True") });
-        classDict[(object)"cancel_all_events"] = new Function2(myModule__py, "cancel_all_events", new CallTargetWithContext2(fsg), new string[] { "self", "cancel_all_events_record" }, new object[0]);
-        classDict[(object)"event_confirmation_handler"] = new Function3(myModule__py, "event_confirmation_handler", new CallTargetWithContext3(fsh), new string[] { "self", "frame", "conversation" }, new object[0]);
-        classDict[(object)"get_current_event_handler"] = new Function3(myModule__py, "get_current_event_handler", new CallTargetWithContext3(fsi), new string[] { "self", "frame", "conversation" }, new object[0]);
-        classDict[(object)"get_scheduled_events_handler"] = new Function3(myModule__py, "get_scheduled_events_handler", new CallTargetWithContext3(fsj), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"_remove_event_file"] = new Function2(myModule__py, "_remove_event_file", new CallTargetWithContext2(_remove_event_file), new string[] { "self", "event_id" }, new object[0]);
+        classDict[(object)"send_event"] = new Function3(myModule__py, "send_event", new CallTargetWithContext3(send_event), new string[] { "self", "event_record", "address_list" }, new object[] { null });
+        classDict[(object)"add_event"] = new Function2(myModule__py, "add_event", new CallTargetWithContext2(SE_EventCluster_server_add_event), new string[] { "self", "event_record" }, new object[0]);
+        classDict[(object)"cancel_event"] = new Function3(myModule__py, "cancel_event", new CallTargetWithContext3(SE_EventCluster_server_cancel_event), new string[] { "self", "cancel_event_record", "remove_event" }, new object[] { Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True") });
+        classDict[(object)"cancel_all_events"] = new Function2(myModule__py, "cancel_all_events", new CallTargetWithContext2(SE_EventCluster_server_cancel_all_events), new string[] { "self", "cancel_all_events_record" }, new object[0]);
+        classDict[(object)"event_confirmation_handler"] = new Function3(myModule__py, "event_confirmation_handler", new CallTargetWithContext3(event_confirmation_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"get_current_event_handler"] = new Function3(myModule__py, "get_current_event_handler", new CallTargetWithContext3(get_current_event_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"get_scheduled_events_handler"] = new Function3(myModule__py, "get_scheduled_events_handler", new CallTargetWithContext3(get_scheduled_events_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
         classDict[(object)"discovered_matching_cluster"] = new Function2(myModule__py, "discovered_matching_cluster", new CallTargetWithContext2(EventServer_discovered_matching_cluster), new string[] { "self", "address" }, new object[0]);
         classDict[(object)"remove_matching_cluster"] = new Function2(myModule__py, "remove_matching_cluster", new CallTargetWithContext2(EventServer_remove_matching_cluster), new string[] { "self", "address" }, new object[0]);
         classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(EventServer_tick_sec), new string[] { "self" }, new object[0]);
@@ -207,7 +207,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         classDict[(object)"send_cancel_all_events_error_callback"] = new Function3(myModule__py, "send_cancel_all_events_error_callback", new CallTargetWithContext3(EventServer_send_cancel_all_events_error_callback), new string[] { "self", "conversation", "error_str" }, new object[0]);
         return classDict;
     }
-    private static Dict fsr(object context, object locals) {
+    private static Dict SE_EventCluster_clientClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(34);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"server_or_client"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new SymbolId(symbol_CLIENT));
@@ -227,13 +227,13 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         classDict[(object)"SE_CLIENT_ACTIVE_EVENT_CHECK_RATE_REGKEY"] = "SE_EventCluster_client.active_event_check_rate";
         classDict[(object)"SE_CLIENT_ACTIVE_EVENT_CHECK_RATE_DEFAULT"] = fqr;
         classDict[(object)"SE_CLIENT_ACTIVE_EVENT_CHECK_RATE_DOCSTRING"] = "How often, in seconds, an SE client cluster without an active event asks its servers for the current event (0: never).";
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fss), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
-        classDict[(object)"send_event_handler"] = new Function3(myModule__py, "send_event_handler", new CallTargetWithContext3(fst), new string[] { "self", "frame", "conversation" }, new object[0]);
-        classDict[(object)"cancel_event_handler"] = new Function3(myModule__py, "cancel_event_handler", new CallTargetWithContext3(fsu), new string[] { "self", "frame", "conversation" }, new object[0]);
-        classDict[(object)"get_current_event"] = new Function2(myModule__py, "get_current_event", new CallTargetWithContext2(fsv), new string[] { "self", "address" }, new object[] { null });
-        classDict[(object)"get_scheduled_events"] = new Function3(myModule__py, "get_scheduled_events", new CallTargetWithContext3(fsw), new string[] { "self", "address", "record" }, new object[] { null, null });
-        classDict[(object)"remove_event"] = new Function2(myModule__py, "remove_event", new CallTargetWithContext2(fsx), new string[] { "self", "event_record" }, new object[0]);
-        classDict[(object)"update_active_event"] = new Function2(myModule__py, "update_active_event", new CallTargetWithContext2(fsy), new string[] { "self", "new_active_event" }, new object[] { null });
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(SE_EventCluster_client_init), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        classDict[(object)"send_event_handler"] = new Function3(myModule__py, "send_event_handler", new CallTargetWithContext3(send_event_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"cancel_event_handler"] = new Function3(myModule__py, "cancel_event_handler", new CallTargetWithContext3(cancel_event_handler), new string[] { "self", "frame", "conversation" }, new object[0]);
+        classDict[(object)"get_current_event"] = new Function2(myModule__py, "get_current_event", new CallTargetWithContext2(get_current_event), new string[] { "self", "address" }, new object[] { null });
+        classDict[(object)"get_scheduled_events"] = new Function3(myModule__py, "get_scheduled_events", new CallTargetWithContext3(get_scheduled_events), new string[] { "self", "address", "record" }, new object[] { null, null });
+        classDict[(object)"remove_event"] = new Function2(myModule__py, "remove_event", new CallTargetWithContext2(remove_event), new string[] { "self", "event_record" }, new object[0]);
+        classDict[(object)"update_active_event"] = new Function2(myModule__py, "update_active_event", new CallTargetWithContext2(update_active_event), new string[] { "self", "new_active_event" }, new object[] { null });
         classDict[(object)"confirm_event"] = new Function2(myModule__py, "confirm_event", new CallTargetWithContext2(confirm_event), new string[] { "self", "confirmation_record" }, new object[] { null });
         classDict[(object)"remove_all_events"] = new Function1(myModule__py, "remove_all_events", new CallTargetWithContext1(remove_all_events), new string[] { "self" }, new object[0]);
         classDict[(object)"discovered_matching_cluster"] = new Function2(myModule__py, "discovered_matching_cluster", new CallTargetWithContext2(discovered_matching_cluster), new string[] { "self", "address" }, new object[0]);
@@ -245,49 +245,49 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         classDict[(object)"confirm_event_error_callback"] = new Function3(myModule__py, "confirm_event_error_callback", new CallTargetWithContext3(confirm_event_error_callback), new string[] { "self", "conversation", "error_str" }, new object[0]);
         return classDict;
     }
-    private static Dict fti(object context, object locals) {
+    private static Dict SE_Event_RecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(10);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(event_record_init), new string[] { "self", "start_time", "duration_in_minutes" }, new object[0]);
-        classDict[(object)"update_times"] = new Function1(myModule__py, "update_times", new CallTargetWithContext1(ftk), new string[] { "self" }, new object[0]);
-        classDict[(object)"adjust_duration"] = new Function1(myModule__py, "adjust_duration", new CallTargetWithContext1(ftl), new string[] { "self" }, new object[0]);
-        classDict[(object)"confirm_event"] = new Function3(myModule__py, "confirm_event", new CallTargetWithContext3(ftm), new string[] { "self", "address", "confirmation_record" }, new object[0]);
-        classDict[(object)"check_if_ended"] = new Function1(myModule__py, "check_if_ended", new CallTargetWithContext1(ftn), new string[] { "self" }, new object[0]);
-        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(fto), new string[] { "self" }, new object[0]);
-        classDict[(object)"TX_success_callback"] = new Function2(myModule__py, "TX_success_callback", new CallTargetWithContext2(ftp), new string[] { "self", "conversation" }, new object[0]);
-        classDict[(object)"to_file"] = new Function2(myModule__py, "to_file", new CallTargetWithContext2(ftq), new string[] { "self", "file" }, new object[0]);
-        classDict[(object)"from_file"] = new Function2(myModule__py, "from_file", new CallTargetWithContext2(ftr), new string[] { "self", "file" }, new object[0]);
+        classDict[(object)"update_times"] = new Function1(myModule__py, "update_times", new CallTargetWithContext1(update_times), new string[] { "self" }, new object[0]);
+        classDict[(object)"adjust_duration"] = new Function1(myModule__py, "adjust_duration", new CallTargetWithContext1(adjust_duration), new string[] { "self" }, new object[0]);
+        classDict[(object)"confirm_event"] = new Function3(myModule__py, "confirm_event", new CallTargetWithContext3(SE_Event_Record_confirm_event), new string[] { "self", "address", "confirmation_record" }, new object[0]);
+        classDict[(object)"check_if_ended"] = new Function1(myModule__py, "check_if_ended", new CallTargetWithContext1(SE_Event_Record_check_if_ended), new string[] { "self" }, new object[0]);
+        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(SE_Event_Record_get_id), new string[] { "self" }, new object[0]);
+        classDict[(object)"TX_success_callback"] = new Function2(myModule__py, "TX_success_callback", new CallTargetWithContext2(TX_success_callback), new string[] { "self", "conversation" }, new object[0]);
+        classDict[(object)"to_file"] = new Function2(myModule__py, "to_file", new CallTargetWithContext2(to_file), new string[] { "self", "file" }, new object[0]);
+        classDict[(object)"from_file"] = new Function2(myModule__py, "from_file", new CallTargetWithContext2(from_file), new string[] { "self", "file" }, new object[0]);
         return classDict;
     }
-    private static Dict fts(object context, object locals) {
+    private static Dict DisplayMessageRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(6);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(ftt), new string[] { "self", "message_id", "message_control", "start_time", "duration_in_minutes", "message", "extra_params" }, new object[] { null, null, null, null, null }, false, true);
-        classDict[(object)"confirm_event"] = new Function3(myModule__py, "confirm_event", new CallTargetWithContext3(ftu), new string[] { "self", "address", "confirmation_record" }, new object[0]);
-        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(ftv), new string[] { "self" }, new object[0]);
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(ftw), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(ftx), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(DisplayMessageRecord_init), new string[] { "self", "message_id", "message_control", "start_time", "duration_in_minutes", "message", "extra_params" }, new object[] { null, null, null, null, null }, false, true);
+        classDict[(object)"confirm_event"] = new Function3(myModule__py, "confirm_event", new CallTargetWithContext3(DisplayMessageRecord_confirm_event), new string[] { "self", "address", "confirmation_record" }, new object[0]);
+        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(DisplayMessageRecord_get_id), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(DisplayMessageRecord_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(DisplayMessageRecord_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
-    private static Dict fty(object context, object locals) {
+    private static Dict CancelMessageRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(5);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(ftz), new string[] { "self", "message_id", "message_control", "extra_params" }, new object[] { null, null }, false, true);
-        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(fua), new string[] { "self" }, new object[0]);
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fub), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fuc), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(CancelMessageRecord_init), new string[] { "self", "message_id", "message_control", "extra_params" }, new object[] { null, null }, false, true);
+        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(CancelMessageRecord_get_id), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(CancelMessageRecord_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(CancelMessageRecord_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
-    private static Dict fud(object context, object locals) {
+    private static Dict MessageConfirmationRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(5);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fue), new string[] { "self", "message_id", "confirmation_time", "extra_params" }, new object[] { null, null }, false, true);
-        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(fuf), new string[] { "self" }, new object[0]);
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fug), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fuh), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(MessageConfirmationRecord_init), new string[] { "self", "message_id", "confirmation_time", "extra_params" }, new object[] { null, null }, false, true);
+        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(MessageConfirmationRecord_get_id), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(MessageConfirmationRecord_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(MessageConfirmationRecord_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
-    private static Dict fui(object context, object locals) {
+    private static Dict SE_MessageCluster_commandsClassDict(object context, object locals) {
         object clusterCommand = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND));
         Dict classDict = Ops.MakeDict(5);
         classDict[(object)"__module__"] = __name__;
@@ -297,7 +297,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         classDict[(object)"CANCEL_MESSAGE"] = Ops.MakeTuple(clusterCommand, fqq);
         return classDict;
     }
-    private static Dict fuj(object context, object locals) {
+    private static Dict SE_MessageCluster_serverClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(9);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_MESSAGE_CLUSTER_ID));
@@ -305,12 +305,12 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         classDict[(object)"confirmation_record_type"] = Ops.CheckInitializedOrBuiltin(MessageConfirmationRecord, myModule__py, "MessageConfirmationRecord");
         classDict[(object)"send_event_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_MessageCluster_commands, myModule__py, "SE_MessageCluster_commands"), new SymbolId(symbol_DISPLAY_MESSAGE));
         classDict[(object)"cancel_event_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_MessageCluster_commands, myModule__py, "SE_MessageCluster_commands"), new SymbolId(symbol_CANCEL_MESSAGE));
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fuk), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
-        classDict[(object)"add_event"] = new Function2(myModule__py, "add_event", new CallTargetWithContext2(ful), new string[] { "self", "event_record" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(SE_MessageCluster_server_init), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        classDict[(object)"add_event"] = new Function2(myModule__py, "add_event", new CallTargetWithContext2(SE_MessageCluster_server_add_event), new string[] { "self", "event_record" }, new object[0]);
         classDict[(object)"cancel_all_events"] = new Function2(myModule__py, "cancel_all_events", new CallTargetWithContext2(cancel_all_events), new string[] { "self", "cancel_all_events_record" }, new object[0]);
         return classDict;
     }
-    private static Dict fun(object context, object locals) {
+    private static Dict SE_MessageCluster_clientClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(8);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_MESSAGE_CLUSTER_ID));
@@ -322,24 +322,24 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(messaging_client_init), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
         return classDict;
     }
-    private static Dict fup(object context, object locals) {
+    private static Dict PublishPriceRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(5);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(price_record_init), new string[] { "self", "provider_id", "rate_label", "issuer_event_id", "unit_of_measure", "currency", "price_trailing_digit", "number_of_price_tiers", "start_time", "duration_in_minutes", "price", "price_ratio", "generation_price", "generation_price_ratio", "alternate_cost_delivered", "alternate_cost_unit", "alternate_cost_trailing_digit", "extra_params" }, new object[] { null, null, null, fqr, frd, fre, frf, null, null, null, frg, fqv, frg, fqv, frg, frg }, false, true);
         classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(get_id), new string[] { "self" }, new object[0]);
         classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(extract), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fut), new string[] { "self" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(PublishPriceRecord_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
-    private static Dict fuu(object context, object locals) {
+    private static Dict GetScheduledPricesRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fuv), new string[] { "self", "start_time", "number_of_events", "extra_params" }, new object[] { fqr, fqr }, false, true);
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fuw), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fux), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(GetScheduledPricesRecord_init), new string[] { "self", "start_time", "number_of_events", "extra_params" }, new object[] { fqr, fqr }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(GetScheduledPricesRecord_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(GetScheduledPricesRecord_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
-    private static Dict fuy(object context, object locals) {
+    private static Dict SE_PriceCluster_commandsClassDict(object context, object locals) {
         object clusterCommand = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND));
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
@@ -348,19 +348,19 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         classDict[(object)"PUBLISH_PRICE"] = Ops.MakeTuple(clusterCommand, fqr);
         return classDict;
     }
-    private static Dict fuz(object context, object locals) {
+    private static Dict SE_PriceCluster_serverClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(8);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_PRICE_CLUSTER_ID));
         classDict[(object)"event_record_type"] = Ops.CheckInitializedOrBuiltin(PublishPriceRecord, myModule__py, "PublishPriceRecord");
         classDict[(object)"get_scheduled_events_record_type"] = Ops.CheckInitializedOrBuiltin(GetScheduledPricesRecord, myModule__py, "GetScheduledPricesRecord");
         classDict[(object)"send_event_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_PriceCluster_commands, myModule__py, "SE_PriceCluster_commands"), new SymbolId(symbol_PUBLISH_PRICE));
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fva), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
-        classDict[(object)"cancel_event"] = new Function2(myModule__py, "cancel_event", new CallTargetWithContext2(fvb), new string[] { "self", "cancel_event_record" }, new object[0]);
-        classDict[(object)"cancel_all_events"] = new Function2(myModule__py, "cancel_all_events", new CallTargetWithContext2(fvc), new string[] { "self", "cancel_all_events_record" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(SE_PriceCluster_server_init), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        classDict[(object)"cancel_event"] = new Function2(myModule__py, "cancel_event", new CallTargetWithContext2(SE_PriceCluster_server_cancel_event), new string[] { "self", "cancel_event_record" }, new object[0]);
+        classDict[(object)"cancel_all_events"] = new Function2(myModule__py, "cancel_all_events", new CallTargetWithContext2(SE_PriceCluster_server_cancel_all_events), new string[] { "self", "cancel_all_events_record" }, new object[0]);
         return classDict;
     }
-    private static Dict fvd(object context, object locals) {
+    private static Dict SE_PriceCluster_clientClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(8);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_PRICE_CLUSTER_ID));
@@ -369,56 +369,56 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         classDict[(object)"get_current_event_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_PriceCluster_commands, myModule__py, "SE_PriceCluster_commands"), new SymbolId(symbol_GET_CURRENT_PRICE));
         classDict[(object)"get_current_event_command_payload"] = "\x00";
         classDict[(object)"get_scheduled_events_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_PriceCluster_commands, myModule__py, "SE_PriceCluster_commands"), new SymbolId(symbol_GET_SCHEDULED_PRICES));
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fve), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(SE_PriceCluster_client_init), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
         return classDict;
     }
-    private static Dict fvf(object context, object locals) {
+    private static Dict LoadControlEventRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(6);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fvg), new string[] { "self", "issuer_event_id", "device_class", "utility_enrollment_group", "start_time", "duration_in_minutes", "criticality_level", "cooling_temperature_offset", "heating_temperature_offset", "cooling_temperature_set_point", "heating_temperature_set_point", "average_load_adjustment_percentage", "duty_cycle", "event_control", "extra_params" }, new object[] { null, frk, fqr, null, null, null, frg, frg, frl, frl, frm, frg, fqr }, false, true);
-        classDict[(object)"check_if_ended"] = new Function1(myModule__py, "check_if_ended", new CallTargetWithContext1(fvh), new string[] { "self" }, new object[0]);
-        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(fvi), new string[] { "self" }, new object[0]);
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fvj), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fvk), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(LoadControlEventRecord_init), new string[] { "self", "issuer_event_id", "device_class", "utility_enrollment_group", "start_time", "duration_in_minutes", "criticality_level", "cooling_temperature_offset", "heating_temperature_offset", "cooling_temperature_set_point", "heating_temperature_set_point", "average_load_adjustment_percentage", "duty_cycle", "event_control", "extra_params" }, new object[] { null, frk, fqr, null, null, null, frg, frg, frl, frl, frm, frg, fqr }, false, true);
+        classDict[(object)"check_if_ended"] = new Function1(myModule__py, "check_if_ended", new CallTargetWithContext1(LoadControlEventRecord_check_if_ended), new string[] { "self" }, new object[0]);
+        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(LoadControlEventRecord_get_id), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(LoadControlEventRecord_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(LoadControlEventRecord_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
-    private static Dict fvl(object context, object locals) {
+    private static Dict CancelLoadControlEventRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(5);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fvm), new string[] { "self", "issuer_event_id", "device_class", "utility_enrollment_group", "cancel_control", "effective_time", "extra_params" }, new object[] { null, frk, fqr, fqr, fqr }, false, true);
-        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(fvn), new string[] { "self" }, new object[0]);
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fvo), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fvp), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(CancelLoadControlEventRecord_init), new string[] { "self", "issuer_event_id", "device_class", "utility_enrollment_group", "cancel_control", "effective_time", "extra_params" }, new object[] { null, frk, fqr, fqr, fqr }, false, true);
+        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(CancelLoadControlEventRecord_get_id), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(CancelLoadControlEventRecord_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(CancelLoadControlEventRecord_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
-    private static Dict fvq(object context, object locals) {
+    private static Dict CancelAllLoadControlEventsRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(fvr), new string[] { "self", "cancel_control" }, new object[] { fqr });
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fvs), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fvt), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(CancelAllLoadControlEventsRecord_init), new string[] { "self", "cancel_control" }, new object[] { fqr });
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(CancelAllLoadControlEventsRecord_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(CancelAllLoadControlEventsRecord_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
-    private static Dict fvu(object context, object locals) {
+    private static Dict ReportEventStatusRecordClassDict(object context, object locals) {
         object defaultSignature = Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Base16String)), Ops.Multiply("00", frp));
         Dict classDict = Ops.MakeDict(6);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"default_signature"] = defaultSignature;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fvv), new string[] { "self", "issuer_event_id", "event_status", "event_status_time", "criticality_level_applied", "cooling_temperature_set_point_applied", "heating_temperature_set_point_applied", "average_load_adjustment_percentage_applied", "duty_cycle_applied", "event_control", "signature_type", "signature", "extra_params" }, new object[] { null, null, null, null, null, null, null, null, null, fqr, defaultSignature }, false, true);
-        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(fvw), new string[] { "self" }, new object[0]);
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fvx), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fvy), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(ReportEventStatusRecord_init), new string[] { "self", "issuer_event_id", "event_status", "event_status_time", "criticality_level_applied", "cooling_temperature_set_point_applied", "heating_temperature_set_point_applied", "average_load_adjustment_percentage_applied", "duty_cycle_applied", "event_control", "signature_type", "signature", "extra_params" }, new object[] { null, null, null, null, null, null, null, null, null, fqr, defaultSignature }, false, true);
+        classDict[(object)"get_id"] = new Function1(myModule__py, "get_id", new CallTargetWithContext1(ReportEventStatusRecord_get_id), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(ReportEventStatusRecord_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(ReportEventStatusRecord_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
-    private static Dict fvz(object context, object locals) {
+    private static Dict GetScheduledEventsRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fwa), new string[] { "self", "start_time", "number_of_events", "extra_params" }, new object[] { fqr, fqr }, false, true);
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(fwb), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(fwc), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(GetScheduledEventsRecord_init), new string[] { "self", "start_time", "number_of_events", "extra_params" }, new object[] { fqr, fqr }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(GetScheduledEventsRecord_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(GetScheduledEventsRecord_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
-    private static Dict fwd(object context, object locals) {
+    private static Dict SE_DemandResponseLoadControlCluster_commandsClassDict(object context, object locals) {
         object clusterCommand = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND));
         Dict classDict = Ops.MakeDict(6);
         classDict[(object)"__module__"] = __name__;
@@ -429,7 +429,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         classDict[(object)"CANCEL_ALL_LOAD_CONTROL_EVENTS"] = Ops.MakeTuple(clusterCommand, frc);
         return classDict;
     }
-    private static Dict fwe(object context, object locals) {
+    private static Dict SE_DemandResponseLoadControlCluster_serverClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(10);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID));
@@ -438,12 +438,12 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         classDict[(object)"get_scheduled_events_record_type"] = Ops.CheckInitializedOrBuiltin(GetScheduledEventsRecord, myModule__py, "GetScheduledEventsRecord");
         classDict[(object)"send_event_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_DemandResponseLoadControlCluster_commands, myModule__py, "SE_DemandResponseLoadControlCluster_commands"), new SymbolId(symbol_LOAD_CONTROL_EVENT));
         classDict[(object)"cancel_event_command"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_DemandResponseLoadControlCluster_commands, myModule__py, "SE_DemandResponseLoadControlCluster_commands"), new SymbolId(symbol_CANCEL_LOAD_CONTROL_EVENT));
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(fwf), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
-        classDict[(object)"cancel_event"] = new Function2(myModule__py, "cancel_event", new CallTargetWithContext2(fwg), new string[] { "self", "cancel_event_record" }, new object[0]);
-        classDict[(object)"cancel_all_events"] = new Function2(myModule__py, "cancel_all_events", new CallTargetWithContext2(fwh), new string[] { "self", "cancel_all_events_record" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(SE_DemandResponseLoadControlCluster_server_init), new string[] { "self", "endpoint", "extra_params" }, new object[0], false, true);
+        classDict[(object)"cancel_event"] = new Function2(myModule__py, "cancel_event", new CallTargetWithContext2(SE_DemandResponseLoadControlCluster_server_cancel_event), new string[] { "self", "cancel_event_record" }, new object[0]);
+        classDict[(object)"cancel_all_events"] = new Function2(myModule__py, "cancel_all_events", new CallTargetWithContext2(SE_DemandResponseLoadControlCluster_server_cancel_all_events), new string[] { "self", "cancel_all_events_record" }, new object[0]);
         return classDict;
     }
-    private static Dict fwi(object context, object locals) {
+    private static Dict SE_SimpleMeteringCluster_clientClassDict(object context, object locals) {
         object clusterCommand = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(ZCL_Misc, myModule__py, "ZCL_Misc"), new SymbolId(symbol_CLUSTER_COMMAND));
         Dict classDict = Ops.MakeDict(9);
         classDict[(object)"__module__"] = __name__;
@@ -457,7 +457,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         classDict[(object)"REQUEST_MIRROR"] = Ops.MakeTuple(clusterCommand, fqq);
         return classDict;
     }
-    private static Dict fwj(object context, object locals) {
+    private static Dict SE_KeyEstablishmentCluster_serverClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_KEY_ESTABLISHMENT_CLUSTER_ID));
@@ -465,7 +465,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         classDict[(object)"enable_APS_encryption"] = Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
         return classDict;
     }
-    private static Dict fwk(object context, object locals) {
+    private static Dict SE_KeyEstablishmentCluster_clientClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"cluster_id"] = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new SymbolId(symbol_KEY_ESTABLISHMENT_CLUSTER_ID));

@@ -11,7 +11,7 @@ public partial class SE_Profile : CompiledModule
 {
     #region Generated Method Body
     
-    public static object fvc(FunctionEnvironment16Dictionary context, object self, object cancel_all_events_record) {
+    public static object SE_PriceCluster_server_cancel_all_events(FunctionEnvironment16Dictionary context, object self, object cancel_all_events_record) {
         bool is_return = false;
         bool debug = default(bool);
         int line = default(int);
@@ -50,7 +50,7 @@ public partial class SE_Profile : CompiledModule
         }
     }
     
-    public static object fve(FunctionEnvironment16Dictionary context, object self, object endpoint, object extra_params) {
+    public static object SE_PriceCluster_client_init(FunctionEnvironment16Dictionary context, object self, object endpoint, object extra_params) {
         bool is_return = false;
         object result;
         bool debug = default(bool);
@@ -73,9 +73,9 @@ public partial class SE_Profile : CompiledModule
         }
         return result;
     }
-    public static object fve(FunctionEnvironment16Dictionary context, object[] args) => SE_Profile.fve(context,args[0],args[1],args[2]);
+    public static object SE_PriceCluster_client_init(FunctionEnvironment16Dictionary context, object[] args) => SE_Profile.SE_PriceCluster_client_init(context,args[0],args[1],args[2]);
     
-    public static object fvg(FunctionEnvironment8Dictionary context, object self, object issuer_event_id, object device_class, object utility_enrollment_group, object start_time, object duration_in_minutes, object criticality_level, object cooling_temperature_offset, object heating_temperature_offset, object cooling_temperature_set_point, object heating_temperature_set_point, object average_load_adjustment_percentage, object duty_cycle, object event_control, object extra_params) {
+    public static object LoadControlEventRecord_init(FunctionEnvironment8Dictionary context, object self, object issuer_event_id, object device_class, object utility_enrollment_group, object start_time, object duration_in_minutes, object criticality_level, object cooling_temperature_offset, object heating_temperature_offset, object cooling_temperature_set_point, object heating_temperature_set_point, object average_load_adjustment_percentage, object duty_cycle, object event_control, object extra_params) {
         bool is_return = false;
         object result;
         bool debug = default(bool);
@@ -165,9 +165,9 @@ public partial class SE_Profile : CompiledModule
         }
         return result;
     }
-    public static object fvg(FunctionEnvironment8Dictionary context, object[] args) => SE_Profile.fvg(context,args[0],args[1],args[2],args[3],args[4],args[5],args[6],args[7],args[8],args[9],args[10],args[11],args[12],args[13],args[14]);
+    public static object LoadControlEventRecord_init(FunctionEnvironment8Dictionary context, object[] args) => SE_Profile.LoadControlEventRecord_init(context,args[0],args[1],args[2],args[3],args[4],args[5],args[6],args[7],args[8],args[9],args[10],args[11],args[12],args[13],args[14]);
     
-    public static object fvh(FunctionEnvironment8Dictionary context, object self) {
+    public static object LoadControlEventRecord_check_if_ended(FunctionEnvironment8Dictionary context, object self) {
         bool is_return = false;
         object result;
         bool debug = default(bool);
@@ -202,7 +202,7 @@ public partial class SE_Profile : CompiledModule
         }
     }
     
-    public static object fvi(FunctionEnvironment8Dictionary context, object self) {
+    public static object LoadControlEventRecord_get_id(FunctionEnvironment8Dictionary context, object self) {
         bool is_return = false;
         object result;
         bool debug = default(bool);
@@ -221,7 +221,7 @@ public partial class SE_Profile : CompiledModule
         }
     }
     
-    public static object fvj(FunctionEnvironment8Dictionary context, object self, object buffer) {
+    public static object LoadControlEventRecord_extract(FunctionEnvironment8Dictionary context, object self, object buffer) {
         bool is_return = false;
         object result;
         bool debug = default(bool);
@@ -318,7 +318,7 @@ public partial class SE_Profile : CompiledModule
         }
     }
     
-    public static object fvk(FunctionEnvironment8Dictionary context, object self) {
+    public static object LoadControlEventRecord_export(FunctionEnvironment8Dictionary context, object self) {
         bool is_return = false;
         object result;
         bool debug = default(bool);
@@ -348,7 +348,7 @@ public partial class SE_Profile : CompiledModule
         }
     }
     
-    public static object fvm(FunctionEnvironment8Dictionary context, object self, object issuer_event_id, object device_class, object utility_enrollment_group, object cancel_control, object effective_time, object extra_params) {
+    public static object CancelLoadControlEventRecord_init(FunctionEnvironment8Dictionary context, object self, object issuer_event_id, object device_class, object utility_enrollment_group, object cancel_control, object effective_time, object extra_params) {
         bool is_return = false;
         object result;
         bool debug = default(bool);
@@ -395,9 +395,9 @@ public partial class SE_Profile : CompiledModule
         }
         return result;
     }
-    public static object fvm(FunctionEnvironment8Dictionary context, object[] args) => SE_Profile.fvm(context,args[0],args[1],args[2],args[3],args[4],args[5],args[6]);
+    public static object CancelLoadControlEventRecord_init(FunctionEnvironment8Dictionary context, object[] args) => SE_Profile.CancelLoadControlEventRecord_init(context,args[0],args[1],args[2],args[3],args[4],args[5],args[6]);
     
-    public static object fvn(FunctionEnvironment8Dictionary context, object self) {
+    public static object CancelLoadControlEventRecord_get_id(FunctionEnvironment8Dictionary context, object self) {
         bool is_return = false;
         object result;
         bool debug = default(bool);

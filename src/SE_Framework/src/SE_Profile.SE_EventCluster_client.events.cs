@@ -5,7 +5,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class SE_Profile : IronPython.Compiler.CompiledModule {
-    public static object fsu(FunctionEnvironmentNDictionary environment, object self, object frame, object conversation) {
+    public static object cancel_event_handler(FunctionEnvironmentNDictionary environment, object self, object frame, object conversation) {
         ICallerContext context = (ICallerContext)environment;
         bool traceBackUpdated = false;
         int line = 0;
@@ -83,7 +83,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object fsv(FunctionEnvironmentNDictionary environment, object self, object address) {
+    public static object get_current_event(FunctionEnvironmentNDictionary environment, object self, object address) {
         ICallerContext context = (ICallerContext)environment;
         bool traceBackUpdated = false;
         int line = 0;
@@ -123,7 +123,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object fsw(FunctionEnvironmentNDictionary environment, object self, object address, object record) {
+    public static object get_scheduled_events(FunctionEnvironmentNDictionary environment, object self, object address, object record) {
         ICallerContext context = (ICallerContext)environment;
         bool traceBackUpdated = false;
         int line = 0;
@@ -168,7 +168,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object fsx(FunctionEnvironmentNDictionary environment, object self, object event_record) {
+    public static object remove_event(FunctionEnvironmentNDictionary environment, object self, object event_record) {
         ICallerContext context = (ICallerContext)environment;
         bool traceBackUpdated = false;
         int line = 0;
@@ -189,7 +189,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object fsy(FunctionEnvironmentNDictionary environment, object self, object new_active_event) {
+    public static object update_active_event(FunctionEnvironmentNDictionary environment, object self, object new_active_event) {
         ICallerContext context = (ICallerContext)environment;
         bool traceBackUpdated = false;
         int line = 0;

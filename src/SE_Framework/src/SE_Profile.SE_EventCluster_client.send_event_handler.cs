@@ -4,7 +4,7 @@ using IronPython.Runtime.Operations;
 using System;
 
 public partial class SE_Profile : IronPython.Compiler.CompiledModule {
-    public static object fss(FunctionEnvironmentNDictionary context, object self, object endpoint, object extra_params) {
+    public static object SE_EventCluster_client_init(FunctionEnvironmentNDictionary context, object self, object endpoint, object extra_params) {
         var completed = false;
         var traceBackUpdated = false;
         var line = 0;
@@ -36,9 +36,9 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object fss(FunctionEnvironmentNDictionary context, object[] args) => fss(context, args[0], args[1], args[2]);
+    public static object SE_EventCluster_client_init(FunctionEnvironmentNDictionary context, object[] args) => SE_EventCluster_client_init(context, args[0], args[1], args[2]);
 
-    public static object fst(FunctionEnvironmentNDictionary context, object self, object frame, object conversation) {
+    public static object send_event_handler(FunctionEnvironmentNDictionary context, object self, object frame, object conversation) {
         var traceBackUpdated = false;
         var completed = false;
         var line = 0;

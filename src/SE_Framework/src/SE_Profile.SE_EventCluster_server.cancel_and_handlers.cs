@@ -10,7 +10,7 @@ using IronPython.Runtime.Operations;
 public partial class SE_Profile : IronPython.Compiler.CompiledModule {
 
     #region Generated Member Impl
-    public static object fsf(FunctionEnvironment32Dictionary local, object self, object cancel_event_record, object remove_event) {
+    public static object SE_EventCluster_server_cancel_event(FunctionEnvironment32Dictionary local, object self, object cancel_event_record, object remove_event) {
         int curLine = 237;
         bool raise1 = false;
         bool completed = false;
@@ -68,7 +68,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object fsg(FunctionEnvironment32Dictionary local, object self, object cancel_all_events_record) {
+    public static object SE_EventCluster_server_cancel_all_events(FunctionEnvironment32Dictionary local, object self, object cancel_all_events_record) {
         int curLine = 259;
         bool raise1 = false;
         bool completed = false;
@@ -87,7 +87,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object fsh(FunctionEnvironment32Dictionary local, object self, object frame, object conversation) {
+    public static object event_confirmation_handler(FunctionEnvironment32Dictionary local, object self, object frame, object conversation) {
         object confirmation_record = Uninitialized.instance; //line 263
         object callback = null;
         object e;
@@ -179,7 +179,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object fsi(FunctionEnvironment32Dictionary local, object self, object frame, object conversation) {
+    public static object get_current_event_handler(FunctionEnvironment32Dictionary local, object self, object frame, object conversation) {
         //can't actually use conversation number, since the client will likely not
         //be the same device the application is remote on
         int curLine = 0;
@@ -222,7 +222,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object fsj(FunctionEnvironment32Dictionary local, object self, object frame, object conversation) {
+    public static object get_scheduled_events_handler(FunctionEnvironment32Dictionary local, object self, object frame, object conversation) {
         object get_scheduled_events_record = Uninitialized.instance; //line 308
         object e;
         bool raise1 = false;

@@ -7,7 +7,7 @@ using IronPython.Runtime.Types;
 
 public partial class SE_Profile : IronPython.Compiler.CompiledModule {
 
-    public static object fsc(FunctionEnvironment32Dictionary context, object self, object event_id) {
+    public static object _remove_event_file(FunctionEnvironment32Dictionary context, object self, object event_id) {
         bool tracebackAdded = default(bool);
         var line = 160;
         object eventFile; object error;
@@ -52,7 +52,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         return null;
     }
 
-    public static object fsd(FunctionEnvironment32Dictionary context, object self, object event_record, object address_list) {
+    public static object send_event(FunctionEnvironment32Dictionary context, object self, object event_record, object address_list) {
         bool tracebackAdded = default(bool);
         var line = 171;
         object address;
@@ -90,7 +90,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object fse(FunctionEnvironment32Dictionary context, object self, object event_record) {
+    public static object SE_EventCluster_server_add_event(FunctionEnvironment32Dictionary context, object self, object event_record) {
         bool tracebackAdded = default(bool);
         int line = default(int);
         bool completed = false;

@@ -3,7 +3,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class SE_Profile : IronPython.Compiler.CompiledModule {
-    public static object ftk(FunctionEnvironment16Dictionary context, object self) {
+    public static object update_times(FunctionEnvironment16Dictionary context, object self) {
         bool completed = false;
         bool traceback_updated = default(bool);
         int line = default(int);
@@ -59,7 +59,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object ftl(FunctionEnvironment16Dictionary context, object self) {
+    public static object adjust_duration(FunctionEnvironment16Dictionary context, object self) {
         bool completed = false;
         bool traceback_updated = default(bool);
         object now;
@@ -100,7 +100,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object ftm(FunctionEnvironment16Dictionary context, object self, object address, object confirmation_record) {
+    public static object SE_Event_Record_confirm_event(FunctionEnvironment16Dictionary context, object self, object address, object confirmation_record) {
         bool completed = false;
         bool traceback_updated = default(bool);
         int line = default(int);
@@ -115,7 +115,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object ftn(FunctionEnvironment16Dictionary context, object self) {
+    public static object SE_Event_Record_check_if_ended(FunctionEnvironment16Dictionary context, object self) {
         bool completed = false;
         bool traceback_updated = default(bool);
         object now;
@@ -133,7 +133,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object fto(FunctionEnvironment16Dictionary context, object self) {
+    public static object SE_Event_Record_get_id(FunctionEnvironment16Dictionary context, object self) {
         bool completed = false;
         bool traceback_updated = default(bool);
         int line = default(int);
@@ -149,7 +149,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object ftp(FunctionEnvironment16Dictionary context, object self, object conversation) {
+    public static object TX_success_callback(FunctionEnvironment16Dictionary context, object self, object conversation) {
         bool completed = false;
         bool traceback_updated = default(bool);
         int line = default(int);
@@ -168,7 +168,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object ftq(FunctionEnvironment16Dictionary context, object self, object @file) {
+    public static object to_file(FunctionEnvironment16Dictionary context, object self, object @file) {
         bool completed = false;
         bool traceback_updated = default(bool);
         object packed;
@@ -190,7 +190,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object ftr(FunctionEnvironment16Dictionary context, object self, object @file) {
+    public static object from_file(FunctionEnvironment16Dictionary context, object self, object @file) {
         bool completed = false;
         bool traceback_updated = default(bool);
         object data, end_time;
@@ -228,7 +228,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object ftt(FunctionEnvironment8Dictionary context, object self, object message_id, object message_control, object start_time, object duration_in_minutes, object message, object extra_params) {
+    public static object DisplayMessageRecord_init(FunctionEnvironment8Dictionary context, object self, object message_id, object message_control, object start_time, object duration_in_minutes, object message, object extra_params) {
         bool completed = false;
         bool traceback_updated = default(bool);
         int line = default(int);
@@ -265,10 +265,10 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object ftt(FunctionEnvironment8Dictionary context, object[] args) {
-        return SE_Profile.ftt(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6]);
+    public static object DisplayMessageRecord_init(FunctionEnvironment8Dictionary context, object[] args) {
+        return SE_Profile.DisplayMessageRecord_init(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6]);
     }
-    public static object ftu(FunctionEnvironment8Dictionary context, object self, object address, object confirmation_record) {
+    public static object DisplayMessageRecord_confirm_event(FunctionEnvironment8Dictionary context, object self, object address, object confirmation_record) {
         bool traceback_updated = default(bool);
         int line = default(int);
         bool completed = false;
@@ -303,7 +303,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object ftv(FunctionEnvironment8Dictionary context, object self) {
+    public static object DisplayMessageRecord_get_id(FunctionEnvironment8Dictionary context, object self) {
         bool completed = false;
         bool traceback_updated = default(bool);
         int line = default(int);

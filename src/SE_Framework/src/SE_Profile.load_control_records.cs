@@ -7,7 +7,7 @@ using IronPython.Runtime.Operations;
 
 public partial class SE_Profile : CompiledModule {
 
-    public static object fvo(FunctionEnvironment8Dictionary context, object self, object buffer) {
+    public static object CancelLoadControlEventRecord_extract(FunctionEnvironment8Dictionary context, object self, object buffer) {
       bool token = false;
       bool traceUpdated = false;
       int line = 0;
@@ -54,7 +54,7 @@ public partial class SE_Profile : CompiledModule {
       return result;
     }
 
-    public static object fvp(FunctionEnvironment8Dictionary context, object self) {
+    public static object CancelLoadControlEventRecord_export(FunctionEnvironment8Dictionary context, object self) {
       bool completed = false;
       bool traceUpdated = false;
       object packed;
@@ -74,7 +74,7 @@ public partial class SE_Profile : CompiledModule {
       return result;
     }
 
-    public static object fvr(FunctionEnvironment8Dictionary context, object self, object cancel_control) {
+    public static object CancelAllLoadControlEventsRecord_init(FunctionEnvironment8Dictionary context, object self, object cancel_control) {
       bool completed = false;
       bool traceUpdated = false;
       int line = 0;
@@ -95,7 +95,7 @@ public partial class SE_Profile : CompiledModule {
       return result;
     }
 
-    public static object fvs(FunctionEnvironment8Dictionary context, object self, object buffer) {
+    public static object CancelAllLoadControlEventsRecord_extract(FunctionEnvironment8Dictionary context, object self, object buffer) {
       bool completed = false;
       bool traceUpdated = false;
       int line = 0;
@@ -117,7 +117,7 @@ public partial class SE_Profile : CompiledModule {
       return result;
     }
 
-    public static object fvt(FunctionEnvironment8Dictionary context, object self) {
+    public static object CancelAllLoadControlEventsRecord_export(FunctionEnvironment8Dictionary context, object self) {
       bool completed = false;
       bool traceUpdated = false;
       int line = 0;
@@ -134,7 +134,7 @@ public partial class SE_Profile : CompiledModule {
       return (object)result;
     }
 
-    public static object fvv(FunctionEnvironment8Dictionary context, object self, object issuer_event_id, object event_status, object event_status_time, object criticality_level_applied, object cooling_temperature_set_point_applied, object heating_temperature_set_point_applied, object average_load_adjustment_percentage_applied, object duty_cycle_applied, object event_control, object signature_type, object signature, object extra_params) {
+    public static object ReportEventStatusRecord_init(FunctionEnvironment8Dictionary context, object self, object issuer_event_id, object event_status, object event_status_time, object criticality_level_applied, object cooling_temperature_set_point_applied, object heating_temperature_set_point_applied, object average_load_adjustment_percentage_applied, object duty_cycle_applied, object event_control, object signature_type, object signature, object extra_params) {
       bool completed = false;
       bool traceUpdated = false;
       int line = 0;
@@ -210,9 +210,9 @@ public partial class SE_Profile : CompiledModule {
       return result;
     }
 
-    public static object fvv(FunctionEnvironment8Dictionary context, object[] args) => fvv(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9], args[10], args[11], args[12]);
+    public static object ReportEventStatusRecord_init(FunctionEnvironment8Dictionary context, object[] args) => ReportEventStatusRecord_init(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9], args[10], args[11], args[12]);
 
-    public static object fvw(FunctionEnvironment8Dictionary context, object self) {
+    public static object ReportEventStatusRecord_get_id(FunctionEnvironment8Dictionary context, object self) {
       bool completed = false;
       bool traceUpdated = false;
       int line = 0;
@@ -229,7 +229,7 @@ public partial class SE_Profile : CompiledModule {
       return result;
     }
 
-    public static object fvx(FunctionEnvironment8Dictionary context, object self, object buffer) {
+    public static object ReportEventStatusRecord_extract(FunctionEnvironment8Dictionary context, object self, object buffer) {
       bool completed = false;
       bool traceUpdated = false;
       object result;
@@ -304,7 +304,7 @@ public partial class SE_Profile : CompiledModule {
       return (object)result;
     }
 
-    public static object fvy(FunctionEnvironment8Dictionary context, object self) {
+    public static object ReportEventStatusRecord_export(FunctionEnvironment8Dictionary context, object self) {
       bool completed = false;
       bool traceUpdated = false;
       int line = 0;
@@ -326,7 +326,7 @@ public partial class SE_Profile : CompiledModule {
       return result;
     }
 
-    public static object fwa(FunctionEnvironment8Dictionary context, object self, object start_time, object number_of_events, object extra_params) {
+    public static object GetScheduledEventsRecord_init(FunctionEnvironment8Dictionary context, object self, object start_time, object number_of_events, object extra_params) {
       bool completed = false;
       bool traceUpdated = false;
       int line = 0;
@@ -352,9 +352,9 @@ public partial class SE_Profile : CompiledModule {
       return result;
     }
 
-    public static object fwa(FunctionEnvironment8Dictionary context, object[] args) => fwa(context, args[0], args[1], args[2], args[3]);
+    public static object GetScheduledEventsRecord_init(FunctionEnvironment8Dictionary context, object[] args) => GetScheduledEventsRecord_init(context, args[0], args[1], args[2], args[3]);
 
-    public static object fwb(FunctionEnvironment8Dictionary context, object self, object buffer) {
+    public static object GetScheduledEventsRecord_extract(FunctionEnvironment8Dictionary context, object self, object buffer) {
       bool completed = false;
       bool traceUpdated = false;
       int line = 0;

@@ -1,6 +1,6 @@
 public partial class SE_Profile : IronPython.Compiler.CompiledModule {
 
-    public static object ftw(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self, object buffer) {
+    public static object DisplayMessageRecord_extract(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self, object buffer) {
         bool completed = false;
         bool traceFlag = false;
         int line = 0;
@@ -50,7 +50,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object ftx(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self) {
+    public static object DisplayMessageRecord_export(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self) {
         bool completed = false;
         bool traceFlag = false;
         int line = 0;
@@ -73,7 +73,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object ftz(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self, object message_id, object message_control, object extra_params) {
+    public static object CancelMessageRecord_init(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self, object message_id, object message_control, object extra_params) {
         bool completed = false;
         bool traceFlag = false;
         int line = 0;
@@ -96,11 +96,11 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object ftz(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object[] defaultVars) {
-        return SE_Profile.ftz(context, defaultVars[0], defaultVars[1], defaultVars[2], defaultVars[3]);
+    public static object CancelMessageRecord_init(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object[] defaultVars) {
+        return SE_Profile.CancelMessageRecord_init(context, defaultVars[0], defaultVars[1], defaultVars[2], defaultVars[3]);
     }
 
-    public static object fua(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self) {
+    public static object CancelMessageRecord_get_id(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self) {
         bool completed = false;
         bool traceFlag = false;
         int line = 0;
@@ -114,7 +114,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object fub(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self, object buffer) {
+    public static object CancelMessageRecord_extract(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self, object buffer) {
         bool completed = false;
         bool traceFlag = false;
         int line = 0;
@@ -144,7 +144,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object fuc(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self) {
+    public static object CancelMessageRecord_export(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self) {
         bool completed = false;
         bool traceFlag = false;
         int line = 0;
@@ -161,7 +161,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object fue(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self, object message_id, object confirmation_time, object extra_params) {
+    public static object MessageConfirmationRecord_init(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self, object message_id, object confirmation_time, object extra_params) {
         bool completed = false;
         bool traceFlag = false;
         int line = 0;
@@ -189,11 +189,11 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object fue(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object[] defaultVars) {
-        return SE_Profile.fue(context, defaultVars[0], defaultVars[1], defaultVars[2], defaultVars[3]);
+    public static object MessageConfirmationRecord_init(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object[] defaultVars) {
+        return SE_Profile.MessageConfirmationRecord_init(context, defaultVars[0], defaultVars[1], defaultVars[2], defaultVars[3]);
     }
 
-    public static object fuf(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self) {
+    public static object MessageConfirmationRecord_get_id(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self) {
         bool completed = false;
         bool traceFlag = false;
         int line = 0;
@@ -207,7 +207,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object fug(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self, object buffer) {
+    public static object MessageConfirmationRecord_extract(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self, object buffer) {
         bool completed = false;
         bool traceFlag = false;
         int line = 0;
@@ -237,7 +237,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object fuh(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self) {
+    public static object MessageConfirmationRecord_export(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context, object self) {
         bool completed = false;
         bool traceFlag = false;
         int line = 0;
@@ -254,7 +254,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object fuk(IronPython.Runtime.Calls.FunctionEnvironment16Dictionary context, object self, object endpoint, object extra_params) {
+    public static object SE_MessageCluster_server_init(IronPython.Runtime.Calls.FunctionEnvironment16Dictionary context, object self, object endpoint, object extra_params) {
         bool completed = false;
         bool traceFlag = false;
         int line = 0;
@@ -273,11 +273,11 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object fuk(IronPython.Runtime.Calls.FunctionEnvironment16Dictionary context, object[] defaultVars) {
-        return SE_Profile.fuk(context, defaultVars[0], defaultVars[1], defaultVars[2]);
+    public static object SE_MessageCluster_server_init(IronPython.Runtime.Calls.FunctionEnvironment16Dictionary context, object[] defaultVars) {
+        return SE_Profile.SE_MessageCluster_server_init(context, defaultVars[0], defaultVars[1], defaultVars[2]);
     }
 
-    public static object ful(IronPython.Runtime.Calls.FunctionEnvironment16Dictionary context, object self, object event_record) {
+    public static object SE_MessageCluster_server_add_event(IronPython.Runtime.Calls.FunctionEnvironment16Dictionary context, object self, object event_record) {
         bool completed = false;
         bool traceFlag = false;
         int line = 0;

@@ -4,7 +4,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class SE_Profile : IronPython.Compiler.CompiledModule {
-    public static object fut(FunctionEnvironment8Dictionary environment, object self) {
+    public static object PublishPriceRecord_export(FunctionEnvironment8Dictionary environment, object self) {
         bool completed = false;
         bool traceBackFlag = default(bool);
         object payload, rateLabel;
@@ -35,7 +35,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
             if (!completed) Ops.UpdateTraceBack(((ICallerContext)environment), "SE Framework\\src\\SE_Profile.py", line, "export", ref traceBackFlag);
         }
     }
-    public static object fuv(FunctionEnvironment8Dictionary environment, object self, object start_time, object number_of_events, object extra_params) {
+    public static object GetScheduledPricesRecord_init(FunctionEnvironment8Dictionary environment, object self, object start_time, object number_of_events, object extra_params) {
         bool completed = false;
         bool traceBackFlag = default(bool);
         int line = default(int);
@@ -59,10 +59,10 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
             if (!completed) Ops.UpdateTraceBack(((ICallerContext)environment), "SE Framework\\src\\SE_Profile.py", line, "__init__", ref traceBackFlag);
         }
     }
-    public static object fuv(FunctionEnvironment8Dictionary environment, object[] args) {
-        return fuv(environment, args[0], args[1], args[2], args[3]);
+    public static object GetScheduledPricesRecord_init(FunctionEnvironment8Dictionary environment, object[] args) {
+        return GetScheduledPricesRecord_init(environment, args[0], args[1], args[2], args[3]);
     }
-    public static object fuw(FunctionEnvironment8Dictionary environment, object self, object buffer) {
+    public static object GetScheduledPricesRecord_extract(FunctionEnvironment8Dictionary environment, object self, object buffer) {
         bool completed = false;
         bool traceBackFlag = default(bool);
         int line = default(int), expectedCount;
@@ -100,7 +100,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
             if (!completed) Ops.UpdateTraceBack(((ICallerContext)environment), "SE Framework\\src\\SE_Profile.py", line, "extract", ref traceBackFlag);
         }
     }
-    public static object fux(FunctionEnvironment8Dictionary environment, object self) {
+    public static object GetScheduledPricesRecord_export(FunctionEnvironment8Dictionary environment, object self) {
         bool completed = false;
         bool traceBackFlag = default(bool);
         object payload;
@@ -118,7 +118,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
             if (!completed) Ops.UpdateTraceBack(((ICallerContext)environment), "SE Framework\\src\\SE_Profile.py", line, "export", ref traceBackFlag);
         }
     }
-    public static object fva(FunctionEnvironment16Dictionary environment, object self, object endpoint, object extra_params) {
+    public static object SE_PriceCluster_server_init(FunctionEnvironment16Dictionary environment, object self, object endpoint, object extra_params) {
         bool completed = false;
         bool traceBackFlag = default(bool);
         int line = default(int);
@@ -150,10 +150,10 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
             if (!completed) Ops.UpdateTraceBack(((ICallerContext)environment), "SE Framework\\src\\SE_Profile.py", line, "__init__", ref traceBackFlag);
         }
     }
-    public static object fva(FunctionEnvironment16Dictionary environment, object[] args) {
-        return fva(environment, args[0], args[1], args[2]);
+    public static object SE_PriceCluster_server_init(FunctionEnvironment16Dictionary environment, object[] args) {
+        return SE_PriceCluster_server_init(environment, args[0], args[1], args[2]);
     }
-    public static object fvb(FunctionEnvironment16Dictionary environment, object self, object cancel_event_record) {
+    public static object SE_PriceCluster_server_cancel_event(FunctionEnvironment16Dictionary environment, object self, object cancel_event_record) {
         bool completed = false;
         bool traceBackFlag = default(bool);
         int line = default(int);
