@@ -60,9 +60,9 @@ public partial class SE_Constants : IronPython.Compiler.CompiledModule
         __doc__.CurrentValue = docValue;
         __version__ = "1.0.0";
         IronPython.Runtime.Operations.Ops.ImportStar(myModule__py, "ZCL_Constants");
-        SE_Misc = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, ((string)(__name__)), "SE_Misc", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), fqn(null, null));
-        SE_Devices = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, ((string)(__name__)), "SE_Devices", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), fqo(null, null));
-        SE_Clusters = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, ((string)(__name__)), "SE_Clusters", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), fqp(null, null));
+        SE_Misc = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, ((string)(__name__)), "SE_Misc", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), SE_MiscClassDict(null, null));
+        SE_Devices = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, ((string)(__name__)), "SE_Devices", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), SE_DevicesClassDict(null, null));
+        SE_Clusters = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, ((string)(__name__)), "SE_Clusters", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), SE_ClustersClassDict(null, null));
     }
 
     public override bool TryGetExtraValue(SymbolId key, out object value)
@@ -154,7 +154,7 @@ public partial class SE_Constants : IronPython.Compiler.CompiledModule
         return ExtraKeysCache;
     }
 
-    private static Dict fqn(object context, object locals) {
+    private static Dict SE_MiscClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(3);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"SE_ENDPOINT_ID"] = fpy;
@@ -162,7 +162,7 @@ public partial class SE_Constants : IronPython.Compiler.CompiledModule
         return classDict;
     }
 
-    private static Dict fqo(object context, object locals) {
+    private static Dict SE_DevicesClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(9);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"RANGE_EXTENDER"] = fqa;
@@ -176,7 +176,7 @@ public partial class SE_Constants : IronPython.Compiler.CompiledModule
         return classDict;
     }
 
-    private static Dict fqp(object context, object locals) {
+    private static Dict SE_ClustersClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(6);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"PRICE_CLUSTER_ID"] = fqi;
