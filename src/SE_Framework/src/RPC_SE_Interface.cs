@@ -134,12 +134,12 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         lineNo = 25;
         SE_Profile/* static */  = IronPython.Runtime.Operations.Ops.Import(myModule__py, "SE_Profile");
         lineNo = 27;
-        _RPC_SE_Interface/* static */  = IronPython.Runtime.Operations.Ops.MakeClass(/* Context: myModule__py */ myModule__py, /* __module__ */ (string)__name__, /* Name */ "_RPC_SE_Interface", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] { IronPython.Runtime.Operations.Ops.GetAttr(/* Context: myModule__py */ myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(/* static */ RPC_Interface, /* Context: myModule__py */ myModule__py, "RPC_Interface"), new IronPython.Runtime.SymbolId(symbol_RPC_Interface)) }), fng(null, /* Code object */ null));
+        _RPC_SE_Interface/* static */  = IronPython.Runtime.Operations.Ops.MakeClass(/* Context: myModule__py */ myModule__py, /* __module__ */ (string)__name__, /* Name */ "_RPC_SE_Interface", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] { IronPython.Runtime.Operations.Ops.GetAttr(/* Context: myModule__py */ myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(/* static */ RPC_Interface, /* Context: myModule__py */ myModule__py, "RPC_Interface"), new IronPython.Runtime.SymbolId(symbol_RPC_Interface)) }), _RPC_SE_InterfaceClassDict(null, /* Code object */ null));
         lineNo = 151;
-        fnc/* static */  = IronPython.Runtime.Operations.Ops.MakeClass(/* Context: myModule__py */ myModule__py, /* __module__ */ (string)__name__, /* Name */ "RPC_SE_Interface", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] { IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(/* static */ _RPC_SE_Interface, /* Context: myModule__py */ myModule__py, "_RPC_SE_Interface") }), fnm(null, /* Code object */ null));
+        fnc/* static */  = IronPython.Runtime.Operations.Ops.MakeClass(/* Context: myModule__py */ myModule__py, /* __module__ */ (string)__name__, /* Name */ "RPC_SE_Interface", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] { IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(/* static */ _RPC_SE_Interface, /* Context: myModule__py */ myModule__py, "_RPC_SE_Interface") }), RPC_SE_InterfaceClassDict(null, /* Code object */ null));
         lineNo = 16707566;
     }
-    public static object fnh(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object/*!*/ self, object endpoint_id, object cluster_id, object server_or_client) {
+    public static object _get_cluster_helper(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object/*!*/ self, object endpoint_id, object cluster_id, object server_or_client) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         object __result;
@@ -181,7 +181,7 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return __result;
     }
-    public static object fni(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object self, object SE_cluster_id, object method_name, object SE_event_method, object record_type, object server_or_client, object request_identifier, object source_endpoint_id, object record, object extra_params) {
+    public static object _SE_event_method_helper(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object self, object SE_cluster_id, object method_name, object SE_event_method, object record_type, object server_or_client, object request_identifier, object source_endpoint_id, object record, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -306,9 +306,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fni(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object[] args) { return fni(__localEnv, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9]); }
+    public static object _SE_event_method_helper(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object[] args) { return _SE_event_method_helper(__localEnv, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9]); }
 
-    public static object fnj(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object self, object SE_cluster_id, object method_name, object server_or_client, object request_identifier, object source_endpoint_id, object extra_params) {
+    public static object _SE_get_events_helper(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object self, object SE_cluster_id, object method_name, object server_or_client, object request_identifier, object source_endpoint_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -373,9 +373,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fnj(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object[] args) { return fnj(__localEnv, args[0], args[1], args[2], args[3], args[4], args[5], args[6]); }
+    public static object _SE_get_events_helper(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object[] args) { return _SE_get_events_helper(__localEnv, args[0], args[1], args[2], args[3], args[4], args[5], args[6]); }
 
-    public static object fnk(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object self, object SE_cluster_id, object method_name, object request_identifier, object source_endpoint_id, object extra_params) {
+    public static object _SE_clear_events_helper(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object self, object SE_cluster_id, object method_name, object request_identifier, object source_endpoint_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -441,9 +441,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fnk(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object[] args) { return fnk(__localEnv, args[0], args[1], args[2], args[3], args[4], args[5]); }
+    public static object _SE_clear_events_helper(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object[] args) { return _SE_clear_events_helper(__localEnv, args[0], args[1], args[2], args[3], args[4], args[5]); }
 
-    public static object fnl(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object self, object method_name, object response_name, object response_record, object status, object response_frame) {
+    public static object _SE_callback_helper(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object self, object method_name, object response_name, object response_record, object status, object response_frame) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -501,9 +501,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fnl(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object[] args) { return fnl(__localEnv, args[0], args[1], args[2], args[3], args[4], args[5]); }
+    public static object _SE_callback_helper(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary/*!*/ __localEnv, object[] args) { return _SE_callback_helper(__localEnv, args[0], args[1], args[2], args[3], args[4], args[5]); }
 
-    public static object fnn(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object zigbee_node, object RPC_Manager, object dynamically_added) {
+    public static object RPC_SE_Interface_init(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object zigbee_node, object RPC_Manager, object dynamically_added) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -530,7 +530,7 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fno(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self) {
+    public static object _close(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -557,7 +557,7 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fnp(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
+    public static object create_DRLC_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -570,9 +570,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fnp(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return fnp(__localEnv, args[0], args[1], args[2], args[3]); }
+    public static object create_DRLC_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return create_DRLC_event(__localEnv, args[0], args[1], args[2], args[3]); }
 
-    public static object fnq(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
+    public static object cancel_DRLC_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -585,9 +585,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fnq(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return fnq(__localEnv, args[0], args[1], args[2], args[3]); }
+    public static object cancel_DRLC_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return cancel_DRLC_event(__localEnv, args[0], args[1], args[2], args[3]); }
 
-    public static object fnr(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
+    public static object cancel_all_DRLC_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -600,9 +600,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fnr(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return fnr(__localEnv, args[0], args[1], args[2], args[3]); }
+    public static object cancel_all_DRLC_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return cancel_all_DRLC_events(__localEnv, args[0], args[1], args[2], args[3]); }
 
-    public static object fns(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
+    public static object get_active_DRLC_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -615,9 +615,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fns(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return fns(__localEnv, args[0], args[1], args[2], args[3]); }
+    public static object get_active_DRLC_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return get_active_DRLC_events(__localEnv, args[0], args[1], args[2], args[3]); }
 
-    public static object fnt(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object response_record, object response_frame) {
+    public static object _received_report_event_status_callback(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object response_record, object response_frame) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -630,7 +630,7 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fnu(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
+    public static object create_message_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -643,9 +643,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fnu(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return fnu(__localEnv, args[0], args[1], args[2], args[3]); }
+    public static object create_message_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return create_message_event(__localEnv, args[0], args[1], args[2], args[3]); }
 
-    public static object fnv(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
+    public static object cancel_message_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -658,9 +658,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fnv(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return fnv(__localEnv, args[0], args[1], args[2], args[3]); }
+    public static object cancel_message_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return cancel_message_event(__localEnv, args[0], args[1], args[2], args[3]); }
 
-    public static object fnw(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
+    public static object cancel_all_message_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -673,9 +673,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fnw(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return fnw(__localEnv, args[0], args[1], args[2], args[3]); }
+    public static object cancel_all_message_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return cancel_all_message_events(__localEnv, args[0], args[1], args[2], args[3]); }
 
-    public static object fnx(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
+    public static object get_active_message_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -688,9 +688,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fnx(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return fnx(__localEnv, args[0], args[1], args[2], args[3]); }
+    public static object get_active_message_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return get_active_message_events(__localEnv, args[0], args[1], args[2], args[3]); }
 
-    public static object fny(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object response_record, object response_frame) {
+    public static object _received_message_confirmation_callback(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object response_record, object response_frame) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -703,7 +703,7 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fnz(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object record, object extra_params) {
+    public static object confirm_message_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object record, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         object __result;
@@ -725,9 +725,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fnz(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return fnz(__localEnv, args[0], args[1], args[2], args[3], args[4]); }
+    public static object confirm_message_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return confirm_message_event(__localEnv, args[0], args[1], args[2], args[3], args[4]); }
 
-    public static object foa(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
+    public static object get_last_message_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -740,9 +740,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object foa(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return foa(__localEnv, args[0], args[1], args[2], args[3]); }
+    public static object get_last_message_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return get_last_message_event(__localEnv, args[0], args[1], args[2], args[3]); }
 
-    public static object fob(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
+    public static object clear_message_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -755,9 +755,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fob(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return fob(__localEnv, args[0], args[1], args[2], args[3]); }
+    public static object clear_message_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return clear_message_events(__localEnv, args[0], args[1], args[2], args[3]); }
 
-    public static object foc(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object status, object response_record, object response_frame) {
+    public static object _received_display_message_callback(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object status, object response_record, object response_frame) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -770,7 +770,7 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fod(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object status, object response_record, object response_frame) {
+    public static object _received_cancel_message_callback(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object status, object response_record, object response_frame) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -783,7 +783,7 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object foe(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object response_record) {
+    public static object _updated_active_message_callback(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object response_record) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -796,7 +796,7 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fof(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
+    public static object create_price_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -809,9 +809,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fof(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return fof(__localEnv, args[0], args[1], args[2], args[3]); }
+    public static object create_price_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return create_price_event(__localEnv, args[0], args[1], args[2], args[3]); }
 
-    public static object fog(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
+    public static object cancel_all_price_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -824,9 +824,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fog(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return fog(__localEnv, args[0], args[1], args[2], args[3]); }
+    public static object cancel_all_price_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return cancel_all_price_events(__localEnv, args[0], args[1], args[2], args[3]); }
 
-    public static object foh(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
+    public static object get_active_price_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -839,9 +839,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object foh(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return foh(__localEnv, args[0], args[1], args[2], args[3]); }
+    public static object get_active_price_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return get_active_price_events(__localEnv, args[0], args[1], args[2], args[3]); }
 
-    public static object foi(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
+    public static object get_current_price_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -854,9 +854,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object foi(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return foi(__localEnv, args[0], args[1], args[2], args[3]); }
+    public static object get_current_price_event(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return get_current_price_event(__localEnv, args[0], args[1], args[2], args[3]); }
 
-    public static object foj(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object record, object extra_params) {
+    public static object get_scheduled_price_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object record, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         object __result;
@@ -878,9 +878,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object foj(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return foj(__localEnv, args[0], args[1], args[2], args[3], args[4]); }
+    public static object get_scheduled_price_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return get_scheduled_price_events(__localEnv, args[0], args[1], args[2], args[3], args[4]); }
 
-    public static object fok(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
+    public static object clear_price_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object _params_dict, object cluster_id, object extra_params) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -893,9 +893,9 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fok(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return fok(__localEnv, args[0], args[1], args[2], args[3]); }
+    public static object clear_price_events(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object[] args) { return clear_price_events(__localEnv, args[0], args[1], args[2], args[3]); }
 
-    public static object fol(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object status, object response_record, object response_frame) {
+    public static object _received_publish_price_callback(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object status, object response_record, object response_frame) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -908,7 +908,7 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
         }
         return null;
     }
-    public static object fom(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object response_record) {
+    public static object _updated_active_price_callback(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary/*!*/ __localEnv, object self, object response_record) {
         bool reportExceptionToCaller = false;
         bool __finallyRequired = false;
         int lineNo = 0;
@@ -965,46 +965,46 @@ public partial class RPC_SE_Interface: IronPython.Compiler.CompiledModule {
 
     public override IronPython.Runtime.SymbolId[]/*!*/ GetExtraKeys() { return /* static */ ExtraKeysCache; } 
 
-    private static IronPython.Runtime.Dict fng(object context, object locals) {
+    private static IronPython.Runtime.Dict _RPC_SE_InterfaceClassDict(object context, object locals) {
         IronPython.Runtime.Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(7);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"_get_cluster_helper"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_get_cluster_helper", new IronPython.Runtime.Calls.CallTargetWithContext4(fnh), new string[] { "self", "endpoint_id", "cluster_id", "server_or_client" }, new object[0]);
-        classDict[(object)"_SE_event_method_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_SE_event_method_helper", new IronPython.Runtime.Calls.CallTargetWithContext10(fni), new string[] { "self", "SE_cluster_id", "method_name", "SE_event_method", "record_type", "server_or_client", "request_identifier", "source_endpoint_id", "record", "extra_params" }, new object[] { null, IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new IronPython.Runtime.SymbolId(symbol_SERVER)), null, null, null }, false, true);
-        classDict[(object)"_SE_get_events_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_SE_get_events_helper", new IronPython.Runtime.Calls.CallTargetWithContext7(fnj), new string[] { "self", "SE_cluster_id", "method_name", "server_or_client", "request_identifier", "source_endpoint_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new IronPython.Runtime.SymbolId(symbol_SERVER)), null, null }, false, true);
-        classDict[(object)"_SE_clear_events_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_SE_clear_events_helper", new IronPython.Runtime.Calls.CallTargetWithContext6(fnk), new string[] { "self", "SE_cluster_id", "method_name", "request_identifier", "source_endpoint_id", "extra_params" }, new object[] { null, null }, false, true);
-        classDict[(object)"_SE_callback_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_SE_callback_helper", new IronPython.Runtime.Calls.CallTargetWithContext6(fnl), new string[] { "self", "method_name", "response_name", "response_record", "status", "response_frame" }, new object[] { null, null });
+        classDict[(object)"_get_cluster_helper"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_get_cluster_helper", new IronPython.Runtime.Calls.CallTargetWithContext4(_get_cluster_helper), new string[] { "self", "endpoint_id", "cluster_id", "server_or_client" }, new object[0]);
+        classDict[(object)"_SE_event_method_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_SE_event_method_helper", new IronPython.Runtime.Calls.CallTargetWithContext10(_SE_event_method_helper), new string[] { "self", "SE_cluster_id", "method_name", "SE_event_method", "record_type", "server_or_client", "request_identifier", "source_endpoint_id", "record", "extra_params" }, new object[] { null, IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new IronPython.Runtime.SymbolId(symbol_SERVER)), null, null, null }, false, true);
+        classDict[(object)"_SE_get_events_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_SE_get_events_helper", new IronPython.Runtime.Calls.CallTargetWithContext7(_SE_get_events_helper), new string[] { "self", "SE_cluster_id", "method_name", "server_or_client", "request_identifier", "source_endpoint_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Cluster_Type, myModule__py, "Cluster_Type"), new IronPython.Runtime.SymbolId(symbol_SERVER)), null, null }, false, true);
+        classDict[(object)"_SE_clear_events_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_SE_clear_events_helper", new IronPython.Runtime.Calls.CallTargetWithContext6(_SE_clear_events_helper), new string[] { "self", "SE_cluster_id", "method_name", "request_identifier", "source_endpoint_id", "extra_params" }, new object[] { null, null }, false, true);
+        classDict[(object)"_SE_callback_helper"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "_SE_callback_helper", new IronPython.Runtime.Calls.CallTargetWithContext6(_SE_callback_helper), new string[] { "self", "method_name", "response_name", "response_record", "status", "response_frame" }, new object[] { null, null });
         return classDict;
     }
 
-    private static IronPython.Runtime.Dict fnm(object context, object locals) {
+    private static IronPython.Runtime.Dict RPC_SE_InterfaceClassDict(object context, object locals) {
         IronPython.Runtime.Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(28);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.Function4(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext4(fnn), new string[] { "self", "zigbee_node", "RPC_Manager", "dynamically_added" }, new object[] { false });
-        classDict[(object)"_close"] = new IronPython.Runtime.Calls.Function1(myModule__py, "_close", new IronPython.Runtime.Calls.CallTargetWithContext1(fno), new string[] { "self" }, new object[0]);
-        classDict[(object)"create_DRLC_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "create_DRLC_event", new IronPython.Runtime.Calls.CallTargetWithContext4(fnp), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID)) }, false, true);
-        classDict[(object)"cancel_DRLC_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "cancel_DRLC_event", new IronPython.Runtime.Calls.CallTargetWithContext4(fnq), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID)) }, false, true);
-        classDict[(object)"cancel_all_DRLC_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "cancel_all_DRLC_events", new IronPython.Runtime.Calls.CallTargetWithContext4(fnr), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID)) }, false, true);
-        classDict[(object)"get_active_DRLC_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_active_DRLC_events", new IronPython.Runtime.Calls.CallTargetWithContext4(fns), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID)) }, false, true);
-        classDict[(object)"_received_report_event_status_callback"] = new IronPython.Runtime.Calls.Function3(myModule__py, "_received_report_event_status_callback", new IronPython.Runtime.Calls.CallTargetWithContext3(fnt), new string[] { "self", "response_record", "response_frame" }, new object[] { null });
-        classDict[(object)"create_message_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "create_message_event", new IronPython.Runtime.Calls.CallTargetWithContext4(fnu), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
-        classDict[(object)"cancel_message_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "cancel_message_event", new IronPython.Runtime.Calls.CallTargetWithContext4(fnv), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
-        classDict[(object)"cancel_all_message_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "cancel_all_message_events", new IronPython.Runtime.Calls.CallTargetWithContext4(fnw), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
-        classDict[(object)"get_active_message_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_active_message_events", new IronPython.Runtime.Calls.CallTargetWithContext4(fnx), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
-        classDict[(object)"_received_message_confirmation_callback"] = new IronPython.Runtime.Calls.Function3(myModule__py, "_received_message_confirmation_callback", new IronPython.Runtime.Calls.CallTargetWithContext3(fny), new string[] { "self", "response_record", "response_frame" }, new object[] { null });
-        classDict[(object)"confirm_message_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "confirm_message_event", new IronPython.Runtime.Calls.CallTargetWithContext5(fnz), new string[] { "self", "_params_dict", "cluster_id", "record", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)), null }, false, true);
-        classDict[(object)"get_last_message_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_last_message_event", new IronPython.Runtime.Calls.CallTargetWithContext4(foa), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
-        classDict[(object)"clear_message_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "clear_message_events", new IronPython.Runtime.Calls.CallTargetWithContext4(fob), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
-        classDict[(object)"_received_display_message_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_received_display_message_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(foc), new string[] { "self", "status", "response_record", "response_frame" }, new object[] { null });
-        classDict[(object)"_received_cancel_message_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_received_cancel_message_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(fod), new string[] { "self", "status", "response_record", "response_frame" }, new object[] { null });
-        classDict[(object)"_updated_active_message_callback"] = new IronPython.Runtime.Calls.Function2(myModule__py, "_updated_active_message_callback", new IronPython.Runtime.Calls.CallTargetWithContext2(foe), new string[] { "self", "response_record" }, new object[0]);
-        classDict[(object)"create_price_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "create_price_event", new IronPython.Runtime.Calls.CallTargetWithContext4(fof), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)) }, false, true);
-        classDict[(object)"cancel_all_price_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "cancel_all_price_events", new IronPython.Runtime.Calls.CallTargetWithContext4(fog), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)) }, false, true);
-        classDict[(object)"get_active_price_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_active_price_events", new IronPython.Runtime.Calls.CallTargetWithContext4(foh), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)) }, false, true);
-        classDict[(object)"get_current_price_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_current_price_event", new IronPython.Runtime.Calls.CallTargetWithContext4(foi), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)) }, false, true);
-        classDict[(object)"get_scheduled_price_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_scheduled_price_events", new IronPython.Runtime.Calls.CallTargetWithContext5(foj), new string[] { "self", "_params_dict", "cluster_id", "record", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)), null }, false, true);
-        classDict[(object)"clear_price_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "clear_price_events", new IronPython.Runtime.Calls.CallTargetWithContext4(fok), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)) }, false, true);
-        classDict[(object)"_received_publish_price_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_received_publish_price_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(fol), new string[] { "self", "status", "response_record", "response_frame" }, new object[] { null });
-        classDict[(object)"_updated_active_price_callback"] = new IronPython.Runtime.Calls.Function2(myModule__py, "_updated_active_price_callback", new IronPython.Runtime.Calls.CallTargetWithContext2(fom), new string[] { "self", "response_record" }, new object[0]);
+        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.Function4(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext4(RPC_SE_Interface_init), new string[] { "self", "zigbee_node", "RPC_Manager", "dynamically_added" }, new object[] { false });
+        classDict[(object)"_close"] = new IronPython.Runtime.Calls.Function1(myModule__py, "_close", new IronPython.Runtime.Calls.CallTargetWithContext1(_close), new string[] { "self" }, new object[0]);
+        classDict[(object)"create_DRLC_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "create_DRLC_event", new IronPython.Runtime.Calls.CallTargetWithContext4(create_DRLC_event), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID)) }, false, true);
+        classDict[(object)"cancel_DRLC_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "cancel_DRLC_event", new IronPython.Runtime.Calls.CallTargetWithContext4(cancel_DRLC_event), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID)) }, false, true);
+        classDict[(object)"cancel_all_DRLC_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "cancel_all_DRLC_events", new IronPython.Runtime.Calls.CallTargetWithContext4(cancel_all_DRLC_events), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID)) }, false, true);
+        classDict[(object)"get_active_DRLC_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_active_DRLC_events", new IronPython.Runtime.Calls.CallTargetWithContext4(get_active_DRLC_events), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_DEMAND_RESPONSE_LOAD_CONTROL_CLUSTER_ID)) }, false, true);
+        classDict[(object)"_received_report_event_status_callback"] = new IronPython.Runtime.Calls.Function3(myModule__py, "_received_report_event_status_callback", new IronPython.Runtime.Calls.CallTargetWithContext3(_received_report_event_status_callback), new string[] { "self", "response_record", "response_frame" }, new object[] { null });
+        classDict[(object)"create_message_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "create_message_event", new IronPython.Runtime.Calls.CallTargetWithContext4(create_message_event), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"cancel_message_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "cancel_message_event", new IronPython.Runtime.Calls.CallTargetWithContext4(cancel_message_event), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"cancel_all_message_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "cancel_all_message_events", new IronPython.Runtime.Calls.CallTargetWithContext4(cancel_all_message_events), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"get_active_message_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_active_message_events", new IronPython.Runtime.Calls.CallTargetWithContext4(get_active_message_events), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"_received_message_confirmation_callback"] = new IronPython.Runtime.Calls.Function3(myModule__py, "_received_message_confirmation_callback", new IronPython.Runtime.Calls.CallTargetWithContext3(_received_message_confirmation_callback), new string[] { "self", "response_record", "response_frame" }, new object[] { null });
+        classDict[(object)"confirm_message_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "confirm_message_event", new IronPython.Runtime.Calls.CallTargetWithContext5(confirm_message_event), new string[] { "self", "_params_dict", "cluster_id", "record", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)), null }, false, true);
+        classDict[(object)"get_last_message_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_last_message_event", new IronPython.Runtime.Calls.CallTargetWithContext4(get_last_message_event), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"clear_message_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "clear_message_events", new IronPython.Runtime.Calls.CallTargetWithContext4(clear_message_events), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_MESSAGE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"_received_display_message_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_received_display_message_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(_received_display_message_callback), new string[] { "self", "status", "response_record", "response_frame" }, new object[] { null });
+        classDict[(object)"_received_cancel_message_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_received_cancel_message_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(_received_cancel_message_callback), new string[] { "self", "status", "response_record", "response_frame" }, new object[] { null });
+        classDict[(object)"_updated_active_message_callback"] = new IronPython.Runtime.Calls.Function2(myModule__py, "_updated_active_message_callback", new IronPython.Runtime.Calls.CallTargetWithContext2(_updated_active_message_callback), new string[] { "self", "response_record" }, new object[0]);
+        classDict[(object)"create_price_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "create_price_event", new IronPython.Runtime.Calls.CallTargetWithContext4(create_price_event), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"cancel_all_price_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "cancel_all_price_events", new IronPython.Runtime.Calls.CallTargetWithContext4(cancel_all_price_events), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"get_active_price_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_active_price_events", new IronPython.Runtime.Calls.CallTargetWithContext4(get_active_price_events), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"get_current_price_event"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_current_price_event", new IronPython.Runtime.Calls.CallTargetWithContext4(get_current_price_event), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"get_scheduled_price_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "get_scheduled_price_events", new IronPython.Runtime.Calls.CallTargetWithContext5(get_scheduled_price_events), new string[] { "self", "_params_dict", "cluster_id", "record", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)), null }, false, true);
+        classDict[(object)"clear_price_events"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "clear_price_events", new IronPython.Runtime.Calls.CallTargetWithContext4(clear_price_events), new string[] { "self", "_params_dict", "cluster_id", "extra_params" }, new object[] { IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(SE_Clusters, myModule__py, "SE_Clusters"), new IronPython.Runtime.SymbolId(symbol_PRICE_CLUSTER_ID)) }, false, true);
+        classDict[(object)"_received_publish_price_callback"] = new IronPython.Runtime.Calls.Function4(myModule__py, "_received_publish_price_callback", new IronPython.Runtime.Calls.CallTargetWithContext4(_received_publish_price_callback), new string[] { "self", "status", "response_record", "response_frame" }, new object[] { null });
+        classDict[(object)"_updated_active_price_callback"] = new IronPython.Runtime.Calls.Function2(myModule__py, "_updated_active_price_callback", new IronPython.Runtime.Calls.CallTargetWithContext2(_updated_active_price_callback), new string[] { "self", "response_record" }, new object[0]);
         return classDict;
     }
 }
