@@ -1,193 +1,731 @@
-using System;
 using IronPython.Runtime;
 using IronPython.Runtime.Operations;
-using IronPython.Runtime.Calls;
 using IronPython.Compiler;
+using IronPython.Runtime.Calls;
 
-public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
-    #region Generated Global Code
+[PythonType(typeof(IronPython.Runtime.Dict))]
+public partial class ZDO_Profile : CompiledModule
+{
+    [PythonHiddenField]
+    public static PythonModule myModule__py;
+    public static BuiltinWrapper __doc__;
+    private static int symbol_profile_id;
+    private static int symbol_SERVER_BIT;
+    private static int symbol_CLIENT_MASK;
+    private static int symbol__extra_init;
+    private static int symbol_handle_message;
+    private static int symbol_ZDO_PROFILE_ID;
+    internal static readonly object gpq = 0x8000;
+    internal static readonly object gpr = 0x7FFF;
+    private static int symbol_Endpoint;
+    private static int symbol_add_cluster;
+    internal static readonly object gps = 0;
+    private static int symbol_ADDR_SHORT_LENGTH;
+    private static int symbol_addr_short_to_addr_extended;
+    internal static readonly object gpt = 3;
+    private static int symbol_DEVICE_ANNCE_CLUSTER_ID;
+    private static int symbol_send_error_message;
+    private static int symbol_WARNING;
+    internal static readonly object gpu = 4;
+    private static int symbol_select;
+    private static int symbol_socket;
+    internal static readonly object gpv = 1;
+    internal static readonly object gpw = 2;
+    private static int symbol_client_clusters;
+    private static int symbol_ERROR;
+    private static int symbol_server_clusters;
+    private static int symbol_XBS_OPT_RX_BCADDR;
+    private static int symbol_DEBUG;
+    private static int symbol_NOT_SUPPORTED;
+    private static int symbol_send_message;
+    private static int symbol_export;
+    private static int symbol_address;
+    private static int symbol_transaction_sequence_number;
+    private static int symbol_payload;
+    private static int symbol_match_frame;
+    private static int symbol_frame;
+    private static int symbol_active;
+    private static int symbol_Conversation;
+    private static int symbol_responding_devices;
+    private static int symbol_BroadcastConversation;
+    private static int symbol_extract;
+    private static int symbol_nwk_addr;
+    private static int symbol_unpack;
+    private static int symbol_pack;
+    private static int symbol_Record;
+    private static int symbol_status;
+    private static int symbol_logical_type;
+    private static int symbol_complex_desc_avail;
+    private static int symbol_user_desc_avail;
+    private static int symbol_aps_flags;
+    private static int symbol_frequency_band;
+    private static int symbol_mac_capability_flags;
+    private static int symbol_manufacturer_code;
+    private static int symbol_max_buffer_size;
+    private static int symbol_max_incoming_transfer_size;
+    private static int symbol_server_mask;
+    private static int symbol_max_outgoing_transfer_size;
+    private static int symbol_descriptor_capability_field;
+    private static int symbol_SUCCESS;
+    internal static readonly object gpx = 16;
+    internal static readonly object gpy = 0x07;
+    internal static readonly object gpz = 0x08;
+    internal static readonly object gqa = 0x10;
+    private static int symbol_current_power_mode;
+    private static int symbol_available_power_sources;
+    private static int symbol_current_power_source;
+    private static int symbol_current_power_source_level;
+    internal static readonly object gqb = 0x0F;
+    private static int symbol_endpoint_id;
+    private static int symbol_device_id;
+    private static int symbol_device_version;
+    private static int symbol_input_cluster_id_list;
+    private static int symbol_output_cluster_id_list;
+    internal static readonly object gqc = 11;
+    private static int symbol_endpoint_id_list;
+    internal static readonly object gqd = 5;
+    private static int symbol_IEEE_addr;
+    private static int symbol_capability;
+    private static int symbol_join_time;
+    private static int symbol_server_or_client;
+    private static int symbol_response_record_type;
+    private static int symbol_send_command;
+    private static int symbol_default_callback;
+    private static int symbol_CLIENT;
+    private static int symbol_next_sequence_number;
+    private static int symbol_endpoint;
+    private static int symbol_cluster_id;
+    private static int symbol_default_error_callback;
+    private static int symbol_BROADCAST_MAC;
+    private static int symbol_conversations;
+    private static int symbol_send_frame;
+    private static int symbol_callback;
+    private static int symbol_error_callback;
+    private static int symbol_zigbee_node;
+    private static int symbol_addr_extended;
+    private static int symbol_Cluster;
+    private static int symbol_request_record_type;
+    private static int symbol_populate_response_record;
+    private static int symbol_SERVER;
+    private static int symbol_get_nwk_addr;
+    private static int symbol_BROADCAST_SHORT_ADDR;
+    private static int symbol_NO_DESCRIPTOR;
+    private static int symbol_NODE_DESC_REQ_CLUSTER_ID;
+    private static int symbol_address_string_to_short;
+    private static int symbol_POWER_DESC_REQ_CLUSTER_ID;
+    private static int symbol_SIMPLE_DESC_REQ_CLUSTER_ID;
+    private static int symbol_SIMPLE_DESC_RSP_CLUSTER_ID;
+    internal static readonly object gqe = 240;
+    private static int symbol_INVALID_EP;
+    private static int symbol_endpoints;
+    private static int symbol_NOT_ACTIVE;
+    private static int symbol_ACTIVE_EP_REQ_CLUSTER_ID;
+    private static int symbol_ACTIVE_EP_RSP_CLUSTER_ID;
+    private static int symbol_MATCH_DESC_REQ_CLUSTER_ID;
+    internal static readonly object gqf = 0xFFFD;
+    private static int symbol_MATCH_DESC_RSP_CLUSTER_ID;
+    private static int symbol_values;
+    private static int symbol_register_callback;
+    private static int symbol_unregister_callback;
+    private static int symbol_MGMT_LEAVE_CLUSTER_ID;
+    private static int symbol_MGMT_PERMIT_JOINING_CLUSTER_ID;
+    private static int symbol___version__;
+    private static int symbol_struct;
+    private static int symbol_Misc_Types;
+    private static int symbol_Misc_Utilities;
+    private static int symbol_ZDO_Endpoint;
+    private static int symbol_ZDO_Frame;
+    private static int symbol_ZDO_Conversation;
+    private static int symbol_ZDO_BroadcastConversation;
+    private static int symbol_Node_Desc_req;
+    private static int symbol_Node_Desc_rsp;
+    private static int symbol_Power_Desc_req;
+    private static int symbol_Power_Desc_rsp;
+    private static int symbol_Simple_Desc_req;
+    private static int symbol_Simple_Desc_rsp;
+    private static int symbol_Active_EP_req;
+    private static int symbol_Active_EP_rsp;
+    private static int symbol_Match_Desc_req;
+    private static int symbol_Match_Desc_rsp;
+    private static int symbol_Device_Annce;
+    private static int symbol_Mgmt_Leave_req;
+    private static int symbol_Mgmt_Leave_rsp;
+    private static int symbol_Mgmt_Permit_Joining_req;
+    private static int symbol_Mgmt_Permit_Joining_rsp;
+    private static int symbol_ZDO_ClientCluster;
+    private static int symbol_ZDO_ServerCluster;
+    private static int symbol_ZDO_Node_Desc_req_cluster;
+    private static int symbol_ZDO_Power_Desc_req_cluster;
+    private static int symbol_ZDO_Simple_Desc_req_cluster;
+    private static int symbol_ZDO_Simple_Desc_rsp_cluster;
+    private static int symbol_ZDO_Active_EP_req_cluster;
+    private static int symbol_ZDO_Active_EP_rsp_cluster;
+    private static int symbol_ZDO_Match_Desc_req_cluster;
+    private static int symbol_ZDO_Match_Desc_rsp_cluster;
+    private static int symbol_ZDO_Device_annce_cluster;
+    private static int symbol_ZDO_Mgmt_Leave_req_cluster;
+    private static int symbol_ZDO_Mgmt_Permit_Joining_req_cluster;
+    public static BuiltinWrapper len;
+    private static int symbol_len;
+    public static object Digi_XBee;
+    private static int symbol_Digi_XBee;
+    public static object ZDO_Clusters;
+    private static int symbol_ZDO_Clusters;
+    public static object Error_Severity;
+    private static int symbol_Error_Severity;
+    public static BuiltinWrapper str;
+    private static int symbol_str;
+    public static BuiltinWrapper False;
+    private static int symbol_False;
+    public static BuiltinWrapper Exception;
+    private static int symbol_Exception;
+    public static BuiltinWrapper True;
+    private static int symbol_True;
+    public static BuiltinWrapper chr;
+    private static int symbol_chr;
+    public static object ZDO_Status;
+    private static int symbol_ZDO_Status;
+    public static object ZDO_Misc;
+    private static int symbol_ZDO_Misc;
+    public static BuiltinWrapper ord;
+    private static int symbol_ord;
+    public static BuiltinWrapper range;
+    private static int symbol_range;
+    public static BuiltinWrapper sorted;
+    private static int symbol_sorted;
+    public static object status;
+    public static object Cluster_Type;
+    private static int symbol_Cluster_Type;
+    public static object __name__;
+    public static object __version__;
+    public static object socket;
+    public static object Endpoint;
+    public static object Cluster;
+    public static object Conversation;
+    public static object select;
+    public static object @struct;
+    public static object Misc_Types;
+    public static object Misc_Utilities;
+    public static object ZDO_Endpoint;
+    public static object ZDO_Frame;
+    public static object ZDO_Conversation;
+    public static object ZDO_BroadcastConversation;
+    public static object Node_Desc_req;
+    public static object Node_Desc_rsp;
+    public static object Power_Desc_req;
+    public static object Power_Desc_rsp;
+    public static object Simple_Desc_req;
+    public static object Simple_Desc_rsp;
+    public static object Active_EP_req;
+    public static object Active_EP_rsp;
+    public static object Match_Desc_req;
+    public static object Match_Desc_rsp;
+    public static object Device_Annce;
+    public static object Mgmt_Leave_req;
+    public static object Mgmt_Leave_rsp;
+    public static object Mgmt_Permit_Joining_req;
+    public static object Mgmt_Permit_Joining_rsp;
+    public static object ZDO_ClientCluster;
+    public static object ZDO_ServerCluster;
+    public static object ZDO_Node_Desc_req_cluster;
+    public static object ZDO_Power_Desc_req_cluster;
+    public static object ZDO_Simple_Desc_req_cluster;
+    public static object ZDO_Simple_Desc_rsp_cluster;
+    public static object ZDO_Active_EP_req_cluster;
+    public static object ZDO_Active_EP_rsp_cluster;
+    public static object ZDO_Match_Desc_req_cluster;
+    public static object ZDO_Match_Desc_rsp_cluster;
+    public static object ZDO_Device_annce_cluster;
+    public static object ZDO_Mgmt_Leave_req_cluster;
+    public static object ZDO_Mgmt_Permit_Joining_req_cluster;
+    public static SymbolId[] ExtraKeysCache;
 
-    public static object _extra_init(FunctionEnvironment8Dictionary env, object self) {
-        bool completed = false;
-        bool traceBackUpdated = false;
-        int line = 42;
-        try {
-            // Endpoint.Endpoint._extra_init(self)
-            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Endpoint, ((IronPython.Runtime.Calls.ICallerContext)env), "Endpoint"), new IronPython.Runtime.SymbolId(symbol_Endpoint)), new IronPython.Runtime.SymbolId(symbol__extra_init)), self);
-            // self.add_cluster(ZDO_Node_Desc_req_cluster)
-            line = 44;
-            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_add_cluster)), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZDO_Node_Desc_req_cluster, ((IronPython.Runtime.Calls.ICallerContext)env), "ZDO_Node_Desc_req_cluster"));
-            // self.add_cluster(ZDO_Power_Desc_req_cluster)
-            line = 45;
-            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_add_cluster)), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZDO_Power_Desc_req_cluster, ((IronPython.Runtime.Calls.ICallerContext)env), "ZDO_Power_Desc_req_cluster"));
-            // self.add_cluster(ZDO_Simple_Desc_req_cluster)
-            line = 46;
-            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_add_cluster)), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZDO_Simple_Desc_req_cluster, ((IronPython.Runtime.Calls.ICallerContext)env), "ZDO_Simple_Desc_req_cluster"));
-            // self.add_cluster(ZDO_Simple_Desc_rsp_cluster)
-            line = 47;
-            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_add_cluster)), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZDO_Simple_Desc_rsp_cluster, ((IronPython.Runtime.Calls.ICallerContext)env), "ZDO_Simple_Desc_rsp_cluster"));
-            // self.add_cluster(ZDO_Active_EP_req_cluster)
-            line = 48;
-            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_add_cluster)), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZDO_Active_EP_req_cluster, ((IronPython.Runtime.Calls.ICallerContext)env), "ZDO_Active_EP_req_cluster"));
-            // self.add_cluster(ZDO_Active_EP_rsp_cluster)
-            line = 49;
-            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_add_cluster)), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZDO_Active_EP_rsp_cluster, ((IronPython.Runtime.Calls.ICallerContext)env), "ZDO_Active_EP_rsp_cluster"));
-            // self.add_cluster(ZDO_Match_Desc_req_cluster)
-            line = 50;
-            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_add_cluster)), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZDO_Match_Desc_req_cluster, ((IronPython.Runtime.Calls.ICallerContext)env), "ZDO_Match_Desc_req_cluster"));
-            // self.add_cluster(ZDO_Match_Desc_rsp_cluster)
-            line = 51;
-            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_add_cluster)), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZDO_Match_Desc_rsp_cluster, ((IronPython.Runtime.Calls.ICallerContext)env), "ZDO_Match_Desc_rsp_cluster"));
-            // self.add_cluster(ZDO_Device_annce_cluster)
-            line = 52;
-            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_add_cluster)), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZDO_Device_annce_cluster, ((IronPython.Runtime.Calls.ICallerContext)env), "ZDO_Device_annce_cluster"));
-            // self.add_cluster(ZDO_Mgmt_Leave_req_cluster)
-            line = 53;
-            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_add_cluster)), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZDO_Mgmt_Leave_req_cluster, ((IronPython.Runtime.Calls.ICallerContext)env), "ZDO_Mgmt_Leave_req_cluster"));
-            // self.add_cluster(ZDO_Mgmt_Permit_Joining_req_cluster)
-            line = 54;
-            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_add_cluster)), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZDO_Mgmt_Permit_Joining_req_cluster, ((IronPython.Runtime.Calls.ICallerContext)env), "ZDO_Mgmt_Permit_Joining_req_cluster"));
-            object ret = null;
-            completed = true;
-            return ret;
-        } finally {
-            if (!completed) IronPython.Runtime.Operations.Ops.UpdateTraceBack(((IronPython.Runtime.Calls.ICallerContext)env), "SE Framework\\src\\ZDO_Profile.py", line, "_extra_init", ref traceBackUpdated);
-        }
+    public ZDO_Profile()
+    {
     }
 
-    public static object handle_message(FunctionEnvironment8Dictionary env, object self, object payload, object source_address) {
-        bool traceBackUpdated = false;
-        bool completed = false;
-        int line = 58;
+    public override void Initialize()
+    {
+        object retval;
+        __doc__.CurrentValue = retval = null;
+        int lineNoRef = 21;
+        __version__ = "1.0.0";
+        lineNoRef = 23;
+        socket = Ops.Import(myModule__py, "socket");
+        lineNoRef = 24;
+        Ops.ImportStar(myModule__py, "ZDO_Constants");
+        lineNoRef = 25;
+        Endpoint = Ops.Import(myModule__py, "Endpoint");
+        lineNoRef = 26;
+        Cluster = Ops.Import(myModule__py, "Cluster");
+        lineNoRef = 27;
+        Conversation = Ops.Import(myModule__py, "Conversation");
+        lineNoRef = 28;
+        select = Ops.Import(myModule__py, "select");
+        lineNoRef = 29;
+        @struct = Ops.Import(myModule__py, "struct");
+        lineNoRef = 30;
+        Misc_Types = Ops.Import(myModule__py, "Misc_Types");
+        lineNoRef = 31;
+        Misc_Utilities = Ops.Import(myModule__py, "Misc_Utilities");
+        lineNoRef = 35;
+        ZDO_Endpoint = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Endpoint", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Endpoint, myModule__py, "Endpoint"), new SymbolId(symbol_Endpoint)) }), gqg(null, null));
+        lineNoRef = 114;
+        ZDO_Frame = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Frame", Ops.MakeTuple(new object[] { }), gqj(null, null));
+        lineNoRef = 131;
+        ZDO_Conversation = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Conversation", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Conversation, myModule__py, "Conversation"), new SymbolId(symbol_Conversation)) }), gqm(null, null));
+        lineNoRef = 142;
+        ZDO_BroadcastConversation = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_BroadcastConversation", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Conversation, myModule__py, "Conversation"), new SymbolId(symbol_BroadcastConversation)) }), gqo(null, null));
+        lineNoRef = 160;
+        Node_Desc_req = Ops.MakeClass(myModule__py, (string)__name__, "Node_Desc_req", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), gqq(null, null));
+        lineNoRef = 176;
+        Node_Desc_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Node_Desc_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), gqu(null, null));
+        lineNoRef = 253;
+        Power_Desc_req = Ops.MakeClass(myModule__py, (string)__name__, "Power_Desc_req", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(Node_Desc_req, myModule__py, "Node_Desc_req") }), gqx(null, null));
+        lineNoRef = 265;
+        Power_Desc_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Power_Desc_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), gqz(null, null));
+        lineNoRef = 306;
+        Simple_Desc_req = Ops.MakeClass(myModule__py, (string)__name__, "Simple_Desc_req", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), grc(null, null));
+        lineNoRef = 324;
+        Simple_Desc_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Simple_Desc_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), grg(null, null));
+        lineNoRef = 409;
+        Active_EP_req = Ops.MakeClass(myModule__py, (string)__name__, "Active_EP_req", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(Node_Desc_req, myModule__py, "Node_Desc_req") }), grk(null, null));
+        lineNoRef = 414;
+        Active_EP_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Active_EP_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), grl(null, null));
+        lineNoRef = 442;
+        Match_Desc_req = Ops.MakeClass(myModule__py, (string)__name__, "Match_Desc_req", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), grp(null, null));
+        lineNoRef = 489;
+        Match_Desc_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Match_Desc_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), grt(null, null));
+        lineNoRef = 516;
+        Device_Annce = Ops.MakeClass(myModule__py, (string)__name__, "Device_Annce", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), grx(null, null));
+        lineNoRef = 541;
+        Mgmt_Leave_req = Ops.MakeClass(myModule__py, (string)__name__, "Mgmt_Leave_req", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), gsa(null, null));
+        lineNoRef = 548;
+        Mgmt_Leave_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Mgmt_Leave_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), gsc(null, null));
+        lineNoRef = 563;
+        Mgmt_Permit_Joining_req = Ops.MakeClass(myModule__py, (string)__name__, "Mgmt_Permit_Joining_req", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), gsg(null, null));
+        lineNoRef = 573;
+        Mgmt_Permit_Joining_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Mgmt_Permit_Joining_rsp", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(Mgmt_Leave_rsp, myModule__py, "Mgmt_Leave_rsp") }), gsj(null, null));
+        lineNoRef = 580;
+        ZDO_ClientCluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_ClientCluster", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster, myModule__py, "Cluster"), new SymbolId(symbol_Cluster)) }), gsk(null, null));
+        lineNoRef = 649;
+        ZDO_ServerCluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_ServerCluster", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster, myModule__py, "Cluster"), new SymbolId(symbol_Cluster)) }), gso(null, null));
+        lineNoRef = 701;
+        ZDO_Node_Desc_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Node_Desc_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), gsr(null, null));
+        lineNoRef = 711;
+        ZDO_Power_Desc_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Power_Desc_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), gst(null, null));
+        lineNoRef = 721;
+        ZDO_Simple_Desc_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Simple_Desc_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), gsv(null, null));
+        lineNoRef = 731;
+        ZDO_Simple_Desc_rsp_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Simple_Desc_rsp_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ServerCluster, myModule__py, "ZDO_ServerCluster") }), gsx(null, null));
+        lineNoRef = 756;
+        ZDO_Active_EP_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Active_EP_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), gsz(null, null));
+        lineNoRef = 766;
+        ZDO_Active_EP_rsp_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Active_EP_rsp_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ServerCluster, myModule__py, "ZDO_ServerCluster") }), gtb(null, null));
+        lineNoRef = 779;
+        ZDO_Match_Desc_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Match_Desc_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), gtd(null, null));
+        lineNoRef = 793;
+        ZDO_Match_Desc_rsp_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Match_Desc_rsp_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ServerCluster, myModule__py, "ZDO_ServerCluster") }), gtf(null, null));
+        lineNoRef = 825;
+        ZDO_Device_annce_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Device_annce_cluster", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster, myModule__py, "Cluster"), new SymbolId(symbol_Cluster)) }), gth(null, null));
+        lineNoRef = 859;
+        ZDO_Mgmt_Leave_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Mgmt_Leave_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), gtm(null, null));
+        lineNoRef = 868;
+        ZDO_Mgmt_Permit_Joining_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Mgmt_Permit_Joining_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), gto(null, null));
+        lineNoRef = 16707566;
+    }
+
+    public static object gqw(FunctionEnvironment8Dictionary context, object self, object buffer)
+    {
+        bool completed = false, traceBackUpdated = false;
+        int line = 208;
         try {
-            if (IronPython.Runtime.Operations.Ops.EqualRetBool(IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(len.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "len"), IronPython.Runtime.Operations.Ops.GetIndex(source_address, gps)),
-              IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Digi_XBee, ((IronPython.Runtime.Calls.ICallerContext)env), "Digi_XBee"), new IronPython.Runtime.SymbolId(symbol_ADDR_SHORT_LENGTH)))) {
-                line = 59;
-                object addr_extended = IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_addr_short_to_addr_extended)), IronPython.Runtime.Operations.Ops.GetIndex(source_address, gps));
-                line = 60;
-                if (IronPython.Runtime.Operations.Ops.IsRetBool(addr_extended, null)) {
-                    line = 62;
-                    if (IronPython.Runtime.Operations.Ops.NotEqualRetBool(IronPython.Runtime.Operations.Ops.GetIndex(source_address, gpt), IronPython.Runtime.Operations.Ops.BitwiseAnd(IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZDO_Clusters, ((IronPython.Runtime.Calls.ICallerContext)env), "ZDO_Clusters"), new IronPython.Runtime.SymbolId(symbol_DEVICE_ANNCE_CLUSTER_ID)),
-                      IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_CLIENT_MASK))))) {
-                        line = 63;
-                        IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_send_error_message)), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Error_Severity, ((IronPython.Runtime.Calls.ICallerContext)env), "Error_Severity"), new IronPython.Runtime.SymbolId(symbol_WARNING)), IronPython.Runtime.Operations.Ops.Mod(("ZDO endpoint could not convert short address in %s, message ignored"), IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(str.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "str"), IronPython.Runtime.Operations.Ops.GetIndex(source_address, IronPython.Runtime.Operations.Ops.MakeSlice(gps, gpu, null)))));
-                        line = 64;
-                        object selected = IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(select, ((IronPython.Runtime.Calls.ICallerContext)env), "select"), new IronPython.Runtime.SymbolId(symbol_select)), IronPython.Runtime.Operations.Ops.MakeList(new object[] { IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_socket)) }), IronPython.Runtime.Operations.Ops.MakeList(new object[0]), IronPython.Runtime.Operations.Ops.MakeList(new object[0]), gps);
-                        int expectedCount = 3;
-                        object[] selectedValues = new object[expectedCount];
-                        System.Collections.IEnumerator selectedEnumerator = IronPython.Runtime.Operations.Ops.GetEnumeratorForUnpack(selected);
-                        int actualCount = IronPython.Runtime.Operations.Ops.GetEnumeratorValues(selectedEnumerator, ref selectedValues);
-                        if (expectedCount != actualCount) throw IronPython.Runtime.Operations.Ops.ValueErrorForUnpackMismatch(expectedCount, actualCount);
-                        line = 65;
-                        completed = true;
-                        return null;
-                    }
-                } else {
-                    line = 68;
-                    source_address = IronPython.Runtime.Operations.Ops.Add(IronPython.Runtime.Operations.Ops.MakeTuple(new object[] { addr_extended }), IronPython.Runtime.Operations.Ops.GetIndex(source_address, IronPython.Runtime.Operations.Ops.MakeSlice(gpv, null, null)));
-                }
-            }
-            line = 70;
-            if (IronPython.Runtime.Operations.Ops.EqualRetBool(IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_profile_id)),
-              IronPython.Runtime.Operations.Ops.GetIndex(source_address, gpw))) {
-                line = 71;
-                object message_handled = IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(False.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "False");
-                line = 72;
-                object frame = IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZDO_Frame, ((IronPython.Runtime.Calls.ICallerContext)env), "ZDO_Frame"), payload, source_address);
-                line = 73;
-                if (IronPython.Runtime.Operations.Ops.IsTrue(IronPython.Runtime.Operations.Ops.BitwiseAnd(IronPython.Runtime.Operations.Ops.GetIndex(source_address, gpt), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_SERVER_BIT))))) {
-                    line = 74;
-                    object cluster_id = IronPython.Runtime.Operations.Ops.BitwiseAnd(IronPython.Runtime.Operations.Ops.GetIndex(source_address, gpt), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_CLIENT_MASK)));
-                    line = 75;
-                    if (IronPython.Runtime.Operations.Ops.InRetBool(cluster_id, IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_client_clusters)))) {
-                        line = 76;
-                        bool handlerReturned = false;
-                        try {
-                            line = 77;
-                            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetIndex(IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_client_clusters)), cluster_id), new IronPython.Runtime.SymbolId(symbol_handle_message)), frame);
-                            handlerReturned = true;
-                            line = 81;
-                            message_handled = IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(True.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "True");
-                        } catch (System.Exception ex) {
-                            if (handlerReturned) throw;
-                            IronPython.Runtime.Operations.Ops.UpdateTraceBack(((IronPython.Runtime.Calls.ICallerContext)env), "SE Framework\\src\\ZDO_Profile.py", line, "handle_message", ref traceBackUpdated);
-                            object pythonException = IronPython.Runtime.Operations.Ops.ExtractException(ex, ((IronPython.Runtime.Calls.ICallerContext)env));
-                            line = 78;
-                            object error = IronPython.Runtime.Operations.Ops.CheckException(pythonException, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "Exception"));
-                            if (error == null) throw;
-                            line = 79;
-                            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_send_error_message)), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Error_Severity, ((IronPython.Runtime.Calls.ICallerContext)env), "Error_Severity"), new IronPython.Runtime.SymbolId(symbol_ERROR)), IronPython.Runtime.Operations.Ops.Mod(("Exception while handling message from %s in client cluster 0x%04X, ZDO Endpoint: %s"), IronPython.Runtime.Operations.Ops.MakeTuple(new object[] { IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(str.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "str"), IronPython.Runtime.Operations.Ops.GetIndex(source_address, IronPython.Runtime.Operations.Ops.MakeSlice(null, gpu, null))), cluster_id, error })));
-                            IronPython.Runtime.Operations.Ops.ClearException(((IronPython.Runtime.Calls.ICallerContext)env));
-                            traceBackUpdated = false;
-                        }
-                    }
-                } else {
-                    line = 83;
-                    object cluster_id = IronPython.Runtime.Operations.Ops.BitwiseOr(IronPython.Runtime.Operations.Ops.GetIndex(source_address, gpt), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_SERVER_BIT)));
-                    line = 84;
-                    if (IronPython.Runtime.Operations.Ops.InRetBool(cluster_id, IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_server_clusters)))) {
-                        line = 85;
-                        bool handlerReturned = false;
-                        try {
-                            line = 86;
-                            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetIndex(IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_server_clusters)), cluster_id), new IronPython.Runtime.SymbolId(symbol_handle_message)), frame);
-                            handlerReturned = true;
-                            line = 90;
-                            message_handled = IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(True.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "True");
-                        } catch (System.Exception ex) {
-                            if (handlerReturned) throw;
-                            IronPython.Runtime.Operations.Ops.UpdateTraceBack(((IronPython.Runtime.Calls.ICallerContext)env), "SE Framework\\src\\ZDO_Profile.py", line, "handle_message", ref traceBackUpdated);
-                            object pythonException = IronPython.Runtime.Operations.Ops.ExtractException(ex, ((IronPython.Runtime.Calls.ICallerContext)env));
-                            line = 87;
-                            object error = IronPython.Runtime.Operations.Ops.CheckException(pythonException, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "Exception"));
-                            if (error == null) throw;
-                            line = 88;
-                            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_send_error_message)), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Error_Severity, ((IronPython.Runtime.Calls.ICallerContext)env), "Error_Severity"), new IronPython.Runtime.SymbolId(symbol_ERROR)), IronPython.Runtime.Operations.Ops.Mod(("Exception while handling message from %s in server cluster 0x%04X, ZDO Endpoint: %s"), IronPython.Runtime.Operations.Ops.MakeTuple(new object[] { IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(str.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "str"), IronPython.Runtime.Operations.Ops.GetIndex(source_address, IronPython.Runtime.Operations.Ops.MakeSlice(null, gpu, null))), cluster_id, error })));
-                            IronPython.Runtime.Operations.Ops.ClearException(((IronPython.Runtime.Calls.ICallerContext)env));
-                            traceBackUpdated = false;
-                        }
-                    }
-                }
-                line = 92;
-                if (IronPython.Runtime.Operations.Ops.EqualRetBool(message_handled, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(False.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "False"))) {
-                    line = 96;
-                    object warn = IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(False.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "False");
-                    line = 97;
-                    object is_broadcast = IronPython.Runtime.Operations.Ops.GreaterThan(IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(len.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "len"), source_address), gpu);
-                    if (IronPython.Runtime.Operations.Ops.IsTrue(is_broadcast)) is_broadcast = IronPython.Runtime.Operations.Ops.BitwiseAnd(IronPython.Runtime.Operations.Ops.GetIndex(source_address, gpu), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(socket, ((IronPython.Runtime.Calls.ICallerContext)env), "socket"), new IronPython.Runtime.SymbolId(symbol_XBS_OPT_RX_BCADDR)));
-                    if (IronPython.Runtime.Operations.Ops.IsTrue(is_broadcast)) {
-                        line = 98;
-                        warn = IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(True.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "True");
-                    }
-                    line = 99;
-                    if (IronPython.Runtime.Operations.Ops.IsTrue(warn)) {
-                        line = 100;
-                        IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_send_error_message)), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Error_Severity, ((IronPython.Runtime.Calls.ICallerContext)env), "Error_Severity"), new IronPython.Runtime.SymbolId(symbol_DEBUG)), IronPython.Runtime.Operations.Ops.Mod(("Message from %s, ZDO Endpoint received a broadcast for an unimplemented cluster"), IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(str.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "str"), IronPython.Runtime.Operations.Ops.GetIndex(source_address, IronPython.Runtime.Operations.Ops.MakeSlice(null, gpu, null)))));
-                    } else {
-                        line = 102;
-                        IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_send_error_message)), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Error_Severity, ((IronPython.Runtime.Calls.ICallerContext)env), "Error_Severity"), new IronPython.Runtime.SymbolId(symbol_DEBUG)), IronPython.Runtime.Operations.Ops.Mod(("Message from %s, ZDO Endpoint received a message for an unimplemented cluster"), IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(str.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "str"), IronPython.Runtime.Operations.Ops.GetIndex(source_address, IronPython.Runtime.Operations.Ops.MakeSlice(null, gpu, null)))));
-                        line = 103;
-                        if (IronPython.Runtime.Operations.Ops.IsTrue(IronPython.Runtime.Operations.Ops.Not(IronPython.Runtime.Operations.Ops.BitwiseAnd(IronPython.Runtime.Operations.Ops.GetIndex(source_address, gpt), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_SERVER_BIT)))))) {
-                            line = 106;
-                            object resp_addr = IronPython.Runtime.Operations.Ops.MakeTuple(new object[] { IronPython.Runtime.Operations.Ops.GetIndex(source_address, gps), IronPython.Runtime.Operations.Ops.GetIndex(source_address, gpv),
-                                IronPython.Runtime.Operations.Ops.GetIndex(source_address, gpw), IronPython.Runtime.Operations.Ops.BitwiseOr(IronPython.Runtime.Operations.Ops.GetIndex(source_address, gpt), gpq) });
-                            line = 107;
-                            payload = IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(chr.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "chr"), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZDO_Status, ((IronPython.Runtime.Calls.ICallerContext)env), "ZDO_Status"), new IronPython.Runtime.SymbolId(symbol_NOT_SUPPORTED)));
-                            line = 108;
-                            IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_send_message)), resp_addr, payload);
-                        }
-                    }
-                }
-            } else {
-                line = 110;
-                IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_send_error_message)), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(Error_Severity, ((IronPython.Runtime.Calls.ICallerContext)env), "Error_Severity"), new IronPython.Runtime.SymbolId(symbol_DEBUG)), IronPython.Runtime.Operations.Ops.Mod(("Message from %s, ZDO Endpoint received a message with the wrong profile ID, should be 0x%04X"), IronPython.Runtime.Operations.Ops.MakeTuple(new object[] { IronPython.Runtime.Operations.Ops.CallWithContext(((IronPython.Runtime.Calls.ICallerContext)env), IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(str.CurrentValue, ((IronPython.Runtime.Calls.ICallerContext)env), "str"), IronPython.Runtime.Operations.Ops.GetIndex(source_address, IronPython.Runtime.Operations.Ops.MakeSlice(null, gpu, null))), IronPython.Runtime.Operations.Ops.GetAttr(((IronPython.Runtime.Calls.ICallerContext)env), self, new IronPython.Runtime.SymbolId(symbol_profile_id)) })));
+            object[] values = UnpackValues(context, "<BH", Ops.GetIndex(buffer, Ops.MakeSlice(null, gpt, null)), 2);
+            Ops.SetAttrStackHelper(values[0], self, new SymbolId(symbol_status), context);
+            Ops.SetAttrStackHelper(values[1], self, new SymbolId(symbol_nwk_addr), context);
+            line = 209;
+            if (Ops.EqualRetBool(Ops.GetAttr(context, self, new SymbolId(symbol_status)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(ZDO_Status, context, "ZDO_Status"), new SymbolId(symbol_SUCCESS)))) {
+                line = 210;
+                values = UnpackValues(context, "<BBBHBHHHB", Ops.GetIndex(buffer, Ops.MakeSlice(gpt, gpx, null)), 9);
+                int[] fields = { symbol_mac_capability_flags, symbol_manufacturer_code, symbol_max_buffer_size, symbol_max_incoming_transfer_size, symbol_server_mask, symbol_max_outgoing_transfer_size, symbol_descriptor_capability_field };
+                for (int i = 0; i < fields.Length; i++) Ops.SetAttrStackHelper(values[i + 2], self, new SymbolId(fields[i]), context);
+                line = 214;
+                Ops.SetAttrStackHelper(Ops.BitwiseAnd(values[0], gpy), self, new SymbolId(symbol_logical_type), context);
+                Ops.SetAttrStackHelper(Ops.NotEqual(Ops.BitwiseAnd(values[0], gpz), gps), self, new SymbolId(symbol_complex_desc_avail), context);
+                Ops.SetAttrStackHelper(Ops.NotEqual(Ops.BitwiseAnd(values[0], gqa), gps), self, new SymbolId(symbol_user_desc_avail), context);
+                Ops.SetAttrStackHelper(Ops.BitwiseAnd(values[1], gpy), self, new SymbolId(symbol_aps_flags), context);
+                Ops.SetAttrStackHelper(Ops.RightShift(values[1], gpt), self, new SymbolId(symbol_frequency_band), context);
             }
             completed = true;
             return null;
-        } finally {
-            if (!completed) IronPython.Runtime.Operations.Ops.UpdateTraceBack(((IronPython.Runtime.Calls.ICallerContext)env), "SE Framework\\src\\ZDO_Profile.py", line, "handle_message", ref traceBackUpdated);
-        }
+        } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "extract", ref traceBackUpdated); }
     }
 
-    #endregion
+    public static object gqy(FunctionEnvironment8Dictionary context, object self, object nwk_addr, object extra_params)
+    {
+        bool completed = false, traceBackUpdated = false;
+        int line = 256;
+        try {
+            Ops.CallWithArgsTupleAndKeywordDictAndContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Node_Desc_req, context, "Node_Desc_req"), new SymbolId(SymbolTable.InitId)), new object[] { self, nwk_addr }, new string[0], null, extra_params);
+            completed = true;
+            return null;
+        } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "__init__", ref traceBackUpdated); }
+    }
+
+    public static object gra(FunctionEnvironment8Dictionary context, object self, object status, object nwk_addr, object current_power_mode, object available_power_sources, object current_power_source, object current_power_source_level, object extra_params)
+    {
+        bool completed = false, traceBackUpdated = false;
+        int line = 276;
+        try {
+            Ops.SetAttrStackHelper(status, self, new SymbolId(symbol_status), context);
+            Ops.SetAttrStackHelper(nwk_addr, self, new SymbolId(symbol_nwk_addr), context);
+            Ops.SetAttrStackHelper(current_power_mode, self, new SymbolId(symbol_current_power_mode), context);
+            Ops.SetAttrStackHelper(available_power_sources, self, new SymbolId(symbol_available_power_sources), context);
+            Ops.SetAttrStackHelper(current_power_source, self, new SymbolId(symbol_current_power_source), context);
+            Ops.SetAttrStackHelper(current_power_source_level, self, new SymbolId(symbol_current_power_source_level), context);
+            completed = true;
+            return null;
+        } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "__init__", ref traceBackUpdated); }
+    }
+
+    public static object gra(FunctionEnvironment8Dictionary context, object[] args) => gra(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7]);
+
+    public static object grb(FunctionEnvironment8Dictionary context, object self, object buffer)
+    {
+        bool completed = false, traceBackUpdated = false;
+        int line = 295;
+        try {
+            object[] values = UnpackValues(context, "<BH", Ops.GetIndex(buffer, Ops.MakeSlice(null, gpt, null)), 2);
+            Ops.SetAttrStackHelper(values[0], self, new SymbolId(symbol_status), context);
+            Ops.SetAttrStackHelper(values[1], self, new SymbolId(symbol_nwk_addr), context);
+            line = 296;
+            if (Ops.EqualRetBool(Ops.GetAttr(context, self, new SymbolId(symbol_status)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(ZDO_Status, context, "ZDO_Status"), new SymbolId(symbol_SUCCESS)))) {
+                line = 297;
+                object modes = Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(ord.CurrentValue, context, "ord"), Ops.GetIndex(buffer, gpt));
+                object sources = Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(ord.CurrentValue, context, "ord"), Ops.GetIndex(buffer, gpu));
+                line = 299;
+                Ops.SetAttrStackHelper(Ops.BitwiseAnd(modes, gqb), self, new SymbolId(symbol_current_power_mode), context);
+                Ops.SetAttrStackHelper(Ops.RightShift(modes, gpu), self, new SymbolId(symbol_available_power_sources), context);
+                Ops.SetAttrStackHelper(Ops.BitwiseAnd(sources, gqb), self, new SymbolId(symbol_current_power_source), context);
+                Ops.SetAttrStackHelper(Ops.RightShift(sources, gpu), self, new SymbolId(symbol_current_power_source_level), context);
+            }
+            completed = true;
+            return null;
+        } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "extract", ref traceBackUpdated); }
+    }
+
+    public static object grd(FunctionEnvironment8Dictionary context, object self, object nwk_addr, object endpoint_id, object extra_params)
+    {
+        bool completed = false, traceBackUpdated = false;
+        int line = 309;
+        try {
+            Ops.SetAttrStackHelper(nwk_addr, self, new SymbolId(symbol_nwk_addr), context);
+            line = 310;
+            Ops.SetAttrStackHelper(endpoint_id, self, new SymbolId(symbol_endpoint_id), context);
+            completed = true;
+            return null;
+        } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "__init__", ref traceBackUpdated); }
+    }
+
+    public static object gre(FunctionEnvironment8Dictionary context, object self, object buffer)
+    {
+        bool completed = false, traceBackUpdated = false;
+        int line = 316;
+        try {
+            object[] values = UnpackValues(context, "<HB", Ops.GetIndex(buffer, Ops.MakeSlice(null, gpt, null)), 2);
+            Ops.SetAttrStackHelper(values[0], self, new SymbolId(symbol_nwk_addr), context);
+            Ops.SetAttrStackHelper(values[1], self, new SymbolId(symbol_endpoint_id), context);
+            completed = true;
+            return null;
+        } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "extract", ref traceBackUpdated); }
+    }
+
+    public static object grf(FunctionEnvironment8Dictionary context, object self)
+    {
+        bool completed = false, traceBackUpdated = false;
+        int line = 322;
+        try {
+            object result = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(@struct, context, "struct"), new SymbolId(symbol_pack)), "<HB", Ops.GetAttr(context, self, new SymbolId(symbol_nwk_addr)), Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id)));
+            completed = true;
+            return result;
+        } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "export", ref traceBackUpdated); }
+    }
+
+    // (a, b, ...) = struct.unpack(format, data)
+    private static object[] UnpackValues(ICallerContext context, string format, object data, int count)
+    {
+        object[] values = new object[count];
+        int actual = Ops.GetEnumeratorValues(Ops.GetEnumeratorForUnpack(Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(@struct, context, "struct"), new SymbolId(symbol_unpack)), format, data)), ref values);
+        if (actual != count) throw Ops.ValueErrorForUnpackMismatch(count, actual);
+        return values;
+    }
+
+    private static Dict NewClassDict(int size)
+    {
+        Dict classDict = Ops.MakeDict(size);
+        classDict[(object)"__module__"] = __name__;
+        return classDict;
+    }
+
+    private static object ZdoConstant(object holder, string holderName, int symbol)
+    {
+        return Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(holder, myModule__py, holderName), new SymbolId(symbol));
+    }
+
+    private static Dict gqg(object context, object locals)
+    {
+        Dict classDict = NewClassDict(6);
+        classDict[(object)"profile_id"] = ZdoConstant(ZDO_Misc, "ZDO_Misc", symbol_ZDO_PROFILE_ID);
+        classDict[(object)"SERVER_BIT"] = gpq;
+        classDict[(object)"CLIENT_MASK"] = gpr;
+        classDict[(object)"_extra_init"] = new Function1(myModule__py, "_extra_init", new CallTargetWithContext1(_extra_init), new string[] { "self" }, new object[0]);
+        classDict[(object)"handle_message"] = new Function3(myModule__py, "handle_message", new CallTargetWithContext3(handle_message), new string[] { "self", "payload", "source_address" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gqj(object context, object locals)
+    {
+        Dict classDict = NewClassDict(3);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(gqk), new string[] { "self", "buffer", "address" }, new object[] { null, null });
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gql), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gqm(object context, object locals)
+    {
+        Dict classDict = NewClassDict(2);
+        classDict[(object)"match_frame"] = new Function2(myModule__py, "match_frame", new CallTargetWithContext2(gqn), new string[] { "self", "frame" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gqo(object context, object locals)
+    {
+        Dict classDict = NewClassDict(2);
+        classDict[(object)"match_frame"] = new Function2(myModule__py, "match_frame", new CallTargetWithContext2(gqp), new string[] { "self", "frame" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gqq(object context, object locals)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(gqr), new string[] { "self", "nwk_addr", "extra_params" }, new object[] { null }) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gqs), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gqt), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gqu(object context, object locals)
+    {
+        Dict classDict = NewClassDict(3);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(gqv), new string[] { "self", "status", "nwk_addr", "logical_type", "complex_desc_avail", "user_desc_avail", "aps_flags", "frequency_band", "mac_capability_flags", "manufacturer_code", "max_buffer_size", "max_incoming_transfer_size", "server_mask", "max_outgoing_transfer_size", "descriptor_capability_field", "extra_params" }, new object[14]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gqw), new string[] { "self", "buffer" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gqx(object context, object locals)
+    {
+        Dict classDict = NewClassDict(2);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(gqy), new string[] { "self", "nwk_addr", "extra_params" }, new object[] { null }) { HasKwDict = true };
+        return classDict;
+    }
+
+    private static Dict gqz(object context, object locals)
+    {
+        Dict classDict = NewClassDict(3);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(gra), new string[] { "self", "status", "nwk_addr", "current_power_mode", "available_power_sources", "current_power_source", "current_power_source_level", "extra_params" }, new object[6]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(grb), new string[] { "self", "buffer" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict grc(object context, object locals)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"__init__"] = new Function4(myModule__py, "__init__", new CallTargetWithContext4(grd), new string[] { "self", "nwk_addr", "endpoint_id", "extra_params" }, new object[] { null, null }) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gre), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(grf), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict grg(object context, object locals)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(grh), new string[] { "self", "status", "nwk_addr", "endpoint_id", "profile_id", "device_id", "device_version", "input_cluster_id_list", "output_cluster_id_list", "extra_params" }, new object[8]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gri), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(grj), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict grk(object context, object locals)
+    {
+        return NewClassDict(1);
+    }
+
+    private static Dict grl(object context, object locals)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(grm), new string[] { "self", "status", "nwk_addr", "endpoint_id_list", "extra_params" }, new object[3]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(grn), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gro), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict grp(object context, object locals)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(grq), new string[] { "self", "nwk_addr", "profile_id", "input_cluster_id_list", "output_cluster_id_list", "extra_params" }, new object[4]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(grr), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(grs), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict grt(object context, object locals)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(gru), new string[] { "self", "status", "nwk_addr", "endpoint_id_list", "extra_params" }, new object[3]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(grv), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(grw), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict grx(object context, object locals)
+    {
+        Dict classDict = NewClassDict(3);
+        classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(gry), new string[] { "self", "nwk_addr", "IEEE_addr", "capability", "extra_params" }, new object[3]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(grz), new string[] { "self", "buffer" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gsa(object context, object locals)
+    {
+        Dict classDict = NewClassDict(2);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gsb), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gsc(object context, object locals)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(gsd), new string[] { "self", "status" }, new object[] { null });
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gse), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gsf), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gsg(object context, object locals)
+    {
+        Dict classDict = NewClassDict(3);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(gsh), new string[] { "self", "join_time", "extra_params" }, new object[] { null }) { HasKwDict = true };
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gsi), new string[] { "self" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gsj(object context, object locals)
+    {
+        return NewClassDict(1);
+    }
+
+    private static Dict gsk(object context, object locals)
+    {
+        Dict classDict = NewClassDict(6);
+        classDict[(object)"server_or_client"] = ZdoConstant(Cluster_Type, "Cluster_Type", symbol_CLIENT);
+        classDict[(object)"response_record_type"] = null;
+        classDict[(object)"send_command"] = new FunctionN(myModule__py, "send_command", new CallTargetWithContextN(gsl), new string[] { "self", "dest_addr_extended", "record", "callback", "error_callback", "timeout_callback", "timeout" }, new object[4]);
+        classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(gsm), new string[] { "self", "frame" }, new object[0]);
+        classDict[(object)"default_callback"] = new Function4(myModule__py, "default_callback", new CallTargetWithContext4(gsn), new string[] { "self", "conversation", "frame", "record" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gso(object context, object locals)
+    {
+        Dict classDict = NewClassDict(6);
+        classDict[(object)"server_or_client"] = ZdoConstant(Cluster_Type, "Cluster_Type", symbol_SERVER);
+        classDict[(object)"request_record_type"] = null;
+        classDict[(object)"response_record_type"] = null;
+        classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(gsp), new string[] { "self", "frame" }, new object[0]);
+        classDict[(object)"populate_response_record"] = new Function4(myModule__py, "populate_response_record", new CallTargetWithContext4(gsq), new string[] { "self", "request_record", "response_record", "broadcast" }, new object[0]);
+        return classDict;
+    }
+
+    // A ZDO client (request) cluster: its cluster id, the record type of its response, and send_command.
+    private static Dict ClientClusterDict(int clusterSymbol, object responseRecordType, PythonFunction sendCommand)
+    {
+        Dict classDict = NewClassDict(4);
+        classDict[(object)"cluster_id"] = ZdoConstant(ZDO_Clusters, "ZDO_Clusters", clusterSymbol);
+        classDict[(object)"response_record_type"] = responseRecordType;
+        classDict[(object)"send_command"] = sendCommand;
+        return classDict;
+    }
+
+    // A ZDO server (response) cluster: its cluster id, the record types it reads and answers, and populate_response_record.
+    private static Dict ServerClusterDict(int clusterSymbol, object requestRecordType, object responseRecordType, CallTargetWithContext4 populate)
+    {
+        Dict classDict = NewClassDict(5);
+        classDict[(object)"cluster_id"] = ZdoConstant(ZDO_Clusters, "ZDO_Clusters", clusterSymbol);
+        classDict[(object)"request_record_type"] = requestRecordType;
+        classDict[(object)"response_record_type"] = responseRecordType;
+        classDict[(object)"populate_response_record"] = new Function4(myModule__py, "populate_response_record", populate, new string[] { "self", "request_record", "response_record", "broadcast" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gsr(object context, object locals)
+    {
+        return ClientClusterDict(symbol_NODE_DESC_REQ_CLUSTER_ID, Node_Desc_rsp, new Function5(myModule__py, "send_command", new CallTargetWithContext5(gss), new string[] { "self", "dest_addr_extended", "addr_short", "callback", "error_callback" }, new object[2]));
+    }
+
+    private static Dict gst(object context, object locals)
+    {
+        return ClientClusterDict(symbol_POWER_DESC_REQ_CLUSTER_ID, Power_Desc_rsp, new Function5(myModule__py, "send_command", new CallTargetWithContext5(gsu), new string[] { "self", "dest_addr_extended", "addr_short", "callback", "error_callback" }, new object[2]));
+    }
+
+    private static Dict gsv(object context, object locals)
+    {
+        return ClientClusterDict(symbol_SIMPLE_DESC_REQ_CLUSTER_ID, Simple_Desc_rsp, new FunctionN(myModule__py, "send_command", new CallTargetWithContextN(gsw), new string[] { "self", "dest_addr_extended", "addr_short", "endpoint_id", "callback", "error_callback" }, new object[2]));
+    }
+
+    private static Dict gsx(object context, object locals)
+    {
+        return ServerClusterDict(symbol_SIMPLE_DESC_RSP_CLUSTER_ID, Simple_Desc_req, Simple_Desc_rsp, gsy);
+    }
+
+    private static Dict gsz(object context, object locals)
+    {
+        return ClientClusterDict(symbol_ACTIVE_EP_REQ_CLUSTER_ID, Active_EP_rsp, new Function5(myModule__py, "send_command", new CallTargetWithContext5(gta), new string[] { "self", "dest_addr_extended", "addr_short", "callback", "error_callback" }, new object[2]));
+    }
+
+    private static Dict gtb(object context, object locals)
+    {
+        return ServerClusterDict(symbol_ACTIVE_EP_RSP_CLUSTER_ID, Active_EP_req, Active_EP_rsp, gtc);
+    }
+
+    private static Dict gtd(object context, object locals)
+    {
+        return ClientClusterDict(symbol_MATCH_DESC_REQ_CLUSTER_ID, Match_Desc_rsp, new FunctionN(myModule__py, "send_command", new CallTargetWithContextN(gte), new string[] { "self", "dest_addr_extended", "addr_short", "profile_id", "input_cluster_ids", "output_cluster_ids", "callback", "error_callback", "timeout_callback", "timeout" }, new object[4]));
+    }
+
+    private static Dict gtf(object context, object locals)
+    {
+        return ServerClusterDict(symbol_MATCH_DESC_RSP_CLUSTER_ID, Match_Desc_req, Match_Desc_rsp, gtg);
+    }
+
+    private static Dict gth(object context, object locals)
+    {
+        Dict classDict = NewClassDict(7);
+        classDict[(object)"cluster_id"] = ZdoConstant(ZDO_Clusters, "ZDO_Clusters", symbol_DEVICE_ANNCE_CLUSTER_ID);
+        classDict[(object)"server_or_client"] = ZdoConstant(Cluster_Type, "Cluster_Type", symbol_SERVER);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(gti), new string[] { "self", "endpoint", "extra_params" }, new object[0]) { HasKwDict = true };
+        classDict[(object)"register_callback"] = new Function2(myModule__py, "register_callback", new CallTargetWithContext2(gtj), new string[] { "self", "callback" }, new object[0]);
+        classDict[(object)"unregister_callback"] = new Function1(myModule__py, "unregister_callback", new CallTargetWithContext1(gtk), new string[] { "self" }, new object[0]);
+        classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(handle_message), new string[] { "self", "frame" }, new object[0]);
+        return classDict;
+    }
+
+    private static Dict gtm(object context, object locals)
+    {
+        return ClientClusterDict(symbol_MGMT_LEAVE_CLUSTER_ID, Mgmt_Leave_rsp, new Function4(myModule__py, "send_command", new CallTargetWithContext4(send_leave_command), new string[] { "self", "dest_addr_extended", "callback", "error_callback" }, new object[2]));
+    }
+
+    private static Dict gto(object context, object locals)
+    {
+        return ClientClusterDict(symbol_MGMT_PERMIT_JOINING_CLUSTER_ID, Mgmt_Permit_Joining_rsp, new Function5(myModule__py, "send_command", new CallTargetWithContext5(send_permit_joining_command), new string[] { "self", "dest_addr_extended", "join_time", "callback", "error_callback" }, new object[2]));
+    }
 }
