@@ -11,7 +11,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule
 {
     #region Generated Code
 
-    public static object gsm(FunctionEnvironment8Dictionary a, object self, object frame) {
+    public static object ZDO_ClientCluster_handle_message(FunctionEnvironment8Dictionary a, object self, object frame) {
         bool __debugging = false;
         int __line = 614;
         bool __handled = false;
@@ -146,7 +146,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule
             if (!__handled) Ops.UpdateTraceBack(a, "SE Framework\\src\\ZDO_Profile.py", __line, "handle_message",ref __debugging);
         }
     }
-    public static object gsn(FunctionEnvironment8Dictionary a, object self, object conversation, object frame, object @record) {
+    public static object default_callback(FunctionEnvironment8Dictionary a, object self, object conversation, object frame, object @record) {
         bool __debugging = false;
         int __line = 646;
         bool __handled = false;

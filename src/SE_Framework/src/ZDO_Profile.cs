@@ -269,73 +269,73 @@ public partial class ZDO_Profile : CompiledModule
         lineNoRef = 31;
         Misc_Utilities = Ops.Import(myModule__py, "Misc_Utilities");
         lineNoRef = 35;
-        ZDO_Endpoint = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Endpoint", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Endpoint, myModule__py, "Endpoint"), new SymbolId(symbol_Endpoint)) }), gqg(null, null));
+        ZDO_Endpoint = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Endpoint", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Endpoint, myModule__py, "Endpoint"), new SymbolId(symbol_Endpoint)) }), ZDO_EndpointClassDict(null, null));
         lineNoRef = 114;
-        ZDO_Frame = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Frame", Ops.MakeTuple(new object[] { }), gqj(null, null));
+        ZDO_Frame = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Frame", Ops.MakeTuple(new object[] { }), ZDO_FrameClassDict(null, null));
         lineNoRef = 131;
-        ZDO_Conversation = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Conversation", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Conversation, myModule__py, "Conversation"), new SymbolId(symbol_Conversation)) }), gqm(null, null));
+        ZDO_Conversation = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Conversation", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Conversation, myModule__py, "Conversation"), new SymbolId(symbol_Conversation)) }), ZDO_ConversationClassDict(null, null));
         lineNoRef = 142;
-        ZDO_BroadcastConversation = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_BroadcastConversation", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Conversation, myModule__py, "Conversation"), new SymbolId(symbol_BroadcastConversation)) }), gqo(null, null));
+        ZDO_BroadcastConversation = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_BroadcastConversation", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Conversation, myModule__py, "Conversation"), new SymbolId(symbol_BroadcastConversation)) }), ZDO_BroadcastConversationClassDict(null, null));
         lineNoRef = 160;
-        Node_Desc_req = Ops.MakeClass(myModule__py, (string)__name__, "Node_Desc_req", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), gqq(null, null));
+        Node_Desc_req = Ops.MakeClass(myModule__py, (string)__name__, "Node_Desc_req", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), Node_Desc_reqClassDict(null, null));
         lineNoRef = 176;
-        Node_Desc_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Node_Desc_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), gqu(null, null));
+        Node_Desc_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Node_Desc_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), Node_Desc_rspClassDict(null, null));
         lineNoRef = 253;
-        Power_Desc_req = Ops.MakeClass(myModule__py, (string)__name__, "Power_Desc_req", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(Node_Desc_req, myModule__py, "Node_Desc_req") }), gqx(null, null));
+        Power_Desc_req = Ops.MakeClass(myModule__py, (string)__name__, "Power_Desc_req", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(Node_Desc_req, myModule__py, "Node_Desc_req") }), Power_Desc_reqClassDict(null, null));
         lineNoRef = 265;
-        Power_Desc_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Power_Desc_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), gqz(null, null));
+        Power_Desc_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Power_Desc_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), Power_Desc_rspClassDict(null, null));
         lineNoRef = 306;
-        Simple_Desc_req = Ops.MakeClass(myModule__py, (string)__name__, "Simple_Desc_req", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), grc(null, null));
+        Simple_Desc_req = Ops.MakeClass(myModule__py, (string)__name__, "Simple_Desc_req", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), Simple_Desc_reqClassDict(null, null));
         lineNoRef = 324;
-        Simple_Desc_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Simple_Desc_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), grg(null, null));
+        Simple_Desc_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Simple_Desc_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), Simple_Desc_rspClassDict(null, null));
         lineNoRef = 409;
-        Active_EP_req = Ops.MakeClass(myModule__py, (string)__name__, "Active_EP_req", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(Node_Desc_req, myModule__py, "Node_Desc_req") }), grk(null, null));
+        Active_EP_req = Ops.MakeClass(myModule__py, (string)__name__, "Active_EP_req", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(Node_Desc_req, myModule__py, "Node_Desc_req") }), Active_EP_reqClassDict(null, null));
         lineNoRef = 414;
-        Active_EP_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Active_EP_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), grl(null, null));
+        Active_EP_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Active_EP_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), Active_EP_rspClassDict(null, null));
         lineNoRef = 442;
-        Match_Desc_req = Ops.MakeClass(myModule__py, (string)__name__, "Match_Desc_req", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), grp(null, null));
+        Match_Desc_req = Ops.MakeClass(myModule__py, (string)__name__, "Match_Desc_req", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), Match_Desc_reqClassDict(null, null));
         lineNoRef = 489;
-        Match_Desc_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Match_Desc_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), grt(null, null));
+        Match_Desc_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Match_Desc_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), Match_Desc_rspClassDict(null, null));
         lineNoRef = 516;
-        Device_Annce = Ops.MakeClass(myModule__py, (string)__name__, "Device_Annce", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), grx(null, null));
+        Device_Annce = Ops.MakeClass(myModule__py, (string)__name__, "Device_Annce", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), Device_AnnceClassDict(null, null));
         lineNoRef = 541;
-        Mgmt_Leave_req = Ops.MakeClass(myModule__py, (string)__name__, "Mgmt_Leave_req", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), gsa(null, null));
+        Mgmt_Leave_req = Ops.MakeClass(myModule__py, (string)__name__, "Mgmt_Leave_req", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), Mgmt_Leave_reqClassDict(null, null));
         lineNoRef = 548;
-        Mgmt_Leave_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Mgmt_Leave_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), gsc(null, null));
+        Mgmt_Leave_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Mgmt_Leave_rsp", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), Mgmt_Leave_rspClassDict(null, null));
         lineNoRef = 563;
-        Mgmt_Permit_Joining_req = Ops.MakeClass(myModule__py, (string)__name__, "Mgmt_Permit_Joining_req", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), gsg(null, null));
+        Mgmt_Permit_Joining_req = Ops.MakeClass(myModule__py, (string)__name__, "Mgmt_Permit_Joining_req", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), Mgmt_Permit_Joining_reqClassDict(null, null));
         lineNoRef = 573;
-        Mgmt_Permit_Joining_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Mgmt_Permit_Joining_rsp", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(Mgmt_Leave_rsp, myModule__py, "Mgmt_Leave_rsp") }), gsj(null, null));
+        Mgmt_Permit_Joining_rsp = Ops.MakeClass(myModule__py, (string)__name__, "Mgmt_Permit_Joining_rsp", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(Mgmt_Leave_rsp, myModule__py, "Mgmt_Leave_rsp") }), Mgmt_Permit_Joining_rspClassDict(null, null));
         lineNoRef = 580;
-        ZDO_ClientCluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_ClientCluster", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster, myModule__py, "Cluster"), new SymbolId(symbol_Cluster)) }), gsk(null, null));
+        ZDO_ClientCluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_ClientCluster", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster, myModule__py, "Cluster"), new SymbolId(symbol_Cluster)) }), ZDO_ClientClusterClassDict(null, null));
         lineNoRef = 649;
-        ZDO_ServerCluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_ServerCluster", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster, myModule__py, "Cluster"), new SymbolId(symbol_Cluster)) }), gso(null, null));
+        ZDO_ServerCluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_ServerCluster", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster, myModule__py, "Cluster"), new SymbolId(symbol_Cluster)) }), ZDO_ServerClusterClassDict(null, null));
         lineNoRef = 701;
-        ZDO_Node_Desc_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Node_Desc_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), gsr(null, null));
+        ZDO_Node_Desc_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Node_Desc_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), ZDO_Node_Desc_req_clusterClassDict(null, null));
         lineNoRef = 711;
-        ZDO_Power_Desc_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Power_Desc_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), gst(null, null));
+        ZDO_Power_Desc_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Power_Desc_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), ZDO_Power_Desc_req_clusterClassDict(null, null));
         lineNoRef = 721;
-        ZDO_Simple_Desc_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Simple_Desc_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), gsv(null, null));
+        ZDO_Simple_Desc_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Simple_Desc_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), ZDO_Simple_Desc_req_clusterClassDict(null, null));
         lineNoRef = 731;
-        ZDO_Simple_Desc_rsp_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Simple_Desc_rsp_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ServerCluster, myModule__py, "ZDO_ServerCluster") }), gsx(null, null));
+        ZDO_Simple_Desc_rsp_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Simple_Desc_rsp_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ServerCluster, myModule__py, "ZDO_ServerCluster") }), ZDO_Simple_Desc_rsp_clusterClassDict(null, null));
         lineNoRef = 756;
-        ZDO_Active_EP_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Active_EP_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), gsz(null, null));
+        ZDO_Active_EP_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Active_EP_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), ZDO_Active_EP_req_clusterClassDict(null, null));
         lineNoRef = 766;
-        ZDO_Active_EP_rsp_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Active_EP_rsp_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ServerCluster, myModule__py, "ZDO_ServerCluster") }), gtb(null, null));
+        ZDO_Active_EP_rsp_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Active_EP_rsp_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ServerCluster, myModule__py, "ZDO_ServerCluster") }), ZDO_Active_EP_rsp_clusterClassDict(null, null));
         lineNoRef = 779;
-        ZDO_Match_Desc_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Match_Desc_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), gtd(null, null));
+        ZDO_Match_Desc_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Match_Desc_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), ZDO_Match_Desc_req_clusterClassDict(null, null));
         lineNoRef = 793;
-        ZDO_Match_Desc_rsp_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Match_Desc_rsp_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ServerCluster, myModule__py, "ZDO_ServerCluster") }), gtf(null, null));
+        ZDO_Match_Desc_rsp_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Match_Desc_rsp_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ServerCluster, myModule__py, "ZDO_ServerCluster") }), ZDO_Match_Desc_rsp_clusterClassDict(null, null));
         lineNoRef = 825;
-        ZDO_Device_annce_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Device_annce_cluster", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster, myModule__py, "Cluster"), new SymbolId(symbol_Cluster)) }), gth(null, null));
+        ZDO_Device_annce_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Device_annce_cluster", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Cluster, myModule__py, "Cluster"), new SymbolId(symbol_Cluster)) }), ZDO_Device_annce_clusterClassDict(null, null));
         lineNoRef = 859;
-        ZDO_Mgmt_Leave_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Mgmt_Leave_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), gtm(null, null));
+        ZDO_Mgmt_Leave_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Mgmt_Leave_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), ZDO_Mgmt_Leave_req_clusterClassDict(null, null));
         lineNoRef = 868;
-        ZDO_Mgmt_Permit_Joining_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Mgmt_Permit_Joining_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), gto(null, null));
+        ZDO_Mgmt_Permit_Joining_req_cluster = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Mgmt_Permit_Joining_req_cluster", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(ZDO_ClientCluster, myModule__py, "ZDO_ClientCluster") }), ZDO_Mgmt_Permit_Joining_req_clusterClassDict(null, null));
         lineNoRef = 16707566;
     }
 
-    public static object gqw(FunctionEnvironment8Dictionary context, object self, object buffer)
+    public static object Node_Desc_rsp_extract(FunctionEnvironment8Dictionary context, object self, object buffer)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 208;
@@ -361,7 +361,7 @@ public partial class ZDO_Profile : CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "extract", ref traceBackUpdated); }
     }
 
-    public static object gqy(FunctionEnvironment8Dictionary context, object self, object nwk_addr, object extra_params)
+    public static object Power_Desc_req_init(FunctionEnvironment8Dictionary context, object self, object nwk_addr, object extra_params)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 256;
@@ -372,7 +372,7 @@ public partial class ZDO_Profile : CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "__init__", ref traceBackUpdated); }
     }
 
-    public static object gra(FunctionEnvironment8Dictionary context, object self, object status, object nwk_addr, object current_power_mode, object available_power_sources, object current_power_source, object current_power_source_level, object extra_params)
+    public static object Power_Desc_rsp_init(FunctionEnvironment8Dictionary context, object self, object status, object nwk_addr, object current_power_mode, object available_power_sources, object current_power_source, object current_power_source_level, object extra_params)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 276;
@@ -388,9 +388,9 @@ public partial class ZDO_Profile : CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "__init__", ref traceBackUpdated); }
     }
 
-    public static object gra(FunctionEnvironment8Dictionary context, object[] args) => gra(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7]);
+    public static object Power_Desc_rsp_init(FunctionEnvironment8Dictionary context, object[] args) => Power_Desc_rsp_init(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7]);
 
-    public static object grb(FunctionEnvironment8Dictionary context, object self, object buffer)
+    public static object Power_Desc_rsp_extract(FunctionEnvironment8Dictionary context, object self, object buffer)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 295;
@@ -414,7 +414,7 @@ public partial class ZDO_Profile : CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "extract", ref traceBackUpdated); }
     }
 
-    public static object grd(FunctionEnvironment8Dictionary context, object self, object nwk_addr, object endpoint_id, object extra_params)
+    public static object Simple_Desc_req_init(FunctionEnvironment8Dictionary context, object self, object nwk_addr, object endpoint_id, object extra_params)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 309;
@@ -427,7 +427,7 @@ public partial class ZDO_Profile : CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "__init__", ref traceBackUpdated); }
     }
 
-    public static object gre(FunctionEnvironment8Dictionary context, object self, object buffer)
+    public static object Simple_Desc_req_extract(FunctionEnvironment8Dictionary context, object self, object buffer)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 316;
@@ -440,7 +440,7 @@ public partial class ZDO_Profile : CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZDO_Profile.py", line, "extract", ref traceBackUpdated); }
     }
 
-    public static object grf(FunctionEnvironment8Dictionary context, object self)
+    public static object Simple_Desc_req_export(FunctionEnvironment8Dictionary context, object self)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 322;
@@ -472,7 +472,7 @@ public partial class ZDO_Profile : CompiledModule
         return Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(holder, myModule__py, holderName), new SymbolId(symbol));
     }
 
-    private static Dict gqg(object context, object locals)
+    private static Dict ZDO_EndpointClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(6);
         classDict[(object)"profile_id"] = ZdoConstant(ZDO_Misc, "ZDO_Misc", symbol_ZDO_PROFILE_ID);
@@ -483,166 +483,166 @@ public partial class ZDO_Profile : CompiledModule
         return classDict;
     }
 
-    private static Dict gqj(object context, object locals)
+    private static Dict ZDO_FrameClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(3);
-        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(gqk), new string[] { "self", "buffer", "address" }, new object[] { null, null });
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gql), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(ZDO_Frame_init), new string[] { "self", "buffer", "address" }, new object[] { null, null });
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(ZDO_Frame_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gqm(object context, object locals)
+    private static Dict ZDO_ConversationClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(2);
-        classDict[(object)"match_frame"] = new Function2(myModule__py, "match_frame", new CallTargetWithContext2(gqn), new string[] { "self", "frame" }, new object[0]);
+        classDict[(object)"match_frame"] = new Function2(myModule__py, "match_frame", new CallTargetWithContext2(ZDO_Conversation_match_frame), new string[] { "self", "frame" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gqo(object context, object locals)
+    private static Dict ZDO_BroadcastConversationClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(2);
-        classDict[(object)"match_frame"] = new Function2(myModule__py, "match_frame", new CallTargetWithContext2(gqp), new string[] { "self", "frame" }, new object[0]);
+        classDict[(object)"match_frame"] = new Function2(myModule__py, "match_frame", new CallTargetWithContext2(ZDO_BroadcastConversation_match_frame), new string[] { "self", "frame" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gqq(object context, object locals)
+    private static Dict Node_Desc_reqClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(4);
-        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(gqr), new string[] { "self", "nwk_addr", "extra_params" }, new object[] { null }) { HasKwDict = true };
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gqs), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gqt), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(Node_Desc_req_init), new string[] { "self", "nwk_addr", "extra_params" }, new object[] { null }) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Node_Desc_req_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(Node_Desc_req_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gqu(object context, object locals)
+    private static Dict Node_Desc_rspClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(3);
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(gqv), new string[] { "self", "status", "nwk_addr", "logical_type", "complex_desc_avail", "user_desc_avail", "aps_flags", "frequency_band", "mac_capability_flags", "manufacturer_code", "max_buffer_size", "max_incoming_transfer_size", "server_mask", "max_outgoing_transfer_size", "descriptor_capability_field", "extra_params" }, new object[14]) { HasKwDict = true };
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gqw), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(Node_Desc_rsp_init), new string[] { "self", "status", "nwk_addr", "logical_type", "complex_desc_avail", "user_desc_avail", "aps_flags", "frequency_band", "mac_capability_flags", "manufacturer_code", "max_buffer_size", "max_incoming_transfer_size", "server_mask", "max_outgoing_transfer_size", "descriptor_capability_field", "extra_params" }, new object[14]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Node_Desc_rsp_extract), new string[] { "self", "buffer" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gqx(object context, object locals)
+    private static Dict Power_Desc_reqClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(2);
-        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(gqy), new string[] { "self", "nwk_addr", "extra_params" }, new object[] { null }) { HasKwDict = true };
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(Power_Desc_req_init), new string[] { "self", "nwk_addr", "extra_params" }, new object[] { null }) { HasKwDict = true };
         return classDict;
     }
 
-    private static Dict gqz(object context, object locals)
+    private static Dict Power_Desc_rspClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(3);
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(gra), new string[] { "self", "status", "nwk_addr", "current_power_mode", "available_power_sources", "current_power_source", "current_power_source_level", "extra_params" }, new object[6]) { HasKwDict = true };
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(grb), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(Power_Desc_rsp_init), new string[] { "self", "status", "nwk_addr", "current_power_mode", "available_power_sources", "current_power_source", "current_power_source_level", "extra_params" }, new object[6]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Power_Desc_rsp_extract), new string[] { "self", "buffer" }, new object[0]);
         return classDict;
     }
 
-    private static Dict grc(object context, object locals)
+    private static Dict Simple_Desc_reqClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(4);
-        classDict[(object)"__init__"] = new Function4(myModule__py, "__init__", new CallTargetWithContext4(grd), new string[] { "self", "nwk_addr", "endpoint_id", "extra_params" }, new object[] { null, null }) { HasKwDict = true };
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gre), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(grf), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new Function4(myModule__py, "__init__", new CallTargetWithContext4(Simple_Desc_req_init), new string[] { "self", "nwk_addr", "endpoint_id", "extra_params" }, new object[] { null, null }) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Simple_Desc_req_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(Simple_Desc_req_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict grg(object context, object locals)
+    private static Dict Simple_Desc_rspClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(4);
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(grh), new string[] { "self", "status", "nwk_addr", "endpoint_id", "profile_id", "device_id", "device_version", "input_cluster_id_list", "output_cluster_id_list", "extra_params" }, new object[8]) { HasKwDict = true };
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gri), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(grj), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(Simple_Desc_rsp_init), new string[] { "self", "status", "nwk_addr", "endpoint_id", "profile_id", "device_id", "device_version", "input_cluster_id_list", "output_cluster_id_list", "extra_params" }, new object[8]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Simple_Desc_rsp_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(Simple_Desc_rsp_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict grk(object context, object locals)
+    private static Dict Active_EP_reqClassDict(object context, object locals)
     {
         return NewClassDict(1);
     }
 
-    private static Dict grl(object context, object locals)
+    private static Dict Active_EP_rspClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(4);
-        classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(grm), new string[] { "self", "status", "nwk_addr", "endpoint_id_list", "extra_params" }, new object[3]) { HasKwDict = true };
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(grn), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gro), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(Active_EP_rsp_init), new string[] { "self", "status", "nwk_addr", "endpoint_id_list", "extra_params" }, new object[3]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Active_EP_rsp_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(Active_EP_rsp_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict grp(object context, object locals)
+    private static Dict Match_Desc_reqClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(4);
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(grq), new string[] { "self", "nwk_addr", "profile_id", "input_cluster_id_list", "output_cluster_id_list", "extra_params" }, new object[4]) { HasKwDict = true };
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(grr), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(grs), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(Match_Desc_req_init), new string[] { "self", "nwk_addr", "profile_id", "input_cluster_id_list", "output_cluster_id_list", "extra_params" }, new object[4]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Match_Desc_req_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(Match_Desc_req_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict grt(object context, object locals)
+    private static Dict Match_Desc_rspClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(4);
-        classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(gru), new string[] { "self", "status", "nwk_addr", "endpoint_id_list", "extra_params" }, new object[3]) { HasKwDict = true };
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(grv), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(grw), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(Match_Desc_rsp_init), new string[] { "self", "status", "nwk_addr", "endpoint_id_list", "extra_params" }, new object[3]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Match_Desc_rsp_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(Match_Desc_rsp_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict grx(object context, object locals)
+    private static Dict Device_AnnceClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(3);
-        classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(gry), new string[] { "self", "nwk_addr", "IEEE_addr", "capability", "extra_params" }, new object[3]) { HasKwDict = true };
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(grz), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(Device_Annce_init), new string[] { "self", "nwk_addr", "IEEE_addr", "capability", "extra_params" }, new object[3]) { HasKwDict = true };
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Device_Annce_extract), new string[] { "self", "buffer" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gsa(object context, object locals)
+    private static Dict Mgmt_Leave_reqClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(2);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gsb), new string[] { "self" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(Mgmt_Leave_req_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gsc(object context, object locals)
+    private static Dict Mgmt_Leave_rspClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(4);
-        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(gsd), new string[] { "self", "status" }, new object[] { null });
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(gse), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gsf), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(Mgmt_Leave_rsp_init), new string[] { "self", "status" }, new object[] { null });
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Mgmt_Leave_rsp_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(Mgmt_Leave_rsp_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gsg(object context, object locals)
+    private static Dict Mgmt_Permit_Joining_reqClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(3);
-        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(gsh), new string[] { "self", "join_time", "extra_params" }, new object[] { null }) { HasKwDict = true };
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(gsi), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(Mgmt_Permit_Joining_req_init), new string[] { "self", "join_time", "extra_params" }, new object[] { null }) { HasKwDict = true };
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(Mgmt_Permit_Joining_req_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gsj(object context, object locals)
+    private static Dict Mgmt_Permit_Joining_rspClassDict(object context, object locals)
     {
         return NewClassDict(1);
     }
 
-    private static Dict gsk(object context, object locals)
+    private static Dict ZDO_ClientClusterClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(6);
         classDict[(object)"server_or_client"] = ZdoConstant(Cluster_Type, "Cluster_Type", symbol_CLIENT);
         classDict[(object)"response_record_type"] = null;
-        classDict[(object)"send_command"] = new FunctionN(myModule__py, "send_command", new CallTargetWithContextN(gsl), new string[] { "self", "dest_addr_extended", "record", "callback", "error_callback", "timeout_callback", "timeout" }, new object[4]);
-        classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(gsm), new string[] { "self", "frame" }, new object[0]);
-        classDict[(object)"default_callback"] = new Function4(myModule__py, "default_callback", new CallTargetWithContext4(gsn), new string[] { "self", "conversation", "frame", "record" }, new object[0]);
+        classDict[(object)"send_command"] = new FunctionN(myModule__py, "send_command", new CallTargetWithContextN(ZDO_ClientCluster_send_command), new string[] { "self", "dest_addr_extended", "record", "callback", "error_callback", "timeout_callback", "timeout" }, new object[4]);
+        classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(ZDO_ClientCluster_handle_message), new string[] { "self", "frame" }, new object[0]);
+        classDict[(object)"default_callback"] = new Function4(myModule__py, "default_callback", new CallTargetWithContext4(default_callback), new string[] { "self", "conversation", "frame", "record" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gso(object context, object locals)
+    private static Dict ZDO_ServerClusterClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(6);
         classDict[(object)"server_or_client"] = ZdoConstant(Cluster_Type, "Cluster_Type", symbol_SERVER);
         classDict[(object)"request_record_type"] = null;
         classDict[(object)"response_record_type"] = null;
-        classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(gsp), new string[] { "self", "frame" }, new object[0]);
-        classDict[(object)"populate_response_record"] = new Function4(myModule__py, "populate_response_record", new CallTargetWithContext4(gsq), new string[] { "self", "request_record", "response_record", "broadcast" }, new object[0]);
+        classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(ZDO_ServerCluster_handle_message), new string[] { "self", "frame" }, new object[0]);
+        classDict[(object)"populate_response_record"] = new Function4(myModule__py, "populate_response_record", new CallTargetWithContext4(ZDO_ServerCluster_populate_response_record), new string[] { "self", "request_record", "response_record", "broadcast" }, new object[0]);
         return classDict;
     }
 
@@ -667,64 +667,64 @@ public partial class ZDO_Profile : CompiledModule
         return classDict;
     }
 
-    private static Dict gsr(object context, object locals)
+    private static Dict ZDO_Node_Desc_req_clusterClassDict(object context, object locals)
     {
-        return ClientClusterDict(symbol_NODE_DESC_REQ_CLUSTER_ID, Node_Desc_rsp, new Function5(myModule__py, "send_command", new CallTargetWithContext5(gss), new string[] { "self", "dest_addr_extended", "addr_short", "callback", "error_callback" }, new object[2]));
+        return ClientClusterDict(symbol_NODE_DESC_REQ_CLUSTER_ID, Node_Desc_rsp, new Function5(myModule__py, "send_command", new CallTargetWithContext5(ZDO_Node_Desc_req_cluster_send_command), new string[] { "self", "dest_addr_extended", "addr_short", "callback", "error_callback" }, new object[2]));
     }
 
-    private static Dict gst(object context, object locals)
+    private static Dict ZDO_Power_Desc_req_clusterClassDict(object context, object locals)
     {
-        return ClientClusterDict(symbol_POWER_DESC_REQ_CLUSTER_ID, Power_Desc_rsp, new Function5(myModule__py, "send_command", new CallTargetWithContext5(gsu), new string[] { "self", "dest_addr_extended", "addr_short", "callback", "error_callback" }, new object[2]));
+        return ClientClusterDict(symbol_POWER_DESC_REQ_CLUSTER_ID, Power_Desc_rsp, new Function5(myModule__py, "send_command", new CallTargetWithContext5(ZDO_Power_Desc_req_cluster_send_command), new string[] { "self", "dest_addr_extended", "addr_short", "callback", "error_callback" }, new object[2]));
     }
 
-    private static Dict gsv(object context, object locals)
+    private static Dict ZDO_Simple_Desc_req_clusterClassDict(object context, object locals)
     {
-        return ClientClusterDict(symbol_SIMPLE_DESC_REQ_CLUSTER_ID, Simple_Desc_rsp, new FunctionN(myModule__py, "send_command", new CallTargetWithContextN(gsw), new string[] { "self", "dest_addr_extended", "addr_short", "endpoint_id", "callback", "error_callback" }, new object[2]));
+        return ClientClusterDict(symbol_SIMPLE_DESC_REQ_CLUSTER_ID, Simple_Desc_rsp, new FunctionN(myModule__py, "send_command", new CallTargetWithContextN(ZDO_Simple_Desc_req_cluster_send_command), new string[] { "self", "dest_addr_extended", "addr_short", "endpoint_id", "callback", "error_callback" }, new object[2]));
     }
 
-    private static Dict gsx(object context, object locals)
+    private static Dict ZDO_Simple_Desc_rsp_clusterClassDict(object context, object locals)
     {
-        return ServerClusterDict(symbol_SIMPLE_DESC_RSP_CLUSTER_ID, Simple_Desc_req, Simple_Desc_rsp, gsy);
+        return ServerClusterDict(symbol_SIMPLE_DESC_RSP_CLUSTER_ID, Simple_Desc_req, Simple_Desc_rsp, ZDO_Simple_Desc_rsp_cluster_populate_response_record);
     }
 
-    private static Dict gsz(object context, object locals)
+    private static Dict ZDO_Active_EP_req_clusterClassDict(object context, object locals)
     {
-        return ClientClusterDict(symbol_ACTIVE_EP_REQ_CLUSTER_ID, Active_EP_rsp, new Function5(myModule__py, "send_command", new CallTargetWithContext5(gta), new string[] { "self", "dest_addr_extended", "addr_short", "callback", "error_callback" }, new object[2]));
+        return ClientClusterDict(symbol_ACTIVE_EP_REQ_CLUSTER_ID, Active_EP_rsp, new Function5(myModule__py, "send_command", new CallTargetWithContext5(ZDO_Active_EP_req_cluster_send_command), new string[] { "self", "dest_addr_extended", "addr_short", "callback", "error_callback" }, new object[2]));
     }
 
-    private static Dict gtb(object context, object locals)
+    private static Dict ZDO_Active_EP_rsp_clusterClassDict(object context, object locals)
     {
-        return ServerClusterDict(symbol_ACTIVE_EP_RSP_CLUSTER_ID, Active_EP_req, Active_EP_rsp, gtc);
+        return ServerClusterDict(symbol_ACTIVE_EP_RSP_CLUSTER_ID, Active_EP_req, Active_EP_rsp, ZDO_Active_EP_rsp_cluster_populate_response_record);
     }
 
-    private static Dict gtd(object context, object locals)
+    private static Dict ZDO_Match_Desc_req_clusterClassDict(object context, object locals)
     {
-        return ClientClusterDict(symbol_MATCH_DESC_REQ_CLUSTER_ID, Match_Desc_rsp, new FunctionN(myModule__py, "send_command", new CallTargetWithContextN(gte), new string[] { "self", "dest_addr_extended", "addr_short", "profile_id", "input_cluster_ids", "output_cluster_ids", "callback", "error_callback", "timeout_callback", "timeout" }, new object[4]));
+        return ClientClusterDict(symbol_MATCH_DESC_REQ_CLUSTER_ID, Match_Desc_rsp, new FunctionN(myModule__py, "send_command", new CallTargetWithContextN(ZDO_Match_Desc_req_cluster_send_command), new string[] { "self", "dest_addr_extended", "addr_short", "profile_id", "input_cluster_ids", "output_cluster_ids", "callback", "error_callback", "timeout_callback", "timeout" }, new object[4]));
     }
 
-    private static Dict gtf(object context, object locals)
+    private static Dict ZDO_Match_Desc_rsp_clusterClassDict(object context, object locals)
     {
-        return ServerClusterDict(symbol_MATCH_DESC_RSP_CLUSTER_ID, Match_Desc_req, Match_Desc_rsp, gtg);
+        return ServerClusterDict(symbol_MATCH_DESC_RSP_CLUSTER_ID, Match_Desc_req, Match_Desc_rsp, ZDO_Match_Desc_rsp_cluster_populate_response_record);
     }
 
-    private static Dict gth(object context, object locals)
+    private static Dict ZDO_Device_annce_clusterClassDict(object context, object locals)
     {
         Dict classDict = NewClassDict(7);
         classDict[(object)"cluster_id"] = ZdoConstant(ZDO_Clusters, "ZDO_Clusters", symbol_DEVICE_ANNCE_CLUSTER_ID);
         classDict[(object)"server_or_client"] = ZdoConstant(Cluster_Type, "Cluster_Type", symbol_SERVER);
-        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(gti), new string[] { "self", "endpoint", "extra_params" }, new object[0]) { HasKwDict = true };
-        classDict[(object)"register_callback"] = new Function2(myModule__py, "register_callback", new CallTargetWithContext2(gtj), new string[] { "self", "callback" }, new object[0]);
-        classDict[(object)"unregister_callback"] = new Function1(myModule__py, "unregister_callback", new CallTargetWithContext1(gtk), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(ZDO_Device_annce_cluster_init), new string[] { "self", "endpoint", "extra_params" }, new object[0]) { HasKwDict = true };
+        classDict[(object)"register_callback"] = new Function2(myModule__py, "register_callback", new CallTargetWithContext2(register_callback), new string[] { "self", "callback" }, new object[0]);
+        classDict[(object)"unregister_callback"] = new Function1(myModule__py, "unregister_callback", new CallTargetWithContext1(unregister_callback), new string[] { "self" }, new object[0]);
         classDict[(object)"handle_message"] = new Function2(myModule__py, "handle_message", new CallTargetWithContext2(handle_message), new string[] { "self", "frame" }, new object[0]);
         return classDict;
     }
 
-    private static Dict gtm(object context, object locals)
+    private static Dict ZDO_Mgmt_Leave_req_clusterClassDict(object context, object locals)
     {
         return ClientClusterDict(symbol_MGMT_LEAVE_CLUSTER_ID, Mgmt_Leave_rsp, new Function4(myModule__py, "send_command", new CallTargetWithContext4(send_leave_command), new string[] { "self", "dest_addr_extended", "callback", "error_callback" }, new object[2]));
     }
 
-    private static Dict gto(object context, object locals)
+    private static Dict ZDO_Mgmt_Permit_Joining_req_clusterClassDict(object context, object locals)
     {
         return ClientClusterDict(symbol_MGMT_PERMIT_JOINING_CLUSTER_ID, Mgmt_Permit_Joining_rsp, new Function5(myModule__py, "send_command", new CallTargetWithContext5(send_permit_joining_command), new string[] { "self", "dest_addr_extended", "join_time", "callback", "error_callback" }, new object[2]));
     }

@@ -1,5 +1,5 @@
 public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
-    public static object grz(
+    public static object Device_Annce_extract(
         IronPython.Runtime.Calls.FunctionEnvironment4Dictionary context,
         object self,
         object buffer) {
@@ -50,7 +50,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object gsb(
+    public static object Mgmt_Leave_req_export(
         IronPython.Runtime.Calls.FunctionEnvironment4Dictionary context,
         object self) {
         bool completed = false;
@@ -67,7 +67,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object gsd(
+    public static object Mgmt_Leave_rsp_init(
         IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context,
         object self,
         object status) {
@@ -91,7 +91,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object gse(
+    public static object Mgmt_Leave_rsp_extract(
         IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context,
         object self,
         object buffer) {
@@ -117,7 +117,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object gsf(
+    public static object Mgmt_Leave_rsp_export(
         IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context,
         object self) {
         bool completed = false;
@@ -136,7 +136,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object gsh(
+    public static object Mgmt_Permit_Joining_req_init(
         IronPython.Runtime.Calls.FunctionEnvironment4Dictionary context,
         object self,
         object join_time,
@@ -162,12 +162,12 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object gsh(
+    public static object Mgmt_Permit_Joining_req_init(
         IronPython.Runtime.Calls.FunctionEnvironment4Dictionary context,
         object[] args) {
-        return gsh(context, args[0], args[1], args[2]);
+        return Mgmt_Permit_Joining_req_init(context, args[0], args[1], args[2]);
     }
-    public static object gsi(
+    public static object Mgmt_Permit_Joining_req_export(
         IronPython.Runtime.Calls.FunctionEnvironment4Dictionary context,
         object self) {
         bool completed = false;
@@ -188,7 +188,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object gsl(
+    public static object ZDO_ClientCluster_send_command(
         IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context,
         object self,
         object dest_addr_extended,
@@ -287,9 +287,9 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object gsl(
+    public static object ZDO_ClientCluster_send_command(
         IronPython.Runtime.Calls.FunctionEnvironment8Dictionary context,
         object[] args) {
-        return gsl(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6]);
+        return ZDO_ClientCluster_send_command(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6]);
     }
 }

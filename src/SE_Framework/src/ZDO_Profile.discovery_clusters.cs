@@ -5,7 +5,7 @@ using IronPython.Runtime.Exceptions;
 using IronPython.Runtime.Operations;
 
 public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
-    public static object gsy(FunctionEnvironment8Dictionary __local__, object self, object request_record, object response_record, object broadcast) {
+    public static object ZDO_Simple_Desc_rsp_cluster_populate_response_record(FunctionEnvironment8Dictionary __local__, object self, object request_record, object response_record, object broadcast) {
         bool __ret__ = false;
         bool is_except = default;
         object endpoint_obj;
@@ -119,7 +119,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object gta(FunctionEnvironment8Dictionary __local__, object self, object dest_addr_extended, object addr_short, object callback, object error_callback) {
+    public static object ZDO_Active_EP_req_cluster_send_command(FunctionEnvironment8Dictionary __local__, object self, object dest_addr_extended, object addr_short, object callback, object error_callback) {
         bool __ret__ = false;
         bool is_except = default;
         object request;
@@ -139,7 +139,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object gtc(FunctionEnvironment8Dictionary __local__, object self, object request_record, object response_record, object broadcast) {
+    public static object ZDO_Active_EP_rsp_cluster_populate_response_record(FunctionEnvironment8Dictionary __local__, object self, object request_record, object response_record, object broadcast) {
         bool __ret__ = false;
         bool is_except = default;
         int lineno = default;
@@ -173,7 +173,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object gte(FunctionEnvironment8Dictionary __local__, object self, object dest_addr_extended, object addr_short, object profile_id, object input_cluster_ids, object output_cluster_ids, object callback, object error_callback, object timeout_callback, object timeout) {
+    public static object ZDO_Match_Desc_req_cluster_send_command(FunctionEnvironment8Dictionary __local__, object self, object dest_addr_extended, object addr_short, object profile_id, object input_cluster_ids, object output_cluster_ids, object callback, object error_callback, object timeout_callback, object timeout) {
         bool __ret__ = false;
         bool is_except = default;
         object request;
@@ -202,10 +202,10 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object gte(FunctionEnvironment8Dictionary __local__, object[] __args__) {
-        return gte(__local__, __args__[0], __args__[1], __args__[2], __args__[3], __args__[4], __args__[5], __args__[6], __args__[7], __args__[8], __args__[9]);
+    public static object ZDO_Match_Desc_req_cluster_send_command(FunctionEnvironment8Dictionary __local__, object[] __args__) {
+        return ZDO_Match_Desc_req_cluster_send_command(__local__, __args__[0], __args__[1], __args__[2], __args__[3], __args__[4], __args__[5], __args__[6], __args__[7], __args__[8], __args__[9]);
     }
-    public static object gtg(FunctionEnvironment8Dictionary __local__, object self, object request_record, object response_record, object broadcast) {
+    public static object ZDO_Match_Desc_rsp_cluster_populate_response_record(FunctionEnvironment8Dictionary __local__, object self, object request_record, object response_record, object broadcast) {
         bool __ret__ = false;
         bool is_except = default;
         object endpoint_obj;
@@ -297,7 +297,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object gti(FunctionEnvironment8Dictionary __local__, object self, object endpoint, object extra_params) {
+    public static object ZDO_Device_annce_cluster_init(FunctionEnvironment8Dictionary __local__, object self, object endpoint, object extra_params) {
         bool __ret__ = false;
         bool is_except = default;
         int lineno = default;
@@ -323,10 +323,10 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object gti(FunctionEnvironment8Dictionary __local__, object[] __args__) {
-        return gti(__local__, __args__[0], __args__[1], __args__[2]);
+    public static object ZDO_Device_annce_cluster_init(FunctionEnvironment8Dictionary __local__, object[] __args__) {
+        return ZDO_Device_annce_cluster_init(__local__, __args__[0], __args__[1], __args__[2]);
     }
-    public static object gtj(FunctionEnvironment8Dictionary __local__, object self, object callback) {
+    public static object register_callback(FunctionEnvironment8Dictionary __local__, object self, object callback) {
         bool __ret__ = false;
         bool is_except = default;
         int lineno = default;
@@ -351,7 +351,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
         }
         return result;
     }
-    public static object gtk(FunctionEnvironment8Dictionary __local__, object self) {
+    public static object unregister_callback(FunctionEnvironment8Dictionary __local__, object self) {
         bool __ret__ = false;
         bool is_except = default;
         int lineno = default;

@@ -5,7 +5,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class ZDO_Profile : CompiledModule {
-	public static object gqk(FunctionEnvironment4Dictionary a, object self, object buffer, object address) {
+	public static object ZDO_Frame_init(FunctionEnvironment4Dictionary a, object self, object buffer, object address) {
 		bool completed = false;
 		bool trace = false;
 		int index = 0;
@@ -60,7 +60,7 @@ public partial class ZDO_Profile : CompiledModule {
 		return result;
 	}
 
-	public static object gql(FunctionEnvironment4Dictionary a, object self) {
+	public static object ZDO_Frame_export(FunctionEnvironment4Dictionary a, object self) {
 		bool completed = false;
 		bool trace = false;
 		int index = 0;
@@ -77,7 +77,7 @@ public partial class ZDO_Profile : CompiledModule {
 		return result;
 	}
 
-	public static object gqn(FunctionEnvironment4Dictionary a, object self, object frame) {
+	public static object ZDO_Conversation_match_frame(FunctionEnvironment4Dictionary a, object self, object frame) {
 		bool completed = false;
 		bool trace = false;
 		object found;
@@ -112,7 +112,7 @@ public partial class ZDO_Profile : CompiledModule {
 		return result;
 	}
 
-	public static object gqp(FunctionEnvironment4Dictionary a, object self, object frame) {
+	public static object ZDO_BroadcastConversation_match_frame(FunctionEnvironment4Dictionary a, object self, object frame) {
 		bool completed = false;
 		bool trace = false;
 		object found;
@@ -141,7 +141,7 @@ public partial class ZDO_Profile : CompiledModule {
 		return result;
 	}
 
-	public static object gqr(FunctionEnvironment8Dictionary a, object self, object nwk_addr, object extra_params) {
+	public static object Node_Desc_req_init(FunctionEnvironment8Dictionary a, object self, object nwk_addr, object extra_params) {
 		bool completed = false;
 		bool trace = false;
 		int index = 0;
@@ -163,9 +163,9 @@ public partial class ZDO_Profile : CompiledModule {
 		return result;
 	}
 
-	public static object gqr(FunctionEnvironment8Dictionary a, object[] c) => gqr(a, c[0], c[1], c[2]);
+	public static object Node_Desc_req_init(FunctionEnvironment8Dictionary a, object[] c) => Node_Desc_req_init(a, c[0], c[1], c[2]);
 
-	public static object gqs(FunctionEnvironment8Dictionary a, object self, object buffer) {
+	public static object Node_Desc_req_extract(FunctionEnvironment8Dictionary a, object self, object buffer) {
 		bool completed = false;
 		bool trace = false;
 		int index = 0;
@@ -197,7 +197,7 @@ public partial class ZDO_Profile : CompiledModule {
 		return result;
 	}
 
-	public static object gqt(FunctionEnvironment8Dictionary a, object self) {
+	public static object Node_Desc_req_export(FunctionEnvironment8Dictionary a, object self) {
 		bool completed = false;
 		bool trace = false;
 		object packed;
@@ -216,7 +216,7 @@ public partial class ZDO_Profile : CompiledModule {
 		return result;
 	}
 
-	public static object gqv(FunctionEnvironment4Dictionary a, object self, object status, object nwk_addr, object logical_type, object complex_desc_avail, object user_desc_avail, object aps_flags, object frequency_band, object mac_capability_flags, object manufacturer_code, object max_buffer_size, object max_incoming_transfer_size, object server_mask, object max_outgoing_transfer_size, object descriptor_capability_field, object extra_params) {
+	public static object Node_Desc_rsp_init(FunctionEnvironment4Dictionary a, object self, object status, object nwk_addr, object logical_type, object complex_desc_avail, object user_desc_avail, object aps_flags, object frequency_band, object mac_capability_flags, object manufacturer_code, object max_buffer_size, object max_incoming_transfer_size, object server_mask, object max_outgoing_transfer_size, object descriptor_capability_field, object extra_params) {
 		bool completed = false;
 		bool trace = false;
 		int index = 0;
@@ -329,5 +329,5 @@ public partial class ZDO_Profile : CompiledModule {
 		return result;
 	}
 
-	public static object gqv(FunctionEnvironment4Dictionary a, object[] c) => gqv(a, c[0], c[1], c[2], c[3], c[4], c[5], c[6], c[7], c[8], c[9], c[10], c[11], c[12], c[13], c[14], c[15]);
+	public static object Node_Desc_rsp_init(FunctionEnvironment4Dictionary a, object[] c) => Node_Desc_rsp_init(a, c[0], c[1], c[2], c[3], c[4], c[5], c[6], c[7], c[8], c[9], c[10], c[11], c[12], c[13], c[14], c[15]);
 }

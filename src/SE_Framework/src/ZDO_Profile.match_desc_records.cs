@@ -6,7 +6,7 @@ using IronPython.Runtime.Operations;
 
 public partial class ZDO_Profile : CompiledModule
 {
-    public static object gro(FunctionEnvironment8Dictionary environment, object self) {
+    public static object Active_EP_rsp_export(FunctionEnvironment8Dictionary environment, object self) {
         bool succeeded = false;
         bool traceBackUpdated = false;
         int line = 0;
@@ -28,7 +28,7 @@ public partial class ZDO_Profile : CompiledModule
             if (!succeeded) Ops.UpdateTraceBack(environment, "SE Framework\\src\\ZDO_Profile.py", line, "export", ref traceBackUpdated);
         }
     }
-    public static object grq(FunctionEnvironment8Dictionary environment, object self, object nwk_addr, object profile_id, object input_cluster_id_list, object output_cluster_id_list, object extra_params) {
+    public static object Match_Desc_req_init(FunctionEnvironment8Dictionary environment, object self, object nwk_addr, object profile_id, object input_cluster_id_list, object output_cluster_id_list, object extra_params) {
         bool succeeded = false;
         bool traceBackUpdated = false;
         int line = 0;
@@ -58,8 +58,8 @@ public partial class ZDO_Profile : CompiledModule
             if (!succeeded) Ops.UpdateTraceBack(environment, "SE Framework\\src\\ZDO_Profile.py", line, "__init__", ref traceBackUpdated);
         }
     }
-    public static object grq(FunctionEnvironment8Dictionary environment, object[] args) {return grq(environment, args[0], args[1], args[2], args[3], args[4], args[5]);}
-    public static object grr(FunctionEnvironment8Dictionary environment, object self, object buffer) {
+    public static object Match_Desc_req_init(FunctionEnvironment8Dictionary environment, object[] args) {return Match_Desc_req_init(environment, args[0], args[1], args[2], args[3], args[4], args[5]);}
+    public static object Match_Desc_req_extract(FunctionEnvironment8Dictionary environment, object self, object buffer) {
         bool succeeded = false;
         bool traceBackUpdated = false;
         int line = 0;
@@ -101,7 +101,7 @@ public partial class ZDO_Profile : CompiledModule
             if (!succeeded) Ops.UpdateTraceBack(environment, "SE Framework\\src\\ZDO_Profile.py", line, "extract", ref traceBackUpdated);
         }
     }
-    public static object grs(FunctionEnvironment8Dictionary environment, object self) {
+    public static object Match_Desc_req_export(FunctionEnvironment8Dictionary environment, object self) {
         bool succeeded = false;
         bool traceBackUpdated = false;
         int line = 0;
@@ -132,7 +132,7 @@ public partial class ZDO_Profile : CompiledModule
             if (!succeeded) Ops.UpdateTraceBack(environment, "SE Framework\\src\\ZDO_Profile.py", line, "export", ref traceBackUpdated);
         }
     }
-    public static object gru(FunctionEnvironment8Dictionary environment, object self, object status, object nwk_addr, object endpoint_id_list, object extra_params) {
+    public static object Match_Desc_rsp_init(FunctionEnvironment8Dictionary environment, object self, object status, object nwk_addr, object endpoint_id_list, object extra_params) {
         bool succeeded = false;
         bool traceBackUpdated = false;
         int line = 0;
@@ -155,8 +155,8 @@ public partial class ZDO_Profile : CompiledModule
             if (!succeeded) Ops.UpdateTraceBack(environment, "SE Framework\\src\\ZDO_Profile.py", line, "__init__", ref traceBackUpdated);
         }
     }
-    public static object gru(FunctionEnvironment8Dictionary environment, object[] args) {return gru(environment, args[0], args[1], args[2], args[3], args[4]);}
-    public static object grv(FunctionEnvironment8Dictionary environment, object self, object buffer) {
+    public static object Match_Desc_rsp_init(FunctionEnvironment8Dictionary environment, object[] args) {return Match_Desc_rsp_init(environment, args[0], args[1], args[2], args[3], args[4]);}
+    public static object Match_Desc_rsp_extract(FunctionEnvironment8Dictionary environment, object self, object buffer) {
         bool succeeded = false;
         bool traceBackUpdated = false;
         int line = 0;
@@ -187,7 +187,7 @@ public partial class ZDO_Profile : CompiledModule
             if (!succeeded) Ops.UpdateTraceBack(environment, "SE Framework\\src\\ZDO_Profile.py", line, "extract", ref traceBackUpdated);
         }
     }
-    public static object grw(FunctionEnvironment8Dictionary environment, object self) {
+    public static object Match_Desc_rsp_export(FunctionEnvironment8Dictionary environment, object self) {
         bool succeeded = false;
         bool traceBackUpdated = false;
         int line = 0;
@@ -209,7 +209,7 @@ public partial class ZDO_Profile : CompiledModule
             if (!succeeded) Ops.UpdateTraceBack(environment, "SE Framework\\src\\ZDO_Profile.py", line, "export", ref traceBackUpdated);
         }
     }
-    public static object gry(FunctionEnvironment4Dictionary environment, object self, object nwk_addr, object IEEE_addr, object capability, object extra_params) {
+    public static object Device_Annce_init(FunctionEnvironment4Dictionary environment, object self, object nwk_addr, object IEEE_addr, object capability, object extra_params) {
         bool succeeded = false;
         bool traceBackUpdated = false;
         int line = 0;
@@ -227,5 +227,5 @@ public partial class ZDO_Profile : CompiledModule
             if (!succeeded) Ops.UpdateTraceBack(environment, "SE Framework\\src\\ZDO_Profile.py", line, "__init__", ref traceBackUpdated);
         }
     }
-    public static object gry(FunctionEnvironment4Dictionary environment, object[] args) {return gry(environment, args[0], args[1], args[2], args[3], args[4]);}
+    public static object Device_Annce_init(FunctionEnvironment4Dictionary environment, object[] args) {return Device_Annce_init(environment, args[0], args[1], args[2], args[3], args[4]);}
 }

@@ -5,7 +5,7 @@ using IronPython.Runtime.Operations;
 
 public partial class ZDO_Profile : IronPython.Compiler.CompiledModule
 {
-    public static object gsp(FunctionEnvironment8Dictionary context, object self, object frame)
+    public static object ZDO_ServerCluster_handle_message(FunctionEnvironment8Dictionary context, object self, object frame)
     {
         bool completed = false;
         bool traceBackUpdated = false;
@@ -103,7 +103,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule
         return result;
     }
 
-    public static object gsq(FunctionEnvironment8Dictionary context, object self, object request_record, object response_record, object broadcast)
+    public static object ZDO_ServerCluster_populate_response_record(FunctionEnvironment8Dictionary context, object self, object request_record, object response_record, object broadcast)
     {
         bool completed = false;
         bool traceBackUpdated = false;
@@ -118,7 +118,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\ZDO_Profile.py", line, "populate_response_record", ref traceBackUpdated); }
         return result;
     }
-    public static object gss(FunctionEnvironment8Dictionary context, object self, object dest_addr_extended, object addr_short, object callback, object error_callback)
+    public static object ZDO_Node_Desc_req_cluster_send_command(FunctionEnvironment8Dictionary context, object self, object dest_addr_extended, object addr_short, object callback, object error_callback)
     {
         bool completed = false;
         bool traceBackUpdated = false;
@@ -136,7 +136,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\ZDO_Profile.py", line, "send_command", ref traceBackUpdated); }
         return result;
     }
-    public static object gsu(FunctionEnvironment8Dictionary context, object self, object dest_addr_extended, object addr_short, object callback, object error_callback)
+    public static object ZDO_Power_Desc_req_cluster_send_command(FunctionEnvironment8Dictionary context, object self, object dest_addr_extended, object addr_short, object callback, object error_callback)
     {
         bool completed = false;
         bool traceBackUpdated = false;
@@ -154,7 +154,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\ZDO_Profile.py", line, "send_command", ref traceBackUpdated); }
         return result;
     }
-    public static object gsw(FunctionEnvironment8Dictionary context, object self, object dest_addr_extended, object addr_short, object endpoint_id, object callback, object error_callback)
+    public static object ZDO_Simple_Desc_req_cluster_send_command(FunctionEnvironment8Dictionary context, object self, object dest_addr_extended, object addr_short, object endpoint_id, object callback, object error_callback)
     {
         bool completed = false;
         bool traceBackUpdated = false;
@@ -172,5 +172,5 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule
         } finally { if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\ZDO_Profile.py", line, "send_command", ref traceBackUpdated); }
         return result;
     }
-    public static object gsw(FunctionEnvironment8Dictionary context, object[] args) => gsw(context, args[0], args[1], args[2], args[3], args[4], args[5]);
+    public static object ZDO_Simple_Desc_req_cluster_send_command(FunctionEnvironment8Dictionary context, object[] args) => ZDO_Simple_Desc_req_cluster_send_command(context, args[0], args[1], args[2], args[3], args[4], args[5]);
 }

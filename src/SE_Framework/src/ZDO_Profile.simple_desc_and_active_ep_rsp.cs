@@ -3,7 +3,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class ZDO_Profile : IronPython.Compiler.CompiledModule {
-public static object grh(FunctionEnvironment8Dictionary context, object self, object status, object nwk_addr, object endpoint_id, object profile_id, object device_id, object device_version, object input_cluster_id_list, object output_cluster_id_list, object extra_params) {
+public static object Simple_Desc_rsp_init(FunctionEnvironment8Dictionary context, object self, object status, object nwk_addr, object endpoint_id, object profile_id, object device_id, object device_version, object input_cluster_id_list, object output_cluster_id_list, object extra_params) {
 bool completed = false;
 bool traceBackUpdated = false;
 int line = 336;
@@ -67,8 +67,8 @@ Ops.UpdateTraceBack(context, @"SE Framework\src\ZDO_Profile.py", line, "__init__
 }
 }
 }
-public static object grh(FunctionEnvironment8Dictionary context, object[] args) => grh(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9]);
-public static object gri(FunctionEnvironment8Dictionary context, object self, object buffer) {
+public static object Simple_Desc_rsp_init(FunctionEnvironment8Dictionary context, object[] args) => Simple_Desc_rsp_init(context, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9]);
+public static object Simple_Desc_rsp_extract(FunctionEnvironment8Dictionary context, object self, object buffer) {
 bool completed = false;
 bool traceBackUpdated = false;
 object descriptorLength, inputClusterCount, clusterIndex, offset, outputClusterCount;
@@ -161,7 +161,7 @@ Ops.UpdateTraceBack(context, @"SE Framework\src\ZDO_Profile.py", line, "extract"
 }
 }
 }
-public static object grj(FunctionEnvironment8Dictionary context, object self) {
+public static object Simple_Desc_rsp_export(FunctionEnvironment8Dictionary context, object self) {
 bool completed = false;
 bool traceBackUpdated = false;
 object result, descriptor, clusterId, exported;
@@ -215,7 +215,7 @@ Ops.UpdateTraceBack(context, @"SE Framework\src\ZDO_Profile.py", line, "export",
 }
 }
 }
-public static object grm(FunctionEnvironment8Dictionary context, object self, object status, object nwk_addr, object endpoint_id_list, object extra_params) {
+public static object Active_EP_rsp_init(FunctionEnvironment8Dictionary context, object self, object status, object nwk_addr, object endpoint_id_list, object extra_params) {
 bool completed = false;
 bool traceBackUpdated = false;
 int line = 417;
@@ -249,8 +249,8 @@ Ops.UpdateTraceBack(context, @"SE Framework\src\ZDO_Profile.py", line, "__init__
 }
 }
 }
-public static object grm(FunctionEnvironment8Dictionary context, object[] args) => grm(context, args[0], args[1], args[2], args[3], args[4]);
-public static object grn(FunctionEnvironment8Dictionary context, object self, object buffer) {
+public static object Active_EP_rsp_init(FunctionEnvironment8Dictionary context, object[] args) => Active_EP_rsp_init(context, args[0], args[1], args[2], args[3], args[4]);
+public static object Active_EP_rsp_extract(FunctionEnvironment8Dictionary context, object self, object buffer) {
 bool completed = false;
 bool traceBackUpdated = false;
 object endpointCount, endpointId;
