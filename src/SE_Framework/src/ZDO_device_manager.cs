@@ -245,10 +245,10 @@ public partial class ZDO_device_manager:CompiledModule
         Configuration_Registry = global::IronPython.Runtime.Operations.Ops.Import((PythonModule) myModule__py, "Configuration_Registry");
         //# Data structures
         line = 36;
-        ZDODeviceRecord = global::IronPython.Runtime.Operations.Ops.MakeClass((ICallerContext) myModule__py, (string) __name__, "ZDODeviceRecord", global::IronPython.Runtime.Operations.Ops.MakeTuple(new object[] { global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) Misc_Types, (ICallerContext) myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), goe(null, null));
+        ZDODeviceRecord = global::IronPython.Runtime.Operations.Ops.MakeClass((ICallerContext) myModule__py, (string) __name__, "ZDODeviceRecord", global::IronPython.Runtime.Operations.Ops.MakeTuple(new object[] { global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) Misc_Types, (ICallerContext) myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), ZDODeviceRecordClassDict(null, null));
         //# Device implementation
         line = 121;
-        ZDO_Device_Manager = global::IronPython.Runtime.Operations.Ops.MakeClass((ICallerContext) myModule__py, (string) __name__, "ZDO_Device_Manager", global::IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), goi(null, null));
+        ZDO_Device_Manager = global::IronPython.Runtime.Operations.Ops.MakeClass((ICallerContext) myModule__py, (string) __name__, "ZDO_Device_Manager", global::IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), ZDO_Device_ManagerClassDict(null, null));
         //# Configuration registries
         line = 676;
         global::IronPython.Runtime.Operations.Ops.CallWithContext((ICallerContext) myModule__py, global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) Configuration_Registry, (ICallerContext) myModule__py, "Configuration_Registry"), new SymbolId(symbol_add_registry_entry)), global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, (ICallerContext) myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_REFRESH_RATE_REGKEY)), global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, (ICallerContext) myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_REFRESH_RATE_DEFAULT)), global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, (ICallerContext) myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_REFRESH_RATE_DOCSTRING)));
@@ -259,7 +259,7 @@ public partial class ZDO_device_manager:CompiledModule
         line = 16707566;
     }
 
-    public static object gof(FunctionEnvironment8Dictionary environment, object self, object device_manager, object node_type, object addr_extended, object addr_short, object manufacturer_id, object profile_id, object label, object active_endpoints, object simple_descriptors, object node_descriptor, object power_descriptor, object active, object extra_params)
+    public static object ZDODeviceRecord_init(FunctionEnvironment8Dictionary environment, object self, object device_manager, object node_type, object addr_extended, object addr_short, object manufacturer_id, object profile_id, object label, object active_endpoints, object simple_descriptors, object node_descriptor, object power_descriptor, object active, object extra_params)
     {
         bool gcInCompletedNaturally = false;
         {
@@ -343,23 +343,23 @@ public partial class ZDO_device_manager:CompiledModule
         }
     }
 
-    public static object gof(FunctionEnvironment8Dictionary environment, object[] args)
+    public static object ZDODeviceRecord_init(FunctionEnvironment8Dictionary environment, object[] args)
     {
-        return gof(environment, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9], args[10], args[11], args[12], args[13]);
+        return ZDODeviceRecord_init(environment, args[0], args[1], args[2], args[3], args[4], args[5], args[6], args[7], args[8], args[9], args[10], args[11], args[12], args[13]);
     }
 
-    private static Dict goe(object context, object locals)
+    private static Dict ZDODeviceRecordClassDict(object context, object locals)
     {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         object unknown = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Digi_XBee, myModule__py, "Digi_XBee"), new SymbolId(symbol_ZIGBEE_UNKNOWN));
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(gof), new string[] { "self", "device_manager", "node_type", "addr_extended", "addr_short", "manufacturer_id", "profile_id", "label", "active_endpoints", "simple_descriptors", "node_descriptor", "power_descriptor", "active", "extra_params" }, new object[] { unknown, null, null, null, null, null, null, null, null, null, Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False") }) { HasKwDict = true };
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(ZDODeviceRecord_init), new string[] { "self", "device_manager", "node_type", "addr_extended", "addr_short", "manufacturer_id", "profile_id", "label", "active_endpoints", "simple_descriptors", "node_descriptor", "power_descriptor", "active", "extra_params" }, new object[] { unknown, null, null, null, null, null, null, null, null, null, Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False") }) { HasKwDict = true };
         classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(get_attr_dict), new string[] { "self" }, new object[0]);
         classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(close), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict goi(object context, object locals)
+    private static Dict ZDO_Device_ManagerClassDict(object context, object locals)
     {
         Dict classDict = Ops.MakeDict(48);
         classDict[(object)"__module__"] = __name__;
@@ -379,37 +379,37 @@ public partial class ZDO_device_manager:CompiledModule
         object[] none = new object[0];
         classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(init), new string[] { "self", "zigbee_node" }, none);
         classDict[(object)"_read_devices_file"] = new Function1(myModule__py, "_read_devices_file", new CallTargetWithContext1(read_devices_file), self, none);
-        classDict[(object)"_write_devices_file"] = new Function1(myModule__py, "_write_devices_file", new CallTargetWithContext1(gol), self, none);
-        classDict[(object)"register_device"] = new Function3(myModule__py, "register_device", new CallTargetWithContext3(gom), new string[] { "self", "addr_extended", "link_key" }, new object[] { null });
-        classDict[(object)"enable_joining"] = new Function2(myModule__py, "enable_joining", new CallTargetWithContext2(gon), new string[] { "self", "join_time" }, none);
-        classDict[(object)"send_permit_joining_requests"] = new Function2(myModule__py, "send_permit_joining_requests", new CallTargetWithContext2(goo), new string[] { "self", "join_time" }, none);
-        classDict[(object)"_permit_joining_callback"] = new Function4(myModule__py, "_permit_joining_callback", new CallTargetWithContext4(gop), new string[] { "self", "conversation", "frame", "status" }, none);
-        classDict[(object)"remove_device"] = new Function2(myModule__py, "remove_device", new CallTargetWithContext2(goq), new string[] { "self", "addr_extended" }, none);
-        classDict[(object)"_remove_device_callback"] = new Function4(myModule__py, "_remove_device_callback", new CallTargetWithContext4(gor), new string[] { "self", "conversation", "frame", "response_record" }, none);
-        classDict[(object)"get_device"] = new Function2(myModule__py, "get_device", new CallTargetWithContext2(gos), addr, none);
-        classDict[(object)"query_match_descriptor"] = new Function2(myModule__py, "query_match_descriptor", new CallTargetWithContext2(got), new string[] { "self", "addr_extended" }, none);
-        classDict[(object)"query_active_endpoints"] = new Function2(myModule__py, "query_active_endpoints", new CallTargetWithContext2(gou), addr, none);
-        classDict[(object)"query_simple_descriptor"] = new Function3(myModule__py, "query_simple_descriptor", new CallTargetWithContext3(gov), new string[] { "self", "addr", "endpoint_id" }, none);
-        classDict[(object)"query_node_descriptor"] = new Function2(myModule__py, "query_node_descriptor", new CallTargetWithContext2(gow), addr, none);
-        classDict[(object)"query_power_descriptor"] = new Function2(myModule__py, "query_power_descriptor", new CallTargetWithContext2(gox), addr, none);
-        classDict[(object)"remove_matching_clusters"] = new Function3(myModule__py, "remove_matching_clusters", new CallTargetWithContext3(goy), new string[] { "self", "device", "endpoint_id" }, new object[] { null });
-        classDict[(object)"request_matching_remote_clusters"] = new Function2(myModule__py, "request_matching_remote_clusters", new CallTargetWithContext2(goz), new string[] { "self", "cluster_ref" }, none);
-        classDict[(object)"device_announce_callback"] = new Function4(myModule__py, "device_announce_callback", new CallTargetWithContext4(gpa), callback, none);
-        classDict[(object)"_match_descriptor_callback"] = new Function4(myModule__py, "_match_descriptor_callback", new CallTargetWithContext4(gpb), new string[] { "self", "conversation", "frame", "match_desc_rsp" }, none);
-        classDict[(object)"_match_descriptor_error_callback"] = new Function3(myModule__py, "_match_descriptor_error_callback", new CallTargetWithContext3(gpc), new string[] { "self", "conversation", "error_str" }, none);
-        classDict[(object)"_match_descriptor_broadcast_timeout_callback"] = new Function2(myModule__py, "_match_descriptor_broadcast_timeout_callback", new CallTargetWithContext2(gpd), new string[] { "self", "conversation" }, none);
-        classDict[(object)"_active_endpoints_callback"] = new Function4(myModule__py, "_active_endpoints_callback", new CallTargetWithContext4(gpe), new string[] { "self", "conversation", "frame", "active_ep_rsp" }, none);
+        classDict[(object)"_write_devices_file"] = new Function1(myModule__py, "_write_devices_file", new CallTargetWithContext1(_write_devices_file), self, none);
+        classDict[(object)"register_device"] = new Function3(myModule__py, "register_device", new CallTargetWithContext3(register_device), new string[] { "self", "addr_extended", "link_key" }, new object[] { null });
+        classDict[(object)"enable_joining"] = new Function2(myModule__py, "enable_joining", new CallTargetWithContext2(enable_joining), new string[] { "self", "join_time" }, none);
+        classDict[(object)"send_permit_joining_requests"] = new Function2(myModule__py, "send_permit_joining_requests", new CallTargetWithContext2(send_permit_joining_requests), new string[] { "self", "join_time" }, none);
+        classDict[(object)"_permit_joining_callback"] = new Function4(myModule__py, "_permit_joining_callback", new CallTargetWithContext4(_permit_joining_callback), new string[] { "self", "conversation", "frame", "status" }, none);
+        classDict[(object)"remove_device"] = new Function2(myModule__py, "remove_device", new CallTargetWithContext2(remove_device), new string[] { "self", "addr_extended" }, none);
+        classDict[(object)"_remove_device_callback"] = new Function4(myModule__py, "_remove_device_callback", new CallTargetWithContext4(_remove_device_callback), new string[] { "self", "conversation", "frame", "response_record" }, none);
+        classDict[(object)"get_device"] = new Function2(myModule__py, "get_device", new CallTargetWithContext2(get_device), addr, none);
+        classDict[(object)"query_match_descriptor"] = new Function2(myModule__py, "query_match_descriptor", new CallTargetWithContext2(query_match_descriptor), new string[] { "self", "addr_extended" }, none);
+        classDict[(object)"query_active_endpoints"] = new Function2(myModule__py, "query_active_endpoints", new CallTargetWithContext2(query_active_endpoints), addr, none);
+        classDict[(object)"query_simple_descriptor"] = new Function3(myModule__py, "query_simple_descriptor", new CallTargetWithContext3(query_simple_descriptor), new string[] { "self", "addr", "endpoint_id" }, none);
+        classDict[(object)"query_node_descriptor"] = new Function2(myModule__py, "query_node_descriptor", new CallTargetWithContext2(query_node_descriptor), addr, none);
+        classDict[(object)"query_power_descriptor"] = new Function2(myModule__py, "query_power_descriptor", new CallTargetWithContext2(query_power_descriptor), addr, none);
+        classDict[(object)"remove_matching_clusters"] = new Function3(myModule__py, "remove_matching_clusters", new CallTargetWithContext3(remove_matching_clusters), new string[] { "self", "device", "endpoint_id" }, new object[] { null });
+        classDict[(object)"request_matching_remote_clusters"] = new Function2(myModule__py, "request_matching_remote_clusters", new CallTargetWithContext2(request_matching_remote_clusters), new string[] { "self", "cluster_ref" }, none);
+        classDict[(object)"device_announce_callback"] = new Function4(myModule__py, "device_announce_callback", new CallTargetWithContext4(device_announce_callback), callback, none);
+        classDict[(object)"_match_descriptor_callback"] = new Function4(myModule__py, "_match_descriptor_callback", new CallTargetWithContext4(_match_descriptor_callback), new string[] { "self", "conversation", "frame", "match_desc_rsp" }, none);
+        classDict[(object)"_match_descriptor_error_callback"] = new Function3(myModule__py, "_match_descriptor_error_callback", new CallTargetWithContext3(_match_descriptor_error_callback), new string[] { "self", "conversation", "error_str" }, none);
+        classDict[(object)"_match_descriptor_broadcast_timeout_callback"] = new Function2(myModule__py, "_match_descriptor_broadcast_timeout_callback", new CallTargetWithContext2(_match_descriptor_broadcast_timeout_callback), new string[] { "self", "conversation" }, none);
+        classDict[(object)"_active_endpoints_callback"] = new Function4(myModule__py, "_active_endpoints_callback", new CallTargetWithContext4(_active_endpoints_callback), new string[] { "self", "conversation", "frame", "active_ep_rsp" }, none);
         classDict[(object)"_simple_descriptor_callback"] = new Function4(myModule__py, "_simple_descriptor_callback", new CallTargetWithContext4(_simple_descriptor_callback), new string[] { "self", "conversation", "frame", "simple_desc_rsp" }, none);
         classDict[(object)"_node_descriptor_callback"] = new Function4(myModule__py, "_node_descriptor_callback", new CallTargetWithContext4(_node_descriptor_callback), new string[] { "self", "converstaion", "frame", "node_desc_rsp" }, none);
         classDict[(object)"_power_descriptor_callback"] = new Function4(myModule__py, "_power_descriptor_callback", new CallTargetWithContext4(_power_descriptor_callback), new string[] { "self", "converstaion", "frame", "power_desc_rsp" }, none);
         classDict[(object)"received_zigbee_message"] = new Function3(myModule__py, "received_zigbee_message", new CallTargetWithContext3(received_zigbee_message), new string[] { "self", "address_tuple", "suppress_endpoint_cluster_check" }, new object[] { Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False") });
-        classDict[(object)"received_TX_status"] = new Function3(myModule__py, "received_TX_status", new CallTargetWithContext3(gpj), new string[] { "self", "address_tuple", "status" }, none);
-        classDict[(object)"refresh"] = new Function1(myModule__py, "refresh", new CallTargetWithContext1(gpk), self, none);
-        classDict[(object)"local_refresh"] = new Function1(myModule__py, "local_refresh", new CallTargetWithContext1(gpl), self, none);
-        classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(gpm), self, none);
-        classDict[(object)"_manage_NJ"] = new Function1(myModule__py, "_manage_NJ", new CallTargetWithContext1(gpn), self, none);
-        classDict[(object)"send_error_message"] = new Function3(myModule__py, "send_error_message", new CallTargetWithContext3(gpo), new string[] { "self", "severity", "description" }, none);
-        classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(gpp), self, none);
+        classDict[(object)"received_TX_status"] = new Function3(myModule__py, "received_TX_status", new CallTargetWithContext3(received_TX_status), new string[] { "self", "address_tuple", "status" }, none);
+        classDict[(object)"refresh"] = new Function1(myModule__py, "refresh", new CallTargetWithContext1(refresh), self, none);
+        classDict[(object)"local_refresh"] = new Function1(myModule__py, "local_refresh", new CallTargetWithContext1(local_refresh), self, none);
+        classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(tick_sec), self, none);
+        classDict[(object)"_manage_NJ"] = new Function1(myModule__py, "_manage_NJ", new CallTargetWithContext1(_manage_NJ), self, none);
+        classDict[(object)"send_error_message"] = new Function3(myModule__py, "send_error_message", new CallTargetWithContext3(send_error_message), new string[] { "self", "severity", "description" }, none);
+        classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(ZDO_Device_Manager_close), self, none);
         return classDict;
     }
 }

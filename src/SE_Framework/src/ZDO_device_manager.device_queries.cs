@@ -4,7 +4,7 @@ using Ops = IronPython.Runtime.Operations.Ops;
 
 public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
 
-    public static object gos(FunctionEnvironmentNDictionary environment, object self, object addr) {
+    public static object get_device(FunctionEnvironmentNDictionary environment, object self, object addr) {
         ICallerContext context = (ICallerContext)environment;
         bool tracebackAdded = false;
         // def get_device(self, addr):
@@ -74,7 +74,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object got(FunctionEnvironmentNDictionary environment, object self, object addr_extended) {
+    public static object query_match_descriptor(FunctionEnvironmentNDictionary environment, object self, object addr_extended) {
         ICallerContext context = (ICallerContext)environment;
         bool tracebackAdded = false;
         // def query_match_descriptor(self, addr_extended):
@@ -146,7 +146,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object gou(FunctionEnvironmentNDictionary environment, object self, object addr) {
+    public static object query_active_endpoints(FunctionEnvironmentNDictionary environment, object self, object addr) {
         ICallerContext context = (ICallerContext)environment;
         bool tracebackAdded = false;
         // def query_active_endpoints(self, addr):
@@ -206,7 +206,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object gov(FunctionEnvironmentNDictionary environment, object self, object addr, object endpoint_id) {
+    public static object query_simple_descriptor(FunctionEnvironmentNDictionary environment, object self, object addr, object endpoint_id) {
         ICallerContext context = (ICallerContext)environment;
         bool tracebackAdded = false;
         // def query_simple_descriptor(self, addr, endpoint_id):
@@ -274,7 +274,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object gow(FunctionEnvironmentNDictionary environment, object self, object addr) {
+    public static object query_node_descriptor(FunctionEnvironmentNDictionary environment, object self, object addr) {
         ICallerContext context = (ICallerContext)environment;
         bool tracebackAdded = false;
         // def query_node_descriptor(self, addr):

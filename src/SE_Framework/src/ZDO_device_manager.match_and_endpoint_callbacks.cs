@@ -1,5 +1,5 @@
 public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
-    public static object gpb(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary fnEnv, object self, object conversation, object frame, object match_desc_rsp) {
+    public static object _match_descriptor_callback(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary fnEnv, object self, object conversation, object frame, object match_desc_rsp) {
         bool complete_ = false;
         bool __ip_check_for_finally_clause = default(bool);
         object device, cfg_value;
@@ -106,7 +106,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return result;
     }
     
-    public static object gpc(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary fnEnv, object self, object conversation, object error_str) {
+    public static object _match_descriptor_error_callback(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary fnEnv, object self, object conversation, object error_str) {
         bool complete_ = false;
         bool __ip_check_for_finally_clause = default(bool);
         int curLine = default(int);
@@ -122,7 +122,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return result;
     }
     
-    public static object gpd(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary fnEnv, object self, object conversation) {
+    public static object _match_descriptor_broadcast_timeout_callback(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary fnEnv, object self, object conversation) {
         bool complete_ = false;
         bool __ip_check_for_finally_clause = default(bool);
         object responding_list, addr, device;
@@ -174,7 +174,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return result;
     }
     
-    public static object gpe(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary fnEnv, object self, object conversation, object frame, object active_ep_rsp) {
+    public static object _active_endpoints_callback(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary fnEnv, object self, object conversation, object frame, object active_ep_rsp) {
         bool complete_ = false;
         bool __ip_check_for_finally_clause = default(bool);
         object device, endpoint_id, active_endpoint;

@@ -5,7 +5,7 @@ using IronPython.Runtime.Operations;
 public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
     private const string SourceFile = "SE Framework\\src\\ZDO_device_manager.py";
 
-    public static object gox(FunctionEnvironmentNDictionary environment, object self, object addr) {
+    public static object query_power_descriptor(FunctionEnvironmentNDictionary environment, object self, object addr) {
         ICallerContext context = (ICallerContext)environment;
         bool traceBackUpdated = false;
         int line = 361;
@@ -50,7 +50,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object goy(FunctionEnvironmentNDictionary environment, object self, object device, object endpoint_id) {
+    public static object remove_matching_clusters(FunctionEnvironmentNDictionary environment, object self, object device, object endpoint_id) {
         ICallerContext context = (ICallerContext)environment;
         bool traceBackUpdated = false;
         int line = 372;
@@ -125,7 +125,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object goz(FunctionEnvironmentNDictionary environment, object self, object cluster_ref) {
+    public static object request_matching_remote_clusters(FunctionEnvironmentNDictionary environment, object self, object cluster_ref) {
         ICallerContext context = (ICallerContext)environment;
         bool traceBackUpdated = false;
         int line = 392;
@@ -181,7 +181,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object gpa(FunctionEnvironmentNDictionary environment, object self, object conversation, object frame, object @record) {
+    public static object device_announce_callback(FunctionEnvironmentNDictionary environment, object self, object conversation, object frame, object @record) {
         ICallerContext context = (ICallerContext)environment;
         bool traceBackUpdated = false;
         int line = 408;

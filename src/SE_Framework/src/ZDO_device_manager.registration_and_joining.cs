@@ -5,7 +5,7 @@ using IronPython.Runtime.Operations;
 
 public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule
 {
-    public static object gol(FunctionEnvironmentNDictionary context, object self)
+    public static object _write_devices_file(FunctionEnvironmentNDictionary context, object self)
     {
         bool traceBackFlag = false;
         int line = 0;
@@ -73,7 +73,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule
         return result;
     }
 
-    public static object gom(FunctionEnvironmentNDictionary context, object self, object addr_extended, object link_key)
+    public static object register_device(FunctionEnvironmentNDictionary context, object self, object addr_extended, object link_key)
     {
         bool traceBackFlag = false;
         int line = 0;
@@ -152,7 +152,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule
         }
     }
 
-    public static object gon(FunctionEnvironmentNDictionary context, object self, object join_time)
+    public static object enable_joining(FunctionEnvironmentNDictionary context, object self, object join_time)
     {
         bool completed = false;
         bool traceBackFlag = false;
@@ -180,7 +180,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule
         }
     }
 
-    public static object goo(FunctionEnvironmentNDictionary context, object self, object join_time)
+    public static object send_permit_joining_requests(FunctionEnvironmentNDictionary context, object self, object join_time)
     {
         bool completed = false;
         bool traceBackFlag = false;
@@ -221,7 +221,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule
         }
     }
 
-    public static object gop(FunctionEnvironmentNDictionary context, object self, object conversation, object frame, object status)
+    public static object _permit_joining_callback(FunctionEnvironmentNDictionary context, object self, object conversation, object frame, object status)
     {
         bool completed = false;
         bool traceBackFlag = false;
@@ -241,7 +241,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule
         }
     }
 
-    public static object goq(FunctionEnvironmentNDictionary context, object self, object addr_extended)
+    public static object remove_device(FunctionEnvironmentNDictionary context, object self, object addr_extended)
     {
         bool traceBackFlag = false;
         int line = 0;
@@ -318,7 +318,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule
         }
     }
 
-    public static object gor(FunctionEnvironmentNDictionary context, object self, object conversation, object frame, object response_record)
+    public static object _remove_device_callback(FunctionEnvironmentNDictionary context, object self, object conversation, object frame, object response_record)
     {
         bool completed = false;
         bool traceBackFlag = false;

@@ -5,7 +5,7 @@ using IronPython.Runtime;
 using IronPython.Runtime.Calls;
 
 public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
-    public static object gpj(FunctionEnvironmentNDictionary context, object self, object address_tuple, object status) {
+    public static object received_TX_status(FunctionEnvironmentNDictionary context, object self, object address_tuple, object status) {
         bool completed = false;
         bool traceback = false;
         int line = 587;
@@ -54,7 +54,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return null;
     }
 
-    public static object gpk(FunctionEnvironmentNDictionary context, object self) {
+    public static object refresh(FunctionEnvironmentNDictionary context, object self) {
         bool completed = false;
         bool traceback = false;
         int line = 609;
@@ -77,7 +77,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return null;
     }
 
-    public static object gpl(FunctionEnvironmentNDictionary context, object self) {
+    public static object local_refresh(FunctionEnvironmentNDictionary context, object self) {
         bool completed = false;
         bool traceback = false;
         int line = 622;
@@ -91,7 +91,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return null;
     }
 
-    public static object gpm(FunctionEnvironmentNDictionary context, object self) {
+    public static object tick_sec(FunctionEnvironmentNDictionary context, object self) {
         bool completed = false;
         bool traceback = false;
         int line = 628;
@@ -112,7 +112,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return null;
     }
 
-    public static object gpn(FunctionEnvironmentNDictionary context, object self) {
+    public static object _manage_NJ(FunctionEnvironmentNDictionary context, object self) {
         bool completed = false;
         bool traceback = false;
         int line = 641;
@@ -163,7 +163,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return null;
     }
 
-    public static object gpo(FunctionEnvironmentNDictionary context, object self, object severity, object description) {
+    public static object send_error_message(FunctionEnvironmentNDictionary context, object self, object severity, object description) {
         bool completed = false;
         bool traceback = false;
         int line = 665;
@@ -176,7 +176,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
         return null;
     }
 
-    public static object gpp(FunctionEnvironmentNDictionary context, object self) {
+    public static object ZDO_Device_Manager_close(FunctionEnvironmentNDictionary context, object self) {
         bool completed = false;
         bool traceback = false;
         int line = 668;
