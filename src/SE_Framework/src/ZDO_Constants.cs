@@ -87,9 +87,9 @@ using System.Runtime.CompilerServices;
 		__doc__.CurrentValue = docValue;
 		__version__ = "1.0.0";
 		Ops.ImportStar(myModule__py, "Misc_Constants");
-		ZDO_Status = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Status", Ops.MakeTuple(new object[] {}), gnr(null, null));
-		ZDO_Misc = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Misc", Ops.MakeTuple(new object[] {}), gns(null, null));
-		ZDO_Clusters = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Clusters", Ops.MakeTuple(new object[] {}), gnt(null, null));
+		ZDO_Status = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Status", Ops.MakeTuple(new object[] {}), ZDO_StatusClassDict(null, null));
+		ZDO_Misc = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Misc", Ops.MakeTuple(new object[] {}), ZDO_MiscClassDict(null, null));
+		ZDO_Clusters = Ops.MakeClass(myModule__py, (string)__name__, "ZDO_Clusters", Ops.MakeTuple(new object[] {}), ZDO_ClustersClassDict(null, null));
 	}
 	public override bool TryGetExtraValue(SymbolId name, out object value) {
 		if (name.Id == DocSymbolId) {
@@ -151,7 +151,7 @@ using System.Runtime.CompilerServices;
 		return ExtraKeysCache;
 	}
 
-    private static Dict gnr(object context, object locals) {
+    private static Dict ZDO_StatusClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(15);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"SUCCESS"] = gmq;
@@ -171,7 +171,7 @@ using System.Runtime.CompilerServices;
         return classDict;
     }
 
-    private static Dict gns(object context, object locals) {
+    private static Dict ZDO_MiscClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(3);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"ZDO_ENDPOINT_ID"] = gmq;
@@ -179,7 +179,7 @@ using System.Runtime.CompilerServices;
         return classDict;
     }
 
-    private static Dict gnt(object context, object locals) {
+    private static Dict ZDO_ClustersClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(14);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"NODE_DESC_REQ_CLUSTER_ID"] = gne;
