@@ -75,14 +75,14 @@ public partial class Misc_Constants : IronPython.Compiler.CompiledModule {
     public override void Initialize() {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
-        Digi_XBee = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Digi_XBee", Ops.MakeTuple(new object[] {}), bxd(null, null));
-        Error_Severity = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Error_Severity", Ops.MakeTuple(new object[] {}), bxe(null, null));
-        Cluster_Type = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Cluster_Type", Ops.MakeTuple(new object[] {}), bxf(null, null));
-        Saved_Files = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Saved_Files", Ops.MakeTuple(new object[] {}), bxg(null, null));
-        ExitException = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ExitException", Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin((object)Exception.CurrentValue, (ICallerContext)myModule__py, "Exception")}), bxh(null, null));
+        Digi_XBee = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Digi_XBee", Ops.MakeTuple(new object[] {}), Digi_XBeeClassDict(null, null));
+        Error_Severity = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Error_Severity", Ops.MakeTuple(new object[] {}), Error_SeverityClassDict(null, null));
+        Cluster_Type = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Cluster_Type", Ops.MakeTuple(new object[] {}), Cluster_TypeClassDict(null, null));
+        Saved_Files = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Saved_Files", Ops.MakeTuple(new object[] {}), Saved_FilesClassDict(null, null));
+        ExitException = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ExitException", Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin((object)Exception.CurrentValue, (ICallerContext)myModule__py, "Exception")}), ExitExceptionClassDict(null, null));
     }
     
-    public static object bxi(FunctionEnvironment4Dictionary fp, object self, object args) {
+    public static object ExitException_init(FunctionEnvironment4Dictionary fp, object self, object args) {
         bool try_8_handled = false;
         bool puf_10 = default(bool);
         int lineNo = 0;
@@ -101,11 +101,11 @@ public partial class Misc_Constants : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object bxi(FunctionEnvironment4Dictionary fp, object[] object_array) {
-        return bxi(fp, object_array[0], object_array[1]);
+    public static object ExitException_init(FunctionEnvironment4Dictionary fp, object[] object_array) {
+        return ExitException_init(fp, object_array[0], object_array[1]);
     }
 
-    private static Dict bxd(object context, object locals) {
+    private static Dict Digi_XBeeClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(17);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"MAX_XBEE_MESSAGE_SIZE"] = bwo;
@@ -127,7 +127,7 @@ public partial class Misc_Constants : IronPython.Compiler.CompiledModule {
         return classDict;
     }
 
-    private static Dict bxe(object context, object locals) {
+    private static Dict Error_SeverityClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(6);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"DEBUG"] = bwu;
@@ -138,7 +138,7 @@ public partial class Misc_Constants : IronPython.Compiler.CompiledModule {
         return classDict;
     }
 
-    private static Dict bxf(object context, object locals) {
+    private static Dict Cluster_TypeClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(3);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"SERVER"] = bwu;
@@ -146,7 +146,7 @@ public partial class Misc_Constants : IronPython.Compiler.CompiledModule {
         return classDict;
     }
 
-    private static Dict bxg(object context, object locals) {
+    private static Dict Saved_FilesClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(6);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"ROOT_FOLDER_NAME"] = "WEB/python/saved_files";
@@ -157,10 +157,10 @@ public partial class Misc_Constants : IronPython.Compiler.CompiledModule {
         return classDict;
     }
 
-    private static Dict bxh(object context, object locals) {
+    private static Dict ExitExceptionClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(bxi), new string[] { "self", "args" }, new object[0], true);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(ExitException_init), new string[] { "self", "args" }, new object[0], true);
         return classDict;
     }
 
