@@ -43,12 +43,12 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
         binascii = Ops.Import(myModule__py, "binascii");
-        Record = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Record", Ops.MakeTuple(new object[] {}), bxm(null, null));
-        Base16String = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Base16String", Ops.MakeTuple(new object[] {}), bxr(null, null));
-        Base64String = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Base64String", Ops.MakeTuple(new object[] {}), bxv(null, null));
+        Record = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Record", Ops.MakeTuple(new object[] {}), RecordClassDict(null, null));
+        Base16String = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Base16String", Ops.MakeTuple(new object[] {}), Base16StringClassDict(null, null));
+        Base64String = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Base64String", Ops.MakeTuple(new object[] {}), Base64StringClassDict(null, null));
     }
     
-    public static object bxn(FunctionEnvironment8Dictionary fp, object self) {
+    public static object Record_init(FunctionEnvironment8Dictionary fp, object self) {
         bool try_7_handled = false;
         bool puf_9 = default(bool);
         int lineNo = 0;
@@ -65,7 +65,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         }
     }
         
-    public static object bxo(FunctionEnvironment8Dictionary fp, object self, object buffer) {
+    public static object Record_extract(FunctionEnvironment8Dictionary fp, object self, object buffer) {
         bool try_13_handled = false;
         bool puf_15 = default(bool);
         int lineNo = 0;
@@ -83,7 +83,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object bxp(FunctionEnvironment8Dictionary fp, object self) {
+    public static object Record_export(FunctionEnvironment8Dictionary fp, object self) {
         bool try_18_handled = false;
         bool puf_20 = default(bool);
         int lineNo = 0;
@@ -101,7 +101,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         }
     }
     
-    public static object bxq(FunctionEnvironment8Dictionary fp, object self) {
+    public static object get_attr_dict(FunctionEnvironment8Dictionary fp, object self) {
         bool try_23_handled = false;
         bool puf_25 = default(bool);
         int lineNo = 0;
@@ -145,7 +145,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         }
     }
     
-    public static object bxs(FunctionEnvironment8Dictionary fp, object self, object value) {
+    public static object Base16String_init(FunctionEnvironment8Dictionary fp, object self, object value) {
         bool try_26_handled = false;
         bool puf_28 = default(bool);
         int lineNo = 0;
@@ -172,7 +172,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         }
     }
     
-    public static object bxt(FunctionEnvironment8Dictionary fp, object self, object buffer) {
+    public static object Base16String_extract(FunctionEnvironment8Dictionary fp, object self, object buffer) {
         bool try_29_handled = false;
         bool puf_31 = default(bool);
         int lineNo = 0;
@@ -193,7 +193,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         }
     }
     
-    public static object bxu(FunctionEnvironment8Dictionary fp, object self) {
+    public static object Base16String_export(FunctionEnvironment8Dictionary fp, object self) {
         bool try_32_handled = false;
         bool puf_34 = default(bool);
         int lineNo = 0;
@@ -210,7 +210,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         }
     }
     
-    public static object bxw(FunctionEnvironment8Dictionary fp, object self, object value) {
+    public static object Base64String_init(FunctionEnvironment8Dictionary fp, object self, object value) {
         bool try_35_handled = false;
         bool puf_37 = default(bool);
         int lineNo = 0;
@@ -229,7 +229,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         }
     }
         
-    public static object bxx(FunctionEnvironment8Dictionary fp, object self, object buffer) {
+    public static object Base64String_extract(FunctionEnvironment8Dictionary fp, object self, object buffer) {
         bool try_38_handled = false;
         bool puf_40 = default(bool);
         int lineNo = 0;
@@ -257,7 +257,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         }
     }
 
-    public static object bxy(FunctionEnvironment8Dictionary fp, object self) {
+    public static object Base64String_export(FunctionEnvironment8Dictionary fp, object self) {
         bool try_41_handled = false;
         bool puf_43 = default(bool);
         int lineNo = 0;
@@ -274,31 +274,31 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         }
     }
     
-    private static Dict bxm(object context, object locals) {
+    private static Dict RecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(5);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new Function1(myModule__py, "__init__", new CallTargetWithContext1(bxn), new string[] { "self" }, new object[0]);
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(bxo), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(bxp), new string[] { "self" }, new object[0]);
-        classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(bxq), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new Function1(myModule__py, "__init__", new CallTargetWithContext1(Record_init), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Record_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(Record_export), new string[] { "self" }, new object[0]);
+        classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(get_attr_dict), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict bxr(object context, object locals) {
+    private static Dict Base16StringClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(bxs), new string[] { "self", "value" }, new object[] { "" });
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(bxt), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(bxu), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(Base16String_init), new string[] { "self", "value" }, new object[] { "" });
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Base16String_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(Base16String_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
-    private static Dict bxv(object context, object locals) {
+    private static Dict Base64StringClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(bxw), new string[] { "self", "value" }, new object[] { "" });
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(bxx), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(bxy), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(Base64String_init), new string[] { "self", "value" }, new object[] { "" });
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Base64String_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(Base64String_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
