@@ -83,30 +83,30 @@ public class ZigBee_Node : CompiledModule
         Ops.ImportStar(myModule__py, "ZDO_Constants");
         ZDO_Profile = Ops.Import(myModule__py, "ZDO_Profile");
         ZDO_device_manager = Ops.Import(myModule__py, "ZDO_device_manager");
-        ZigBee_NodeClass = Ops.MakeClass(myModule__py, (string)__name__, "ZigBee_Node", Ops.MakeTuple(new object[0]), gtq(null, null));
+        ZigBee_NodeClass = Ops.MakeClass(myModule__py, (string)__name__, "ZigBee_Node", Ops.MakeTuple(new object[0]), ZigBee_NodeClassDict(null, null));
     }
 
-    private static Dict gtq(object context, object locals)
+    private static Dict ZigBee_NodeClassDict(object context, object locals)
     {
         Dict classDict = Ops.MakeDict(20);
         classDict[(object)"__module__"] = __name__;
         string[] self = { "self" }, address = { "self", "address" };
         object[] none = new object[0];
-        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(gtr), new string[] { "self", "enable_RPC" }, new object[] { true });
-        classDict[(object)"get_nwk_addr"] = new Function2(myModule__py, "get_nwk_addr", new CallTargetWithContext2(gts), new string[] { "self", "perform_refresh" }, new object[] { false });
-        classDict[(object)"add_endpoint"] = new FunctionN(myModule__py, "add_endpoint", new CallTargetWithContext7(gtt), new string[] { "self", "endpoint_class", "endpoint_id", "profile_id", "device_id", "device_version", "dynamically_added" }, new object[] { null, null, null, null, false });
-        classDict[(object)"remove_endpoint"] = new Function3(myModule__py, "remove_endpoint", new CallTargetWithContext3(gtu), new string[] { "self", "endpoint_id", "allow_static_removal" }, new object[] { true });
-        classDict[(object)"add_interface"] = new Function4(myModule__py, "add_interface", new CallTargetWithContext4(gtv), new string[] { "self", "interface_class", "RPC_Manager", "dynamically_added" }, new object[] { false });
-        classDict[(object)"remove_interface"] = new Function3(myModule__py, "remove_interface", new CallTargetWithContext3(gtw), new string[] { "self", "interface_name", "allow_static_removal" }, new object[] { true });
-        classDict[(object)"check_matching_server_cluster"] = new Function2(myModule__py, "check_matching_server_cluster", new CallTargetWithContext2(gtx), address, none);
-        classDict[(object)"check_matching_client_cluster"] = new Function2(myModule__py, "check_matching_client_cluster", new CallTargetWithContext2(gty), address, none);
-        classDict[(object)"remove_matching_server_cluster"] = new Function2(myModule__py, "remove_matching_server_cluster", new CallTargetWithContext2(gtz), address, none);
-        classDict[(object)"remove_matching_client_cluster"] = new Function2(myModule__py, "remove_matching_client_cluster", new CallTargetWithContext2(gua), address, none);
-        classDict[(object)"send_error_message"] = new Function3(myModule__py, "send_error_message", new CallTargetWithContext3(gub), new string[] { "self", "severity", "description" }, none);
-        classDict[(object)"received_zigbee_message"] = new Function2(myModule__py, "received_zigbee_message", new CallTargetWithContext2(guc), address, none);
-        classDict[(object)"received_TX_status"] = new Function3(myModule__py, "received_TX_status", new CallTargetWithContext3(gud), new string[] { "self", "address", "status" }, none);
-        classDict[(object)"tick"] = new Function1(myModule__py, "tick", new CallTargetWithContext1(gue), self, none);
-        classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(guf), self, none);
+        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(ZigBee_Node_init), new string[] { "self", "enable_RPC" }, new object[] { true });
+        classDict[(object)"get_nwk_addr"] = new Function2(myModule__py, "get_nwk_addr", new CallTargetWithContext2(get_nwk_addr), new string[] { "self", "perform_refresh" }, new object[] { false });
+        classDict[(object)"add_endpoint"] = new FunctionN(myModule__py, "add_endpoint", new CallTargetWithContext7(add_endpoint), new string[] { "self", "endpoint_class", "endpoint_id", "profile_id", "device_id", "device_version", "dynamically_added" }, new object[] { null, null, null, null, false });
+        classDict[(object)"remove_endpoint"] = new Function3(myModule__py, "remove_endpoint", new CallTargetWithContext3(remove_endpoint), new string[] { "self", "endpoint_id", "allow_static_removal" }, new object[] { true });
+        classDict[(object)"add_interface"] = new Function4(myModule__py, "add_interface", new CallTargetWithContext4(add_interface), new string[] { "self", "interface_class", "RPC_Manager", "dynamically_added" }, new object[] { false });
+        classDict[(object)"remove_interface"] = new Function3(myModule__py, "remove_interface", new CallTargetWithContext3(remove_interface), new string[] { "self", "interface_name", "allow_static_removal" }, new object[] { true });
+        classDict[(object)"check_matching_server_cluster"] = new Function2(myModule__py, "check_matching_server_cluster", new CallTargetWithContext2(check_matching_server_cluster), address, none);
+        classDict[(object)"check_matching_client_cluster"] = new Function2(myModule__py, "check_matching_client_cluster", new CallTargetWithContext2(check_matching_client_cluster), address, none);
+        classDict[(object)"remove_matching_server_cluster"] = new Function2(myModule__py, "remove_matching_server_cluster", new CallTargetWithContext2(remove_matching_server_cluster), address, none);
+        classDict[(object)"remove_matching_client_cluster"] = new Function2(myModule__py, "remove_matching_client_cluster", new CallTargetWithContext2(remove_matching_client_cluster), address, none);
+        classDict[(object)"send_error_message"] = new Function3(myModule__py, "send_error_message", new CallTargetWithContext3(send_error_message), new string[] { "self", "severity", "description" }, none);
+        classDict[(object)"received_zigbee_message"] = new Function2(myModule__py, "received_zigbee_message", new CallTargetWithContext2(received_zigbee_message), address, none);
+        classDict[(object)"received_TX_status"] = new Function3(myModule__py, "received_TX_status", new CallTargetWithContext3(received_TX_status), new string[] { "self", "address", "status" }, none);
+        classDict[(object)"tick"] = new Function1(myModule__py, "tick", new CallTargetWithContext1(tick), self, none);
+        classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(tick_sec), self, none);
         return classDict;
     }
 
@@ -120,7 +120,7 @@ public class ZigBee_Node : CompiledModule
     }
 
     // def __init__(self, enable_RPC = True):
-    public static object gtr(FunctionEnvironment8Dictionary context, object self, object enable_RPC)
+    public static object ZigBee_Node_init(FunctionEnvironment8Dictionary context, object self, object enable_RPC)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 40;
@@ -166,7 +166,7 @@ public class ZigBee_Node : CompiledModule
     }
 
     // def get_nwk_addr(self, perform_refresh = False):
-    public static object gts(FunctionEnvironment8Dictionary context, object self, object perform_refresh)
+    public static object get_nwk_addr(FunctionEnvironment8Dictionary context, object self, object perform_refresh)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 66;
@@ -183,7 +183,7 @@ public class ZigBee_Node : CompiledModule
     }
 
     // def add_endpoint(self, endpoint_class, endpoint_id = None, profile_id = None, device_id = None, device_version = None, dynamically_added = False):
-    public static object gtt(FunctionEnvironment8Dictionary context, object self, object endpoint_class, object endpoint_id, object profile_id, object device_id, object device_version, object dynamically_added)
+    public static object add_endpoint(FunctionEnvironment8Dictionary context, object self, object endpoint_class, object endpoint_id, object profile_id, object device_id, object device_version, object dynamically_added)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 72;
@@ -214,7 +214,7 @@ public class ZigBee_Node : CompiledModule
     }
 
     // def remove_endpoint(self, endpoint_id, allow_static_removal = True):
-    public static object gtu(FunctionEnvironment8Dictionary context, object self, object endpoint_id, object allow_static_removal)
+    public static object remove_endpoint(FunctionEnvironment8Dictionary context, object self, object endpoint_id, object allow_static_removal)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 91;
@@ -238,7 +238,7 @@ public class ZigBee_Node : CompiledModule
     }
 
     // def add_interface(self, interface_class, RPC_Manager, dynamically_added = False):
-    public static object gtv(FunctionEnvironment8Dictionary context, object self, object interface_class, object RPC_Manager, object dynamically_added)
+    public static object add_interface(FunctionEnvironment8Dictionary context, object self, object interface_class, object RPC_Manager, object dynamically_added)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 100;
@@ -252,7 +252,7 @@ public class ZigBee_Node : CompiledModule
     }
 
     // def remove_interface(self, interface_name, allow_static_removal = True):
-    public static object gtw(FunctionEnvironment8Dictionary context, object self, object interface_name, object allow_static_removal)
+    public static object remove_interface(FunctionEnvironment8Dictionary context, object self, object interface_name, object allow_static_removal)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 106;
@@ -294,28 +294,28 @@ public class ZigBee_Node : CompiledModule
     }
 
     // def check_matching_server_cluster(self, address):  (address = (addr_extended, endpoint_id, profile_id, cluster_id) of a remote cluster)
-    public static object gtx(FunctionEnvironment8Dictionary context, object self, object address)
+    public static object check_matching_server_cluster(FunctionEnvironment8Dictionary context, object self, object address)
     {
         return MatchingClusters(context, self, address, symbol_server_clusters, symbol_discovered_matching_cluster, 116, "check_matching_server_cluster");
     }
 
-    public static object gty(FunctionEnvironment8Dictionary context, object self, object address)
+    public static object check_matching_client_cluster(FunctionEnvironment8Dictionary context, object self, object address)
     {
         return MatchingClusters(context, self, address, symbol_client_clusters, symbol_discovered_matching_cluster, 122, "check_matching_client_cluster");
     }
 
-    public static object gtz(FunctionEnvironment8Dictionary context, object self, object address)
+    public static object remove_matching_server_cluster(FunctionEnvironment8Dictionary context, object self, object address)
     {
         return MatchingClusters(context, self, address, symbol_server_clusters, symbol_remove_matching_cluster, 128, "remove_matching_server_cluster");
     }
 
-    public static object gua(FunctionEnvironment8Dictionary context, object self, object address)
+    public static object remove_matching_client_cluster(FunctionEnvironment8Dictionary context, object self, object address)
     {
         return MatchingClusters(context, self, address, symbol_client_clusters, symbol_remove_matching_cluster, 134, "remove_matching_client_cluster");
     }
 
     // def send_error_message(self, severity, description):  (description: a string, or a message dict)
-    public static object gub(FunctionEnvironment8Dictionary context, object self, object severity, object description)
+    public static object send_error_message(FunctionEnvironment8Dictionary context, object self, object severity, object description)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 140;
@@ -338,7 +338,7 @@ public class ZigBee_Node : CompiledModule
     }
 
     // def received_zigbee_message(self, address):
-    public static object guc(FunctionEnvironment8Dictionary context, object self, object address)
+    public static object received_zigbee_message(FunctionEnvironment8Dictionary context, object self, object address)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 147;
@@ -350,7 +350,7 @@ public class ZigBee_Node : CompiledModule
     }
 
     // def received_TX_status(self, address, status):
-    public static object gud(FunctionEnvironment8Dictionary context, object self, object address, object status)
+    public static object received_TX_status(FunctionEnvironment8Dictionary context, object self, object address, object status)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 151;
@@ -362,7 +362,7 @@ public class ZigBee_Node : CompiledModule
     }
 
     // def tick(self):  endpoints (and RPC manager) every call, tick_sec once a second
-    public static object gue(FunctionEnvironment8Dictionary context, object self)
+    public static object tick(FunctionEnvironment8Dictionary context, object self)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 155;
@@ -390,7 +390,7 @@ public class ZigBee_Node : CompiledModule
     }
 
     // def tick_sec(self):
-    public static object guf(FunctionEnvironment8Dictionary context, object self)
+    public static object tick_sec(FunctionEnvironment8Dictionary context, object self)
     {
         bool completed = false, traceBackUpdated = false;
         int line = 165;
