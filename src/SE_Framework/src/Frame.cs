@@ -38,13 +38,13 @@ public partial class Frame: IronPython.Compiler.CompiledModule
             global::Frame.__version__ = "1.0.0";
         }
         temp = 24;
-        global::Frame.bmb = global::IronPython.Runtime.Operations.Ops.MakeClass(global::Frame.myModule__py, (String)__name__, "Frame", global::IronPython.Runtime.Operations.Ops.MakeTuple(new Object[] {}), bmc(null, null));
+        global::Frame.bmb = global::IronPython.Runtime.Operations.Ops.MakeClass(global::Frame.myModule__py, (String)__name__, "Frame", global::IronPython.Runtime.Operations.Ops.MakeTuple(new Object[] {}), FrameClassDict(null, null));
         {
             temp = 16707566;
         }
     }
 
-    public static Object bmd(IronPython.Runtime.Calls.FunctionEnvironment4Dictionary ___localsLift, Object self, Object buffer, Object address)
+    public static Object Frame_init(IronPython.Runtime.Calls.FunctionEnvironment4Dictionary ___localsLift, Object self, Object buffer, Object address)
     {
         bool generatorInit = false;
         Object POP_EXCEPTION_TARGET;
@@ -92,7 +92,7 @@ public partial class Frame: IronPython.Compiler.CompiledModule
         }
     }
 
-    public static Object bme(IronPython.Runtime.Calls.FunctionEnvironment4Dictionary ___localsLift, Object self)
+    public static Object export(IronPython.Runtime.Calls.FunctionEnvironment4Dictionary ___localsLift, Object self)
     {
         bool generatorInit = false;
         Object POP_EXCEPTION_TARGET;
@@ -180,12 +180,12 @@ public partial class Frame: IronPython.Compiler.CompiledModule
         return ExtraKeysCache;
     }
 
-    private static Dict bmc(object context, object locals)
+    private static Dict FrameClassDict(object context, object locals)
     {
         Dict classDict = Ops.MakeDict(3);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(bmd), new string[] { "self", "buffer", "address" }, new object[] { null, null });
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(bme), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(Frame_init), new string[] { "self", "buffer", "address" }, new object[] { null, null });
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 }
