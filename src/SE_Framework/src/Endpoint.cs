@@ -183,11 +183,11 @@ public partial class Endpoint : CompiledModule {
         line = 33;
         Misc_Utilities = Ops.Import(myModule__py, "Misc_Utilities");
         line = 35;
-        EndpointClass = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "Endpoint", Ops.MakeTuple(new object[0]), blg(null, null));
+        EndpointClass = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "Endpoint", Ops.MakeTuple(new object[0]), EndpointClassDict(null, null));
         line = 445;
-        ZigBeeTxStatusData = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "ZigBeeTxStatusData", Ops.MakeTuple(new object[]{Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, (ICallerContext)myModule__py, "Misc_Types"), new SymbolId(symbol_Record))}), blw(null, null));
+        ZigBeeTxStatusData = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "ZigBeeTxStatusData", Ops.MakeTuple(new object[]{Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, (ICallerContext)myModule__py, "Misc_Types"), new SymbolId(symbol_Record))}), ZigBeeTxStatusDataClassDict(null, null));
         line = 468;
-        TXStatus_Conversation = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "TXStatus_Conversation", Ops.MakeTuple(new object[]{Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(Conversation, (ICallerContext)myModule__py, "Conversation"), new SymbolId(symbol_Conversation))}), blz(null, null));
+        TXStatus_Conversation = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "TXStatus_Conversation", Ops.MakeTuple(new object[]{Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(Conversation, (ICallerContext)myModule__py, "Conversation"), new SymbolId(symbol_Conversation))}), TXStatus_ConversationClassDict(null, null));
         line = 484;
         Ops.CallWithContext((ICallerContext)myModule__py, Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(Configuration_Registry, (ICallerContext)myModule__py, "Configuration_Registry"), new SymbolId(symbol_add_registry_entry)), Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(EndpointClass, (ICallerContext)myModule__py, "Endpoint"), new SymbolId(symbol_MAX_SOCKET_RETRIES_REGKEY)), Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(EndpointClass, (ICallerContext)myModule__py, "Endpoint"), new SymbolId(symbol_MAX_SOCKET_RETRIES_DEFAULT)), Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(EndpointClass, (ICallerContext)myModule__py, "Endpoint"), new SymbolId(symbol_MAX_SOCKET_RETRIES_DOCSTRING)));
         line = 16707566;
@@ -2103,7 +2103,7 @@ public partial class Endpoint : CompiledModule {
         return ExtraKeysCache;
     }
 
-    private static Dict blg(object context, object locals) {
+    private static Dict EndpointClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(26);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"profile_id"] = null;
@@ -2134,7 +2134,7 @@ public partial class Endpoint : CompiledModule {
         return classDict;
     }
 
-    private static Dict blw(object context, object locals) {
+    private static Dict ZigBeeTxStatusDataClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(3);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext6(TxStatusDataInit), new string[] { "self", "network_address", "transmit_retry_count", "delivery_status", "discovery_status", "extra_params" }, new object[] { null, null, null, null }, false, true);
@@ -2142,7 +2142,7 @@ public partial class Endpoint : CompiledModule {
         return classDict;
     }
 
-    private static Dict blz(object context, object locals) {
+    private static Dict TXStatus_ConversationClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"received_TX_status"] = new Function2(myModule__py, "received_TX_status", new CallTargetWithContext2(ReceivedTxStatus), new string[] { "self", "status" }, new object[0]);
