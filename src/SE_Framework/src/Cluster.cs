@@ -71,10 +71,10 @@ public static IronPython.Runtime.PythonModule myModule__py;
         Cluster.Misc_Utilities = IronPython.Runtime.Operations.Ops.Import(Cluster.myModule__py, "Misc_Utilities");
         _ln0 = 26;
 
-        Cluster.amn = IronPython.Runtime.Operations.Ops.MakeClass(Cluster.myModule__py, (string)Cluster.__name__, "Cluster", IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), amo(null, null));
+        Cluster.amn = IronPython.Runtime.Operations.Ops.MakeClass(Cluster.myModule__py, (string)Cluster.__name__, "Cluster", IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), ClusterClassDict(null, null));
         _ln0 = 16707566;
     }
-    public static object amp(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self, object endpoint, object server_or_client, object cluster_id, object enable_APS_encryption, object dynamically_added, object extra_params) {
+    public static object Cluster_init(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self, object endpoint, object server_or_client, object cluster_id, object enable_APS_encryption, object dynamically_added, object extra_params) {
         bool _f0 = false;
         bool _ln0_done = default;
         int _ln0 = default;
@@ -211,11 +211,11 @@ public static IronPython.Runtime.PythonModule myModule__py;
         return _retval;
 
     }
-    public static object amp(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary __dict__, object[] allArgs) {
-        return Cluster.amp(__dict__, allArgs[0], allArgs[1], allArgs[2], allArgs[3], allArgs[4], allArgs[5], allArgs[6]);
+    public static object Cluster_init(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary __dict__, object[] allArgs) {
+        return Cluster.Cluster_init(__dict__, allArgs[0], allArgs[1], allArgs[2], allArgs[3], allArgs[4], allArgs[5], allArgs[6]);
 
     }
-    public static object amq(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self, object frame, object conversation) {
+    public static object send_frame(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self, object frame, object conversation) {
         bool _f0 = false;
         bool _ln0_done = default;
         int _ln0 = default;
@@ -255,7 +255,7 @@ public static IronPython.Runtime.PythonModule myModule__py;
         return _retval;
 
     }
-    public static object amr(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self) {
+    public static object next_sequence_number(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self) {
         bool _f0 = false;
         bool _ln0_done = default;
         int _ln0 = default;
@@ -288,7 +288,7 @@ public static IronPython.Runtime.PythonModule myModule__py;
         return _retval;
 
     }
-    public static object ams(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self) {
+    public static object tick(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self) {
         bool _f0 = false;
         bool _ln0_done = default;
         int _ln0 = default;
@@ -315,7 +315,7 @@ public static IronPython.Runtime.PythonModule myModule__py;
         return _retval;
 
     }
-    public static object amu(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self) {
+    public static object tick_sec(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self) {
         bool _ln0_done = default;
         int _ln0 = default;
         bool _f0 = false;
@@ -415,7 +415,7 @@ public static IronPython.Runtime.PythonModule myModule__py;
         return _retval;
 
     }
-    public static object amv(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self, object address) {
+    public static object discovered_matching_cluster(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self, object address) {
         bool _f0 = false;
         bool _ln0_done = default;
         int _ln0 = default;
@@ -442,7 +442,7 @@ public static IronPython.Runtime.PythonModule myModule__py;
         return _retval;
 
     }
-    public static object amw(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self, object address) {
+    public static object remove_matching_cluster(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self, object address) {
         bool _f0 = false;
         bool _ln0_done = default;
         int _ln0 = default;
@@ -469,7 +469,7 @@ public static IronPython.Runtime.PythonModule myModule__py;
         return _retval;
 
     }
-    public static object amx(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self, object frame) {
+    public static object handle_message(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self, object frame) {
         bool _f0 = false;
         bool _ln0_done = default;
         int _ln0 = default;
@@ -496,7 +496,7 @@ public static IronPython.Runtime.PythonModule myModule__py;
         return _retval;
 
     }
-    public static object amy(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self, object severity, object description) {
+    public static object send_error_message(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self, object severity, object description) {
         bool _f0 = false;
         bool _ln0_done = default;
         int _ln0 = default;
@@ -532,7 +532,7 @@ public static IronPython.Runtime.PythonModule myModule__py;
         return _retval;
 
     }
-    public static object amz(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self) {
+    public static object save_attribute_write_callback(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self) {
         bool _f0 = false;
         bool _ln0_done = default;
         int _ln0 = default;
@@ -559,7 +559,7 @@ public static IronPython.Runtime.PythonModule myModule__py;
         return _retval;
 
     }
-    public static object ana(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self) {
+    public static object _close(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self) {
         bool _ln0_done = default;
         int _ln0 = default;
         bool _f0 = false;
@@ -638,7 +638,7 @@ public static IronPython.Runtime.PythonModule myModule__py;
         return _retval;
 
     }
-    public static object anb(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self) {
+    public static object close(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary _, object self) {
         bool _ln0_done = default;
         int _ln0 = default;
         bool _f0 = false;
@@ -887,24 +887,24 @@ public static IronPython.Runtime.PythonModule myModule__py;
         return Cluster.ExtraKeysCache;
     }
 
-    private static IronPython.Runtime.Dict amo(object context, object locals) {
+    private static IronPython.Runtime.Dict ClusterClassDict(object context, object locals) {
         IronPython.Runtime.Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(16);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"cluster_id"] = null;
         classDict[(object)"server_or_client"] = null;
         classDict[(object)"enable_APS_encryption"] = IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False");
-        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext7(amp), new string[] { "self", "endpoint", "server_or_client", "cluster_id", "enable_APS_encryption", "dynamically_added", "extra_params" }, new object[] { null, null, null, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False") }, false, true);
-        classDict[(object)"send_frame"] = new IronPython.Runtime.Calls.Function3(myModule__py, "send_frame", new IronPython.Runtime.Calls.CallTargetWithContext3(amq), new string[] { "self", "frame", "conversation" }, new object[] { null });
-        classDict[(object)"next_sequence_number"] = new IronPython.Runtime.Calls.Function1(myModule__py, "next_sequence_number", new IronPython.Runtime.Calls.CallTargetWithContext1(amr), new string[] { "self" }, new object[0]);
-        classDict[(object)"tick"] = new IronPython.Runtime.Calls.Function1(myModule__py, "tick", new IronPython.Runtime.Calls.CallTargetWithContext1(ams), new string[] { "self" }, new object[0]);
-        classDict[(object)"tick_sec"] = new IronPython.Runtime.Calls.Function1(myModule__py, "tick_sec", new IronPython.Runtime.Calls.CallTargetWithContext1(amu), new string[] { "self" }, new object[0]);
-        classDict[(object)"discovered_matching_cluster"] = new IronPython.Runtime.Calls.Function2(myModule__py, "discovered_matching_cluster", new IronPython.Runtime.Calls.CallTargetWithContext2(amv), new string[] { "self", "address" }, new object[0]);
-        classDict[(object)"remove_matching_cluster"] = new IronPython.Runtime.Calls.Function2(myModule__py, "remove_matching_cluster", new IronPython.Runtime.Calls.CallTargetWithContext2(amw), new string[] { "self", "address" }, new object[0]);
-        classDict[(object)"handle_message"] = new IronPython.Runtime.Calls.Function2(myModule__py, "handle_message", new IronPython.Runtime.Calls.CallTargetWithContext2(amx), new string[] { "self", "frame" }, new object[0]);
-        classDict[(object)"send_error_message"] = new IronPython.Runtime.Calls.Function3(myModule__py, "send_error_message", new IronPython.Runtime.Calls.CallTargetWithContext3(amy), new string[] { "self", "severity", "description" }, new object[0]);
-        classDict[(object)"save_attribute_write_callback"] = new IronPython.Runtime.Calls.Function1(myModule__py, "save_attribute_write_callback", new IronPython.Runtime.Calls.CallTargetWithContext1(amz), new string[] { "self" }, new object[0]);
-        classDict[(object)"_close"] = new IronPython.Runtime.Calls.Function1(myModule__py, "_close", new IronPython.Runtime.Calls.CallTargetWithContext1(ana), new string[] { "self" }, new object[0]);
-        classDict[(object)"close"] = new IronPython.Runtime.Calls.Function1(myModule__py, "close", new IronPython.Runtime.Calls.CallTargetWithContext1(anb), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new IronPython.Runtime.Calls.FunctionN(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext7(Cluster_init), new string[] { "self", "endpoint", "server_or_client", "cluster_id", "enable_APS_encryption", "dynamically_added", "extra_params" }, new object[] { null, null, null, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False") }, false, true);
+        classDict[(object)"send_frame"] = new IronPython.Runtime.Calls.Function3(myModule__py, "send_frame", new IronPython.Runtime.Calls.CallTargetWithContext3(send_frame), new string[] { "self", "frame", "conversation" }, new object[] { null });
+        classDict[(object)"next_sequence_number"] = new IronPython.Runtime.Calls.Function1(myModule__py, "next_sequence_number", new IronPython.Runtime.Calls.CallTargetWithContext1(next_sequence_number), new string[] { "self" }, new object[0]);
+        classDict[(object)"tick"] = new IronPython.Runtime.Calls.Function1(myModule__py, "tick", new IronPython.Runtime.Calls.CallTargetWithContext1(tick), new string[] { "self" }, new object[0]);
+        classDict[(object)"tick_sec"] = new IronPython.Runtime.Calls.Function1(myModule__py, "tick_sec", new IronPython.Runtime.Calls.CallTargetWithContext1(tick_sec), new string[] { "self" }, new object[0]);
+        classDict[(object)"discovered_matching_cluster"] = new IronPython.Runtime.Calls.Function2(myModule__py, "discovered_matching_cluster", new IronPython.Runtime.Calls.CallTargetWithContext2(discovered_matching_cluster), new string[] { "self", "address" }, new object[0]);
+        classDict[(object)"remove_matching_cluster"] = new IronPython.Runtime.Calls.Function2(myModule__py, "remove_matching_cluster", new IronPython.Runtime.Calls.CallTargetWithContext2(remove_matching_cluster), new string[] { "self", "address" }, new object[0]);
+        classDict[(object)"handle_message"] = new IronPython.Runtime.Calls.Function2(myModule__py, "handle_message", new IronPython.Runtime.Calls.CallTargetWithContext2(handle_message), new string[] { "self", "frame" }, new object[0]);
+        classDict[(object)"send_error_message"] = new IronPython.Runtime.Calls.Function3(myModule__py, "send_error_message", new IronPython.Runtime.Calls.CallTargetWithContext3(send_error_message), new string[] { "self", "severity", "description" }, new object[0]);
+        classDict[(object)"save_attribute_write_callback"] = new IronPython.Runtime.Calls.Function1(myModule__py, "save_attribute_write_callback", new IronPython.Runtime.Calls.CallTargetWithContext1(save_attribute_write_callback), new string[] { "self" }, new object[0]);
+        classDict[(object)"_close"] = new IronPython.Runtime.Calls.Function1(myModule__py, "_close", new IronPython.Runtime.Calls.CallTargetWithContext1(_close), new string[] { "self" }, new object[0]);
+        classDict[(object)"close"] = new IronPython.Runtime.Calls.Function1(myModule__py, "close", new IronPython.Runtime.Calls.CallTargetWithContext1(close), new string[] { "self" }, new object[0]);
         return classDict;
     }
 }
