@@ -60,12 +60,12 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 		RLock = IronPython.Runtime.Operations.Ops.ImportOneFrom((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)doc, "RLock");
 		
 		lineNumber = 6;	//  lock_dict.py:6:0
-		lockDict = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "lockDict", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), guq(null, null));	//  lock_dict.py:6:0
+		lockDict = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "lockDict", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), lockDictClassDict(null, null));	//  lock_dict.py:6:0
 		
 		lineNumber = 16707566;
 	}
 	
-	private static IronPython.Runtime.Dict guq(object context, object locals) {
+	private static IronPython.Runtime.Dict lockDictClassDict(object context, object locals) {
 		IronPython.Runtime.Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(11);
 		classDict[(object)"__module__"] = __name__;
 		classDict[(object)"__init__"] = new IronPython.Runtime.Calls.Function2(myModule__py, "__init__", new IronPython.Runtime.Calls.CallTargetWithContext2(__init___9_instance1), new string[] { "self", "init" }, new object[] { null });
