@@ -66,27 +66,27 @@ namespace SE.Framework.utils
             val_0 = IronPython.Runtime.Operations.Ops.ImportFromAs(@myModule__py, "threading", new string[] {
                         "RLock"}, new string[1]);
             global::SE.Framework.utils.lock_list.@RLock = IronPython.Runtime.Operations.Ops.ImportOneFrom(@myModule__py, val_0, "RLock");
-            global::SE.Framework.utils.lock_list.@lockList = IronPython.Runtime.Operations.Ops.MakeClass(@myModule__py, ((string)(lock_list.@__name__)), "lockList", IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), global::SE.Framework.utils.lock_list.gvc(null, null));
+            global::SE.Framework.utils.lock_list.@lockList = IronPython.Runtime.Operations.Ops.MakeClass(@myModule__py, ((string)(lock_list.@__name__)), "lockList", IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), global::SE.Framework.utils.lock_list.lockListClassDict(null, null));
         }
         
-        private static IronPython.Runtime.Dict gvc(object context, object locals) {
+        private static IronPython.Runtime.Dict lockListClassDict(object context, object locals) {
             IronPython.Runtime.Dict classDict = IronPython.Runtime.Operations.Ops.MakeDict(16);
             classDict[(object)"__module__"] = lock_list.@__name__;
-            classDict[(object)"__init__"] = new Function2(@myModule__py, "__init__", new CallTargetWithContext2(gvd), new string[] { "self", "init" }, new object[] { null });
-            classDict[(object)"__len__"] = new Function1(@myModule__py, "__len__", new CallTargetWithContext1(gve), new string[] { "self" }, new object[0]);
-            classDict[(object)"__getitem__"] = new Function2(@myModule__py, "__getitem__", new CallTargetWithContext2(gvf), new string[] { "self", "key" }, new object[0]);
-            classDict[(object)"__setitem__"] = new Function3(@myModule__py, "__setitem__", new CallTargetWithContext3(gvg), new string[] { "self", "key", "value" }, new object[0]);
-            classDict[(object)"__delitem__"] = new Function2(@myModule__py, "__delitem__", new CallTargetWithContext2(gvh), new string[] { "self", "key" }, new object[0]);
-            classDict[(object)"__contains__"] = new Function2(@myModule__py, "__contains__", new CallTargetWithContext2(gvi), new string[] { "self", "item" }, new object[0]);
-            classDict[(object)"remove"] = new Function2(@myModule__py, "remove", new CallTargetWithContext2(gvj), new string[] { "self", "l" }, new object[0]);
-            classDict[(object)"pop"] = new FunctionN(@myModule__py, "pop", new CallTargetWithContextN(gvk), new string[] { "self", "args" }, new object[0], true);
-            classDict[(object)"append"] = new Function2(@myModule__py, "append", new CallTargetWithContext2(gvl), new string[] { "self", "l" }, new object[0]);
-            classDict[(object)"__iter__"] = new Function1(@myModule__py, "__iter__", new CallTargetWithContext1(gvm), new string[] { "self" }, new object[0]);
-            classDict[(object)"__reversed__"] = new Function1(@myModule__py, "__reversed__", new CallTargetWithContext1(gvn), new string[] { "self" }, new object[0]);
-            classDict[(object)"__add__"] = new Function2(@myModule__py, "__add__", new CallTargetWithContext2(gvo), new string[] { "self", "other" }, new object[0]);
-            classDict[(object)"__radd__"] = new Function2(@myModule__py, "__radd__", new CallTargetWithContext2(gvp), new string[] { "self", "other" }, new object[0]);
-            classDict[(object)"acquire"] = new Function2(@myModule__py, "acquire", new CallTargetWithContext2(gvq), new string[] { "self", "block" }, new object[] { gvb });
-            classDict[(object)"release"] = new Function1(@myModule__py, "release", new CallTargetWithContext1(gvr), new string[] { "self" }, new object[0]);
+            classDict[(object)"__init__"] = new Function2(@myModule__py, "__init__", new CallTargetWithContext2(lockList_init), new string[] { "self", "init" }, new object[] { null });
+            classDict[(object)"__len__"] = new Function1(@myModule__py, "__len__", new CallTargetWithContext1(lockList_len), new string[] { "self" }, new object[0]);
+            classDict[(object)"__getitem__"] = new Function2(@myModule__py, "__getitem__", new CallTargetWithContext2(lockList_getitem), new string[] { "self", "key" }, new object[0]);
+            classDict[(object)"__setitem__"] = new Function3(@myModule__py, "__setitem__", new CallTargetWithContext3(lockList_setitem), new string[] { "self", "key", "value" }, new object[0]);
+            classDict[(object)"__delitem__"] = new Function2(@myModule__py, "__delitem__", new CallTargetWithContext2(lockList_delitem), new string[] { "self", "key" }, new object[0]);
+            classDict[(object)"__contains__"] = new Function2(@myModule__py, "__contains__", new CallTargetWithContext2(lockList_contains), new string[] { "self", "item" }, new object[0]);
+            classDict[(object)"remove"] = new Function2(@myModule__py, "remove", new CallTargetWithContext2(remove), new string[] { "self", "l" }, new object[0]);
+            classDict[(object)"pop"] = new FunctionN(@myModule__py, "pop", new CallTargetWithContextN(pop), new string[] { "self", "args" }, new object[0], true);
+            classDict[(object)"append"] = new Function2(@myModule__py, "append", new CallTargetWithContext2(append), new string[] { "self", "l" }, new object[0]);
+            classDict[(object)"__iter__"] = new Function1(@myModule__py, "__iter__", new CallTargetWithContext1(lockList_iter), new string[] { "self" }, new object[0]);
+            classDict[(object)"__reversed__"] = new Function1(@myModule__py, "__reversed__", new CallTargetWithContext1(lockList_reversed), new string[] { "self" }, new object[0]);
+            classDict[(object)"__add__"] = new Function2(@myModule__py, "__add__", new CallTargetWithContext2(lockList_add), new string[] { "self", "other" }, new object[0]);
+            classDict[(object)"__radd__"] = new Function2(@myModule__py, "__radd__", new CallTargetWithContext2(lockList_radd), new string[] { "self", "other" }, new object[0]);
+            classDict[(object)"acquire"] = new Function2(@myModule__py, "acquire", new CallTargetWithContext2(acquire), new string[] { "self", "block" }, new object[] { gvb });
+            classDict[(object)"release"] = new Function1(@myModule__py, "release", new CallTargetWithContext1(release), new string[] { "self" }, new object[0]);
             return classDict;
         }
         
@@ -94,7 +94,7 @@ namespace SE.Framework.utils
         /// Initialize list, self.list is sharable by other lockList instance.
         /// init: list or lockList
         /// </summary>
-        public static object @gvd(FunctionEnvironment32Dictionary funcEnv, object @self, object @init) {
+        public static object @lockList_init(FunctionEnvironment32Dictionary funcEnv, object @self, object @init) {
             bool return_statement = false;
             bool funcException = default(bool);
             int lineNumber = default(int);
@@ -129,7 +129,7 @@ namespace SE.Framework.utils
         /// <summary>
         /// Return the number of items in list
         /// </summary>
-        public static object @gve(FunctionEnvironment32Dictionary funcEnv, object @self) {
+        public static object @lockList_len(FunctionEnvironment32Dictionary funcEnv, object @self) {
             bool return_statement = false;
             bool funcException = default(bool);
             int lineNumber = default(int);
@@ -147,7 +147,7 @@ namespace SE.Framework.utils
             return return_val;
         }
         
-        public static object @gvf(FunctionEnvironment32Dictionary funcEnv, object @self, object @key) {
+        public static object @lockList_getitem(FunctionEnvironment32Dictionary funcEnv, object @self, object @key) {
             bool return_statement = false;
             object val_5;
             bool funcException = default(bool);
@@ -175,7 +175,7 @@ namespace SE.Framework.utils
             return return_val;
         }
         
-        public static object @gvg(FunctionEnvironment32Dictionary funcEnv, object @self, object @key, object @value) {
+        public static object @lockList_setitem(FunctionEnvironment32Dictionary funcEnv, object @self, object @key, object @value) {
             bool return_statement = false;
             bool funcException = default(bool);
             int lineNumber = default(int);
@@ -204,7 +204,7 @@ namespace SE.Framework.utils
             return return_val;
         }
         
-        public static object @gvh(FunctionEnvironment32Dictionary funcEnv, object @self, object @key) {
+        public static object @lockList_delitem(FunctionEnvironment32Dictionary funcEnv, object @self, object @key) {
             bool return_statement = false;
             bool funcException = default(bool);
             int lineNumber = default(int);
@@ -234,7 +234,7 @@ namespace SE.Framework.utils
         /// <summary>
         /// Check whether item is in list
         /// </summary>
-        public static object @gvi(FunctionEnvironment32Dictionary funcEnv, object @self, object @item) {
+        public static object @lockList_contains(FunctionEnvironment32Dictionary funcEnv, object @self, object @item) {
             bool return_statement = false;
             object val_1;
             bool funcException = default(bool);
@@ -262,7 +262,7 @@ namespace SE.Framework.utils
         /// <summary>
         /// delete item from list
         /// </summary>
-        public static object @gvj(FunctionEnvironment32Dictionary funcEnv, object @self, object @l) {
+        public static object @remove(FunctionEnvironment32Dictionary funcEnv, object @self, object @l) {
             bool return_statement = false;
             bool funcException = default(bool);
             int lineNumber = default(int);
@@ -292,7 +292,7 @@ namespace SE.Framework.utils
         /// Pop an item off the stack.
         /// Default last item
         /// </summary>
-        public static object @gvk(FunctionEnvironment32Dictionary funcEnv, object @self, object @parameters) {
+        public static object @pop(FunctionEnvironment32Dictionary funcEnv, object @self, object @parameters) {
             bool return_statement = false;
             object val_0;
             bool funcException = default(bool);
@@ -324,11 +324,11 @@ namespace SE.Framework.utils
         /// Pop an item off the stack.
         /// Default last item
         /// </summary>
-        public static object @gvk(FunctionEnvironment32Dictionary funcEnv, object[] args) {
-            return global::SE.Framework.utils.lock_list.@gvk(funcEnv, args[0], args[1]);
+        public static object @pop(FunctionEnvironment32Dictionary funcEnv, object[] args) {
+            return global::SE.Framework.utils.lock_list.@pop(funcEnv, args[0], args[1]);
         }
         
-        public static object @gvl(FunctionEnvironment32Dictionary funcEnv, object @self, object @l) {
+        public static object @append(FunctionEnvironment32Dictionary funcEnv, object @self, object @l) {
             bool return_statement = false;
             bool funcException = default(bool);
             int lineNumber = default(int);
@@ -351,7 +351,7 @@ namespace SE.Framework.utils
             return return_val;
         }
         
-        public static object @gvm(FunctionEnvironment32Dictionary funcEnv, object @self) {
+        public static object @lockList_iter(FunctionEnvironment32Dictionary funcEnv, object @self) {
             bool return_statement = false;
             object val_0;
             bool funcException = default(bool);
@@ -376,7 +376,7 @@ namespace SE.Framework.utils
             return return_val;
         }
         
-        public static object @gvn(FunctionEnvironment32Dictionary funcEnv, object @self) {
+        public static object @lockList_reversed(FunctionEnvironment32Dictionary funcEnv, object @self) {
             bool return_statement = false;
             object val_0;
             bool funcException = default(bool);
@@ -401,7 +401,7 @@ namespace SE.Framework.utils
             return return_val;
         }
         
-        public static object @gvo(FunctionEnvironment32Dictionary funcEnv, object @self, object @other) {
+        public static object @lockList_add(FunctionEnvironment32Dictionary funcEnv, object @self, object @other) {
             bool return_statement = false;
             object val_2;
             bool funcException = default(bool);
@@ -426,7 +426,7 @@ namespace SE.Framework.utils
             return return_val;
         }
         
-        public static object @gvp(FunctionEnvironment32Dictionary funcEnv, object @self, object @other) {
+        public static object @lockList_radd(FunctionEnvironment32Dictionary funcEnv, object @self, object @other) {
             bool return_statement = false;
             object val_2;
             bool funcException = default(bool);
@@ -454,7 +454,7 @@ namespace SE.Framework.utils
         /// <summary>
         /// Acquire lock of the list. Must be called when handle list in this program!!!
         /// </summary>
-        public static object @gvq(FunctionEnvironment32Dictionary funcEnv, object @self, object @block) {
+        public static object @acquire(FunctionEnvironment32Dictionary funcEnv, object @self, object @block) {
             bool return_statement = false;
             bool funcException = default(bool);
             int lineNumber = default(int);
@@ -472,7 +472,7 @@ namespace SE.Framework.utils
             return return_val;
         }
         
-        public static object @gvr(FunctionEnvironment32Dictionary funcEnv, object @self) {
+        public static object @release(FunctionEnvironment32Dictionary funcEnv, object @self) {
             bool return_statement = false;
             bool funcException = default(bool);
             int lineNumber = default(int);
