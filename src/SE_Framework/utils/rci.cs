@@ -175,7 +175,7 @@ public partial class rci : CompiledModule {
         SetSourceLocation(stopFunction, 122);
         stop_rci_callback = stopFunction;
 
-        RCIHandler = Ops.MakeClass(myModule__py, (string)__name__, "RCIHandler", Ops.MakeTuple(new object[] { Global(BaseHTTPRequestHandler, "BaseHTTPRequestHandler") }), gwa(null, null));
+        RCIHandler = Ops.MakeClass(myModule__py, (string)__name__, "RCIHandler", Ops.MakeTuple(new object[] { Global(BaseHTTPRequestHandler, "BaseHTTPRequestHandler") }), RCIHandlerClassDict(null, null));
 
         Function0 startFunction = new Function0(myModule__py, "start_server", new CallTarget0(StartServer), new string[0], new object[0]);
         SetSourceLocation(startFunction, 143);
@@ -343,7 +343,7 @@ public partial class rci : CompiledModule {
         }
     }
 
-    public static object gwb(FunctionEnvironment4Dictionary environment, object self) {
+    public static object do_POST(FunctionEnvironment4Dictionary environment, object self) {
         bool traceBackUpdated = false;
         int line = 133;
         bool completed = false;
@@ -387,10 +387,10 @@ public partial class rci : CompiledModule {
         }
     }
 
-    private static Dict gwa(object context, object locals) {
+    private static Dict RCIHandlerClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"do_POST"] = new Function1(myModule__py, "do_POST", new CallTargetWithContext1(gwb), new string[] { "self" }, new object[0]);
+        classDict[(object)"do_POST"] = new Function1(myModule__py, "do_POST", new CallTargetWithContext1(do_POST), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
