@@ -36,20 +36,20 @@ public partial class ElementTree : CompiledModule
         VERSION = "1.2";
         __version__ = "1.2";
         __all__ = Ops.MakeList(new object[] { "Element", "ElementTree", "fromstring", "iselement", "parse", "QName", "SubElement", "TreeBuilder", "VERSION", "XML", "XMLTreeBuilder" });
-        _ElementInterface = Ops.MakeClass(myModule__py, (string)__name__, "_ElementInterface", Ops.MakeTuple(new object[0]), bhk(null, null));
+        _ElementInterface = Ops.MakeClass(myModule__py, (string)__name__, "_ElementInterface", Ops.MakeTuple(new object[0]), _ElementInterfaceClassDict(null, null));
         _Element = _ElementInterface;
-        Element = new Function2(myModule__py, "Element", new CallTarget2(bic), new string[] { "tag", "attrib" }, new object[] { Ops.MakeDict(0) });
-        SubElement = new Function3(myModule__py, "SubElement", new CallTarget3(bid), new string[] { "parent", "tag", "attrib" }, new object[] { Ops.MakeDict(0) });
-        QName = Ops.MakeClass(myModule__py, (string)__name__, "QName", Ops.MakeTuple(new object[0]), biw(null, null));
-        bhh = Ops.MakeClass(myModule__py, (string)__name__, "ElementTree", Ops.MakeTuple(new object[0]), bja(null, null));
-        iselement = new Function1(myModule__py, "iselement", new CallTarget1(bjm), new string[] { "element" }, new object[0]);
-        _escape_cdata = new Function1(myModule__py, "_escape_cdata", new CallTarget1(bjn), new string[] { "text" }, new object[0]);
-        _escape_attrib = new Function1(myModule__py, "_escape_attrib", new CallTarget1(bjo), new string[] { "text" }, new object[0]);
-        parse = new Function2(myModule__py, "parse", new CallTarget2(bjp), new string[] { "source", "parser" }, new object[] { null });
-        XML = new Function1(myModule__py, "XML", new CallTarget1(bjq), new string[] { "text" }, new object[0]);
+        Element = new Function2(myModule__py, "Element", new CallTarget2(Element_impl), new string[] { "tag", "attrib" }, new object[] { Ops.MakeDict(0) });
+        SubElement = new Function3(myModule__py, "SubElement", new CallTarget3(SubElement_impl), new string[] { "parent", "tag", "attrib" }, new object[] { Ops.MakeDict(0) });
+        QName = Ops.MakeClass(myModule__py, (string)__name__, "QName", Ops.MakeTuple(new object[0]), QNameClassDict(null, null));
+        bhh = Ops.MakeClass(myModule__py, (string)__name__, "ElementTree", Ops.MakeTuple(new object[0]), ElementTreeClassDict(null, null));
+        iselement = new Function1(myModule__py, "iselement", new CallTarget1(iselement_impl), new string[] { "element" }, new object[0]);
+        _escape_cdata = new Function1(myModule__py, "_escape_cdata", new CallTarget1(_escape_cdata_impl), new string[] { "text" }, new object[0]);
+        _escape_attrib = new Function1(myModule__py, "_escape_attrib", new CallTarget1(_escape_attrib_impl), new string[] { "text" }, new object[0]);
+        parse = new Function2(myModule__py, "parse", new CallTarget2(parse_impl), new string[] { "source", "parser" }, new object[] { null });
+        XML = new Function1(myModule__py, "XML", new CallTarget1(XML_impl), new string[] { "text" }, new object[0]);
         fromstring = XML;
-        TreeBuilder = Ops.MakeClass(myModule__py, (string)__name__, "TreeBuilder", Ops.MakeTuple(new object[0]), bjr(null, null));
-        XMLTreeBuilder = Ops.MakeClass(myModule__py, (string)__name__, "XMLTreeBuilder", Ops.MakeTuple(new object[0]), bjx(null, null));
+        TreeBuilder = Ops.MakeClass(myModule__py, (string)__name__, "TreeBuilder", Ops.MakeTuple(new object[0]), TreeBuilderClassDict(null, null));
+        XMLTreeBuilder = Ops.MakeClass(myModule__py, (string)__name__, "XMLTreeBuilder", Ops.MakeTuple(new object[0]), XMLTreeBuilderClassDict(null, null));
     }
 
     public override bool TryGetExtraValue(SymbolId name, out object value)
@@ -67,7 +67,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // QName.__cmp__
-    public static object biz(FunctionEnvironment8Dictionary context, object self, object other)
+    public static object QName_cmp(FunctionEnvironment8Dictionary context, object self, object other)
     {
         bool traceHandled = false;
         int line = 0;
@@ -96,7 +96,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // ElementTree.__init__
-    public static object bjb(FunctionEnvironment16Dictionary context, object self, object element)
+    public static object ElementTree_init(FunctionEnvironment16Dictionary context, object self, object element)
     {
         bool traceHandled = false;
         int line = 0;
@@ -125,7 +125,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // ElementTree.getroot
-    public static object bjc(FunctionEnvironment16Dictionary context, object self)
+    public static object getroot(FunctionEnvironment16Dictionary context, object self)
     {
         bool traceHandled = false;
         int line = 0;
@@ -145,7 +145,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // ElementTree._setroot
-    public static object bjd(FunctionEnvironment16Dictionary context, object self, object element)
+    public static object _setroot(FunctionEnvironment16Dictionary context, object self, object element)
     {
         bool traceHandled = false;
         int line = 0;
@@ -169,7 +169,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // ElementTree.parsestring
-    public static object bje(FunctionEnvironment16Dictionary context, object self, object source, object parser)
+    public static object parsestring(FunctionEnvironment16Dictionary context, object self, object source, object parser)
     {
         bool traceHandled = false;
         int line = 0;
@@ -203,7 +203,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // ElementTree._do_encoding
-    public static object bjf(FunctionEnvironment16Dictionary context, object self, object Element)
+    public static object _do_encoding(FunctionEnvironment16Dictionary context, object self, object Element)
     {
         bool traceHandled = false;
         int line = 0;
@@ -272,7 +272,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // ElementTree.getiterator
-    public static object bjg(FunctionEnvironment16Dictionary context, object self, object tag)
+    public static object ElementTree_getiterator(FunctionEnvironment16Dictionary context, object self, object tag)
     {
         bool traceHandled = false;
         int line = 0;
@@ -294,7 +294,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // ElementTree.find
-    public static object bjh(FunctionEnvironment16Dictionary context, object self, object path)
+    public static object ElementTree_find(FunctionEnvironment16Dictionary context, object self, object path)
     {
         bool traceHandled = false;
         int line = 0;
@@ -322,7 +322,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // ElementTree.findtext
-    public static object bji(FunctionEnvironment16Dictionary context, object self, object path, object @default)
+    public static object ElementTree_findtext(FunctionEnvironment16Dictionary context, object self, object path, object @default)
     {
         bool traceHandled = false;
         int line = 0;
@@ -350,7 +350,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // ElementTree.findall
-    public static object bjj(FunctionEnvironment16Dictionary context, object self, object path)
+    public static object ElementTree_findall(FunctionEnvironment16Dictionary context, object self, object path)
     {
         bool traceHandled = false;
         int line = 0;
@@ -378,7 +378,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // ElementTree.writestring
-    public static object bjk(FunctionEnvironment16Dictionary context, object self)
+    public static object writestring(FunctionEnvironment16Dictionary context, object self)
     {
         bool traceHandled = false;
         int line = 0;
@@ -401,7 +401,7 @@ public partial class ElementTree : CompiledModule
         return result;
     }
 
-    private static Dict bhk(object context, object locals)
+    private static Dict _ElementInterfaceClassDict(object context, object locals)
     {
         Dict classDict = Ops.MakeDict(16);
         classDict[(object)"__module__"] = __name__;
@@ -409,78 +409,78 @@ public partial class ElementTree : CompiledModule
         classDict[(object)"attrib"] = null;
         classDict[(object)"text"] = null;
         classDict[(object)"tail"] = null;
-        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(bhl), new string[] { "self", "tag", "attrib" }, new object[0]);
-        classDict[(object)"append"] = new Function2(myModule__py, "append", new CallTargetWithContext2(bhm), new string[] { "self", "element" }, new object[0]);
-        classDict[(object)"get"] = new Function3(myModule__py, "get", new CallTargetWithContext3(bhn), new string[] { "self", "key", "default" }, new object[] { null });
-        classDict[(object)"set"] = new Function3(myModule__py, "set", new CallTargetWithContext3(bho), new string[] { "self", "key", "value" }, new object[0]);
-        classDict[(object)"keys"] = new Function1(myModule__py, "keys", new CallTargetWithContext1(bhp), new string[] { "self" }, new object[0]);
-        classDict[(object)"items"] = new Function1(myModule__py, "items", new CallTargetWithContext1(bhq), new string[] { "self" }, new object[0]);
-        classDict[(object)"getchildren"] = new Function1(myModule__py, "getchildren", new CallTargetWithContext1(bhr), new string[] { "self" }, new object[0]);
-        classDict[(object)"getiterator"] = new Function2(myModule__py, "getiterator", new CallTargetWithContext2(bhs), new string[] { "self", "tag" }, new object[] { null });
-        classDict[(object)"find"] = new Function2(myModule__py, "find", new CallTargetWithContext2(bht), new string[] { "self", "path" }, new object[0]);
-        classDict[(object)"findtext"] = new Function3(myModule__py, "findtext", new CallTargetWithContext3(bhu), new string[] { "self", "path", "default" }, new object[] { null });
-        classDict[(object)"findall"] = new Function2(myModule__py, "findall", new CallTargetWithContext2(bhv), new string[] { "self", "path" }, new object[0]);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(_ElementInterface_init), new string[] { "self", "tag", "attrib" }, new object[0]);
+        classDict[(object)"append"] = new Function2(myModule__py, "append", new CallTargetWithContext2(append), new string[] { "self", "element" }, new object[0]);
+        classDict[(object)"get"] = new Function3(myModule__py, "get", new CallTargetWithContext3(get), new string[] { "self", "key", "default" }, new object[] { null });
+        classDict[(object)"set"] = new Function3(myModule__py, "set", new CallTargetWithContext3(set), new string[] { "self", "key", "value" }, new object[0]);
+        classDict[(object)"keys"] = new Function1(myModule__py, "keys", new CallTargetWithContext1(keys), new string[] { "self" }, new object[0]);
+        classDict[(object)"items"] = new Function1(myModule__py, "items", new CallTargetWithContext1(items), new string[] { "self" }, new object[0]);
+        classDict[(object)"getchildren"] = new Function1(myModule__py, "getchildren", new CallTargetWithContext1(getchildren), new string[] { "self" }, new object[0]);
+        classDict[(object)"getiterator"] = new Function2(myModule__py, "getiterator", new CallTargetWithContext2(_ElementInterface_getiterator), new string[] { "self", "tag" }, new object[] { null });
+        classDict[(object)"find"] = new Function2(myModule__py, "find", new CallTargetWithContext2(_ElementInterface_find), new string[] { "self", "path" }, new object[0]);
+        classDict[(object)"findtext"] = new Function3(myModule__py, "findtext", new CallTargetWithContext3(_ElementInterface_findtext), new string[] { "self", "path", "default" }, new object[] { null });
+        classDict[(object)"findall"] = new Function2(myModule__py, "findall", new CallTargetWithContext2(_ElementInterface_findall), new string[] { "self", "path" }, new object[0]);
         return classDict;
     }
 
-    private static Dict biw(object context, object locals)
+    private static Dict QNameClassDict(object context, object locals)
     {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(bix), new string[] { "self", "text_or_uri", "tag" }, new object[] { null });
-        classDict[(object)"__str__"] = new Function1(myModule__py, "__str__", new CallTargetWithContext1(biy), new string[] { "self" }, new object[0]);
-        classDict[(object)"__cmp__"] = new Function2(myModule__py, "__cmp__", new CallTargetWithContext2(biz), new string[] { "self", "other" }, new object[0]);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(QName_init), new string[] { "self", "text_or_uri", "tag" }, new object[] { null });
+        classDict[(object)"__str__"] = new Function1(myModule__py, "__str__", new CallTargetWithContext1(QName_str), new string[] { "self" }, new object[0]);
+        classDict[(object)"__cmp__"] = new Function2(myModule__py, "__cmp__", new CallTargetWithContext2(QName_cmp), new string[] { "self", "other" }, new object[0]);
         return classDict;
     }
 
-    private static Dict bja(object context, object locals)
+    private static Dict ElementTreeClassDict(object context, object locals)
     {
         Dict classDict = Ops.MakeDict(14);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(bjb), new string[] { "self", "element" }, new object[] { null });
-        classDict[(object)"getroot"] = new Function1(myModule__py, "getroot", new CallTargetWithContext1(bjc), new string[] { "self" }, new object[0]);
-        classDict[(object)"_setroot"] = new Function2(myModule__py, "_setroot", new CallTargetWithContext2(bjd), new string[] { "self", "element" }, new object[0]);
-        classDict[(object)"parse"] = new Function3(myModule__py, "parse", new CallTargetWithContext3(bjl), new string[] { "self", "source", "parser" }, new object[] { null });
-        classDict[(object)"parsestring"] = new Function3(myModule__py, "parsestring", new CallTargetWithContext3(bje), new string[] { "self", "source", "parser" }, new object[] { null });
-        classDict[(object)"_do_encoding"] = new Function2(myModule__py, "_do_encoding", new CallTargetWithContext2(bjf), new string[] { "self", "Element" }, new object[0]);
-        classDict[(object)"getiterator"] = new Function2(myModule__py, "getiterator", new CallTargetWithContext2(bjg), new string[] { "self", "tag" }, new object[] { null });
-        classDict[(object)"find"] = new Function2(myModule__py, "find", new CallTargetWithContext2(bjh), new string[] { "self", "path" }, new object[0]);
-        classDict[(object)"findtext"] = new Function3(myModule__py, "findtext", new CallTargetWithContext3(bji), new string[] { "self", "path", "default" }, new object[] { null });
-        classDict[(object)"findall"] = new Function2(myModule__py, "findall", new CallTargetWithContext2(bjj), new string[] { "self", "path" }, new object[0]);
-        classDict[(object)"write"] = new Function2(myModule__py, "write", new CallTargetWithContext2(bju), new string[] { "self", "file" }, new object[0]);
-        classDict[(object)"writestring"] = new Function1(myModule__py, "writestring", new CallTargetWithContext1(bjk), new string[] { "self" }, new object[0]);
-        classDict[(object)"_writestring"] = new Function3(myModule__py, "_writestring", new CallTargetWithContext3(bjv), new string[] { "self", "node", "namespaces" }, new object[0]);
+        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(ElementTree_init), new string[] { "self", "element" }, new object[] { null });
+        classDict[(object)"getroot"] = new Function1(myModule__py, "getroot", new CallTargetWithContext1(getroot), new string[] { "self" }, new object[0]);
+        classDict[(object)"_setroot"] = new Function2(myModule__py, "_setroot", new CallTargetWithContext2(_setroot), new string[] { "self", "element" }, new object[0]);
+        classDict[(object)"parse"] = new Function3(myModule__py, "parse", new CallTargetWithContext3(ElementTree_parse), new string[] { "self", "source", "parser" }, new object[] { null });
+        classDict[(object)"parsestring"] = new Function3(myModule__py, "parsestring", new CallTargetWithContext3(parsestring), new string[] { "self", "source", "parser" }, new object[] { null });
+        classDict[(object)"_do_encoding"] = new Function2(myModule__py, "_do_encoding", new CallTargetWithContext2(_do_encoding), new string[] { "self", "Element" }, new object[0]);
+        classDict[(object)"getiterator"] = new Function2(myModule__py, "getiterator", new CallTargetWithContext2(ElementTree_getiterator), new string[] { "self", "tag" }, new object[] { null });
+        classDict[(object)"find"] = new Function2(myModule__py, "find", new CallTargetWithContext2(ElementTree_find), new string[] { "self", "path" }, new object[0]);
+        classDict[(object)"findtext"] = new Function3(myModule__py, "findtext", new CallTargetWithContext3(ElementTree_findtext), new string[] { "self", "path", "default" }, new object[] { null });
+        classDict[(object)"findall"] = new Function2(myModule__py, "findall", new CallTargetWithContext2(ElementTree_findall), new string[] { "self", "path" }, new object[0]);
+        classDict[(object)"write"] = new Function2(myModule__py, "write", new CallTargetWithContext2(write), new string[] { "self", "file" }, new object[0]);
+        classDict[(object)"writestring"] = new Function1(myModule__py, "writestring", new CallTargetWithContext1(writestring), new string[] { "self" }, new object[0]);
+        classDict[(object)"_writestring"] = new Function3(myModule__py, "_writestring", new CallTargetWithContext3(_writestring), new string[] { "self", "node", "namespaces" }, new object[0]);
         return classDict;
     }
 
-    private static Dict bjr(object context, object locals)
+    private static Dict TreeBuilderClassDict(object context, object locals)
     {
         Dict classDict = Ops.MakeDict(7);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(bjs), new string[] { "self", "element_factory" }, new object[] { null });
-        classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(bjt), new string[] { "self" }, new object[0]);
-        classDict[(object)"_flush"] = new Function1(myModule__py, "_flush", new CallTargetWithContext1(bjy), new string[] { "self" }, new object[0]);
-        classDict[(object)"data"] = new Function2(myModule__py, "data", new CallTargetWithContext2(bjz), new string[] { "self", "data" }, new object[0]);
-        classDict[(object)"start"] = new Function3(myModule__py, "start", new CallTargetWithContext3(bka), new string[] { "self", "tag", "attrs" }, new object[0]);
-        classDict[(object)"end"] = new Function2(myModule__py, "end", new CallTargetWithContext2(bkb), new string[] { "self", "tag" }, new object[0]);
+        classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(TreeBuilder_init), new string[] { "self", "element_factory" }, new object[] { null });
+        classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(TreeBuilder_close), new string[] { "self" }, new object[0]);
+        classDict[(object)"_flush"] = new Function1(myModule__py, "_flush", new CallTargetWithContext1(_flush), new string[] { "self" }, new object[0]);
+        classDict[(object)"data"] = new Function2(myModule__py, "data", new CallTargetWithContext2(data), new string[] { "self", "data" }, new object[0]);
+        classDict[(object)"start"] = new Function3(myModule__py, "start", new CallTargetWithContext3(start), new string[] { "self", "tag", "attrs" }, new object[0]);
+        classDict[(object)"end"] = new Function2(myModule__py, "end", new CallTargetWithContext2(end), new string[] { "self", "tag" }, new object[0]);
         return classDict;
     }
 
-    private static Dict bjx(object context, object locals)
+    private static Dict XMLTreeBuilderClassDict(object context, object locals)
     {
         Dict classDict = Ops.MakeDict(7);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(bkc), new string[] { "self", "html", "target" }, new object[] { 0, null });
-        classDict[(object)"_start"] = new Function3(myModule__py, "_start", new CallTargetWithContext3(bkd), new string[] { "self", "tag", "attrib" }, new object[0]);
-        classDict[(object)"_end"] = new Function2(myModule__py, "_end", new CallTargetWithContext2(bke), new string[] { "self", "tag" }, new object[0]);
-        classDict[(object)"_data"] = new Function2(myModule__py, "_data", new CallTargetWithContext2(bkf), new string[] { "self", "text" }, new object[0]);
-        classDict[(object)"feed"] = new Function2(myModule__py, "feed", new CallTargetWithContext2(bkg), new string[] { "self", "data" }, new object[0]);
-        classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(bkh), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(XMLTreeBuilder_init), new string[] { "self", "html", "target" }, new object[] { 0, null });
+        classDict[(object)"_start"] = new Function3(myModule__py, "_start", new CallTargetWithContext3(_start), new string[] { "self", "tag", "attrib" }, new object[0]);
+        classDict[(object)"_end"] = new Function2(myModule__py, "_end", new CallTargetWithContext2(_end), new string[] { "self", "tag" }, new object[0]);
+        classDict[(object)"_data"] = new Function2(myModule__py, "_data", new CallTargetWithContext2(_data), new string[] { "self", "text" }, new object[0]);
+        classDict[(object)"feed"] = new Function2(myModule__py, "feed", new CallTargetWithContext2(feed), new string[] { "self", "data" }, new object[0]);
+        classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(XMLTreeBuilder_close), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
     // _ElementInterface.__init__
-    public static object bhl(FunctionEnvironment16Dictionary context, object self, object tag, object attrib)
+    public static object _ElementInterface_init(FunctionEnvironment16Dictionary context, object self, object tag, object attrib)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -494,7 +494,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // _ElementInterface.append
-    public static object bhm(FunctionEnvironment16Dictionary context, object self, object element)
+    public static object append(FunctionEnvironment16Dictionary context, object self, object element)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -508,7 +508,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // _ElementInterface.get
-    public static object bhn(FunctionEnvironment16Dictionary context, object self, object key, object @default)
+    public static object get(FunctionEnvironment16Dictionary context, object self, object key, object @default)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -520,7 +520,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // _ElementInterface.set
-    public static object bho(FunctionEnvironment16Dictionary context, object self, object key, object value)
+    public static object set(FunctionEnvironment16Dictionary context, object self, object key, object value)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -532,7 +532,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // _ElementInterface.keys
-    public static object bhp(FunctionEnvironment16Dictionary context, object self)
+    public static object keys(FunctionEnvironment16Dictionary context, object self)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -544,7 +544,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // _ElementInterface.items
-    public static object bhq(FunctionEnvironment16Dictionary context, object self)
+    public static object items(FunctionEnvironment16Dictionary context, object self)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -556,7 +556,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // _ElementInterface.getchildren
-    public static object bhr(FunctionEnvironment16Dictionary context, object self)
+    public static object getchildren(FunctionEnvironment16Dictionary context, object self)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -568,7 +568,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // _ElementInterface.getiterator
-    public static object bhs(FunctionEnvironment16Dictionary context, object self, object tag)
+    public static object _ElementInterface_getiterator(FunctionEnvironment16Dictionary context, object self, object tag)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -593,7 +593,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // _ElementInterface.find
-    public static object bht(FunctionEnvironment16Dictionary context, object self, object path)
+    public static object _ElementInterface_find(FunctionEnvironment16Dictionary context, object self, object path)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -612,7 +612,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // _ElementInterface.findtext
-    public static object bhu(FunctionEnvironment16Dictionary context, object self, object path, object @default)
+    public static object _ElementInterface_findtext(FunctionEnvironment16Dictionary context, object self, object path, object @default)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -629,7 +629,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // _ElementInterface.findall
-    public static object bhv(FunctionEnvironment16Dictionary context, object self, object path)
+    public static object _ElementInterface_findall(FunctionEnvironment16Dictionary context, object self, object path)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -647,7 +647,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // Element(tag, attrib={})
-    public static object bic(object tag, object attrib)
+    public static object Element_impl(object tag, object attrib)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -660,7 +660,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // SubElement(parent, tag, attrib={})
-    public static object bid(object parent, object tag, object attrib)
+    public static object SubElement_impl(object parent, object tag, object attrib)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -673,7 +673,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // QName.__init__
-    public static object bix(FunctionEnvironment8Dictionary context, object self, object text_or_uri, object tag)
+    public static object QName_init(FunctionEnvironment8Dictionary context, object self, object text_or_uri, object tag)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -687,7 +687,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // QName.__str__
-    public static object biy(FunctionEnvironment8Dictionary context, object self)
+    public static object QName_str(FunctionEnvironment8Dictionary context, object self)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -699,7 +699,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // ElementTree.parse
-    public static object bjl(FunctionEnvironment16Dictionary context, object self, object source, object parser)
+    public static object ElementTree_parse(FunctionEnvironment16Dictionary context, object self, object source, object parser)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -716,7 +716,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // ElementTree.write
-    public static object bju(FunctionEnvironment16Dictionary context, object self, object file)
+    public static object write(FunctionEnvironment16Dictionary context, object self, object file)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -734,7 +734,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // ElementTree._writestring
-    public static object bjv(FunctionEnvironment16Dictionary context, object self, object node, object namespaces)
+    public static object _writestring(FunctionEnvironment16Dictionary context, object self, object node, object namespaces)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -783,7 +783,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // iselement(element)
-    public static object bjm(object element)
+    public static object iselement_impl(object element)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -797,7 +797,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // _escape_cdata(text)
-    public static object bjn(object text)
+    public static object _escape_cdata_impl(object text)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -811,7 +811,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // _escape_attrib(text)
-    public static object bjo(object text)
+    public static object _escape_attrib_impl(object text)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -828,7 +828,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // parse(source, parser=None)
-    public static object bjp(object source, object parser)
+    public static object parse_impl(object source, object parser)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -841,7 +841,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // XML(text)
-    public static object bjq(object text)
+    public static object XML_impl(object text)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -855,7 +855,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // TreeBuilder.__init__
-    public static object bjs(FunctionEnvironment16Dictionary context, object self, object element_factory)
+    public static object TreeBuilder_init(FunctionEnvironment16Dictionary context, object self, object element_factory)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -873,7 +873,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // TreeBuilder.close
-    public static object bjt(FunctionEnvironment16Dictionary context, object self)
+    public static object TreeBuilder_close(FunctionEnvironment16Dictionary context, object self)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -889,7 +889,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // TreeBuilder._flush
-    public static object bjy(FunctionEnvironment16Dictionary context, object self)
+    public static object _flush(FunctionEnvironment16Dictionary context, object self)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -914,7 +914,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // TreeBuilder.data
-    public static object bjz(FunctionEnvironment16Dictionary context, object self, object data)
+    public static object data(FunctionEnvironment16Dictionary context, object self, object data)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -926,7 +926,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // TreeBuilder.start
-    public static object bka(FunctionEnvironment16Dictionary context, object self, object tag, object attrs)
+    public static object start(FunctionEnvironment16Dictionary context, object self, object tag, object attrs)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -945,7 +945,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // TreeBuilder.end
-    public static object bkb(FunctionEnvironment16Dictionary context, object self, object tag)
+    public static object end(FunctionEnvironment16Dictionary context, object self, object tag)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -963,7 +963,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // XMLTreeBuilder.__init__
-    public static object bkc(FunctionEnvironment16Dictionary context, object self, object html, object target)
+    public static object XMLTreeBuilder_init(FunctionEnvironment16Dictionary context, object self, object html, object target)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -983,7 +983,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // XMLTreeBuilder._start
-    public static object bkd(FunctionEnvironment16Dictionary context, object self, object tag, object attrib)
+    public static object _start(FunctionEnvironment16Dictionary context, object self, object tag, object attrib)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -995,7 +995,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // XMLTreeBuilder._end
-    public static object bke(FunctionEnvironment16Dictionary context, object self, object tag)
+    public static object _end(FunctionEnvironment16Dictionary context, object self, object tag)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -1007,7 +1007,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // XMLTreeBuilder._data
-    public static object bkf(FunctionEnvironment16Dictionary context, object self, object text)
+    public static object _data(FunctionEnvironment16Dictionary context, object self, object text)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -1019,7 +1019,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // XMLTreeBuilder.feed
-    public static object bkg(FunctionEnvironment16Dictionary context, object self, object data)
+    public static object feed(FunctionEnvironment16Dictionary context, object self, object data)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
@@ -1031,7 +1031,7 @@ public partial class ElementTree : CompiledModule
     }
 
     // XMLTreeBuilder.close
-    public static object bkh(FunctionEnvironment16Dictionary context, object self)
+    public static object XMLTreeBuilder_close(FunctionEnvironment16Dictionary context, object self)
     {
         bool traceHandled = false; int line = 0; bool done = false;
         try
