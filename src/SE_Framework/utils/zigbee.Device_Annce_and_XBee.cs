@@ -4,7 +4,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class zigbee : IronPython.Compiler.CompiledModule {
-    public static object hbk(FunctionEnvironment8Dictionary context, object self) {
+    public static object Mgmt_Lqi_rsp_export(FunctionEnvironment8Dictionary context, object self) {
         bool returned = false;
         bool tracebackUpdated = false;
         int line = default;
@@ -28,7 +28,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object hbm(FunctionEnvironment4Dictionary context, object self, object nwk_addr, object IEEE_addr, object capability) {
+    public static object Device_Annce_init(FunctionEnvironment4Dictionary context, object self, object nwk_addr, object IEEE_addr, object capability) {
         bool returned = false;
         bool tracebackUpdated = false;
         int line = default;
@@ -49,7 +49,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return null;
     }
 
-    public static object hbn(FunctionEnvironment4Dictionary context, object self, object buffer) {
+    public static object Device_Annce_extract(FunctionEnvironment4Dictionary context, object self, object buffer) {
         bool returned = false;
         bool tracebackUpdated = false;
         int line = default;
@@ -87,7 +87,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return null;
     }
 
-    public static object hbp(FunctionEnvironment32Dictionary context, object self, object serial) {
+    public static object XBee_init(FunctionEnvironment32Dictionary context, object self, object serial) {
         bool returned = false;
         bool tracebackUpdated = false;
         int line = default;
@@ -130,7 +130,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return null;
     }
 
-    public static object hbq(FunctionEnvironment32Dictionary context, object self, object endpoint_id) {
+    public static object register_endpoint(FunctionEnvironment32Dictionary context, object self, object endpoint_id) {
         bool returned = false;
         bool tracebackUpdated = false;
         int line = default;
@@ -151,7 +151,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return null;
     }
 
-    public static object hbr(FunctionEnvironment32Dictionary context, object self, object endpoint_id) {
+    public static object unregister_endpoint(FunctionEnvironment32Dictionary context, object self, object endpoint_id) {
         bool returned = false;
         bool tracebackUpdated = false;
         int line = default;
@@ -168,7 +168,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return null;
     }
 
-    public static object hbs(FunctionEnvironment32Dictionary context, object self, object endpoint_id) {
+    public static object recv(FunctionEnvironment32Dictionary context, object self, object endpoint_id) {
         bool returned = false;
         bool tracebackUpdated = false;
         int line = default;

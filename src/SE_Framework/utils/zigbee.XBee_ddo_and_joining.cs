@@ -5,7 +5,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class zigbee : CompiledModule {
-    public static object hbw(FunctionEnvironment32Dictionary environment, object self, object addr_extended, object key, object timeout) {
+    public static object XBee_register_joining_device(FunctionEnvironment32Dictionary environment, object self, object addr_extended, object key, object timeout) {
         ICallerContext context = (ICallerContext)environment;
         bool completed = false;
         bool traceBackUpdated = false;
@@ -34,7 +34,7 @@ public partial class zigbee : CompiledModule {
         }
         return result;
     }
-    public static object hbx(FunctionEnvironment32Dictionary environment, object self, object addr_extended, object timeout) {
+    public static object XBee_unregister_joining_device(FunctionEnvironment32Dictionary environment, object self, object addr_extended, object timeout) {
         ICallerContext context = (ICallerContext)environment;
         bool completed = false;
         bool traceBackUpdated = false;
@@ -63,7 +63,7 @@ public partial class zigbee : CompiledModule {
         }
         return result;
     }
-    public static object hby(FunctionEnvironment32Dictionary environment, object self, object addr_extended, object id, object timeout) {
+    public static object XBee_ddo_get_param(FunctionEnvironment32Dictionary environment, object self, object addr_extended, object id, object timeout) {
         ICallerContext context = (ICallerContext)environment;
         bool traceBackUpdated = false;
         int line = 0;
@@ -157,7 +157,7 @@ public partial class zigbee : CompiledModule {
         }
         return result;
     }
-    public static object hbz(FunctionEnvironment32Dictionary environment, object self, object addr_extended, object id, object value) {
+    public static object XBee_ddo_set_param(FunctionEnvironment32Dictionary environment, object self, object addr_extended, object id, object value) {
         ICallerContext context = (ICallerContext)environment;
         bool traceBackUpdated = false;
         int line = 0;

@@ -24,7 +24,7 @@ public partial class zigbee : CompiledModule {
         return Ops.InPlaceAdd(text, Ops.Add(Ops.Add("[", JoinHexBytes(a, segment)), suffix));
     }
 
-    public static object hbt(FunctionEnvironment32Dictionary a, object self, object message) {
+    public static object send(FunctionEnvironment32Dictionary a, object self, object message) {
         ICallerContext context = a;
         bool completed = false;
         bool traceUpdated = false;

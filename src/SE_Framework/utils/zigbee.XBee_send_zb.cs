@@ -3,7 +3,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class zigbee : IronPython.Compiler.CompiledModule {
-    public static object hbu(FunctionEnvironment32Dictionary a, object self, object source_endpoint, object destination_address, object payload) {
+    public static object send_zb(FunctionEnvironment32Dictionary a, object self, object source_endpoint, object destination_address, object payload) {
         ICallerContext context = (ICallerContext)a;
         bool completed = false;
         bool traceback_updated = false;

@@ -11,7 +11,7 @@ using IronPython.Runtime;
 using IronMath;
 
 public partial class zigbee : CompiledModule {
-    public static object hck(FunctionEnvironment16Dictionary __scope__, object 
+    public static object ZigBee_Socket_init(FunctionEnvironment16Dictionary __scope__, object 
       self, object 
       family, object 
       type, object 
@@ -127,7 +127,7 @@ public partial class zigbee : CompiledModule {
         }
         return __return__;
     } 
-    public static object hcl(FunctionEnvironment16Dictionary __scope__, object 
+    public static object ZigBee_Socket_del(FunctionEnvironment16Dictionary __scope__, object 
       self) {
         bool __debugging__ = false;
         object __return__;
@@ -151,7 +151,7 @@ public partial class zigbee : CompiledModule {
         }
         return __return__;
     } 
-    public static object hcm(FunctionEnvironment16Dictionary __scope__, object 
+    public static object close(FunctionEnvironment16Dictionary __scope__, object 
       self) {
         bool __debugging__ = false;
         object __return__;
@@ -191,7 +191,7 @@ public partial class zigbee : CompiledModule {
         }
         return __return__;
     } 
-    public static object hcn(FunctionEnvironment16Dictionary __scope__, object 
+    public static object getsockopt(FunctionEnvironment16Dictionary __scope__, object 
       self, object 
       level, object 
       optname) {
@@ -233,7 +233,7 @@ public partial class zigbee : CompiledModule {
         }
         return __return__;
     } 
-    public static object hco(FunctionEnvironment16Dictionary __scope__, object 
+    public static object _pending_message(FunctionEnvironment16Dictionary __scope__, object 
       self) {
         bool __trace__ = default;
         int __line__ = default;
@@ -317,7 +317,7 @@ public partial class zigbee : CompiledModule {
         }
         return __return__;
     } 
-    public static object hcp(FunctionEnvironment16Dictionary __scope__, object 
+    public static object recvfrom(FunctionEnvironment16Dictionary __scope__, object 
       self, object 
       buflen, object 
       flags) {
@@ -427,7 +427,7 @@ public partial class zigbee : CompiledModule {
         }
         return __return__;
     } 
-    public static object hcq(FunctionEnvironment16Dictionary __scope__, object 
+    public static object sendto(FunctionEnvironment16Dictionary __scope__, object 
       self, object 
       data, object 
       flags, object 
@@ -475,7 +475,7 @@ public partial class zigbee : CompiledModule {
         }
         return __return__;
     } 
-    public static object hcr(FunctionEnvironment16Dictionary __scope__, object 
+    public static object setsockopt(FunctionEnvironment16Dictionary __scope__, object 
       self, object 
       level, object 
       optname, object 
@@ -518,7 +518,7 @@ public partial class zigbee : CompiledModule {
         }
         return __return__;
     } 
-    public static object hcs(FunctionEnvironment16Dictionary __scope__, object 
+    public static object bind(FunctionEnvironment16Dictionary __scope__, object 
       self, object 
       address) {
         bool __debugging__ = false;

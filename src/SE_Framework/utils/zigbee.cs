@@ -622,31 +622,31 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			address_string_to_MAC = new Function1(myModule__py, "address_string_to_MAC", new CallTarget1(AddressStringToMac), new string[] { "address_string" }, new object[0]);
 			short_to_address_string = new Function1(myModule__py, "short_to_address_string", new CallTarget1(ShortToAddressString), new string[] { "short_address" }, new object[0]);
 			address_string_to_short = new Function1(myModule__py, "address_string_to_short", new CallTarget1(AddressStringToShort), new string[] { "address_string" }, new object[0]);
-			API_Data = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "API_Data", Ops.MakeTuple(new object[] {}), gyi(null, null));
-			ZB_Data = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ZB_Data", Ops.MakeTuple(new object[] { API_Data }), gyo(null, null));
-			Local_AT_Data = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Local_AT_Data", Ops.MakeTuple(new object[] { API_Data }), gys(null, null));
-			Remote_AT_Data = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Remote_AT_Data", Ops.MakeTuple(new object[] { API_Data }), gyw(null, null));
-			Register_Device_Data = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Register_Device_Data", Ops.MakeTuple(new object[] { API_Data }), gzb(null, null));
-			ZigBee_Tx_Status_Data = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ZigBee_Tx_Status_Data", Ops.MakeTuple(new object[] { API_Data }), gzf(null, null));
-			API_Message = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "API_Message", Ops.MakeTuple(new object[] {}), gzj(null, null));
-			ZDO_Frame = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ZDO_Frame", Ops.MakeTuple(new object[] {}), haf(null, null));
-			Conversation = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Conversation", Ops.MakeTuple(new object[] {}), hai(null, null));
-			ZDO_Conversation = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ZDO_Conversation", Ops.MakeTuple(new object[] { Conversation }), ham(null, null));
-			ZDO_Device_annce_cluster_server = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ZDO_Device_annce_cluster_server", Ops.MakeTuple(new object[] {}), hao(null, null));
-			ZDO_Mgmt_Lqi_cluster_client = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ZDO_Mgmt_Lqi_cluster_client", Ops.MakeTuple(new object[] {}), has(null, null));
-			NeighborTable = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "NeighborTable", Ops.MakeTuple(new object[] {}), haz(null, null));
-			NeighborTableDescriptorRecord = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "NeighborTableDescriptorRecord", Ops.MakeTuple(new object[] {}), hbd(null, null));
-			Mgmt_Lqi_rsp = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Mgmt_Lqi_rsp", Ops.MakeTuple(new object[] {}), hbh(null, null));
-			Device_Annce = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Device_Annce", Ops.MakeTuple(new object[] {}), hbl(null, null));
-			XBee = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "XBee", Ops.MakeTuple(new object[] {}), hbo(null, null));
+			API_Data = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "API_Data", Ops.MakeTuple(new object[] {}), API_DataClassDict(null, null));
+			ZB_Data = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ZB_Data", Ops.MakeTuple(new object[] { API_Data }), ZB_DataClassDict(null, null));
+			Local_AT_Data = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Local_AT_Data", Ops.MakeTuple(new object[] { API_Data }), Local_AT_DataClassDict(null, null));
+			Remote_AT_Data = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Remote_AT_Data", Ops.MakeTuple(new object[] { API_Data }), Remote_AT_DataClassDict(null, null));
+			Register_Device_Data = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Register_Device_Data", Ops.MakeTuple(new object[] { API_Data }), Register_Device_DataClassDict(null, null));
+			ZigBee_Tx_Status_Data = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ZigBee_Tx_Status_Data", Ops.MakeTuple(new object[] { API_Data }), ZigBee_Tx_Status_DataClassDict(null, null));
+			API_Message = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "API_Message", Ops.MakeTuple(new object[] {}), API_MessageClassDict(null, null));
+			ZDO_Frame = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ZDO_Frame", Ops.MakeTuple(new object[] {}), ZDO_FrameClassDict(null, null));
+			Conversation = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Conversation", Ops.MakeTuple(new object[] {}), ConversationClassDict(null, null));
+			ZDO_Conversation = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ZDO_Conversation", Ops.MakeTuple(new object[] { Conversation }), ZDO_ConversationClassDict(null, null));
+			ZDO_Device_annce_cluster_server = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ZDO_Device_annce_cluster_server", Ops.MakeTuple(new object[] {}), ZDO_Device_annce_cluster_serverClassDict(null, null));
+			ZDO_Mgmt_Lqi_cluster_client = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ZDO_Mgmt_Lqi_cluster_client", Ops.MakeTuple(new object[] {}), ZDO_Mgmt_Lqi_cluster_clientClassDict(null, null));
+			NeighborTable = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "NeighborTable", Ops.MakeTuple(new object[] {}), NeighborTableClassDict(null, null));
+			NeighborTableDescriptorRecord = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "NeighborTableDescriptorRecord", Ops.MakeTuple(new object[] {}), NeighborTableDescriptorRecordClassDict(null, null));
+			Mgmt_Lqi_rsp = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Mgmt_Lqi_rsp", Ops.MakeTuple(new object[] {}), Mgmt_Lqi_rspClassDict(null, null));
+			Device_Annce = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Device_Annce", Ops.MakeTuple(new object[] {}), Device_AnnceClassDict(null, null));
+			XBee = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "XBee", Ops.MakeTuple(new object[] {}), XBeeClassDict(null, null));
 			default_xbee = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(XBee, myModule__py, "XBee"));
-			get_node_list = new Function1(myModule__py, "get_node_list", new CallTarget1(hcb), new string[] { "refresh" }, new object[] { Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True") });
-			ddo_get_param = new Function3(myModule__py, "ddo_get_param", new CallTarget3(hcc), new string[] { "addr_extended", "id", "timeout" }, new object[] { gwd });
-			ddo_set_param = new Function3(myModule__py, "ddo_set_param", new CallTarget3(hcd), new string[] { "addr_extended", "id", "value" }, new object[0]);
-			register_joining_device = new Function3(myModule__py, "register_joining_device", new CallTarget3(hce), new string[] { "addr_extended", "key", "timeout" }, new object[] { gwh });
-			unregister_joining_device = new Function2(myModule__py, "unregister_joining_device", new CallTarget2(hcf), new string[] { "addr_extended", "timeout" }, new object[] { gwh });
-			ZigBee_Socket = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ZigBee_Socket", Ops.MakeTuple(new object[] {}), hcj(null, null));
-			Node = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Node", Ops.MakeTuple(new object[] {}), hcv(null, null));
+			get_node_list = new Function1(myModule__py, "get_node_list", new CallTarget1(get_node_list_impl), new string[] { "refresh" }, new object[] { Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True") });
+			ddo_get_param = new Function3(myModule__py, "ddo_get_param", new CallTarget3(ddo_get_param_impl), new string[] { "addr_extended", "id", "timeout" }, new object[] { gwd });
+			ddo_set_param = new Function3(myModule__py, "ddo_set_param", new CallTarget3(ddo_set_param_impl), new string[] { "addr_extended", "id", "value" }, new object[0]);
+			register_joining_device = new Function3(myModule__py, "register_joining_device", new CallTarget3(register_joining_device_impl), new string[] { "addr_extended", "key", "timeout" }, new object[] { gwh });
+			unregister_joining_device = new Function2(myModule__py, "unregister_joining_device", new CallTarget2(unregister_joining_device_impl), new string[] { "addr_extended", "timeout" }, new object[] { gwh });
+			ZigBee_Socket = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ZigBee_Socket", Ops.MakeTuple(new object[] {}), ZigBee_SocketClassDict(null, null));
+			Node = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Node", Ops.MakeTuple(new object[] {}), NodeClassDict(null, null));
 			original_select = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(select, myModule__py, "select"), new SymbolId(symbol_select));
 			zigbee_select = new Function4(myModule__py, "zigbee_select", new CallTarget4(zigbee_select_impl), new string[] { "rlist", "wlist", "xlist", "timeout" }, new object[] { null });
 			original_socket = Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(socket, myModule__py, "socket"), new SymbolId(symbol_socket));
@@ -660,7 +660,7 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(__register_with_socket_module, myModule__py, "__register_with_socket_module"), name);
 		}
 		
-		private static Dict gyi(object context, object locals) {
+		private static Dict API_DataClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(8);
 			classDict[(object)"__module__"] = __name__;
 			classDict[(object)"xbee_frame_id"] = gwh;
@@ -673,7 +673,7 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			return classDict;
 		}
 		
-		private static Dict gyo(object context, object locals) {
+		private static Dict ZB_DataClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(7);
 			classDict[(object)"__module__"] = __name__;
 			classDict[(object)"rx_id"] = gwm;
@@ -685,7 +685,7 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			return classDict;
 		}
 		
-		private static Dict gys(object context, object locals) {
+		private static Dict Local_AT_DataClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(6);
 			classDict[(object)"__module__"] = __name__;
 			classDict[(object)"rx_id"] = gyc;
@@ -696,7 +696,7 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			return classDict;
 		}
 		
-		private static Dict gyw(object context, object locals) {
+		private static Dict Remote_AT_DataClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(6);
 			classDict[(object)"__module__"] = __name__;
 			classDict[(object)"rx_id"] = gyd;
@@ -707,7 +707,7 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			return classDict;
 		}
 		
-		private static Dict gzb(object context, object locals) {
+		private static Dict Register_Device_DataClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(6);
 			classDict[(object)"__module__"] = __name__;
 			classDict[(object)"rx_id"] = gyf;
@@ -718,7 +718,7 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			return classDict;
 		}
 		
-		private static Dict gzf(object context, object locals) {
+		private static Dict ZigBee_Tx_Status_DataClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(6);
 			classDict[(object)"__module__"] = __name__;
 			classDict[(object)"rx_id"] = gxe;
@@ -729,7 +729,7 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			return classDict;
 		}
 		
-		private static Dict gzj(object context, object locals) {
+		private static Dict API_MessageClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(11);
 			classDict[(object)"__module__"] = __name__;
 			Dict api_ids = Ops.MakeDict(5);
@@ -742,40 +742,40 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			classDict[(object)"__init__"] = new Function1(myModule__py, "__init__", new CallTargetWithContext1(api_frame_init), new string[] { "self" }, new object[0]);
 			classDict[(object)"__len__"] = new Function1(myModule__py, "__len__", new CallTargetWithContext1(api_frame_len), new string[] { "self" }, new object[0]);
 			classDict[(object)"calc_checksum"] = new Function1(myModule__py, "calc_checksum", new CallTargetWithContext1(api_frame_calc_checksum), new string[] { "self" }, new object[0]);
-			classDict[(object)"set_length"] = new Function1(myModule__py, "set_length", new CallTargetWithContext1(haa), new string[] { "self" }, new object[0]);
-			classDict[(object)"set_API_ID"] = new Function1(myModule__py, "set_API_ID", new CallTargetWithContext1(hab), new string[] { "self" }, new object[0]);
-			classDict[(object)"is_valid"] = new Function1(myModule__py, "is_valid", new CallTargetWithContext1(hac), new string[] { "self" }, new object[0]);
-			classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(had), new string[] { "self", "buffer" }, new object[0]);
-			classDict[(object)"export"] = new Function2(myModule__py, "export", new CallTargetWithContext2(hae), new string[] { "self", "recalculate_checksum" }, new object[] { Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True") });
+			classDict[(object)"set_length"] = new Function1(myModule__py, "set_length", new CallTargetWithContext1(set_length), new string[] { "self" }, new object[0]);
+			classDict[(object)"set_API_ID"] = new Function1(myModule__py, "set_API_ID", new CallTargetWithContext1(set_API_ID), new string[] { "self" }, new object[0]);
+			classDict[(object)"is_valid"] = new Function1(myModule__py, "is_valid", new CallTargetWithContext1(is_valid), new string[] { "self" }, new object[0]);
+			classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(API_Message_extract), new string[] { "self", "buffer" }, new object[0]);
+			classDict[(object)"export"] = new Function2(myModule__py, "export", new CallTargetWithContext2(API_Message_export), new string[] { "self", "recalculate_checksum" }, new object[] { Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True") });
 			return classDict;
 		}
 		
-		private static Dict haf(object context, object locals) {
+		private static Dict ZDO_FrameClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(3);
 			classDict[(object)"__module__"] = __name__;
-			classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(hag), new string[] { "self", "buffer", "address" }, new object[] { null, null });
-			classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(hah), new string[] { "self" }, new object[0]);
+			classDict[(object)"__init__"] = new Function3(myModule__py, "__init__", new CallTargetWithContext3(ZDO_Frame_init), new string[] { "self", "buffer", "address" }, new object[] { null, null });
+			classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(ZDO_Frame_export), new string[] { "self" }, new object[0]);
 			return classDict;
 		}
 		
-		private static Dict hai(object context, object locals) {
+		private static Dict ConversationClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(5);
 			classDict[(object)"__module__"] = __name__;
 			classDict[(object)"default_timeout"] = gwo;
-			classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(haj), new string[] { "self", "frame", "callback", "timeout_callback", "timeout", "extra_data" }, new object[] { null, null, null });
-			classDict[(object)"match_frame"] = new Function2(myModule__py, "match_frame", new CallTargetWithContext2(hak), new string[] { "self", "frame" }, new object[0]);
+			classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(Conversation_init), new string[] { "self", "frame", "callback", "timeout_callback", "timeout", "extra_data" }, new object[] { null, null, null });
+			classDict[(object)"match_frame"] = new Function2(myModule__py, "match_frame", new CallTargetWithContext2(Conversation_match_frame), new string[] { "self", "frame" }, new object[0]);
 			classDict[(object)"tick_sec"] = new Function1(myModule__py, "tick_sec", new CallTargetWithContext1(tick_sec), new string[] { "self" }, new object[0]);
 			return classDict;
 		}
 		
-		private static Dict ham(object context, object locals) {
+		private static Dict ZDO_ConversationClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(2);
 			classDict[(object)"__module__"] = __name__;
 			classDict[(object)"match_frame"] = new Function2(myModule__py, "match_frame", new CallTargetWithContext2(match_frame), new string[] { "self", "frame" }, new object[0]);
 			return classDict;
 		}
 		
-		private static Dict hao(object context, object locals) {
+		private static Dict ZDO_Device_annce_cluster_serverClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(5);
 			classDict[(object)"__module__"] = __name__;
 			classDict[(object)"cluster_id"] = gxr;
@@ -785,7 +785,7 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			return classDict;
 		}
 		
-		private static Dict has(object context, object locals) {
+		private static Dict ZDO_Mgmt_Lqi_cluster_clientClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(8);
 			classDict[(object)"__module__"] = __name__;
 			classDict[(object)"cluster_id"] = gyh;
@@ -798,7 +798,7 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			return classDict;
 		}
 		
-		private static Dict haz(object context, object locals) {
+		private static Dict NeighborTableClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(4);
 			classDict[(object)"__module__"] = __name__;
 			classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(neighbor_table_init), new string[] { "self", "client_lqi_cluster", "dest_address", "start_index", "callback" }, new object[] { gwh, null });
@@ -807,7 +807,7 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			return classDict;
 		}
 		
-		private static Dict hbd(object context, object locals) {
+		private static Dict NeighborTableDescriptorRecordClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(4);
 			classDict[(object)"__module__"] = __name__;
 			classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(NeighborTableListRecord___init__), new string[] { "self", "pan_extended", "addr_extended", "addr_short", "device_type", "rx_on_when_idle", "relationship", "permit_joining", "depth", "lqi" }, new object[] { gwh, gwh, gwh, gwh, gwh, gwh, gwh, gwh, gwh });
@@ -816,59 +816,59 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			return classDict;
 		}
 		
-		private static Dict hbh(object context, object locals) {
+		private static Dict Mgmt_Lqi_rspClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(4);
 			classDict[(object)"__module__"] = __name__;
 			classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(Mgmt_Lqi_rsp___init__), new string[] { "self", "status", "neighbor_table_entries", "start_index", "neighbor_table_list" }, new object[] { gwh, gwh, gwh, null });
 			classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Mgmt_Lqi_rsp_extract), new string[] { "self", "buffer" }, new object[0]);
-			classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(hbk), new string[] { "self" }, new object[0]);
+			classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(Mgmt_Lqi_rsp_export), new string[] { "self" }, new object[0]);
 			return classDict;
 		}
 		
-		private static Dict hbl(object context, object locals) {
+		private static Dict Device_AnnceClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(3);
 			classDict[(object)"__module__"] = __name__;
-			classDict[(object)"__init__"] = new Function4(myModule__py, "__init__", new CallTargetWithContext4(hbm), new string[] { "self", "nwk_addr", "IEEE_addr", "capability" }, new object[] { gwh, gwh, gwh });
-			classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(hbn), new string[] { "self", "buffer" }, new object[0]);
+			classDict[(object)"__init__"] = new Function4(myModule__py, "__init__", new CallTargetWithContext4(Device_Annce_init), new string[] { "self", "nwk_addr", "IEEE_addr", "capability" }, new object[] { gwh, gwh, gwh });
+			classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(Device_Annce_extract), new string[] { "self", "buffer" }, new object[0]);
 			return classDict;
 		}
 		
-		private static Dict hbo(object context, object locals) {
+		private static Dict XBeeClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(14);
 			classDict[(object)"__module__"] = __name__;
-			classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(hbp), new string[] { "self", "serial" }, new object[] { null });
-			classDict[(object)"register_endpoint"] = new Function2(myModule__py, "register_endpoint", new CallTargetWithContext2(hbq), new string[] { "self", "endpoint_id" }, new object[0]);
-			classDict[(object)"unregister_endpoint"] = new Function2(myModule__py, "unregister_endpoint", new CallTargetWithContext2(hbr), new string[] { "self", "endpoint_id" }, new object[0]);
-			classDict[(object)"recv"] = new Function2(myModule__py, "recv", new CallTargetWithContext2(hbs), new string[] { "self", "endpoint_id" }, new object[0]);
-			classDict[(object)"send"] = new Function2(myModule__py, "send", new CallTargetWithContext2(hbt), new string[] { "self", "message" }, new object[0]);
-			classDict[(object)"send_zb"] = new Function4(myModule__py, "send_zb", new CallTargetWithContext4(hbu), new string[] { "self", "source_endpoint", "destination_address", "payload" }, new object[0]);
+			classDict[(object)"__init__"] = new Function2(myModule__py, "__init__", new CallTargetWithContext2(XBee_init), new string[] { "self", "serial" }, new object[] { null });
+			classDict[(object)"register_endpoint"] = new Function2(myModule__py, "register_endpoint", new CallTargetWithContext2(register_endpoint), new string[] { "self", "endpoint_id" }, new object[0]);
+			classDict[(object)"unregister_endpoint"] = new Function2(myModule__py, "unregister_endpoint", new CallTargetWithContext2(unregister_endpoint), new string[] { "self", "endpoint_id" }, new object[0]);
+			classDict[(object)"recv"] = new Function2(myModule__py, "recv", new CallTargetWithContext2(recv), new string[] { "self", "endpoint_id" }, new object[0]);
+			classDict[(object)"send"] = new Function2(myModule__py, "send", new CallTargetWithContext2(send), new string[] { "self", "message" }, new object[0]);
+			classDict[(object)"send_zb"] = new Function4(myModule__py, "send_zb", new CallTargetWithContext4(send_zb), new string[] { "self", "source_endpoint", "destination_address", "payload" }, new object[0]);
 			classDict[(object)"read_messages"] = new Function2(myModule__py, "read_messages", new CallTargetWithContext2(read_messages), new string[] { "self", "AT_frame_id" }, new object[] { null });
-			classDict[(object)"register_joining_device"] = new Function4(myModule__py, "register_joining_device", new CallTargetWithContext4(hbw), new string[] { "self", "addr_extended", "key", "timeout" }, new object[] { gwh });
-			classDict[(object)"unregister_joining_device"] = new Function3(myModule__py, "unregister_joining_device", new CallTargetWithContext3(hbx), new string[] { "self", "addr_extended", "timeout" }, new object[] { gwh });
-			classDict[(object)"ddo_get_param"] = new Function4(myModule__py, "ddo_get_param", new CallTargetWithContext4(hby), new string[] { "self", "addr_extended", "id", "timeout" }, new object[] { gwd });
-			classDict[(object)"ddo_set_param"] = new Function4(myModule__py, "ddo_set_param", new CallTargetWithContext4(hbz), new string[] { "self", "addr_extended", "id", "value" }, new object[0]);
-			classDict[(object)"device_announce_handler"] = new Function2(myModule__py, "device_announce_handler", new CallTargetWithContext2(hca), new string[] { "self", "device_announce" }, new object[0]);
+			classDict[(object)"register_joining_device"] = new Function4(myModule__py, "register_joining_device", new CallTargetWithContext4(XBee_register_joining_device), new string[] { "self", "addr_extended", "key", "timeout" }, new object[] { gwh });
+			classDict[(object)"unregister_joining_device"] = new Function3(myModule__py, "unregister_joining_device", new CallTargetWithContext3(XBee_unregister_joining_device), new string[] { "self", "addr_extended", "timeout" }, new object[] { gwh });
+			classDict[(object)"ddo_get_param"] = new Function4(myModule__py, "ddo_get_param", new CallTargetWithContext4(XBee_ddo_get_param), new string[] { "self", "addr_extended", "id", "timeout" }, new object[] { gwd });
+			classDict[(object)"ddo_set_param"] = new Function4(myModule__py, "ddo_set_param", new CallTargetWithContext4(XBee_ddo_set_param), new string[] { "self", "addr_extended", "id", "value" }, new object[0]);
+			classDict[(object)"device_announce_handler"] = new Function2(myModule__py, "device_announce_handler", new CallTargetWithContext2(device_announce_handler), new string[] { "self", "device_announce" }, new object[0]);
 			return classDict;
 		}
 		
-		private static Dict hcj(object context, object locals) {
+		private static Dict ZigBee_SocketClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(12);
 			classDict[(object)"__module__"] = __name__;
-			classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(hck), new string[] { "self", "family", "type", "proto", "xbee" }, new object[] { null, default_xbee });
-			classDict[(object)"__del__"] = new Function1(myModule__py, "__del__", new CallTargetWithContext1(hcl), new string[] { "self" }, new object[0]);
-			classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(hcm), new string[] { "self" }, new object[0]);
-			classDict[(object)"getsockopt"] = new Function3(myModule__py, "getsockopt", new CallTargetWithContext3(hcn), new string[] { "self", "level", "optname" }, new object[0]);
-			classDict[(object)"_pending_message"] = new Function1(myModule__py, "_pending_message", new CallTargetWithContext1(hco), new string[] { "self" }, new object[0]);
-			classDict[(object)"recvfrom"] = new Function3(myModule__py, "recvfrom", new CallTargetWithContext3(hcp), new string[] { "self", "buflen", "flags" }, new object[] { gwh });
-			classDict[(object)"sendto"] = new Function4(myModule__py, "sendto", new CallTargetWithContext4(hcq), new string[] { "self", "data", "flags", "addr" }, new object[] { null });
-			classDict[(object)"setsockopt"] = new Function4(myModule__py, "setsockopt", new CallTargetWithContext4(hcr), new string[] { "self", "level", "optname", "value" }, new object[0]);
-			classDict[(object)"bind"] = new Function2(myModule__py, "bind", new CallTargetWithContext2(hcs), new string[] { "self", "address" }, new object[0]);
+			classDict[(object)"__init__"] = new Function5(myModule__py, "__init__", new CallTargetWithContext5(ZigBee_Socket_init), new string[] { "self", "family", "type", "proto", "xbee" }, new object[] { null, default_xbee });
+			classDict[(object)"__del__"] = new Function1(myModule__py, "__del__", new CallTargetWithContext1(ZigBee_Socket_del), new string[] { "self" }, new object[0]);
+			classDict[(object)"close"] = new Function1(myModule__py, "close", new CallTargetWithContext1(close), new string[] { "self" }, new object[0]);
+			classDict[(object)"getsockopt"] = new Function3(myModule__py, "getsockopt", new CallTargetWithContext3(getsockopt), new string[] { "self", "level", "optname" }, new object[0]);
+			classDict[(object)"_pending_message"] = new Function1(myModule__py, "_pending_message", new CallTargetWithContext1(_pending_message), new string[] { "self" }, new object[0]);
+			classDict[(object)"recvfrom"] = new Function3(myModule__py, "recvfrom", new CallTargetWithContext3(recvfrom), new string[] { "self", "buflen", "flags" }, new object[] { gwh });
+			classDict[(object)"sendto"] = new Function4(myModule__py, "sendto", new CallTargetWithContext4(sendto), new string[] { "self", "data", "flags", "addr" }, new object[] { null });
+			classDict[(object)"setsockopt"] = new Function4(myModule__py, "setsockopt", new CallTargetWithContext4(setsockopt), new string[] { "self", "level", "optname", "value" }, new object[0]);
+			classDict[(object)"bind"] = new Function2(myModule__py, "bind", new CallTargetWithContext2(bind), new string[] { "self", "address" }, new object[0]);
 			classDict[(object)"setblocking"] = new Function2(myModule__py, "setblocking", new CallTargetWithContext2(setblocking), new string[] { "self", "value" }, new object[0]);
 			classDict[(object)"debug_add_message"] = new Function3(myModule__py, "debug_add_message", new CallTargetWithContext3(debug_add_message), new string[] { "self", "payload", "source_address" }, new object[0]);
 			return classDict;
 		}
 		
-		private static Dict hcv(object context, object locals) {
+		private static Dict NodeClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(4);
 			classDict[(object)"__module__"] = __name__;
 			classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(node_init), new string[] { "self", "type", "addr_extended", "addr_short", "addr_parent", "profile_id", "manufacturer_id", "label" }, new object[] { null, gwh, gwh, "" });
@@ -877,7 +877,7 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			return classDict;
 		}
 		
-		public static object hca(FunctionEnvironment32Dictionary context, object self, object device_announce) {
+		public static object device_announce_handler(FunctionEnvironment32Dictionary context, object self, object device_announce) {
 			bool done=false;
 			bool traceback_flag=false;
 			int line=1128;
@@ -918,7 +918,7 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			return Ops.GetIndex(Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@struct, myModule__py, "struct"), new SymbolId(symbol_unpack)), format, value), gwh);
 		}
 		
-		public static object hcb(object refresh) {
+		public static object get_node_list_impl(object refresh) {
 			bool done=false;
 			bool traceback_flag=false;
 			int line=1300;
@@ -980,19 +980,19 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 			}
 		}
 		
-		public static object hcc(object addr_extended, object id, object timeout) {
+		public static object ddo_get_param_impl(object addr_extended, object id, object timeout) {
 			return CallDefaultXBee(symbol_ddo_get_param, "ddo_get_param", 1318, addr_extended, id, timeout);
 		}
 		
-		public static object hcd(object addr_extended, object id, object value) {
+		public static object ddo_set_param_impl(object addr_extended, object id, object value) {
 			return CallDefaultXBee(symbol_ddo_set_param, "ddo_set_param", 1322, addr_extended, id, value);
 		}
 		
-		public static object hce(object addr_extended, object key, object timeout) {
+		public static object register_joining_device_impl(object addr_extended, object key, object timeout) {
 			return CallDefaultXBee(symbol_register_joining_device, "register_joining_device", 1326, addr_extended, key, timeout);
 		}
 		
-		public static object hcf(object addr_extended, object timeout) {
+		public static object unregister_joining_device_impl(object addr_extended, object timeout) {
 			return CallDefaultXBee(symbol_unregister_joining_device, "unregister_joining_device", 1330, addr_extended, timeout);
 		}
 		

@@ -3,7 +3,7 @@ using IronPython.Runtime.Calls;
 using IronPython.Runtime.Operations;
 
 public partial class zigbee : IronPython.Compiler.CompiledModule {
-    public static object haa(FunctionEnvironment16Dictionary a, object self) {
+    public static object set_length(FunctionEnvironment16Dictionary a, object self) {
         bool done = false;
         bool traced = false;
         int line = 0;
@@ -19,7 +19,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return null;
     }
     
-    public static object hab(FunctionEnvironment16Dictionary a, object self) {
+    public static object set_API_ID(FunctionEnvironment16Dictionary a, object self) {
         bool done = false;
         bool traced = false;
         int line = 0;
@@ -38,7 +38,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return null;
     }
     
-    public static object hac(FunctionEnvironment16Dictionary a, object self) {
+    public static object is_valid(FunctionEnvironment16Dictionary a, object self) {
         bool done = false;
         bool traced = false;
         int line = 0;
@@ -55,7 +55,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return result;
     }
     
-    public static object had(FunctionEnvironment16Dictionary a, object self, object buffer) {
+    public static object API_Message_extract(FunctionEnvironment16Dictionary a, object self, object buffer) {
         bool done = false;
         bool traced = false;
         int line = 0;
@@ -119,7 +119,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return result;
     }
     
-    public static object hae(FunctionEnvironment16Dictionary a, object self, object recalculate_checksum) {
+    public static object API_Message_export(FunctionEnvironment16Dictionary a, object self, object recalculate_checksum) {
         bool done = false;
         bool traced = false;
         int line = 0;
@@ -144,7 +144,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return result;
     }
     
-    public static object hag(FunctionEnvironment4Dictionary a, object self, object buffer, object address) {
+    public static object ZDO_Frame_init(FunctionEnvironment4Dictionary a, object self, object buffer, object address) {
         bool done = false;
         bool traced = false;
         int line = 0;
@@ -173,7 +173,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return null;
     }
     
-    public static object hah(FunctionEnvironment4Dictionary a, object self) {
+    public static object ZDO_Frame_export(FunctionEnvironment4Dictionary a, object self) {
         bool done = false;
         bool traced = false;
         int line = 0;
@@ -190,7 +190,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return result;
     }
     
-    public static object haj(FunctionEnvironment8Dictionary a, object self, object frame, object callback, object timeout_callback, object timeout, object extra_data) {
+    public static object Conversation_init(FunctionEnvironment8Dictionary a, object self, object frame, object callback, object timeout_callback, object timeout, object extra_data) {
         bool done = false;
         bool traced = false;
         int line = 0;
@@ -233,9 +233,9 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return null;
     }
     
-    public static object haj(FunctionEnvironment8Dictionary a, object[] c) => haj(a, c[0], c[1], c[2], c[3], c[4], c[5]);
+    public static object Conversation_init(FunctionEnvironment8Dictionary a, object[] c) => Conversation_init(a, c[0], c[1], c[2], c[3], c[4], c[5]);
     
-    public static object hak(FunctionEnvironment8Dictionary a, object self, object frame) {
+    public static object Conversation_match_frame(FunctionEnvironment8Dictionary a, object self, object frame) {
         bool done = false;
         bool traced = false;
         int line = 0;
