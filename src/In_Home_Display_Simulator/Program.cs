@@ -31,14 +31,14 @@ public partial class Program : CompiledModule
         object doc = null;
         __doc__.CurrentValue = doc;
         int stCurLine = 1;
-        Ops.ImportStar((ICallerContext)myModule__py, "System");
+        Ops.ImportStar(myModule__py, "System");
         stCurLine = 2;
-        Ops.ImportStar((ICallerContext)myModule__py, "System.Windows.Forms");
+        Ops.ImportStar(myModule__py, "System.Windows.Forms");
         stCurLine = 3;
-        Ops.ImportStar((ICallerContext)myModule__py, "display_form");
+        Ops.ImportStar(myModule__py, "display_form");
         stCurLine = 5;
         In_Home_Display_Simulator0 = Ops.MakeClass(
-            (ICallerContext)myModule__py,
+            myModule__py,
             (string)__name__,
             "In_Home_Display_Simulator0",
             Ops.MakeTuple(new object[0]),
@@ -46,14 +46,14 @@ public partial class Program : CompiledModule
         );
 
         stCurLine = 12;
-        if (Ops.EqualRetBool(Ops.CheckInitializedOrBuiltin(__name__, (ICallerContext)myModule__py, "__name__"), (object)"Program"))
+        if (Ops.EqualRetBool(Ops.CheckInitializedOrBuiltin(__name__, myModule__py, "__name__"), (object)"Program"))
         {
             stCurLine = 13;
             Ops.CallWithContext(
-                (ICallerContext)myModule__py,
+                myModule__py,
                 (object)Ops.GetAttr(
-                    (ICallerContext)myModule__py,
-                    (object)Ops.CheckInitializedOrBuiltin(In_Home_Display_Simulator0, (ICallerContext)myModule__py, "In_Home_Display_Simulator0"),
+                    myModule__py,
+                    (object)Ops.CheckInitializedOrBuiltin(In_Home_Display_Simulator0, myModule__py, "In_Home_Display_Simulator0"),
                     new SymbolId(symbol_RealEntryPoint)
                 )
             );
@@ -72,28 +72,28 @@ public partial class Program : CompiledModule
             trb = false;
             stCurLine = 9;
             Ops.CallWithContext(
-                (ICallerContext)env,
+                env,
                 (object)Ops.GetAttr(
-                    (ICallerContext)env,
-                    (object)Ops.CheckInitializedOrBuiltin(Application, (ICallerContext)env, "Application"),
+                    env,
+                    (object)Ops.CheckInitializedOrBuiltin(Application, env, "Application"),
                     new SymbolId(symbol_EnableVisualStyles)
                 )
             );
             stCurLine = 10;
             Ops.CallWithContext(
-                (ICallerContext)env,
+                env,
                 (object)Ops.GetAttr(
-                    (ICallerContext)env,
-                    (object)Ops.CheckInitializedOrBuiltin(Application, (ICallerContext)env, "Application"),
+                    env,
+                    (object)Ops.CheckInitializedOrBuiltin(Application, env, "Application"),
                     new SymbolId(symbol_Run)
                 ),
                 (object)Ops.CallWithContext(
-                    (ICallerContext)env,
+                    env,
                     (object)Ops.GetAttr(
-                        (ICallerContext)env,
+                        env,
                         (object)Ops.CheckInitializedOrBuiltin(
                             In_Home_Display_Simulator,
-                            (ICallerContext)env,
+                            env,
                             "In_Home_Display_Simulator"
                         ),
                         new SymbolId(symbol_Display_Form)
@@ -108,7 +108,7 @@ public partial class Program : CompiledModule
             if (!f)
             {
                 Ops.UpdateTraceBack(
-                    (ICallerContext)env,
+                    env,
                     "Program.py",
                     stCurLine,
                     "RealEntryPoint",
@@ -203,8 +203,8 @@ public partial class Program : CompiledModule
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"RealEntryPoint"] = Ops.CallWithContext(
-            (ICallerContext)myModule__py,
-            Ops.CheckInitializedOrBuiltin(staticmethod.CurrentValue, (ICallerContext)myModule__py, "staticmethod"),
+            myModule__py,
+            Ops.CheckInitializedOrBuiltin(staticmethod.CurrentValue, myModule__py, "staticmethod"),
             new Function0(myModule__py, "RealEntryPoint", new CallTargetWithContext0(RealEntryPoint_1), new string[0], new object[0])
         );
         return classDict;

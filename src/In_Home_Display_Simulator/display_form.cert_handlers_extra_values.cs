@@ -12,11 +12,11 @@ public partial class display_form : CompiledModule {
         bool completed = false;
         try {
             line = 2165;
-            Ops.CallWithContext(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__extension)), new SymbolId(symbol_refresh_network_tree)));
+            Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__extension)), new SymbolId(symbol_refresh_network_tree)));
             completed = true;
             return null;
         } finally { if (!completed) {
-                Ops.UpdateTraceBack(((ICallerContext)context), "display_form.py", line, "_partial_refresh_button_Click", ref tracebackUpdated);
+                Ops.UpdateTraceBack(context, "display_form.py", line, "_partial_refresh_button_Click", ref tracebackUpdated);
             }
         }
     }
@@ -28,11 +28,11 @@ public partial class display_form : CompiledModule {
         bool completed = false;
         try {
             line = 2170;
-            Ops.CallWithContext(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__extension)), new SymbolId(symbol_confirm_message)));
+            Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__extension)), new SymbolId(symbol_confirm_message)));
             completed = true;
             return null;
         } finally { if (!completed) {
-                Ops.UpdateTraceBack(((ICallerContext)context), "display_form.py", line, "_message_confirm_button_Click", ref tracebackUpdated);
+                Ops.UpdateTraceBack(context, "display_form.py", line, "_message_confirm_button_Click", ref tracebackUpdated);
             }
         }
     }
@@ -44,18 +44,18 @@ public partial class display_form : CompiledModule {
         bool completed = false;
         try {
             line = 2175;
-            if (Ops.IsTrue(Ops.GetAttr(((ICallerContext)context), sender, new SymbolId(symbol_Checked)))) {
+            if (Ops.IsTrue(Ops.GetAttr(context, sender, new SymbolId(symbol_Checked)))) {
                 line = 2176;
-                Ops.CallWithContext(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__extension)), new SymbolId(symbol_init_IPD)));
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__extension)), new SymbolId(symbol_init_IPD)));
             }
             else {
                 line = 2178;
-                Ops.CallWithContext(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__extension)), new SymbolId(symbol_remove_IPD)));
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__extension)), new SymbolId(symbol_remove_IPD)));
             }
             completed = true;
             return null;
         } finally { if (!completed) {
-                Ops.UpdateTraceBack(((ICallerContext)context), "display_form.py", line, "_enable_display_checkBox_CheckedChanged", ref tracebackUpdated);
+                Ops.UpdateTraceBack(context, "display_form.py", line, "_enable_display_checkBox_CheckedChanged", ref tracebackUpdated);
             }
         }
     }
@@ -67,18 +67,18 @@ public partial class display_form : CompiledModule {
         bool completed = false;
         try {
             line = 2183;
-            if (Ops.IsTrue(Ops.GetAttr(((ICallerContext)context), sender, new SymbolId(symbol_Checked)))) {
+            if (Ops.IsTrue(Ops.GetAttr(context, sender, new SymbolId(symbol_Checked)))) {
                 line = 2184;
-                Ops.CallWithContext(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__extension)), new SymbolId(symbol_init_meter)));
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__extension)), new SymbolId(symbol_init_meter)));
             }
             else {
                 line = 2186;
-                Ops.CallWithContext(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__extension)), new SymbolId(symbol_remove_meter)));
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__extension)), new SymbolId(symbol_remove_meter)));
             }
             completed = true;
             return null;
         } finally { if (!completed) {
-                Ops.UpdateTraceBack(((ICallerContext)context), "display_form.py", line, "_enable_meter_checkBox_CheckedChanged", ref tracebackUpdated);
+                Ops.UpdateTraceBack(context, "display_form.py", line, "_enable_meter_checkBox_CheckedChanged", ref tracebackUpdated);
             }
         }
     }
@@ -90,14 +90,14 @@ public partial class display_form : CompiledModule {
         bool completed = false;
         try {
             line = 2191;
-            if (Ops.EqualRetBool(Ops.GetAttr(((ICallerContext)context), sender, new SymbolId(symbol_SelectedIndex)), ih)) {
+            if (Ops.EqualRetBool(Ops.GetAttr(context, sender, new SymbolId(symbol_SelectedIndex)), ih)) {
                 line = 2192;
-                Ops.CallWithContext(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__extension)), new SymbolId(symbol_refresh_network_tree)));
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__extension)), new SymbolId(symbol_refresh_network_tree)));
             }
             completed = true;
             return null;
         } finally { if (!completed) {
-                Ops.UpdateTraceBack(((ICallerContext)context), "display_form.py", line, "_main_tab_SelectedIndexChange", ref tracebackUpdated);
+                Ops.UpdateTraceBack(context, "display_form.py", line, "_main_tab_SelectedIndexChange", ref tracebackUpdated);
             }
         }
     }
@@ -109,34 +109,34 @@ public partial class display_form : CompiledModule {
         bool completed = false;
         try {
             line = 2197;
-            object fileNames = Ops.GetAttr(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__openFileDialog1)), new SymbolId(symbol_FileNames));
+            object fileNames = Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__openFileDialog1)), new SymbolId(symbol_FileNames));
             line = 2198;
-            if (Ops.GreaterThanRetBool(Ops.CallWithContext(((ICallerContext)context), Ops.CheckInitializedOrBuiltin(len.CurrentValue, ((ICallerContext)context), "len"), fileNames), ih)) {
+            if (Ops.GreaterThanRetBool(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), fileNames), ih)) {
                 line = 2199;
                 string message = "Error: Please select a single file";
                 if (self == (object)Uninitialized.instance)
                     Ops.ThrowUnboundLocalError("self");
-                Ops.SetAttrStackHelper(message, Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__statusbar)), new SymbolId(symbol_Text), (ICallerContext)context);
+                Ops.SetAttrStackHelper(message, Ops.GetAttr(context, self, new SymbolId(symbol__statusbar)), new SymbolId(symbol_Text), context);
             }
             line = 2200;
             {
                 try {
                     line = 2201;
-                    Ops.CallWithContext(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__extension)), new SymbolId(symbol_get_cert_from_file)), Ops.GetIndex(fileNames, gq));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__extension)), new SymbolId(symbol_get_cert_from_file)), Ops.GetIndex(fileNames, gq));
                 }
                 catch (global::System.Exception caught) {
-                    Ops.UpdateTraceBack(((ICallerContext)context), "display_form.py", line, "_openFileDialog1_FileOk", ref tracebackUpdated);
-                    object pythonException = Ops.ExtractException(caught, ((ICallerContext)context));
+                    Ops.UpdateTraceBack(context, "display_form.py", line, "_openFileDialog1_FileOk", ref tracebackUpdated);
+                    object pythonException = Ops.ExtractException(caught, context);
                     line = 2202;
-                    object matchedException = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, ((ICallerContext)context), "Exception"));
+                    object matchedException = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                     if (matchedException != null) {
                         e = matchedException;
                         line = 2203;
-                        object errorMessage = Ops.Mod("Error: While loading cert %s", Ops.CallWithContext(((ICallerContext)context), Ops.CheckInitializedOrBuiltin(str.CurrentValue, ((ICallerContext)context), "str"), e));
+                        object errorMessage = Ops.Mod("Error: While loading cert %s", Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(str.CurrentValue, context, "str"), e));
                         if (self == (object)Uninitialized.instance)
                             Ops.ThrowUnboundLocalError("self");
-                        Ops.SetAttrStackHelper(errorMessage, Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__statusbar)), new SymbolId(symbol_Text), (ICallerContext)context);
-                        Ops.ClearException(((ICallerContext)context));
+                        Ops.SetAttrStackHelper(errorMessage, Ops.GetAttr(context, self, new SymbolId(symbol__statusbar)), new SymbolId(symbol_Text), context);
+                        Ops.ClearException(context);
                         tracebackUpdated = false;
                     }
                     else
@@ -146,7 +146,7 @@ public partial class display_form : CompiledModule {
             completed = true;
             return null;
         } finally { if (!completed) {
-                Ops.UpdateTraceBack(((ICallerContext)context), "display_form.py", line, "_openFileDialog1_FileOk", ref tracebackUpdated);
+                Ops.UpdateTraceBack(context, "display_form.py", line, "_openFileDialog1_FileOk", ref tracebackUpdated);
             }
         }
     }
@@ -158,39 +158,39 @@ public partial class display_form : CompiledModule {
         bool completed = false;
         try {
             line = 2208;
-            object caPublicKey = Ops.GetAttr(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__ca_public_key_textBox)), new SymbolId(symbol_Text));
+            object caPublicKey = Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__ca_public_key_textBox)), new SymbolId(symbol_Text));
             line = 2209;
-            object implicitCert = Ops.GetAttr(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__implicit_cert_textBox)), new SymbolId(symbol_Text));
+            object implicitCert = Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__implicit_cert_textBox)), new SymbolId(symbol_Text));
             line = 2210;
-            object privateKey = Ops.GetAttr(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__private_key_textBox)), new SymbolId(symbol_Text));
+            object privateKey = Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__private_key_textBox)), new SymbolId(symbol_Text));
             line = 2211;
             bool diss_issue = false;
             {
                 try {
                     line = 2212;
-                    Ops.CallWithContext(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__extension)), new SymbolId(symbol_write_cert)), caPublicKey, implicitCert, privateKey);
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__extension)), new SymbolId(symbol_write_cert)), caPublicKey, implicitCert, privateKey);
                     diss_issue = true;
                     line = 2216;
                     string message = "Cert written to XBee";
                     if (self == (object)Uninitialized.instance)
                         Ops.ThrowUnboundLocalError("self");
-                    Ops.SetAttrStackHelper(message, Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__statusbar)), new SymbolId(symbol_Text), (ICallerContext)context);
+                    Ops.SetAttrStackHelper(message, Ops.GetAttr(context, self, new SymbolId(symbol__statusbar)), new SymbolId(symbol_Text), context);
                 }
                 catch (global::System.Exception caught) {
                     if (diss_issue)
                         throw;
-                    Ops.UpdateTraceBack(((ICallerContext)context), "display_form.py", line, "_write_cert_button_Click", ref tracebackUpdated);
-                    object pythonException = Ops.ExtractException(caught, ((ICallerContext)context));
+                    Ops.UpdateTraceBack(context, "display_form.py", line, "_write_cert_button_Click", ref tracebackUpdated);
+                    object pythonException = Ops.ExtractException(caught, context);
                     line = 2213;
-                    object matchedException = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, ((ICallerContext)context), "Exception"));
+                    object matchedException = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                     if (matchedException != null) {
                         e = matchedException;
                         line = 2214;
-                        object errorMessage = Ops.Mod("Error: writing cert: %s", Ops.CallWithContext(((ICallerContext)context), Ops.CheckInitializedOrBuiltin(str.CurrentValue, ((ICallerContext)context), "str"), e));
+                        object errorMessage = Ops.Mod("Error: writing cert: %s", Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(str.CurrentValue, context, "str"), e));
                         if (self == (object)Uninitialized.instance)
                             Ops.ThrowUnboundLocalError("self");
-                        Ops.SetAttrStackHelper(errorMessage, Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__statusbar)), new SymbolId(symbol_Text), (ICallerContext)context);
-                        Ops.ClearException(((ICallerContext)context));
+                        Ops.SetAttrStackHelper(errorMessage, Ops.GetAttr(context, self, new SymbolId(symbol__statusbar)), new SymbolId(symbol_Text), context);
+                        Ops.ClearException(context);
                         tracebackUpdated = false;
                     }
                     else
@@ -200,7 +200,7 @@ public partial class display_form : CompiledModule {
             completed = true;
             return null;
         } finally { if (!completed) {
-                Ops.UpdateTraceBack(((ICallerContext)context), "display_form.py", line, "_write_cert_button_Click", ref tracebackUpdated);
+                Ops.UpdateTraceBack(context, "display_form.py", line, "_write_cert_button_Click", ref tracebackUpdated);
             }
         }
     }
@@ -216,44 +216,44 @@ public partial class display_form : CompiledModule {
             {
                 try {
                     line = 2222;
-                    Ops.CallWithContext(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__extension)), new SymbolId(symbol_remove_cert)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__extension)), new SymbolId(symbol_remove_cert)));
                     diss_issue = true;
                     line = 2226;
                     string caPublicKeyText = "";
                     if (self == (object)Uninitialized.instance)
                         Ops.ThrowUnboundLocalError("self");
-                    Ops.SetAttrStackHelper(caPublicKeyText, Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__ca_public_key_textBox)), new SymbolId(symbol_Text), (ICallerContext)context);
+                    Ops.SetAttrStackHelper(caPublicKeyText, Ops.GetAttr(context, self, new SymbolId(symbol__ca_public_key_textBox)), new SymbolId(symbol_Text), context);
                     line = 2227;
                     string implicitCertText = "";
                     if (self == (object)Uninitialized.instance)
                         Ops.ThrowUnboundLocalError("self");
-                    Ops.SetAttrStackHelper(implicitCertText, Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__implicit_cert_textBox)), new SymbolId(symbol_Text), (ICallerContext)context);
+                    Ops.SetAttrStackHelper(implicitCertText, Ops.GetAttr(context, self, new SymbolId(symbol__implicit_cert_textBox)), new SymbolId(symbol_Text), context);
                     line = 2228;
                     string privateKeyText = "";
                     if (self == (object)Uninitialized.instance)
                         Ops.ThrowUnboundLocalError("self");
-                    Ops.SetAttrStackHelper(privateKeyText, Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__private_key_textBox)), new SymbolId(symbol_Text), (ICallerContext)context);
+                    Ops.SetAttrStackHelper(privateKeyText, Ops.GetAttr(context, self, new SymbolId(symbol__private_key_textBox)), new SymbolId(symbol_Text), context);
                     line = 2229;
                     string message = "Removed cert from XBee";
                     if (self == (object)Uninitialized.instance)
                         Ops.ThrowUnboundLocalError("self");
-                    Ops.SetAttrStackHelper(message, Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__statusbar)), new SymbolId(symbol_Text), (ICallerContext)context);
+                    Ops.SetAttrStackHelper(message, Ops.GetAttr(context, self, new SymbolId(symbol__statusbar)), new SymbolId(symbol_Text), context);
                 }
                 catch (global::System.Exception caught) {
                     if (diss_issue)
                         throw;
-                    Ops.UpdateTraceBack(((ICallerContext)context), "display_form.py", line, "_remove_cert_button_Click", ref tracebackUpdated);
-                    object pythonException = Ops.ExtractException(caught, ((ICallerContext)context));
+                    Ops.UpdateTraceBack(context, "display_form.py", line, "_remove_cert_button_Click", ref tracebackUpdated);
+                    object pythonException = Ops.ExtractException(caught, context);
                     line = 2223;
-                    object matchedException = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, ((ICallerContext)context), "Exception"));
+                    object matchedException = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                     if (matchedException != null) {
                         e = matchedException;
                         line = 2224;
-                        object errorMessage = Ops.Mod("Error: removing cert: %s", Ops.CallWithContext(((ICallerContext)context), Ops.CheckInitializedOrBuiltin(str.CurrentValue, ((ICallerContext)context), "str"), e));
+                        object errorMessage = Ops.Mod("Error: removing cert: %s", Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(str.CurrentValue, context, "str"), e));
                         if (self == (object)Uninitialized.instance)
                             Ops.ThrowUnboundLocalError("self");
-                        Ops.SetAttrStackHelper(errorMessage, Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__statusbar)), new SymbolId(symbol_Text), (ICallerContext)context);
-                        Ops.ClearException(((ICallerContext)context));
+                        Ops.SetAttrStackHelper(errorMessage, Ops.GetAttr(context, self, new SymbolId(symbol__statusbar)), new SymbolId(symbol_Text), context);
+                        Ops.ClearException(context);
                         tracebackUpdated = false;
                     }
                     else
@@ -263,7 +263,7 @@ public partial class display_form : CompiledModule {
             completed = true;
             return null;
         } finally { if (!completed) {
-                Ops.UpdateTraceBack(((ICallerContext)context), "display_form.py", line, "_remove_cert_button_Click", ref tracebackUpdated);
+                Ops.UpdateTraceBack(context, "display_form.py", line, "_remove_cert_button_Click", ref tracebackUpdated);
             }
         }
     }
@@ -275,11 +275,11 @@ public partial class display_form : CompiledModule {
         bool completed = false;
         try {
             line = 2234;
-            Ops.CallWithContext(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), Ops.GetAttr(((ICallerContext)context), self, new SymbolId(symbol__openFileDialog1)), new SymbolId(symbol_ShowDialog)));
+            Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__openFileDialog1)), new SymbolId(symbol_ShowDialog)));
             completed = true;
             return null;
         } finally { if (!completed) {
-                Ops.UpdateTraceBack(((ICallerContext)context), "display_form.py", line, "_cert_file_button_Click", ref tracebackUpdated);
+                Ops.UpdateTraceBack(context, "display_form.py", line, "_cert_file_button_Click", ref tracebackUpdated);
             }
         }
     }
@@ -293,7 +293,7 @@ public partial class display_form : CompiledModule {
             line = 2239;
             completed = true;
         } finally { if (!completed) {
-                Ops.UpdateTraceBack(((ICallerContext)context), "display_form.py", line, "_safety_button_Click", ref tracebackUpdated);
+                Ops.UpdateTraceBack(context, "display_form.py", line, "_safety_button_Click", ref tracebackUpdated);
             }
         }
         return null;

@@ -644,7 +644,7 @@ public partial class display_form : IronPython.Compiler.CompiledModule {
     private static Dict In_Home_Display_SimulatorClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"Display_Form"] = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "Display_Form", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(Form, (ICallerContext)myModule__py, "Form") }), Display_FormClassDict(null, null));
+        classDict[(object)"Display_Form"] = Ops.MakeClass(myModule__py, (string)__name__, "Display_Form", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(Form, myModule__py, "Form") }), Display_FormClassDict(null, null));
         return classDict;
     }
 

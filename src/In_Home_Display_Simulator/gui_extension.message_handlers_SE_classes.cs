@@ -72,7 +72,7 @@ public partial class gui_extension : CompiledModule {
                 if (exc_info != null) {
                     object e_str = exc_info;
                     line = 1009;
-                    Ops.Print(((ICallerContext)__localEnv).SystemState, Ops.Mod("BasicMessageInterface: Exception in _handle_message: %s", e_str));
+                    Ops.Print(__localEnv.SystemState, Ops.Mod("BasicMessageInterface: Exception in _handle_message: %s", e_str));
                     Ops.ClearException(__localEnv);
                     traced = false;
                 } else

@@ -6,7 +6,7 @@ using System;
 
 public partial class gui_extension : CompiledModule {
     public static object refresh_network_tree(FunctionEnvironmentNDictionary environment, object self, object refresh) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool tracebackUpdated = false;
         int lineNumber = 0;
         bool completed = false;

@@ -5,7 +5,7 @@ using IronPython.Runtime.Operations;
 public partial class gui_extension : IronPython.Compiler.CompiledModule
 {
     public static object select_cluster(FunctionEnvironmentNDictionary a, object self, object cluster_node) {
-        ICallerContext context = (ICallerContext)a;
+        ICallerContext context = a;
         bool traceUpdated = false;
         bool completed = false;
         int line = 652;
@@ -62,7 +62,7 @@ public partial class gui_extension : IronPython.Compiler.CompiledModule
     }
 
     public static object select_attribute(FunctionEnvironmentNDictionary a, object self, object attribute_node) {
-        ICallerContext context = (ICallerContext)a;
+        ICallerContext context = a;
         bool traceUpdated = false;
         bool completed = false;
         int line = 668;
