@@ -53,7 +53,7 @@ public class cwm_pc: IronPython.Compiler.CompiledModule {
 			result = IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {"localhost:0", null, null}); finallyChecker0 = true;
 			return result;
 		} finally {
-			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE Framework\\utils\\cwm_pc.py", lineNumber, "_get_ws_parms", ref updateTraceback);
+			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack(myModule__py, "SE Framework\\utils\\cwm_pc.py", lineNumber, "_get_ws_parms", ref updateTraceback);
 		}
 	}
 

@@ -57,10 +57,10 @@ public class digicli: IronPython.Compiler.CompiledModule {
 			updateTraceback = false;
 			lineNumber = 4;
 			lineNumber = 7;
-			result = IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(True.CurrentValue, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "True"), IronPython.Runtime.Operations.Ops.MakeList(new object[] {IronPython.Runtime.Operations.Ops.Mod((object)"Fake process digicli: %s", in_str)})}); finallyChecker0 = true;
+			result = IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True"), IronPython.Runtime.Operations.Ops.MakeList(new object[] {IronPython.Runtime.Operations.Ops.Mod((object)"Fake process digicli: %s", in_str)})}); finallyChecker0 = true;
 			return result;
 		} finally {
-			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext)myModule__py, "SE Framework\\utils\\digicli.py", lineNumber, "digicli", ref updateTraceback);
+			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack(myModule__py, "SE Framework\\utils\\digicli.py", lineNumber, "digicli", ref updateTraceback);
 		}
 	}
 

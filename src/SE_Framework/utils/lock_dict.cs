@@ -57,10 +57,10 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 				null
 			}
 		);
-		RLock = IronPython.Runtime.Operations.Ops.ImportOneFrom((IronPython.Runtime.Calls.ICallerContext)myModule__py, (object)doc, "RLock");
+		RLock = IronPython.Runtime.Operations.Ops.ImportOneFrom(myModule__py, (object)doc, "RLock");
 		
 		lineNumber = 6;	//  lock_dict.py:6:0
-		lockDict = IronPython.Runtime.Operations.Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "lockDict", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), lockDictClassDict(null, null));	//  lock_dict.py:6:0
+		lockDict = IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string)__name__, "lockDict", IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {}), lockDictClassDict(null, null));	//  lock_dict.py:6:0
 		
 		lineNumber = 16707566;
 	}
@@ -90,20 +90,20 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 		try {
 			updateTraceback = false;
 			lineNumber = 14;
-			if(IronPython.Runtime.Operations.Ops.IsTrue((object) IronPython.Runtime.Operations.Ops.Not((object) IronPython.Runtime.Operations.Ops.Equal((object) IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(type.CurrentValue, (IronPython.Runtime.Calls.ICallerContext)fe, "type"), init), (object) IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(dict.CurrentValue, (IronPython.Runtime.Calls.ICallerContext)fe, "dict"))))) {
+			if(IronPython.Runtime.Operations.Ops.IsTrue((object) IronPython.Runtime.Operations.Ops.Not((object) IronPython.Runtime.Operations.Ops.Equal((object) IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(type.CurrentValue, fe, "type"), init), (object) IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(dict.CurrentValue, fe, "dict"))))) {
 				lineNumber = 15;
-				IronPython.Runtime.Operations.Ops.SetAttrStackHelper((object) IronPython.Runtime.Operations.Ops.MakeDict(0), self == (object)IronPython.Runtime.Uninitialized.instance ? IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self"):self, new IronPython.Runtime.SymbolId(symbol_dict), (IronPython.Runtime.Calls.ICallerContext)fe);
+				IronPython.Runtime.Operations.Ops.SetAttrStackHelper((object) IronPython.Runtime.Operations.Ops.MakeDict(0), self == (object)IronPython.Runtime.Uninitialized.instance ? IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self"):self, new IronPython.Runtime.SymbolId(symbol_dict), fe);
 			} else {
 				lineNumber = 17;
-				IronPython.Runtime.Operations.Ops.SetAttrStackHelper(init, self == (object)IronPython.Runtime.Uninitialized.instance ? IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self"):self, new IronPython.Runtime.SymbolId(symbol_dict), (IronPython.Runtime.Calls.ICallerContext)fe);
+				IronPython.Runtime.Operations.Ops.SetAttrStackHelper(init, self == (object)IronPython.Runtime.Uninitialized.instance ? IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self"):self, new IronPython.Runtime.SymbolId(symbol_dict), fe);
 			}
 			
 			lineNumber = 18;
-			IronPython.Runtime.Operations.Ops.SetAttrStackHelper(IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(RLock, (IronPython.Runtime.Calls.ICallerContext)fe, "RLock")), self == (object)IronPython.Runtime.Uninitialized.instance ? IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self"):self, new IronPython.Runtime.SymbolId(symbol_rlock), (IronPython.Runtime.Calls.ICallerContext)fe);
+			IronPython.Runtime.Operations.Ops.SetAttrStackHelper(IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(RLock, fe, "RLock")), self == (object)IronPython.Runtime.Uninitialized.instance ? IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self"):self, new IronPython.Runtime.SymbolId(symbol_rlock), fe);
 			result = null; finallyChecker0 = true;
 			return result;
 		} finally {
-			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext)fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "__init__", ref updateTraceback);
+			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack(fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "__init__", ref updateTraceback);
 		}
 	}
 
@@ -116,10 +116,10 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 		try {
 			updateTraceback = false;
 			lineNumber = 20;
-			result = IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(len.CurrentValue, (IronPython.Runtime.Calls.ICallerContext)fe, "len"), IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_dict))); finallyChecker0 = true;
+			result = IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(len.CurrentValue, fe, "len"), IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_dict))); finallyChecker0 = true;
 			return result;
 		} finally {
-			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext)fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "__len__", ref updateTraceback);
+			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack(fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "__len__", ref updateTraceback);
 		}
 	}
 
@@ -132,23 +132,23 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 		try {
 			updateTraceback = false;
 			lineNumber = 22;
-			IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
+			IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
 			
 			lineNumber = 23;
 			object __temp_result;
 			try {
-				__temp_result = IronPython.Runtime.Operations.Ops.GetIndex((object) IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_dict)), key);
+				__temp_result = IronPython.Runtime.Operations.Ops.GetIndex((object) IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_dict)), key);
 				
 				lineNumber = 24;
 			} finally {
-				IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
+				IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
 			}
 			
 			lineNumber = 25;
 			result = __temp_result; finallyChecker0 = true;
 			return result;
 		} finally {
-			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext)fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "__getitem__", ref updateTraceback);
+			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack(fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "__getitem__", ref updateTraceback);
 		}
 	}
 
@@ -161,17 +161,17 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 		try {
 			updateTraceback = false;
 			lineNumber = 27;
-			IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
+			IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
 			
 			lineNumber = 28;
-			IronPython.Runtime.Operations.Ops.SetIndexStackHelper(value, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self == (object)IronPython.Runtime.Uninitialized.instance ? IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self"):self, new IronPython.Runtime.SymbolId(symbol_dict)), key == (object)IronPython.Runtime.Uninitialized.instance ? IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("key"):key);
+			IronPython.Runtime.Operations.Ops.SetIndexStackHelper(value, IronPython.Runtime.Operations.Ops.GetAttr(fe, self == (object)IronPython.Runtime.Uninitialized.instance ? IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self"):self, new IronPython.Runtime.SymbolId(symbol_dict)), key == (object)IronPython.Runtime.Uninitialized.instance ? IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("key"):key);
 			
 			lineNumber = 29;
-			IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
+			IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
 			result = null; finallyChecker0 = true;
 			return result;
 		} finally {
-			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext)fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "__setitem__", ref updateTraceback);
+			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack(fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "__setitem__", ref updateTraceback);
 		}
 	}
 
@@ -184,20 +184,20 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 		try {
 			updateTraceback = false;
 			lineNumber = 31;
-			IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
+			IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
 			
 			lineNumber = 32;
 			try {
-				IronPython.Runtime.Operations.Ops.DelIndex((object) IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_dict)), key);
+				IronPython.Runtime.Operations.Ops.DelIndex((object) IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_dict)), key);
 				
 				lineNumber = 33;
 			} finally {
-				IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
+				IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
 			}
 			result = null; finallyChecker0 = true;
 			return result;
 		} finally {
-			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext)fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "__delitem__", ref updateTraceback);
+			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack(fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "__delitem__", ref updateTraceback);
 		}
 	}
 
@@ -210,19 +210,19 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 		try {
 			updateTraceback = false;
 			lineNumber = 35;
-			IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
+			IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
 			
 			lineNumber = 36;
-			object __temp_result = IronPython.Runtime.Operations.Ops.In(item, (object) IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_dict)));
+			object __temp_result = IronPython.Runtime.Operations.Ops.In(item, (object) IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_dict)));
 			
 			lineNumber = 37;
-			IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
+			IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
 			
 			lineNumber = 38;
 			result = __temp_result; finallyChecker0 = true;
 			return result;
 		} finally {
-			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext)fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "__contains__", ref updateTraceback);
+			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack(fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "__contains__", ref updateTraceback);
 		}
 	}
 
@@ -235,19 +235,19 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 		try {
 			updateTraceback = false;
 			lineNumber = 40;
-			IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
+			IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
 			
 			lineNumber = 41;
-			object __temp_result = IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(dict.CurrentValue, (IronPython.Runtime.Calls.ICallerContext)fe, "dict"), new IronPython.Runtime.SymbolId(71)), IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(dict.CurrentValue, (IronPython.Runtime.Calls.ICallerContext)fe, "dict"), IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_dict))));
+			object __temp_result = IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(dict.CurrentValue, fe, "dict"), new IronPython.Runtime.SymbolId(71)), IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(dict.CurrentValue, fe, "dict"), IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_dict))));
 			
 			lineNumber = 42;
-			IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
+			IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
 			
 			lineNumber = 43;
 			result = __temp_result; finallyChecker0 = true;
 			return result;
 		} finally {
-			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext)fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "__iter__", ref updateTraceback);
+			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack(fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "__iter__", ref updateTraceback);
 		}
 	}
 
@@ -260,19 +260,19 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 		try {
 			updateTraceback = false;
 			lineNumber = 45;
-			IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
+			IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)));
 			
 			lineNumber = 46;
-			object __temp_result = IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_dict)), new IronPython.Runtime.SymbolId(symbol_get)), key);
+			object __temp_result = IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_dict)), new IronPython.Runtime.SymbolId(symbol_get)), key);
 			
 			lineNumber = 47;
-			IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
+			IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
 			
 			lineNumber = 48;
 			result = __temp_result; finallyChecker0 = true;
 			return result;
 		} finally {
-			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext)fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "get", ref updateTraceback);
+			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack(fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "get", ref updateTraceback);
 		}
 	}
 
@@ -285,10 +285,10 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 		try {
 			updateTraceback = false;
 			lineNumber = 50;
-			result = IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)), block); finallyChecker0 = true;
+			result = IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_acquire)), block); finallyChecker0 = true;
 			return result;
 		} finally {
-			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext)fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "acquire", ref updateTraceback);
+			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack(fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "acquire", ref updateTraceback);
 		}
 	}
 
@@ -301,11 +301,11 @@ public partial class lock_dict: IronPython.Compiler.CompiledModule {
 		try {
 			updateTraceback = false;
 			lineNumber = 52;
-			IronPython.Runtime.Operations.Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, IronPython.Runtime.Operations.Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
+			IronPython.Runtime.Operations.Ops.CallWithContext(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, IronPython.Runtime.Operations.Ops.GetAttr(fe, self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
 			result = null; finallyChecker0 = true;
 			return result;
 		} finally {
-			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext)fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "release", ref updateTraceback);
+			if(!finallyChecker0) IronPython.Runtime.Operations.Ops.UpdateTraceBack(fe, "SE Framework\\utils\\lock_dict.py", lineNumber, "release", ref updateTraceback);
 		}
 	}
 

@@ -47,7 +47,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         }
 
         public static object tx_request_export(FunctionEnvironment8Dictionary environment, object self) {
-            ICallerContext context = (ICallerContext)environment;
+            ICallerContext context = environment;
             bool completed = false;
             bool traceback = false;
             int line = 190;
@@ -98,7 +98,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         }
 
         public static object at_command_init(FunctionEnvironment8Dictionary environment, object self, object AT_cmd, object value) {
-            ICallerContext context = (ICallerContext)environment;
+            ICallerContext context = environment;
             bool completed = false;
             bool traceback = false;
             int line = 220;
@@ -119,7 +119,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         }
 
         public static object at_command_extract(FunctionEnvironment8Dictionary environment, object self, object cmd_data) {
-            ICallerContext context = (ICallerContext)environment;
+            ICallerContext context = environment;
             bool completed = false;
             bool traceback = false;
             int line = 230;
@@ -154,7 +154,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         }
 
         public static object at_command_export(FunctionEnvironment8Dictionary environment, object self) {
-            ICallerContext context = (ICallerContext)environment;
+            ICallerContext context = environment;
             bool completed = false;
             bool traceback = false;
             int line = 245;
@@ -177,7 +177,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         }
 
         public static object remote_at_command_init(FunctionEnvironment8Dictionary environment, object self, object remote_address, object AT_cmd, object value) {
-            ICallerContext context = (ICallerContext)environment;
+            ICallerContext context = environment;
             bool completed = false;
             bool traceback = false;
             int line = 260;
@@ -200,7 +200,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         }
 
         public static object remote_at_command_extract(FunctionEnvironment8Dictionary environment, object self, object cmd_data) {
-            ICallerContext context = (ICallerContext)environment;
+            ICallerContext context = environment;
             bool completed = false;
             bool traceback = false;
             int line = 272;

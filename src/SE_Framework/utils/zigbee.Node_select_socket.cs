@@ -12,13 +12,13 @@ public partial class zigbee
         outputFrame = false;
         linenumber = 1460;
         linenumber = 1461;
-        result = global::IronPython.Runtime.Operations.Ops.CallWithContext(((global::IronPython.Runtime.Calls.ICallerContext)a), ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(((global::IronPython.Runtime.Calls.ICallerContext)a), self, new global::IronPython.Runtime.SymbolId(symbol_setsockopt)))), ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(((global::IronPython.Runtime.Calls.ICallerContext)a), ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(socket, ((global::IronPython.Runtime.Calls.ICallerContext)a), "socket"))), new global::IronPython.Runtime.SymbolId(symbol_SOL_SOCKET)))), ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(((global::IronPython.Runtime.Calls.ICallerContext)a), ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(socket, ((global::IronPython.Runtime.Calls.ICallerContext)a), "socket"))), new global::IronPython.Runtime.SymbolId(symbol_SO_NONBLOCK)))), value);
+        result = global::IronPython.Runtime.Operations.Ops.CallWithContext(a, ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(a, self, new global::IronPython.Runtime.SymbolId(symbol_setsockopt)))), ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(a, ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(socket, a, "socket"))), new global::IronPython.Runtime.SymbolId(symbol_SOL_SOCKET)))), ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(a, ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(socket, a, "socket"))), new global::IronPython.Runtime.SymbolId(symbol_SO_NONBLOCK)))), value);
         __global___exceptionHandled = true;
         }finally
         {
         if (!(__global___exceptionHandled))
         {
-        global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(((global::IronPython.Runtime.Calls.ICallerContext)a), @"SE Framework\utils\zigbee.py", linenumber, "setblocking", ref (outputFrame));
+        global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(a, @"SE Framework\utils\zigbee.py", linenumber, "setblocking", ref (outputFrame));
         }
         }
         
@@ -37,7 +37,7 @@ public partial class zigbee
         linenumber = 1466;
         m_message = global::IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {payload, source_address});
         linenumber = 1468;
-        global::IronPython.Runtime.Operations.Ops.CallWithContext(((global::IronPython.Runtime.Calls.ICallerContext)a), ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(((global::IronPython.Runtime.Calls.ICallerContext)a), global::IronPython.Runtime.Operations.Ops.GetIndex(((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(((global::IronPython.Runtime.Calls.ICallerContext)a), ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(((global::IronPython.Runtime.Calls.ICallerContext)a), self, new global::IronPython.Runtime.SymbolId(symbol_xbee)))), new global::IronPython.Runtime.SymbolId(symbol_rx_messages)))), ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(((global::IronPython.Runtime.Calls.ICallerContext)a), self, new global::IronPython.Runtime.SymbolId(symbol_endpoint_id))))), new global::IronPython.Runtime.SymbolId(146)))), new object[] {m_message});
+        global::IronPython.Runtime.Operations.Ops.CallWithContext(a, ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(a, global::IronPython.Runtime.Operations.Ops.GetIndex(((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(a, ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(a, self, new global::IronPython.Runtime.SymbolId(symbol_xbee)))), new global::IronPython.Runtime.SymbolId(symbol_rx_messages)))), ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(a, self, new global::IronPython.Runtime.SymbolId(symbol_endpoint_id))))), new global::IronPython.Runtime.SymbolId(146)))), new object[] {m_message});
         result = null;
         __global___exceptionHandled = true;
         return result;
@@ -45,7 +45,7 @@ public partial class zigbee
         {
         if (!(__global___exceptionHandled))
         {
-        global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(((global::IronPython.Runtime.Calls.ICallerContext)a), @"SE Framework\utils\zigbee.py", linenumber, "debug_add_message", ref (outputFrame));
+        global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(a, @"SE Framework\utils\zigbee.py", linenumber, "debug_add_message", ref (outputFrame));
         }
         }
     }
@@ -62,7 +62,7 @@ public partial class zigbee
         object __temp__m0 = type;
         object __temp_temp_parameter97 = self;
         if ((self==global::IronPython.Runtime.Uninitialized.instance)) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-        global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(__temp__m0, __temp_temp_parameter97, new global::IronPython.Runtime.SymbolId(symbol_type), ((global::IronPython.Runtime.Calls.ICallerContext)a));
+        global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(__temp__m0, __temp_temp_parameter97, new global::IronPython.Runtime.SymbolId(symbol_type), a);
         }
         linenumber = 1476;
         linenumber = 1477;
@@ -70,7 +70,7 @@ public partial class zigbee
         object __temp__m1 = addr_extended;
         object __temp_temp_parameter98 = self;
         if ((self==global::IronPython.Runtime.Uninitialized.instance)) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-        global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(__temp__m1, __temp_temp_parameter98, new global::IronPython.Runtime.SymbolId(symbol_addr_extended), ((global::IronPython.Runtime.Calls.ICallerContext)a));
+        global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(__temp__m1, __temp_temp_parameter98, new global::IronPython.Runtime.SymbolId(symbol_addr_extended), a);
         }
         linenumber = 1478;
         linenumber = 1479;
@@ -78,7 +78,7 @@ public partial class zigbee
         object __temp__m2 = addr_short;
         object __temp_temp_parameter99 = self;
         if ((self==global::IronPython.Runtime.Uninitialized.instance)) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-        global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(__temp__m2, __temp_temp_parameter99, new global::IronPython.Runtime.SymbolId(symbol_addr_short), ((global::IronPython.Runtime.Calls.ICallerContext)a));
+        global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(__temp__m2, __temp_temp_parameter99, new global::IronPython.Runtime.SymbolId(symbol_addr_short), a);
         }
         linenumber = 1480;
         linenumber = 1481;
@@ -91,7 +91,7 @@ public partial class zigbee
         object __temp__m3 = addr_parent;
         object __temp_temp_parameter100 = self;
         if ((self==global::IronPython.Runtime.Uninitialized.instance)) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-        global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(__temp__m3, __temp_temp_parameter100, new global::IronPython.Runtime.SymbolId(symbol_addr_parent), ((global::IronPython.Runtime.Calls.ICallerContext)a));
+        global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(__temp__m3, __temp_temp_parameter100, new global::IronPython.Runtime.SymbolId(symbol_addr_parent), a);
         }
         linenumber = 1484;
         linenumber = 1485;
@@ -99,7 +99,7 @@ public partial class zigbee
         object __temp__m4 = profile_id;
         object __temp_temp_parameter101 = self;
         if ((self==global::IronPython.Runtime.Uninitialized.instance)) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-        global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(__temp__m4, __temp_temp_parameter101, new global::IronPython.Runtime.SymbolId(symbol_profile_id), ((global::IronPython.Runtime.Calls.ICallerContext)a));
+        global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(__temp__m4, __temp_temp_parameter101, new global::IronPython.Runtime.SymbolId(symbol_profile_id), a);
         }
         linenumber = 1486;
         linenumber = 1487;
@@ -107,7 +107,7 @@ public partial class zigbee
         object __temp__m5 = manufacturer_id;
         object __temp_temp_parameter102 = self;
         if ((self==global::IronPython.Runtime.Uninitialized.instance)) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-        global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(__temp__m5, __temp_temp_parameter102, new global::IronPython.Runtime.SymbolId(symbol_manufacturer_id), ((global::IronPython.Runtime.Calls.ICallerContext)a));
+        global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(__temp__m5, __temp_temp_parameter102, new global::IronPython.Runtime.SymbolId(symbol_manufacturer_id), a);
         }
         linenumber = 1488;
         linenumber = 1489;
@@ -115,7 +115,7 @@ public partial class zigbee
         object __temp__m6 = label;
         object __temp_temp_parameter103 = self;
         if ((self==global::IronPython.Runtime.Uninitialized.instance)) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-        global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(__temp__m6, __temp_temp_parameter103, new global::IronPython.Runtime.SymbolId(symbol_label), ((global::IronPython.Runtime.Calls.ICallerContext)a));
+        global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(__temp__m6, __temp_temp_parameter103, new global::IronPython.Runtime.SymbolId(symbol_label), a);
         }
         linenumber = 1490;
         result = null;
@@ -125,7 +125,7 @@ public partial class zigbee
         {
         if (!(__global___exceptionHandled))
         {
-        global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(((global::IronPython.Runtime.Calls.ICallerContext)a), @"SE Framework\utils\zigbee.py", linenumber, "__init__", ref (outputFrame));
+        global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(a, @"SE Framework\utils\zigbee.py", linenumber, "__init__", ref (outputFrame));
         }
         }
     }
@@ -145,19 +145,19 @@ public partial class zigbee
         linenumber = 1494;
         if (global::IronPython.Runtime.Operations.Ops.IsTrue(use_short)){
         linenumber = 1495;
-        m_retval = global::IronPython.Runtime.Operations.Ops.MakeList(new object[] {global::IronPython.Runtime.Operations.Ops.CallWithContext(((global::IronPython.Runtime.Calls.ICallerContext)a), ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(MAC_to_address_string, ((global::IronPython.Runtime.Calls.ICallerContext)a), "MAC_to_address_string"))), ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(((global::IronPython.Runtime.Calls.ICallerContext)a), self, new global::IronPython.Runtime.SymbolId(symbol_addr_short)))), gwi), endpoint, profile_id, cluster_id});
+        m_retval = global::IronPython.Runtime.Operations.Ops.MakeList(new object[] {global::IronPython.Runtime.Operations.Ops.CallWithContext(a, ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(MAC_to_address_string, a, "MAC_to_address_string"))), ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(a, self, new global::IronPython.Runtime.SymbolId(symbol_addr_short)))), gwi), endpoint, profile_id, cluster_id});
         __global___exceptionHandled = true;
         return m_retval;
         }
         linenumber = 1497;
-        m_retval = global::IronPython.Runtime.Operations.Ops.MakeList(new object[] {global::IronPython.Runtime.Operations.Ops.CallWithContext(((global::IronPython.Runtime.Calls.ICallerContext)a), ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(MAC_to_address_string, ((global::IronPython.Runtime.Calls.ICallerContext)a), "MAC_to_address_string"))), ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(((global::IronPython.Runtime.Calls.ICallerContext)a), self, new global::IronPython.Runtime.SymbolId(symbol_addr_extended))))), endpoint, profile_id, cluster_id});
+        m_retval = global::IronPython.Runtime.Operations.Ops.MakeList(new object[] {global::IronPython.Runtime.Operations.Ops.CallWithContext(a, ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(MAC_to_address_string, a, "MAC_to_address_string"))), ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(a, self, new global::IronPython.Runtime.SymbolId(symbol_addr_extended))))), endpoint, profile_id, cluster_id});
         __global___exceptionHandled = true;
         return m_retval;
         }finally
         {
         if (!(__global___exceptionHandled))
         {
-        global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(((global::IronPython.Runtime.Calls.ICallerContext)a), @"SE Framework\utils\zigbee.py", linenumber, "to_socket_addr", ref (outputFrame));
+        global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(a, @"SE Framework\utils\zigbee.py", linenumber, "to_socket_addr", ref (outputFrame));
         }
         }
     }
@@ -171,14 +171,14 @@ public partial class zigbee
         outputFrame = false;
         linenumber = 1500;
         linenumber = 1501;
-        result = global::IronPython.Runtime.Operations.Ops.Mod(((object)("<node type=%s addr_extended=%s>")), global::IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {global::IronPython.Runtime.Operations.Ops.GetAttr(((global::IronPython.Runtime.Calls.ICallerContext)a), self, new global::IronPython.Runtime.SymbolId(symbol_type)), global::IronPython.Runtime.Operations.Ops.GetAttr(((global::IronPython.Runtime.Calls.ICallerContext)a), self, new global::IronPython.Runtime.SymbolId(symbol_addr_extended))}));
+        result = global::IronPython.Runtime.Operations.Ops.Mod(((object)("<node type=%s addr_extended=%s>")), global::IronPython.Runtime.Operations.Ops.MakeTuple(new object[] {global::IronPython.Runtime.Operations.Ops.GetAttr(a, self, new global::IronPython.Runtime.SymbolId(symbol_type)), global::IronPython.Runtime.Operations.Ops.GetAttr(a, self, new global::IronPython.Runtime.SymbolId(symbol_addr_extended))}));
         __global___exceptionHandled = true;
         return result;
         }finally
         {
         if (!(__global___exceptionHandled))
         {
-        global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(((global::IronPython.Runtime.Calls.ICallerContext)a), @"SE Framework\utils\zigbee.py", linenumber, "__str__", ref (outputFrame));
+        global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(a, @"SE Framework\utils\zigbee.py", linenumber, "__str__", ref (outputFrame));
         }
         }
     }
@@ -187,7 +187,7 @@ public partial class zigbee
         bool __global___exceptionHandled = false;
         bool outputFrame = default(bool);
         int linenumber = default(int);
-        global::IronPython.Runtime.Calls.ICallerContext context = ((global::IronPython.Runtime.Calls.ICallerContext)myModule__py);
+        global::IronPython.Runtime.Calls.ICallerContext context = myModule__py;
         object start_time;
         object non_zigbee_rlist;
         object non_zigbee_wlist;
@@ -383,29 +383,29 @@ public partial class zigbee
         outputFrame = false;
         linenumber = 1587;
         linenumber = 1588;
-        if (global::IronPython.Runtime.Operations.Ops.EqualRetBool(family, ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(((global::IronPython.Runtime.Calls.ICallerContext)myModule__py), ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(socket, ((global::IronPython.Runtime.Calls.ICallerContext)myModule__py), "socket"))), new global::IronPython.Runtime.SymbolId(symbol_AF_ZIGBEE))))))
+        if (global::IronPython.Runtime.Operations.Ops.EqualRetBool(family, ((object)(global::IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(socket, myModule__py, "socket"))), new global::IronPython.Runtime.SymbolId(symbol_AF_ZIGBEE))))))
         {
         linenumber = 1589;
-        result = global::IronPython.Runtime.Operations.Ops.CallWithContext(((global::IronPython.Runtime.Calls.ICallerContext)myModule__py), ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZigBee_Socket, ((global::IronPython.Runtime.Calls.ICallerContext)myModule__py), "ZigBee_Socket"))), family, type, proto, xbee);
+        result = global::IronPython.Runtime.Operations.Ops.CallWithContext(myModule__py, ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(ZigBee_Socket, myModule__py, "ZigBee_Socket"))), family, type, proto, xbee);
         __global___exceptionHandled = true;
         return result;
         }
         linenumber = 1591;
         if (global::IronPython.Runtime.Operations.Ops.IsRetBool((proto), null)){
         linenumber = 1592;
-        result = global::IronPython.Runtime.Operations.Ops.CallWithContext(((global::IronPython.Runtime.Calls.ICallerContext)myModule__py), ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(original_socket, ((global::IronPython.Runtime.Calls.ICallerContext)myModule__py), "original_socket"))), family, type);
+        result = global::IronPython.Runtime.Operations.Ops.CallWithContext(myModule__py, ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(original_socket, myModule__py, "original_socket"))), family, type);
         __global___exceptionHandled = true;
         return result;
         }
         linenumber = 1594;
-        result = global::IronPython.Runtime.Operations.Ops.CallWithContext(((global::IronPython.Runtime.Calls.ICallerContext)myModule__py), ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(original_socket, ((global::IronPython.Runtime.Calls.ICallerContext)myModule__py), "original_socket"))), family, type, proto);
+        result = global::IronPython.Runtime.Operations.Ops.CallWithContext(myModule__py, ((object)(global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(original_socket, myModule__py, "original_socket"))), family, type, proto);
         __global___exceptionHandled = true;
         return result;
         }finally
         {
         if (!(__global___exceptionHandled))
         {
-        global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(((global::IronPython.Runtime.Calls.ICallerContext)myModule__py), @"SE Framework\utils\zigbee.py", linenumber, "zigbee_socket", ref (outputFrame));
+        global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(myModule__py, @"SE Framework\utils\zigbee.py", linenumber, "zigbee_socket", ref (outputFrame));
         }
         }
     }

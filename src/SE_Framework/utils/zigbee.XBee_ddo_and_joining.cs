@@ -6,7 +6,7 @@ using IronPython.Runtime.Operations;
 
 public partial class zigbee : CompiledModule {
     public static object XBee_register_joining_device(FunctionEnvironment32Dictionary environment, object self, object addr_extended, object key, object timeout) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool completed = false;
         bool traceBackUpdated = false;
         int line = 0;
@@ -35,7 +35,7 @@ public partial class zigbee : CompiledModule {
         return result;
     }
     public static object XBee_unregister_joining_device(FunctionEnvironment32Dictionary environment, object self, object addr_extended, object timeout) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool completed = false;
         bool traceBackUpdated = false;
         int line = 0;
@@ -64,7 +64,7 @@ public partial class zigbee : CompiledModule {
         return result;
     }
     public static object XBee_ddo_get_param(FunctionEnvironment32Dictionary environment, object self, object addr_extended, object id, object timeout) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackUpdated = false;
         int line = 0;
         bool completed = false;
@@ -158,7 +158,7 @@ public partial class zigbee : CompiledModule {
         return result;
     }
     public static object XBee_ddo_set_param(FunctionEnvironment32Dictionary environment, object self, object addr_extended, object id, object value) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackUpdated = false;
         int line = 0;
         bool completed = false;

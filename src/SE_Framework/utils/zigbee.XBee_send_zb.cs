@@ -4,7 +4,7 @@ using IronPython.Runtime.Operations;
 
 public partial class zigbee : IronPython.Compiler.CompiledModule {
     public static object send_zb(FunctionEnvironment32Dictionary a, object self, object source_endpoint, object destination_address, object payload) {
-        ICallerContext context = (ICallerContext)a;
+        ICallerContext context = a;
         bool completed = false;
         bool traceback_updated = false;
         int line = 868;

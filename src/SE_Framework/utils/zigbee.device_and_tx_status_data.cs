@@ -1,6 +1,6 @@
 public partial class zigbee : IronPython.Compiler.CompiledModule {
     public static object remote_at_command_export(IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self) {
-        IronPython.Runtime.Calls.ICallerContext context = (IronPython.Runtime.Calls.ICallerContext)environment;
+        IronPython.Runtime.Calls.ICallerContext context = environment;
         bool completed = false;
         bool frameUpdated = default;
         object frame;
@@ -35,7 +35,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return result;
     }
     public static object link_key_init(IronPython.Runtime.Calls.FunctionEnvironment16Dictionary environment, object self, object remote_address, object link_key) {
-        IronPython.Runtime.Calls.ICallerContext context = (IronPython.Runtime.Calls.ICallerContext)environment;
+        IronPython.Runtime.Calls.ICallerContext context = environment;
         bool completed = false;
         bool frameUpdated = default;
         int line = default;
@@ -71,7 +71,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return result;
     }
     public static object link_key_extract(IronPython.Runtime.Calls.FunctionEnvironment16Dictionary environment, object self, object cmd_data) {
-        IronPython.Runtime.Calls.ICallerContext context = (IronPython.Runtime.Calls.ICallerContext)environment;
+        IronPython.Runtime.Calls.ICallerContext context = environment;
         bool frameUpdated = default;
         int line = default;
         bool completed = false;
@@ -105,7 +105,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return result;
     }
     public static object link_key_export(IronPython.Runtime.Calls.FunctionEnvironment16Dictionary environment, object self) {
-        IronPython.Runtime.Calls.ICallerContext context = (IronPython.Runtime.Calls.ICallerContext)environment;
+        IronPython.Runtime.Calls.ICallerContext context = environment;
         bool completed = false;
         bool frameUpdated = default;
         object frame;
@@ -138,7 +138,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return result;
     }
     public static object transmit_status_init(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary environment, object self, object remote_network_address, object transmit_retry_count, object delivery_status, object discovery_status) {
-        IronPython.Runtime.Calls.ICallerContext context = (IronPython.Runtime.Calls.ICallerContext)environment;
+        IronPython.Runtime.Calls.ICallerContext context = environment;
         bool completed = false;
         bool frameUpdated = default;
         int line = default;
@@ -180,7 +180,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return result;
     }
     public static object transmit_status_extract(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary environment, object self, object cmd_data) {
-        IronPython.Runtime.Calls.ICallerContext context = (IronPython.Runtime.Calls.ICallerContext)environment;
+        IronPython.Runtime.Calls.ICallerContext context = environment;
         bool frameUpdated = default;
         int line = default;
         bool completed = false;
@@ -233,7 +233,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return result;
     }
     public static object transmit_status_export(IronPython.Runtime.Calls.FunctionEnvironment32Dictionary environment, object self) {
-        IronPython.Runtime.Calls.ICallerContext context = (IronPython.Runtime.Calls.ICallerContext)environment;
+        IronPython.Runtime.Calls.ICallerContext context = environment;
         bool completed = false;
         bool frameUpdated = default;
         object frame;
@@ -261,7 +261,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return result;
     }
     public static object api_frame_init(IronPython.Runtime.Calls.FunctionEnvironment16Dictionary environment, object self) {
-        IronPython.Runtime.Calls.ICallerContext context = (IronPython.Runtime.Calls.ICallerContext)environment;
+        IronPython.Runtime.Calls.ICallerContext context = environment;
         bool completed = false;
         bool frameUpdated = default;
         int line = default;
@@ -306,7 +306,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return result;
     }
     public static object api_frame_len(IronPython.Runtime.Calls.FunctionEnvironment16Dictionary environment, object self) {
-        IronPython.Runtime.Calls.ICallerContext context = (IronPython.Runtime.Calls.ICallerContext)environment;
+        IronPython.Runtime.Calls.ICallerContext context = environment;
         bool completed = false;
         bool frameUpdated = default;
         int line = default;
@@ -323,7 +323,7 @@ public partial class zigbee : IronPython.Compiler.CompiledModule {
         return result;
     }
     public static object api_frame_calc_checksum(IronPython.Runtime.Calls.FunctionEnvironment16Dictionary environment, object self) {
-        IronPython.Runtime.Calls.ICallerContext context = (IronPython.Runtime.Calls.ICallerContext)environment;
+        IronPython.Runtime.Calls.ICallerContext context = environment;
         bool completed = false;
         bool frameUpdated = default;
         object sum, character;
