@@ -67,7 +67,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
     }
 
     public override void Initialize() {
-        ICallerContext context = (ICallerContext)myModule__py;
+        ICallerContext context = myModule__py;
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
         Ops.ImportStar(context, "ZCL_Constants");
@@ -109,7 +109,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
     }
 
     public static object Conversation_init(FunctionEnvironment16Dictionary environment, object self, object address, object payload, object frame, object callback, object error_callback, object timeout_callback, object TX_success_callback, object timeout, object extra_data) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool completed = false;
         bool traceBackFlag = false;
         int line = 0;
@@ -161,7 +161,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
     }
 
     public static object Conversation_match_frame(FunctionEnvironment16Dictionary environment, object self, object frame) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool completed = false;
         bool traceBackFlag = false;
         int line = 0;
@@ -177,7 +177,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
     }
 
     public static object Conversation_received_TX_status(FunctionEnvironment16Dictionary environment, object self, object status) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool completed = false;
         bool traceBackFlag = false;
         int line = 0;
@@ -211,7 +211,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
     }
 
     public static object Conversation_use_main_timer(FunctionEnvironment16Dictionary environment, object self) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool completed = false;
         bool traceBackFlag = false;
         int line = 0;
@@ -228,7 +228,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
     }
 
     public static object Conversation_tick_sec(FunctionEnvironment16Dictionary environment, object self) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool completed = false;
         bool traceBackFlag = false;
         int line = 0;
@@ -260,7 +260,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
     }
 
     public static object Conversation__TX_status_timeout_callback(FunctionEnvironment16Dictionary environment, object self) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool completed = false;
         bool traceBackFlag = false;
         int line = 0;
@@ -281,7 +281,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
     }
 
     public static object Conversation__timeout_callback(FunctionEnvironment16Dictionary environment, object self) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool completed = false;
         bool traceBackFlag = false;
         int line = 0;
@@ -305,7 +305,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
     }
 
     public static object Conversation_close(FunctionEnvironment16Dictionary environment, object self) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool completed = false;
         bool traceBackFlag = false;
         int line = 0;
@@ -331,7 +331,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
     }
 
     public static object BroadcastConversation_init(FunctionEnvironment8Dictionary environment, object self, object address, object payload, object frame, object callback, object error_callback, object timeout_callback, object TX_success_callback, object timeout, object extra_data) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool completed = false;
         bool traceBackFlag = false;
         int line = 0;
@@ -353,7 +353,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
     }
 
     public static object BroadcastConversation__TX_status_timeout_callback(FunctionEnvironment8Dictionary environment, object self) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool completed = false;
         bool traceBackFlag = false;
         int line = 0;
@@ -368,7 +368,7 @@ public partial class Conversation : IronPython.Compiler.CompiledModule {
     }
 
     public static object BroadcastConversation__timeout_callback(FunctionEnvironment8Dictionary environment, object self) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool completed = false;
         bool traceBackFlag = false;
         int line = 0;

@@ -161,7 +161,7 @@ public partial class Endpoint : CompiledModule {
         int line = 21;
         __version__ = "1.0.0";
         line = 23;
-        Ops.ImportStar((ICallerContext)myModule__py, "Misc_Constants");
+        Ops.ImportStar(myModule__py, "Misc_Constants");
         line = 24;
         Frame = Ops.Import(myModule__py, "Frame");
         line = 25;
@@ -183,13 +183,13 @@ public partial class Endpoint : CompiledModule {
         line = 33;
         Misc_Utilities = Ops.Import(myModule__py, "Misc_Utilities");
         line = 35;
-        EndpointClass = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "Endpoint", Ops.MakeTuple(new object[0]), EndpointClassDict(null, null));
+        EndpointClass = Ops.MakeClass(myModule__py, (string)__name__, "Endpoint", Ops.MakeTuple(new object[0]), EndpointClassDict(null, null));
         line = 445;
-        ZigBeeTxStatusData = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "ZigBeeTxStatusData", Ops.MakeTuple(new object[]{Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, (ICallerContext)myModule__py, "Misc_Types"), new SymbolId(symbol_Record))}), ZigBeeTxStatusDataClassDict(null, null));
+        ZigBeeTxStatusData = Ops.MakeClass(myModule__py, (string)__name__, "ZigBeeTxStatusData", Ops.MakeTuple(new object[]{Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record))}), ZigBeeTxStatusDataClassDict(null, null));
         line = 468;
-        TXStatus_Conversation = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "TXStatus_Conversation", Ops.MakeTuple(new object[]{Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(Conversation, (ICallerContext)myModule__py, "Conversation"), new SymbolId(symbol_Conversation))}), TXStatus_ConversationClassDict(null, null));
+        TXStatus_Conversation = Ops.MakeClass(myModule__py, (string)__name__, "TXStatus_Conversation", Ops.MakeTuple(new object[]{Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Conversation, myModule__py, "Conversation"), new SymbolId(symbol_Conversation))}), TXStatus_ConversationClassDict(null, null));
         line = 484;
-        Ops.CallWithContext((ICallerContext)myModule__py, Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(Configuration_Registry, (ICallerContext)myModule__py, "Configuration_Registry"), new SymbolId(symbol_add_registry_entry)), Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(EndpointClass, (ICallerContext)myModule__py, "Endpoint"), new SymbolId(symbol_MAX_SOCKET_RETRIES_REGKEY)), Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(EndpointClass, (ICallerContext)myModule__py, "Endpoint"), new SymbolId(symbol_MAX_SOCKET_RETRIES_DEFAULT)), Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(EndpointClass, (ICallerContext)myModule__py, "Endpoint"), new SymbolId(symbol_MAX_SOCKET_RETRIES_DOCSTRING)));
+        Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Configuration_Registry, myModule__py, "Configuration_Registry"), new SymbolId(symbol_add_registry_entry)), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(EndpointClass, myModule__py, "Endpoint"), new SymbolId(symbol_MAX_SOCKET_RETRIES_REGKEY)), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(EndpointClass, myModule__py, "Endpoint"), new SymbolId(symbol_MAX_SOCKET_RETRIES_DEFAULT)), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(EndpointClass, myModule__py, "Endpoint"), new SymbolId(symbol_MAX_SOCKET_RETRIES_DOCSTRING)));
         line = 16707566;
     }
 
@@ -208,7 +208,7 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper((object)serverClusters, serverClustersOwner, new SymbolId(symbol_server_clusters), (ICallerContext)context);
+            Ops.SetAttrStackHelper((object)serverClusters, serverClustersOwner, new SymbolId(symbol_server_clusters), context);
             line = 54;
             line = 55;
             Dict clientClusters = Ops.MakeDict(0);
@@ -217,7 +217,7 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper((object)clientClusters, clientClustersOwner, new SymbolId(symbol_client_clusters), (ICallerContext)context);
+            Ops.SetAttrStackHelper((object)clientClusters, clientClustersOwner, new SymbolId(symbol_client_clusters), context);
             line = 56;
             line = 57;
             object endpointId = endpoint_id;
@@ -226,7 +226,7 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(endpointId, endpointIdOwner, new SymbolId(symbol_endpoint_id), (ICallerContext)context);
+            Ops.SetAttrStackHelper(endpointId, endpointIdOwner, new SymbolId(symbol_endpoint_id), context);
             line = 58;
             line = 59;
             object zigbeeNode = zigbee_node;
@@ -235,7 +235,7 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(zigbeeNode, zigbeeNodeOwner, new SymbolId(symbol_zigbee_node), (ICallerContext)context);
+            Ops.SetAttrStackHelper(zigbeeNode, zigbeeNodeOwner, new SymbolId(symbol_zigbee_node), context);
             line = 60;
             line = 61;
             object dynamicallyAdded = dynamically_added;
@@ -244,16 +244,16 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(dynamicallyAdded, dynamicallyAddedOwner, new SymbolId(symbol_dynamically_added), (ICallerContext)context);
+            Ops.SetAttrStackHelper(dynamicallyAdded, dynamicallyAddedOwner, new SymbolId(symbol_dynamically_added), context);
             line = 62;
             line = 63;
-            object directory = Ops.Add(Ops.Add(Ops.Add(Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Saved_Files, (ICallerContext)context, "Saved_Files"), new SymbolId(symbol_ROOT_FOLDER_NAME)), "/"), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Saved_Files, (ICallerContext)context, "Saved_Files"), new SymbolId(symbol_ENDPOINT_FOLDER_NAME))), Ops.Mod("_0x%02X", Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_endpoint_id))));
+            object directory = Ops.Add(Ops.Add(Ops.Add(Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Saved_Files, context, "Saved_Files"), new SymbolId(symbol_ROOT_FOLDER_NAME)), "/"), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Saved_Files, context, "Saved_Files"), new SymbolId(symbol_ENDPOINT_FOLDER_NAME))), Ops.Mod("_0x%02X", Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id))));
             object directoryOwner = self;
             if (((object)directoryOwner) == ((object)Uninitialized.instance)) {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(directory, directoryOwner, new SymbolId(symbol_directory), (ICallerContext)context);
+            Ops.SetAttrStackHelper(directory, directoryOwner, new SymbolId(symbol_directory), context);
             line = 65;
             List txQueue = Ops.MakeList(new object[0]);
             object txQueueOwner = self;
@@ -261,7 +261,7 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper((object)txQueue, txQueueOwner, new SymbolId(symbol_TX_queue), (ICallerContext)context);
+            Ops.SetAttrStackHelper((object)txQueue, txQueueOwner, new SymbolId(symbol_TX_queue), context);
             line = 66;
             line = 67;
             object txStatusSequenceNumber = Int0;
@@ -270,7 +270,7 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(txStatusSequenceNumber, txStatusSequenceNumberOwner, new SymbolId(symbol_TX_status_sequence_number), (ICallerContext)context);
+            Ops.SetAttrStackHelper(txStatusSequenceNumber, txStatusSequenceNumberOwner, new SymbolId(symbol_TX_status_sequence_number), context);
             line = 68;
             line = 69;
             object payloadSequenceNumber = Int0;
@@ -279,7 +279,7 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(payloadSequenceNumber, payloadSequenceNumberOwner, new SymbolId(symbol_payload_sequence_number), (ICallerContext)context);
+            Ops.SetAttrStackHelper(payloadSequenceNumber, payloadSequenceNumberOwner, new SymbolId(symbol_payload_sequence_number), context);
             line = 70;
             line = 71;
             Dict pendingConversations = Ops.MakeDict(0);
@@ -288,7 +288,7 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper((object)pendingConversations, pendingConversationsOwner, new SymbolId(symbol_pending_conversations), (ICallerContext)context);
+            Ops.SetAttrStackHelper((object)pendingConversations, pendingConversationsOwner, new SymbolId(symbol_pending_conversations), context);
             line = 72;
             line = 73;
             List conversations = Ops.MakeList(new object[0]);
@@ -297,18 +297,18 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper((object)conversations, conversationsOwner, new SymbolId(symbol_conversations), (ICallerContext)context);
+            Ops.SetAttrStackHelper((object)conversations, conversationsOwner, new SymbolId(symbol_conversations), context);
             line = 74;
             line = 78;
             try {
                 line = 79;
-                Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol__extra_init)));
+                Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol__extra_init)));
             }
             catch (System.Exception exception) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "__init__", ref traceBackFlag);
-                object extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "__init__", ref traceBackFlag);
+                object extracted = Ops.ExtractException(exception, context);
                 line = 80;
-                object matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                object matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                 if (matched == null) {
                     throw;
                 }
@@ -318,7 +318,7 @@ public partial class Endpoint : CompiledModule {
                 bool closed = false;
                 try {
                     line = 83;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_close)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_close)));
                     closed = true;
                     line = 87;
                     Ops.Raise(initError, null, null);
@@ -328,42 +328,42 @@ public partial class Endpoint : CompiledModule {
                         throw;
                     }
 
-                    Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "__init__", ref traceBackFlag);
-                    object closeExtracted = Ops.ExtractException(closeException, (ICallerContext)context);
+                    Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "__init__", ref traceBackFlag);
+                    object closeExtracted = Ops.ExtractException(closeException, context);
                     line = 84;
-                    object closeMatched = Ops.CheckException(closeExtracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                    object closeMatched = Ops.CheckException(closeExtracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                     if (closeMatched == null) {
                         throw;
                     }
 
                     closeError = closeMatched;
                     line = 85;
-                    Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), Ops.Mod("While closing endpoint because of exception (%s), encountered exception: %s", Ops.MakeTuple(new object[]{initError, closeError}))), null, null);
-                    Ops.ClearException((ICallerContext)context);
+                    Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), Ops.Mod("While closing endpoint because of exception (%s), encountered exception: %s", Ops.MakeTuple(new object[]{initError, closeError}))), null, null);
+                    Ops.ClearException(context);
                     traceBackFlag = false;
                 }
 
-                Ops.ClearException((ICallerContext)context);
+                Ops.ClearException(context);
                 traceBackFlag = false;
             }
 
             line = 89;
             if (Ops.IsRetBool(existing_socket, null)) {
                 line = 91;
-                object newSocket = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(socket, (ICallerContext)context, "socket"), new SymbolId(symbol_socket)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(socket, (ICallerContext)context, "socket"), new SymbolId(symbol_AF_ZIGBEE)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(socket, (ICallerContext)context, "socket"), new SymbolId(symbol_SOCK_DGRAM)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(socket, (ICallerContext)context, "socket"), new SymbolId(symbol_XBS_PROT_TRANSPORT)));
+                object newSocket = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(socket, context, "socket"), new SymbolId(symbol_socket)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(socket, context, "socket"), new SymbolId(symbol_AF_ZIGBEE)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(socket, context, "socket"), new SymbolId(symbol_SOCK_DGRAM)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(socket, context, "socket"), new SymbolId(symbol_XBS_PROT_TRANSPORT)));
                 object newSocketOwner = self;
                 if (((object)newSocketOwner) == ((object)Uninitialized.instance)) {
                     Ops.ThrowUnboundLocalError("self");
                 }
 
-                Ops.SetAttrStackHelper(newSocket, newSocketOwner, new SymbolId(symbol_socket), (ICallerContext)context);
+                Ops.SetAttrStackHelper(newSocket, newSocketOwner, new SymbolId(symbol_socket), context);
                 line = 92;
                 line = 94;
-                Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_socket)), new SymbolId(symbol_bind)), Ops.MakeTuple(new object[]{"", endpoint_id, Int0, Int0}));
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_socket)), new SymbolId(symbol_bind)), Ops.MakeTuple(new object[]{"", endpoint_id, Int0, Int0}));
                 line = 95;
-                Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_socket)), new SymbolId(symbol_setblocking)), Int0);
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_socket)), new SymbolId(symbol_setblocking)), Int0);
                 line = 96;
-                Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_socket)), new SymbolId(symbol_setsockopt)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(socket, (ICallerContext)context, "socket"), new SymbolId(symbol_XBS_SOL_EP)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(socket, (ICallerContext)context, "socket"), new SymbolId(symbol_XBS_SO_EP_TX_STATUS)), Int1);
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_socket)), new SymbolId(symbol_setsockopt)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(socket, context, "socket"), new SymbolId(symbol_XBS_SOL_EP)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(socket, context, "socket"), new SymbolId(symbol_XBS_SO_EP_TX_STATUS)), Int1);
             }
             else {
                 line = 99;
@@ -373,7 +373,7 @@ public partial class Endpoint : CompiledModule {
                     Ops.ThrowUnboundLocalError("self");
                 }
 
-                Ops.SetAttrStackHelper(givenSocket, givenSocketOwner, new SymbolId(symbol_socket), (ICallerContext)context);
+                Ops.SetAttrStackHelper(givenSocket, givenSocketOwner, new SymbolId(symbol_socket), context);
             }
 
             result = null;
@@ -381,7 +381,7 @@ public partial class Endpoint : CompiledModule {
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "__init__", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "__init__", ref traceBackFlag);
             }
         }
 
@@ -401,7 +401,7 @@ public partial class Endpoint : CompiledModule {
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "_extra_init", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "_extra_init", ref traceBackFlag);
             }
         }
 
@@ -418,46 +418,46 @@ public partial class Endpoint : CompiledModule {
             traceBackFlag = false;
             line = 107;
             line = 109;
-            if (Ops.EqualRetBool(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, (ICallerContext)context, "len"), address), Int6)) {
+            if (Ops.EqualRetBool(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), address), Int6)) {
                 line = 110;
                 address = Ops.GetIndex(address, Ops.MakeSlice(null, Int5, null));
             }
             else {
                 line = 112;
-                if (Ops.EqualRetBool(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, (ICallerContext)context, "len"), address), Int4)) {
+                if (Ops.EqualRetBool(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), address), Int4)) {
                     line = 114;
                     address = Ops.Add(address, Ops.MakeTuple(new object[]{Int0}));
                 }
             }
 
             line = 116;
-            address = Ops.Add(address, Ops.MakeTuple(new object[]{Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_next_TX_status_sequence_number)))}));
+            address = Ops.Add(address, Ops.MakeTuple(new object[]{Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_next_TX_status_sequence_number)))}));
             line = 118;
             if (Ops.IsRetBool(conversation, null)) {
                 line = 120;
-                conversation = Ops.Call((ICallerContext)context, Ops.CheckInitializedOrBuiltin(TXStatus_Conversation, (ICallerContext)context, "TXStatus_Conversation"), new object[]{address, payload, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_default_error_callback))}, new string[]{"error_callback"});
+                conversation = Ops.Call(context, Ops.CheckInitializedOrBuiltin(TXStatus_Conversation, context, "TXStatus_Conversation"), new object[]{address, payload, Ops.GetAttr(context, self, new SymbolId(symbol_default_error_callback))}, new string[]{"error_callback"});
                 line = 121;
-                Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_conversations)), new SymbolId(146)), conversation);
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_conversations)), new SymbolId(146)), conversation);
             }
 
             line = 124;
-            object failureCallback = Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_default_TX_failure_callback));
+            object failureCallback = Ops.GetAttr(context, self, new SymbolId(symbol_default_TX_failure_callback));
             object callbackOwner = conversation;
             if (((object)callbackOwner) == ((object)Uninitialized.instance)) {
                 Ops.ThrowUnboundLocalError("conversation");
             }
 
-            Ops.SetAttrStackHelper(failureCallback, callbackOwner, new SymbolId(symbol_TX_failure_callback), (ICallerContext)context);
+            Ops.SetAttrStackHelper(failureCallback, callbackOwner, new SymbolId(symbol_TX_failure_callback), context);
             line = 127;
-            if (Ops.InRetBool(Ops.GetIndex(address, Int5), Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_pending_conversations)))) {
+            if (Ops.InRetBool(Ops.GetIndex(address, Int5), Ops.GetAttr(context, self, new SymbolId(symbol_pending_conversations)))) {
                 line = 128;
-                pendingConversation = Ops.GetIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_pending_conversations)), Ops.GetIndex(address, Int5));
+                pendingConversation = Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_pending_conversations)), Ops.GetIndex(address, Int5));
                 line = 129;
-                if (Ops.IsTrue(Ops.GetAttr((ICallerContext)context, pendingConversation, new SymbolId(symbol_active)))) {
+                if (Ops.IsTrue(Ops.GetAttr(context, pendingConversation, new SymbolId(symbol_active)))) {
                     line = 134;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, pendingConversation, new SymbolId(symbol_use_main_timer)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, pendingConversation, new SymbolId(symbol_use_main_timer)));
                     line = 135;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Error_Severity, (ICallerContext)context, "Error_Severity"), new SymbolId(symbol_WARNING)), Ops.Mod("Conversation with %s cannot track TX status because of repeated socket transmission ID.", Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(str.CurrentValue, (ICallerContext)context, "str"), Ops.GetIndex(Ops.GetAttr((ICallerContext)context, pendingConversation, new SymbolId(symbol_address)), Ops.MakeSlice(null, Int4, null)))));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), new SymbolId(symbol_WARNING)), Ops.Mod("Conversation with %s cannot track TX status because of repeated socket transmission ID.", Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(str.CurrentValue, context, "str"), Ops.GetIndex(Ops.GetAttr(context, pendingConversation, new SymbolId(symbol_address)), Ops.MakeSlice(null, Int4, null)))));
                 }
             }
 
@@ -468,7 +468,7 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            object pendingConversations = Ops.GetAttr((ICallerContext)context, pendingOwner, new SymbolId(symbol_pending_conversations));
+            object pendingConversations = Ops.GetAttr(context, pendingOwner, new SymbolId(symbol_pending_conversations));
             object pendingAddress = address;
             if (((object)pendingAddress) == ((object)Uninitialized.instance)) {
                 Ops.ThrowUnboundLocalError("address");
@@ -476,13 +476,13 @@ public partial class Endpoint : CompiledModule {
 
             Ops.SetIndexStackHelper(newPending, pendingConversations, Ops.GetIndex(pendingAddress, Int5));
             line = 140;
-            Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_TX_queue)), new SymbolId(146)), Ops.MakeList(new object[]{address, payload, conversation, Int0}));
+            Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_TX_queue)), new SymbolId(146)), Ops.MakeList(new object[]{address, payload, conversation, Int0}));
             result = null;
             completed = true;
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "send_message", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "send_message", ref traceBackFlag);
             }
         }
 
@@ -498,16 +498,16 @@ public partial class Endpoint : CompiledModule {
             traceBackFlag = false;
             line = 143;
             line = 144;
-            Ops.SetAttrStackHelper(Ops.InPlaceAdd(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_TX_status_sequence_number)), Int1), self, new SymbolId(symbol_TX_status_sequence_number), (ICallerContext)context);
+            Ops.SetAttrStackHelper(Ops.InPlaceAdd(Ops.GetAttr(context, self, new SymbolId(symbol_TX_status_sequence_number)), Int1), self, new SymbolId(symbol_TX_status_sequence_number), context);
             line = 145;
-            Ops.SetAttrStackHelper(Ops.InPlaceBitwiseAnd(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_TX_status_sequence_number)), ByteMask), self, new SymbolId(symbol_TX_status_sequence_number), (ICallerContext)context);
+            Ops.SetAttrStackHelper(Ops.InPlaceBitwiseAnd(Ops.GetAttr(context, self, new SymbolId(symbol_TX_status_sequence_number)), ByteMask), self, new SymbolId(symbol_TX_status_sequence_number), context);
             line = 146;
-            result = Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_TX_status_sequence_number));
+            result = Ops.GetAttr(context, self, new SymbolId(symbol_TX_status_sequence_number));
             completed = true;
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "next_TX_status_sequence_number", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "next_TX_status_sequence_number", ref traceBackFlag);
             }
         }
 
@@ -523,16 +523,16 @@ public partial class Endpoint : CompiledModule {
             traceBackFlag = false;
             line = 149;
             line = 150;
-            Ops.SetAttrStackHelper(Ops.InPlaceAdd(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_payload_sequence_number)), Int1), self, new SymbolId(symbol_payload_sequence_number), (ICallerContext)context);
+            Ops.SetAttrStackHelper(Ops.InPlaceAdd(Ops.GetAttr(context, self, new SymbolId(symbol_payload_sequence_number)), Int1), self, new SymbolId(symbol_payload_sequence_number), context);
             line = 151;
-            Ops.SetAttrStackHelper(Ops.InPlaceBitwiseAnd(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_payload_sequence_number)), ByteMask), self, new SymbolId(symbol_payload_sequence_number), (ICallerContext)context);
+            Ops.SetAttrStackHelper(Ops.InPlaceBitwiseAnd(Ops.GetAttr(context, self, new SymbolId(symbol_payload_sequence_number)), ByteMask), self, new SymbolId(symbol_payload_sequence_number), context);
             line = 152;
-            result = Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_payload_sequence_number));
+            result = Ops.GetAttr(context, self, new SymbolId(symbol_payload_sequence_number));
             completed = true;
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "next_payload_sequence_number", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "next_payload_sequence_number", ref traceBackFlag);
             }
         }
 
@@ -555,37 +555,37 @@ public partial class Endpoint : CompiledModule {
                 line = 162;
                 if (Ops.IsRetBool(server_or_client, null)) {
                     line = 163;
-                    server_or_client = Ops.GetAttr((ICallerContext)context, cluster_class, new SymbolId(symbol_server_or_client));
+                    server_or_client = Ops.GetAttr(context, cluster_class, new SymbolId(symbol_server_or_client));
                 }
 
                 line = 164;
                 if (Ops.IsRetBool(server_or_client, null)) {
                     line = 165;
-                    Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), "server_or_client is not specified"), null, null);
+                    Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), "server_or_client is not specified"), null, null);
                 }
 
                 line = 166;
                 if (Ops.IsRetBool(cluster_id, null)) {
                     line = 167;
-                    cluster_id = Ops.GetAttr((ICallerContext)context, cluster_class, new SymbolId(symbol_cluster_id));
+                    cluster_id = Ops.GetAttr(context, cluster_class, new SymbolId(symbol_cluster_id));
                 }
 
                 line = 168;
                 if (Ops.IsRetBool(cluster_id, null)) {
                     line = 169;
-                    Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), "cluster_id is not specified"), null, null);
+                    Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), "cluster_id is not specified"), null, null);
                 }
 
                 line = 171;
-                if (Ops.EqualRetBool(server_or_client, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Cluster_Type, (ICallerContext)context, "Cluster_Type"), new SymbolId(symbol_SERVER)))) {
+                if (Ops.EqualRetBool(server_or_client, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Cluster_Type, context, "Cluster_Type"), new SymbolId(symbol_SERVER)))) {
                     line = 172;
-                    if (Ops.InRetBool(cluster_id, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_server_clusters)))) {
+                    if (Ops.InRetBool(cluster_id, Ops.GetAttr(context, self, new SymbolId(symbol_server_clusters)))) {
                         line = 173;
-                        Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), Ops.Mod("Server cluster 0x%04X already exists on endpoint 0x%02X", Ops.MakeTuple(new object[]{cluster_id, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_endpoint_id))}))), null, null);
+                        Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), Ops.Mod("Server cluster 0x%04X already exists on endpoint 0x%02X", Ops.MakeTuple(new object[]{cluster_id, Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id))}))), null, null);
                     }
 
                     line = 174;
-                    cluster = Ops.Call((ICallerContext)context, cluster_class, new object[]{self, cluster_id, server_or_client, enable_APS_encryption, dynamically_added}, new string[]{"cluster_id", "server_or_client", "enable_APS_encryption", "dynamically_added"});
+                    cluster = Ops.Call(context, cluster_class, new object[]{self, cluster_id, server_or_client, enable_APS_encryption, dynamically_added}, new string[]{"cluster_id", "server_or_client", "enable_APS_encryption", "dynamically_added"});
                     line = 175;
                     object newServerCluster = cluster;
                     object serverOwner = self;
@@ -593,7 +593,7 @@ public partial class Endpoint : CompiledModule {
                         Ops.ThrowUnboundLocalError("self");
                     }
 
-                    object serverClusters = Ops.GetAttr((ICallerContext)context, serverOwner, new SymbolId(symbol_server_clusters));
+                    object serverClusters = Ops.GetAttr(context, serverOwner, new SymbolId(symbol_server_clusters));
                     object serverClusterId = cluster_id;
                     if (((object)serverClusterId) == ((object)Uninitialized.instance)) {
                         Ops.ThrowUnboundLocalError("cluster_id");
@@ -603,13 +603,13 @@ public partial class Endpoint : CompiledModule {
                 }
                 else {
                     line = 177;
-                    if (Ops.InRetBool(cluster_id, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_client_clusters)))) {
+                    if (Ops.InRetBool(cluster_id, Ops.GetAttr(context, self, new SymbolId(symbol_client_clusters)))) {
                         line = 178;
-                        Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), Ops.Mod("Client cluster 0x%04X already exists on endpoint 0x%02X", Ops.MakeTuple(new object[]{cluster_id, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_endpoint_id))}))), null, null);
+                        Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), Ops.Mod("Client cluster 0x%04X already exists on endpoint 0x%02X", Ops.MakeTuple(new object[]{cluster_id, Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id))}))), null, null);
                     }
 
                     line = 179;
-                    cluster = Ops.Call((ICallerContext)context, cluster_class, new object[]{self, cluster_id, server_or_client, enable_APS_encryption, dynamically_added}, new string[]{"cluster_id", "server_or_client", "enable_APS_encryption", "dynamically_added"});
+                    cluster = Ops.Call(context, cluster_class, new object[]{self, cluster_id, server_or_client, enable_APS_encryption, dynamically_added}, new string[]{"cluster_id", "server_or_client", "enable_APS_encryption", "dynamically_added"});
                     line = 180;
                     object newClientCluster = cluster;
                     object clientOwner = self;
@@ -617,7 +617,7 @@ public partial class Endpoint : CompiledModule {
                         Ops.ThrowUnboundLocalError("self");
                     }
 
-                    object clientClusters = Ops.GetAttr((ICallerContext)context, clientOwner, new SymbolId(symbol_client_clusters));
+                    object clientClusters = Ops.GetAttr(context, clientOwner, new SymbolId(symbol_client_clusters));
                     object clientClusterId = cluster_id;
                     if (((object)clientClusterId) == ((object)Uninitialized.instance)) {
                         Ops.ThrowUnboundLocalError("cluster_id");
@@ -627,18 +627,18 @@ public partial class Endpoint : CompiledModule {
                 }
             }
             catch (System.Exception exception) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "add_cluster", ref traceBackFlag);
-                object extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "add_cluster", ref traceBackFlag);
+                object extracted = Ops.ExtractException(exception, context);
                 line = 182;
-                object matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                object matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                 if (matched == null) {
                     throw;
                 }
 
                 error = matched;
                 line = 183;
-                Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), Ops.Mod("Error while adding cluster of class %s: %s", Ops.MakeTuple(new object[]{Ops.GetAttr((ICallerContext)context, cluster_class, new SymbolId(54)), error}))), null, null);
-                Ops.ClearException((ICallerContext)context);
+                Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), Ops.Mod("Error while adding cluster of class %s: %s", Ops.MakeTuple(new object[]{Ops.GetAttr(context, cluster_class, new SymbolId(54)), error}))), null, null);
+                Ops.ClearException(context);
                 traceBackFlag = false;
             }
 
@@ -648,7 +648,7 @@ public partial class Endpoint : CompiledModule {
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "add_cluster", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "add_cluster", ref traceBackFlag);
             }
         }
 
@@ -673,86 +673,86 @@ public partial class Endpoint : CompiledModule {
                 line = 193;
                 if (Ops.IsRetBool(cluster_id, null)) {
                     line = 194;
-                    Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), "cluster_id not specified."), null, null);
+                    Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), "cluster_id not specified."), null, null);
                 }
 
                 line = 195;
                 if (Ops.IsRetBool(server_or_client, null)) {
                     line = 196;
-                    Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), "server_or_client not specified."), null, null);
+                    Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), "server_or_client not specified."), null, null);
                 }
 
                 line = 198;
-                if (Ops.EqualRetBool(server_or_client, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Cluster_Type, (ICallerContext)context, "Cluster_Type"), new SymbolId(symbol_SERVER)))) {
+                if (Ops.EqualRetBool(server_or_client, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Cluster_Type, context, "Cluster_Type"), new SymbolId(symbol_SERVER)))) {
                     line = 199;
-                    if (Ops.NotInRetBool(cluster_id, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_server_clusters)))) {
+                    if (Ops.NotInRetBool(cluster_id, Ops.GetAttr(context, self, new SymbolId(symbol_server_clusters)))) {
                         line = 200;
                         completed = true;
                         return null;
                     }
 
                     line = 201;
-                    object serverNotRemovable = Ops.Equal(allow_static_removal, Ops.CheckInitializedOrBuiltin(False.CurrentValue, (ICallerContext)context, "False"));
+                    object serverNotRemovable = Ops.Equal(allow_static_removal, Ops.CheckInitializedOrBuiltin(False.CurrentValue, context, "False"));
                     if (Ops.IsTrue(serverNotRemovable)) {
-                        serverNotRemovable = Ops.Equal(Ops.GetAttr((ICallerContext)context, Ops.GetIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_server_clusters)), cluster_id), new SymbolId(symbol_dynamically_added)), Ops.CheckInitializedOrBuiltin(False.CurrentValue, (ICallerContext)context, "False"));
+                        serverNotRemovable = Ops.Equal(Ops.GetAttr(context, Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_server_clusters)), cluster_id), new SymbolId(symbol_dynamically_added)), Ops.CheckInitializedOrBuiltin(False.CurrentValue, context, "False"));
                     }
 
                     if (Ops.IsTrue(serverNotRemovable)) {
                         line = 202;
-                        Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), "Cluster may not be removed."), null, null);
+                        Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), "Cluster may not be removed."), null, null);
                     }
 
                     line = 204;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_server_clusters)), cluster_id), new SymbolId(symbol_close)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_server_clusters)), cluster_id), new SymbolId(symbol_close)));
                     line = 205;
-                    Ops.DelIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_server_clusters)), cluster_id);
+                    Ops.DelIndex(Ops.GetAttr(context, self, new SymbolId(symbol_server_clusters)), cluster_id);
                 }
                 else {
                     line = 207;
-                    if (Ops.NotInRetBool(cluster_id, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_client_clusters)))) {
+                    if (Ops.NotInRetBool(cluster_id, Ops.GetAttr(context, self, new SymbolId(symbol_client_clusters)))) {
                         line = 208;
                         completed = true;
                         return null;
                     }
 
                     line = 209;
-                    object clientNotRemovable = Ops.Equal(allow_static_removal, Ops.CheckInitializedOrBuiltin(False.CurrentValue, (ICallerContext)context, "False"));
+                    object clientNotRemovable = Ops.Equal(allow_static_removal, Ops.CheckInitializedOrBuiltin(False.CurrentValue, context, "False"));
                     if (Ops.IsTrue(clientNotRemovable)) {
-                        clientNotRemovable = Ops.Equal(Ops.GetAttr((ICallerContext)context, Ops.GetIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_client_clusters)), cluster_id), new SymbolId(symbol_dynamically_added)), Ops.CheckInitializedOrBuiltin(False.CurrentValue, (ICallerContext)context, "False"));
+                        clientNotRemovable = Ops.Equal(Ops.GetAttr(context, Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_client_clusters)), cluster_id), new SymbolId(symbol_dynamically_added)), Ops.CheckInitializedOrBuiltin(False.CurrentValue, context, "False"));
                     }
 
                     if (Ops.IsTrue(clientNotRemovable)) {
                         line = 210;
-                        Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), "Cluster may not be removed."), null, null);
+                        Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), "Cluster may not be removed."), null, null);
                     }
 
                     line = 212;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_client_clusters)), cluster_id), new SymbolId(symbol_close)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_client_clusters)), cluster_id), new SymbolId(symbol_close)));
                     line = 213;
-                    Ops.DelIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_client_clusters)), cluster_id);
+                    Ops.DelIndex(Ops.GetAttr(context, self, new SymbolId(symbol_client_clusters)), cluster_id);
                 }
             }
             catch (System.Exception exception) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "remove_cluster", ref traceBackFlag);
-                object extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "remove_cluster", ref traceBackFlag);
+                object extracted = Ops.ExtractException(exception, context);
                 line = 214;
-                object matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                object matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                 if (matched == null) {
                     throw;
                 }
 
                 error = matched;
                 line = 215;
-                if (Ops.EqualRetBool(server_or_client, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Cluster_Type, (ICallerContext)context, "Cluster_Type"), new SymbolId(symbol_SERVER)))) {
+                if (Ops.EqualRetBool(server_or_client, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Cluster_Type, context, "Cluster_Type"), new SymbolId(symbol_SERVER)))) {
                     line = 216;
-                    Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), Ops.Mod("Error while removing server cluster 0x%04X from endpoint 0x%02X: %s", Ops.MakeTuple(new object[]{cluster_id, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_endpoint_id)), error}))), null, null);
+                    Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), Ops.Mod("Error while removing server cluster 0x%04X from endpoint 0x%02X: %s", Ops.MakeTuple(new object[]{cluster_id, Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id)), error}))), null, null);
                 }
                 else {
                     line = 218;
-                    Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), Ops.Mod("Error while removing client cluster 0x%04X from endpoint 0x%02X: %s", Ops.MakeTuple(new object[]{cluster_id, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_endpoint_id)), error}))), null, null);
+                    Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), Ops.Mod("Error while removing client cluster 0x%04X from endpoint 0x%02X: %s", Ops.MakeTuple(new object[]{cluster_id, Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id)), error}))), null, null);
                 }
 
-                Ops.ClearException((ICallerContext)context);
+                Ops.ClearException(context);
                 traceBackFlag = false;
             }
 
@@ -761,7 +761,7 @@ public partial class Endpoint : CompiledModule {
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "remove_cluster", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "remove_cluster", ref traceBackFlag);
             }
         }
 
@@ -788,7 +788,7 @@ public partial class Endpoint : CompiledModule {
             line = 228;
             try {
                 line = 229;
-                object receiveSelect = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(select, (ICallerContext)context, "select"), new SymbolId(symbol_select)), Ops.MakeList(new object[]{Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_socket))}), Ops.MakeList(new object[0]), Ops.MakeList(new object[0]), Int0);
+                object receiveSelect = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(select, context, "select"), new SymbolId(symbol_select)), Ops.MakeList(new object[]{Ops.GetAttr(context, self, new SymbolId(symbol_socket))}), Ops.MakeList(new object[0]), Ops.MakeList(new object[0]), Int0);
                 expected = 3;
                 values = new object[expected];
                 enumerator = Ops.GetEnumeratorForUnpack(receiveSelect);
@@ -802,29 +802,29 @@ public partial class Endpoint : CompiledModule {
                 exceptional = values[2];
             }
             catch (System.Exception exception) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
-                extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
+                extracted = Ops.ExtractException(exception, context);
                 line = 230;
-                matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                 if (matched == null) {
                     throw;
                 }
 
                 error = matched;
                 line = 231;
-                Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), Ops.Mod("Exception during socket receive select: %s", error)), null, null);
-                Ops.ClearException((ICallerContext)context);
+                Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), Ops.Mod("Exception during socket receive select: %s", error)), null, null);
+                Ops.ClearException(context);
                 traceBackFlag = false;
             }
 
             while (true) {
                 line = 232;
-                if (!Ops.IsTrue(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, (ICallerContext)context, "len"), readable))) {
+                if (!Ops.IsTrue(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), readable))) {
                     break;
                 }
 
                 line = 233;
-                object message = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_socket)), new SymbolId(symbol_recvfrom)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Digi_XBee, (ICallerContext)context, "Digi_XBee"), new SymbolId(symbol_MAX_XBEE_MESSAGE_SIZE)));
+                object message = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_socket)), new SymbolId(symbol_recvfrom)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Digi_XBee, context, "Digi_XBee"), new SymbolId(symbol_MAX_XBEE_MESSAGE_SIZE)));
                 expected = 2;
                 values = new object[expected];
                 enumerator = Ops.GetEnumeratorForUnpack(message);
@@ -836,58 +836,58 @@ public partial class Endpoint : CompiledModule {
                 payload = values[0];
                 address = values[1];
                 line = 234;
-                address = Ops.Add(Ops.MakeTuple(new object[]{Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetIndex(address, Int0), new SymbolId(symbol_upper)))}), Ops.GetIndex(address, Ops.MakeSlice(Int1, null, null)));
+                address = Ops.Add(Ops.MakeTuple(new object[]{Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetIndex(address, Int0), new SymbolId(symbol_upper)))}), Ops.GetIndex(address, Ops.MakeSlice(Int1, null, null)));
                 line = 236;
                 if (Ops.EqualRetBool(Ops.GetIndex(address, Int0), "[00:00:00:00:00:00:00:00]!")) {
                     line = 237;
-                    if (Ops.EqualRetBool(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, (ICallerContext)context, "len"), payload), Int7)) {
+                    if (Ops.EqualRetBool(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), payload), Int7)) {
                         line = 238;
-                        txStatus = Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(ZigBeeTxStatusData, (ICallerContext)context, "ZigBeeTxStatusData"));
+                        txStatus = Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(ZigBeeTxStatusData, context, "ZigBeeTxStatusData"));
                         line = 239;
                         try {
                             line = 240;
-                            Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, txStatus, new SymbolId(symbol_extract)), payload);
+                            Ops.CallWithContext(context, Ops.GetAttr(context, txStatus, new SymbolId(symbol_extract)), payload);
                         }
                         catch (System.Exception exception) {
-                            Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
-                            extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                            Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
+                            extracted = Ops.ExtractException(exception, context);
                             line = 241;
-                            matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                            matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                             if (matched == null) {
                                 throw;
                             }
 
                             error = matched;
                             line = 242;
-                            Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), Ops.Mod("Exception while extracting ZigBee_Tx_Status_Data: %s", error)), null, null);
-                            Ops.ClearException((ICallerContext)context);
+                            Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), Ops.Mod("Exception while extracting ZigBee_Tx_Status_Data: %s", error)), null, null);
+                            Ops.ClearException(context);
                             traceBackFlag = false;
                         }
 
                         line = 245;
-                        if (Ops.InRetBool(Ops.GetIndex(address, Int5), Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_pending_conversations)))) {
+                        if (Ops.InRetBool(Ops.GetIndex(address, Int5), Ops.GetAttr(context, self, new SymbolId(symbol_pending_conversations)))) {
                             line = 246;
-                            conversation = Ops.GetIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_pending_conversations)), Ops.GetIndex(address, Int5));
+                            conversation = Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_pending_conversations)), Ops.GetIndex(address, Int5));
                             line = 248;
-                            Ops.DelIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_pending_conversations)), Ops.GetIndex(address, Int5));
+                            Ops.DelIndex(Ops.GetAttr(context, self, new SymbolId(symbol_pending_conversations)), Ops.GetIndex(address, Int5));
                             line = 250;
-                            Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_zigbee_node)), new SymbolId(symbol_device_manager)), new SymbolId(symbol_received_TX_status)), Ops.GetIndex(Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_address)), Ops.MakeSlice(null, Int4, null)), Ops.GetAttr((ICallerContext)context, txStatus, new SymbolId(symbol_delivery_status)));
+                            Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_zigbee_node)), new SymbolId(symbol_device_manager)), new SymbolId(symbol_received_TX_status)), Ops.GetIndex(Ops.GetAttr(context, conversation, new SymbolId(symbol_address)), Ops.MakeSlice(null, Int4, null)), Ops.GetAttr(context, txStatus, new SymbolId(symbol_delivery_status)));
                             line = 251;
-                            Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_received_TX_status)), Ops.GetAttr((ICallerContext)context, txStatus, new SymbolId(symbol_delivery_status)));
+                            Ops.CallWithContext(context, Ops.GetAttr(context, conversation, new SymbolId(symbol_received_TX_status)), Ops.GetAttr(context, txStatus, new SymbolId(symbol_delivery_status)));
                         }
                     }
                 }
                 else {
                     line = 255;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_zigbee_node)), new SymbolId(symbol_device_manager)), new SymbolId(symbol_received_zigbee_message)), Ops.GetIndex(address, Ops.MakeSlice(null, Int4, null)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_zigbee_node)), new SymbolId(symbol_device_manager)), new SymbolId(symbol_received_zigbee_message)), Ops.GetIndex(address, Ops.MakeSlice(null, Int4, null)));
                     line = 256;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_handle_message)), payload, address);
+                    Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_handle_message)), payload, address);
                 }
 
                 line = 257;
                 try {
                     line = 258;
-                    object nextReceiveSelect = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(select, (ICallerContext)context, "select"), new SymbolId(symbol_select)), Ops.MakeList(new object[]{Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_socket))}), Ops.MakeList(new object[0]), Ops.MakeList(new object[0]), Int0);
+                    object nextReceiveSelect = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(select, context, "select"), new SymbolId(symbol_select)), Ops.MakeList(new object[]{Ops.GetAttr(context, self, new SymbolId(symbol_socket))}), Ops.MakeList(new object[0]), Ops.MakeList(new object[0]), Int0);
                     expected = 3;
                     values = new object[expected];
                     enumerator = Ops.GetEnumeratorForUnpack(nextReceiveSelect);
@@ -901,18 +901,18 @@ public partial class Endpoint : CompiledModule {
                     exceptional = values[2];
                 }
                 catch (System.Exception exception) {
-                    Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
-                    extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                    Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
+                    extracted = Ops.ExtractException(exception, context);
                     line = 259;
-                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                     if (matched == null) {
                         throw;
                     }
 
                     error = matched;
                     line = 260;
-                    Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), Ops.Mod("Exception during socket receive select: %s", error)), null, null);
-                    Ops.ClearException((ICallerContext)context);
+                    Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), Ops.Mod("Exception during socket receive select: %s", error)), null, null);
+                    Ops.ClearException(context);
                     traceBackFlag = false;
                 }
             }
@@ -922,7 +922,7 @@ public partial class Endpoint : CompiledModule {
             line = 264;
             try {
                 line = 265;
-                object sendSelect = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(select, (ICallerContext)context, "select"), new SymbolId(symbol_select)), Ops.MakeList(new object[0]), Ops.MakeList(new object[]{Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_socket))}), Ops.MakeList(new object[0]), Int0);
+                object sendSelect = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(select, context, "select"), new SymbolId(symbol_select)), Ops.MakeList(new object[0]), Ops.MakeList(new object[]{Ops.GetAttr(context, self, new SymbolId(symbol_socket))}), Ops.MakeList(new object[0]), Int0);
                 expected = 3;
                 values = new object[expected];
                 enumerator = Ops.GetEnumeratorForUnpack(sendSelect);
@@ -936,26 +936,26 @@ public partial class Endpoint : CompiledModule {
                 exceptional = values[2];
             }
             catch (System.Exception exception) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
-                extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
+                extracted = Ops.ExtractException(exception, context);
                 line = 266;
-                matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                 if (matched == null) {
                     throw;
                 }
 
                 error = matched;
                 line = 267;
-                Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), Ops.Mod("Exception during socket send select: %s", error)), null, null);
-                Ops.ClearException((ICallerContext)context);
+                Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), Ops.Mod("Exception during socket send select: %s", error)), null, null);
+                Ops.ClearException(context);
                 traceBackFlag = false;
             }
 
             while (true) {
                 line = 269;
-                object canSend = Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, (ICallerContext)context, "len"), writable);
+                object canSend = Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), writable);
                 if (Ops.IsTrue(canSend)) {
-                    canSend = Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, (ICallerContext)context, "len"), Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_TX_queue)));
+                    canSend = Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), Ops.GetAttr(context, self, new SymbolId(symbol_TX_queue)));
                 }
 
                 if (!Ops.IsTrue(canSend)) {
@@ -966,49 +966,49 @@ public partial class Endpoint : CompiledModule {
                 sent = false;
                 try {
                     line = 271;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_socket)), new SymbolId(symbol_sendto)), Ops.GetIndex(Ops.GetIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_TX_queue)), Int0), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(EndpointClass, (ICallerContext)context, "Endpoint"), new SymbolId(symbol_TX_QUEUE_PAYLOAD_INDEX))), Int0, Ops.GetIndex(Ops.GetIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_TX_queue)), Int0), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(EndpointClass, (ICallerContext)context, "Endpoint"), new SymbolId(symbol_TX_QUEUE_ADDRESS_INDEX))));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_socket)), new SymbolId(symbol_sendto)), Ops.GetIndex(Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_TX_queue)), Int0), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(EndpointClass, context, "Endpoint"), new SymbolId(symbol_TX_QUEUE_PAYLOAD_INDEX))), Int0, Ops.GetIndex(Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_TX_queue)), Int0), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(EndpointClass, context, "Endpoint"), new SymbolId(symbol_TX_QUEUE_ADDRESS_INDEX))));
                     sent = true;
                     line = 283;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_TX_queue)), new SymbolId(symbol_pop)), Int0);
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_TX_queue)), new SymbolId(symbol_pop)), Int0);
                 }
                 catch (System.Exception exception) {
                     if (sent) {
                         throw;
                     }
 
-                    Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
-                    extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                    Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
+                    extracted = Ops.ExtractException(exception, context);
                     line = 272;
-                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                     if (matched == null) {
                         throw;
                     }
 
                     error = matched;
                     line = 273;
-                    maxRetries = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Configuration_Registry, (ICallerContext)context, "Configuration_Registry"), new SymbolId(symbol_get_registry_value)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(EndpointClass, (ICallerContext)context, "Endpoint"), new SymbolId(symbol_MAX_SOCKET_RETRIES_REGKEY)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(EndpointClass, (ICallerContext)context, "Endpoint"), new SymbolId(symbol_MAX_SOCKET_RETRIES_DEFAULT)));
+                    maxRetries = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Configuration_Registry, context, "Configuration_Registry"), new SymbolId(symbol_get_registry_value)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(EndpointClass, context, "Endpoint"), new SymbolId(symbol_MAX_SOCKET_RETRIES_REGKEY)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(EndpointClass, context, "Endpoint"), new SymbolId(symbol_MAX_SOCKET_RETRIES_DEFAULT)));
                     line = 274;
-                    if (Ops.LessThanRetBool(Ops.GetIndex(Ops.GetIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_TX_queue)), Int0), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(EndpointClass, (ICallerContext)context, "Endpoint"), new SymbolId(symbol_TX_QUEUE_RETRY_ATTEMPTS_INDEX))), maxRetries)) {
+                    if (Ops.LessThanRetBool(Ops.GetIndex(Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_TX_queue)), Int0), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(EndpointClass, context, "Endpoint"), new SymbolId(symbol_TX_QUEUE_RETRY_ATTEMPTS_INDEX))), maxRetries)) {
                         line = 276;
-                        Ops.SetIndexStackHelper(Ops.InPlaceAdd(Ops.GetIndex(Ops.GetIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_TX_queue)), Int0), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(EndpointClass, (ICallerContext)context, "Endpoint"), new SymbolId(symbol_TX_QUEUE_RETRY_ATTEMPTS_INDEX))), Int1), Ops.GetIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_TX_queue)), Int0), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(EndpointClass, (ICallerContext)context, "Endpoint"), new SymbolId(symbol_TX_QUEUE_RETRY_ATTEMPTS_INDEX)));
+                        Ops.SetIndexStackHelper(Ops.InPlaceAdd(Ops.GetIndex(Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_TX_queue)), Int0), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(EndpointClass, context, "Endpoint"), new SymbolId(symbol_TX_QUEUE_RETRY_ATTEMPTS_INDEX))), Int1), Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_TX_queue)), Int0), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(EndpointClass, context, "Endpoint"), new SymbolId(symbol_TX_QUEUE_RETRY_ATTEMPTS_INDEX)));
                         line = 277;
                         break;
                     }
 
                     line = 279;
-                    conversation = Ops.GetIndex(Ops.GetIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_TX_queue)), Int0), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(EndpointClass, (ICallerContext)context, "Endpoint"), new SymbolId(symbol_TX_QUEUE_CONVERSATION_INDEX)));
+                    conversation = Ops.GetIndex(Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_TX_queue)), Int0), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(EndpointClass, context, "Endpoint"), new SymbolId(symbol_TX_QUEUE_CONVERSATION_INDEX)));
                     line = 280;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_TX_failure_callback)), conversation, "Socket failed to send message.");
+                    Ops.CallWithContext(context, Ops.GetAttr(context, conversation, new SymbolId(symbol_TX_failure_callback)), conversation, "Socket failed to send message.");
                     line = 281;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_TX_queue)), new SymbolId(symbol_pop)), Int0);
-                    Ops.ClearException((ICallerContext)context);
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_TX_queue)), new SymbolId(symbol_pop)), Int0);
+                    Ops.ClearException(context);
                     traceBackFlag = false;
                 }
 
                 line = 284;
                 try {
                     line = 285;
-                    object nextSendSelect = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(select, (ICallerContext)context, "select"), new SymbolId(symbol_select)), Ops.MakeList(new object[0]), Ops.MakeList(new object[]{Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_socket))}), Ops.MakeList(new object[0]), Int0);
+                    object nextSendSelect = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(select, context, "select"), new SymbolId(symbol_select)), Ops.MakeList(new object[0]), Ops.MakeList(new object[]{Ops.GetAttr(context, self, new SymbolId(symbol_socket))}), Ops.MakeList(new object[0]), Int0);
                     expected = 3;
                     values = new object[expected];
                     enumerator = Ops.GetEnumeratorForUnpack(nextSendSelect);
@@ -1022,24 +1022,24 @@ public partial class Endpoint : CompiledModule {
                     exceptional = values[2];
                 }
                 catch (System.Exception exception) {
-                    Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
-                    extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                    Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
+                    extracted = Ops.ExtractException(exception, context);
                     line = 286;
-                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                     if (matched == null) {
                         throw;
                     }
 
                     error = matched;
                     line = 287;
-                    Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), Ops.Mod("Exception during socket send select: %s", error)), null, null);
-                    Ops.ClearException((ICallerContext)context);
+                    Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), Ops.Mod("Exception during socket send select: %s", error)), null, null);
+                    Ops.ClearException(context);
                     traceBackFlag = false;
                 }
             }
 
             line = 290;
-            enumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_client_clusters)), new SymbolId(140))));
+            enumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_client_clusters)), new SymbolId(140))));
             while (enumerator.MoveNext()) {
                 object clientItem = enumerator.Current;
                 expected = 2;
@@ -1055,27 +1055,27 @@ public partial class Endpoint : CompiledModule {
                 line = 291;
                 try {
                     line = 292;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, cluster, new SymbolId(symbol_tick)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, cluster, new SymbolId(symbol_tick)));
                 }
                 catch (System.Exception exception) {
-                    Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
-                    extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                    Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
+                    extracted = Ops.ExtractException(exception, context);
                     line = 293;
-                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                     if (matched == null) {
                         throw;
                     }
 
                     error = matched;
                     line = 294;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Error_Severity, (ICallerContext)context, "Error_Severity"), new SymbolId(symbol_ERROR)), Ops.Mod("Endpoint 0x%02X - Exception during client cluster 0x%04X tick: %s", Ops.MakeTuple(new object[]{Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_endpoint_id)), clusterId, error})));
-                    Ops.ClearException((ICallerContext)context);
+                    Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), new SymbolId(symbol_ERROR)), Ops.Mod("Endpoint 0x%02X - Exception during client cluster 0x%04X tick: %s", Ops.MakeTuple(new object[]{Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id)), clusterId, error})));
+                    Ops.ClearException(context);
                     traceBackFlag = false;
                 }
             }
 
             line = 295;
-            clusterEnumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_server_clusters)), new SymbolId(140))));
+            clusterEnumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_server_clusters)), new SymbolId(140))));
             while (clusterEnumerator.MoveNext()) {
                 object serverItem = clusterEnumerator.Current;
                 expected = 2;
@@ -1091,21 +1091,21 @@ public partial class Endpoint : CompiledModule {
                 line = 296;
                 try {
                     line = 297;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, cluster, new SymbolId(symbol_tick)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, cluster, new SymbolId(symbol_tick)));
                 }
                 catch (System.Exception exception) {
-                    Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
-                    extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                    Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
+                    extracted = Ops.ExtractException(exception, context);
                     line = 298;
-                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                     if (matched == null) {
                         throw;
                     }
 
                     error = matched;
                     line = 299;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Error_Severity, (ICallerContext)context, "Error_Severity"), new SymbolId(symbol_ERROR)), Ops.Mod("Endpoint 0x%02X - Exception during server cluster 0x%04X tick: %s", Ops.MakeTuple(new object[]{Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_endpoint_id)), clusterId, error})));
-                    Ops.ClearException((ICallerContext)context);
+                    Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), new SymbolId(symbol_ERROR)), Ops.Mod("Endpoint 0x%02X - Exception during server cluster 0x%04X tick: %s", Ops.MakeTuple(new object[]{Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id)), clusterId, error})));
+                    Ops.ClearException(context);
                     traceBackFlag = false;
                 }
             }
@@ -1115,7 +1115,7 @@ public partial class Endpoint : CompiledModule {
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "tick", ref traceBackFlag);
             }
         }
 
@@ -1134,21 +1134,21 @@ public partial class Endpoint : CompiledModule {
             line = 303;
             clusterId = Ops.GetIndex(source_address, Int3);
             line = 304;
-            frame = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Frame, (ICallerContext)context, "Frame"), new SymbolId(symbol_Frame)), payload, source_address);
+            frame = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Frame, context, "Frame"), new SymbolId(symbol_Frame)), payload, source_address);
             line = 305;
-            if (Ops.InRetBool(clusterId, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_server_clusters)))) {
+            if (Ops.InRetBool(clusterId, Ops.GetAttr(context, self, new SymbolId(symbol_server_clusters)))) {
                 line = 306;
-                Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_server_clusters)), clusterId), new SymbolId(symbol_handle_message)), frame);
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_server_clusters)), clusterId), new SymbolId(symbol_handle_message)), frame);
             }
             else {
                 line = 307;
-                if (Ops.InRetBool(clusterId, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_client_clusters)))) {
+                if (Ops.InRetBool(clusterId, Ops.GetAttr(context, self, new SymbolId(symbol_client_clusters)))) {
                     line = 308;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_client_clusters)), clusterId), new SymbolId(symbol_handle_message)), frame);
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_client_clusters)), clusterId), new SymbolId(symbol_handle_message)), frame);
                 }
                 else {
                     line = 310;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Error_Severity, (ICallerContext)context, "Error_Severity"), new SymbolId(symbol_WARNING)), Ops.Mod("Cluster 0x%04X not found on endpoint 0x%02X", Ops.MakeTuple(new object[]{clusterId, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_endpoint_id))})));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), new SymbolId(symbol_WARNING)), Ops.Mod("Cluster 0x%04X not found on endpoint 0x%02X", Ops.MakeTuple(new object[]{clusterId, Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id))})));
                 }
             }
 
@@ -1157,7 +1157,7 @@ public partial class Endpoint : CompiledModule {
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "handle_message", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "handle_message", ref traceBackFlag);
             }
         }
 
@@ -1179,42 +1179,42 @@ public partial class Endpoint : CompiledModule {
             traceBackFlag = false;
             line = 313;
             line = 318;
-            enumerator = Ops.GetEnumeratorForIteration(Ops.GetIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_conversations)), Ops.MakeSlice(null, null, null)));
+            enumerator = Ops.GetEnumeratorForIteration(Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_conversations)), Ops.MakeSlice(null, null, null)));
             while (enumerator.MoveNext()) {
                 conversation = enumerator.Current;
                 line = 319;
-                if (Ops.EqualRetBool(Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_active)), Ops.CheckInitializedOrBuiltin(False.CurrentValue, (ICallerContext)context, "False"))) {
+                if (Ops.EqualRetBool(Ops.GetAttr(context, conversation, new SymbolId(symbol_active)), Ops.CheckInitializedOrBuiltin(False.CurrentValue, context, "False"))) {
                     line = 320;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_close)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, conversation, new SymbolId(symbol_close)));
                     line = 321;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_conversations)), new SymbolId(symbol_remove)), conversation);
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_conversations)), new SymbolId(symbol_remove)), conversation);
                 }
                 else {
                     line = 323;
                     try {
                         line = 324;
-                        Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_tick_sec)));
+                        Ops.CallWithContext(context, Ops.GetAttr(context, conversation, new SymbolId(symbol_tick_sec)));
                     }
                     catch (System.Exception exception) {
-                        Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "tick_sec", ref traceBackFlag);
-                        extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                        Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "tick_sec", ref traceBackFlag);
+                        extracted = Ops.ExtractException(exception, context);
                         line = 325;
-                        matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                        matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                         if (matched == null) {
                             throw;
                         }
 
                         error = matched;
                         line = 326;
-                        Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Error_Severity, (ICallerContext)context, "Error_Severity"), new SymbolId(symbol_ERROR)), Ops.Mod("Endpoint 0x%02X - Exception in conversation tick_sec: %s", Ops.MakeTuple(new object[]{Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_endpoint_id)), error})));
-                        Ops.ClearException((ICallerContext)context);
+                        Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), new SymbolId(symbol_ERROR)), Ops.Mod("Endpoint 0x%02X - Exception in conversation tick_sec: %s", Ops.MakeTuple(new object[]{Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id)), error})));
+                        Ops.ClearException(context);
                         traceBackFlag = false;
                     }
                 }
             }
 
             line = 329;
-            enumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_client_clusters)), new SymbolId(140))));
+            enumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_client_clusters)), new SymbolId(140))));
             while (enumerator.MoveNext()) {
                 object clientItem = enumerator.Current;
                 expected = 2;
@@ -1230,27 +1230,27 @@ public partial class Endpoint : CompiledModule {
                 line = 330;
                 try {
                     line = 331;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, cluster, new SymbolId(symbol_tick_sec)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, cluster, new SymbolId(symbol_tick_sec)));
                 }
                 catch (System.Exception exception) {
-                    Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "tick_sec", ref traceBackFlag);
-                    extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                    Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "tick_sec", ref traceBackFlag);
+                    extracted = Ops.ExtractException(exception, context);
                     line = 332;
-                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                     if (matched == null) {
                         throw;
                     }
 
                     error = matched;
                     line = 333;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Error_Severity, (ICallerContext)context, "Error_Severity"), new SymbolId(symbol_ERROR)), Ops.Mod("Exception during client cluster 0x%04X (endpoint 0x%02X) tick_sec: %s", Ops.MakeTuple(new object[]{clusterId, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_endpoint_id)), error})));
-                    Ops.ClearException((ICallerContext)context);
+                    Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), new SymbolId(symbol_ERROR)), Ops.Mod("Exception during client cluster 0x%04X (endpoint 0x%02X) tick_sec: %s", Ops.MakeTuple(new object[]{clusterId, Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id)), error})));
+                    Ops.ClearException(context);
                     traceBackFlag = false;
                 }
             }
 
             line = 334;
-            serverEnumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_server_clusters)), new SymbolId(140))));
+            serverEnumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_server_clusters)), new SymbolId(140))));
             while (serverEnumerator.MoveNext()) {
                 object serverItem = serverEnumerator.Current;
                 expected = 2;
@@ -1266,21 +1266,21 @@ public partial class Endpoint : CompiledModule {
                 line = 335;
                 try {
                     line = 336;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, cluster, new SymbolId(symbol_tick_sec)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, cluster, new SymbolId(symbol_tick_sec)));
                 }
                 catch (System.Exception exception) {
-                    Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "tick_sec", ref traceBackFlag);
-                    extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                    Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "tick_sec", ref traceBackFlag);
+                    extracted = Ops.ExtractException(exception, context);
                     line = 337;
-                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                     if (matched == null) {
                         throw;
                     }
 
                     error = matched;
                     line = 338;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Error_Severity, (ICallerContext)context, "Error_Severity"), new SymbolId(symbol_ERROR)), Ops.Mod("Exception during server cluster 0x%04X (endpoint 0x%02X) tick_sec: %s", Ops.MakeTuple(new object[]{clusterId, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_endpoint_id)), error})));
-                    Ops.ClearException((ICallerContext)context);
+                    Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), new SymbolId(symbol_ERROR)), Ops.Mod("Exception during server cluster 0x%04X (endpoint 0x%02X) tick_sec: %s", Ops.MakeTuple(new object[]{clusterId, Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id)), error})));
+                    Ops.ClearException(context);
                     traceBackFlag = false;
                 }
             }
@@ -1290,7 +1290,7 @@ public partial class Endpoint : CompiledModule {
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "tick_sec", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "tick_sec", ref traceBackFlag);
             }
         }
 
@@ -1306,11 +1306,11 @@ public partial class Endpoint : CompiledModule {
             traceBackFlag = false;
             line = 341;
             line = 345;
-            device = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_zigbee_node)), new SymbolId(symbol_device_manager)), new SymbolId(symbol_get_device)), addr_short);
+            device = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_zigbee_node)), new SymbolId(symbol_device_manager)), new SymbolId(symbol_get_device)), addr_short);
             line = 346;
             if (Ops.IsNotRetBool(device, null)) {
                 line = 347;
-                result = Ops.GetAttr((ICallerContext)context, device, new SymbolId(symbol_addr_extended));
+                result = Ops.GetAttr(context, device, new SymbolId(symbol_addr_extended));
                 completed = true;
                 return result;
             }
@@ -1321,7 +1321,7 @@ public partial class Endpoint : CompiledModule {
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "addr_short_to_addr_extended", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "addr_short_to_addr_extended", ref traceBackFlag);
             }
         }
 
@@ -1337,13 +1337,13 @@ public partial class Endpoint : CompiledModule {
             traceBackFlag = false;
             line = 351;
             line = 352;
-            Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_zigbee_node)), new SymbolId(symbol_send_error_message)), severity, description);
+            Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_zigbee_node)), new SymbolId(symbol_send_error_message)), severity, description);
             result = null;
             completed = true;
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "send_error_message", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "send_error_message", ref traceBackFlag);
             }
         }
 
@@ -1364,32 +1364,32 @@ public partial class Endpoint : CompiledModule {
             traceBackFlag = false;
             line = 355;
             line = 358;
-            if (Ops.EqualRetBool(Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_handled_failure_TX_status)), Ops.CheckInitializedOrBuiltin(False.CurrentValue, (ICallerContext)context, "False"))) {
+            if (Ops.EqualRetBool(Ops.GetAttr(context, conversation, new SymbolId(symbol_handled_failure_TX_status)), Ops.CheckInitializedOrBuiltin(False.CurrentValue, context, "False"))) {
                 line = 359;
-                Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_zigbee_node)), new SymbolId(symbol_device_manager)), new SymbolId(symbol_received_TX_status)), Ops.GetIndex(Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_address)), Ops.MakeSlice(null, Int4, null)), Int1);
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_zigbee_node)), new SymbolId(symbol_device_manager)), new SymbolId(symbol_received_TX_status)), Ops.GetIndex(Ops.GetAttr(context, conversation, new SymbolId(symbol_address)), Ops.MakeSlice(null, Int4, null)), Int1);
             }
 
             line = 362;
-            device = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_zigbee_node)), new SymbolId(symbol_device_manager)), new SymbolId(symbol_get_device)), Ops.GetIndex(Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_address)), Int0));
+            device = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_zigbee_node)), new SymbolId(symbol_device_manager)), new SymbolId(symbol_get_device)), Ops.GetIndex(Ops.GetAttr(context, conversation, new SymbolId(symbol_address)), Int0));
             line = 363;
             object deviceActive = Ops.IsNot(device, null);
             if (Ops.IsTrue(deviceActive)) {
-                deviceActive = Ops.GetAttr((ICallerContext)context, device, new SymbolId(symbol_active));
+                deviceActive = Ops.GetAttr(context, device, new SymbolId(symbol_active));
             }
 
             if (Ops.IsTrue(deviceActive)) {
                 line = 365;
-                Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Error_Severity, (ICallerContext)context, "Error_Severity"), new SymbolId(symbol_DEBUG)), Ops.Mod("Endpoint 0x%02X - Re-sending message to %s because of error: %s", Ops.MakeTuple(new object[]{Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_endpoint_id)), Ops.GetIndex(Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_address)), Ops.MakeSlice(Int0, Int4, null)), error_str})));
+                Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), new SymbolId(symbol_DEBUG)), Ops.Mod("Endpoint 0x%02X - Re-sending message to %s because of error: %s", Ops.MakeTuple(new object[]{Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id)), Ops.GetIndex(Ops.GetAttr(context, conversation, new SymbolId(symbol_address)), Ops.MakeSlice(Int0, Int4, null)), error_str})));
                 line = 367;
-                object startTime = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(time, (ICallerContext)context, "time"), new SymbolId(symbol_clock)));
+                object startTime = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), new SymbolId(symbol_clock)));
                 object startTimeOwner = conversation;
                 if (((object)startTimeOwner) == ((object)Uninitialized.instance)) {
                     Ops.ThrowUnboundLocalError("conversation");
                 }
 
-                Ops.SetAttrStackHelper(startTime, startTimeOwner, new SymbolId(symbol_start_time), (ICallerContext)context);
+                Ops.SetAttrStackHelper(startTime, startTimeOwner, new SymbolId(symbol_start_time), context);
                 line = 370;
-                pendingEnumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_pending_conversations)), new SymbolId(140))));
+                pendingEnumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_pending_conversations)), new SymbolId(140))));
                 while (pendingEnumerator.MoveNext()) {
                     object pendingItem = pendingEnumerator.Current;
                     expected = 2;
@@ -1405,28 +1405,28 @@ public partial class Endpoint : CompiledModule {
                     line = 371;
                     if (Ops.EqualRetBool(conversation, pendingConversation)) {
                         line = 372;
-                        Ops.DelIndex(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_pending_conversations)), pendingKey);
+                        Ops.DelIndex(Ops.GetAttr(context, self, new SymbolId(symbol_pending_conversations)), pendingKey);
                         line = 373;
                         break;
                     }
                 }
 
                 line = 375;
-                Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_send_message)), Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_address)), Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_payload)), conversation);
+                Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_send_message)), Ops.GetAttr(context, conversation, new SymbolId(symbol_address)), Ops.GetAttr(context, conversation, new SymbolId(symbol_payload)), conversation);
             }
             else {
                 line = 378;
-                object inactive = Ops.CheckInitializedOrBuiltin(False.CurrentValue, (ICallerContext)context, "False");
+                object inactive = Ops.CheckInitializedOrBuiltin(False.CurrentValue, context, "False");
                 object inactiveOwner = conversation;
                 if (((object)inactiveOwner) == ((object)Uninitialized.instance)) {
                     Ops.ThrowUnboundLocalError("conversation");
                 }
 
-                Ops.SetAttrStackHelper(inactive, inactiveOwner, new SymbolId(symbol_active), (ICallerContext)context);
+                Ops.SetAttrStackHelper(inactive, inactiveOwner, new SymbolId(symbol_active), context);
                 line = 379;
-                if (Ops.IsNotRetBool(Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_error_callback)), null)) {
+                if (Ops.IsNotRetBool(Ops.GetAttr(context, conversation, new SymbolId(symbol_error_callback)), null)) {
                     line = 380;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_error_callback)), conversation, error_str);
+                    Ops.CallWithContext(context, Ops.GetAttr(context, conversation, new SymbolId(symbol_error_callback)), conversation, error_str);
                 }
             }
 
@@ -1435,7 +1435,7 @@ public partial class Endpoint : CompiledModule {
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "default_TX_failure_callback", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "default_TX_failure_callback", ref traceBackFlag);
             }
         }
 
@@ -1451,13 +1451,13 @@ public partial class Endpoint : CompiledModule {
             traceBackFlag = false;
             line = 383;
             line = 387;
-            Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Error_Severity, (ICallerContext)context, "Error_Severity"), new SymbolId(symbol_WARNING)), Ops.Mod("Endpoint 0x%02X - Error during conversation with %s: %s", Ops.MakeTuple(new object[]{Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_endpoint_id)), Ops.GetIndex(Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_address)), Ops.MakeSlice(Int0, Int4, null)), error_str})));
+            Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), new SymbolId(symbol_WARNING)), Ops.Mod("Endpoint 0x%02X - Error during conversation with %s: %s", Ops.MakeTuple(new object[]{Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id)), Ops.GetIndex(Ops.GetAttr(context, conversation, new SymbolId(symbol_address)), Ops.MakeSlice(Int0, Int4, null)), error_str})));
             result = null;
             completed = true;
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "default_error_callback", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "default_error_callback", ref traceBackFlag);
             }
         }
 
@@ -1476,23 +1476,23 @@ public partial class Endpoint : CompiledModule {
             traceBackFlag = false;
             line = 390;
             line = 394;
-            Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Error_Severity, (ICallerContext)context, "Error_Severity"), new SymbolId(symbol_DEBUG)), Ops.Mod("Closing endpoint 0x%02X.", Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_endpoint_id))));
+            Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_send_error_message)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), new SymbolId(symbol_DEBUG)), Ops.Mod("Closing endpoint 0x%02X.", Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id))));
             line = 395;
             errors = "";
             line = 396;
-            enumerator = Ops.GetEnumeratorForIteration(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_conversations)));
+            enumerator = Ops.GetEnumeratorForIteration(Ops.GetAttr(context, self, new SymbolId(symbol_conversations)));
             while (enumerator.MoveNext()) {
                 conversation = enumerator.Current;
                 line = 397;
                 try {
                     line = 400;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_close)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, conversation, new SymbolId(symbol_close)));
                 }
                 catch (System.Exception exception) {
-                    Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "close", ref traceBackFlag);
-                    extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                    Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "close", ref traceBackFlag);
+                    extracted = Ops.ExtractException(exception, context);
                     line = 401;
-                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                     if (matched == null) {
                         throw;
                     }
@@ -1506,25 +1506,25 @@ public partial class Endpoint : CompiledModule {
 
                     line = 404;
                     errors = Ops.InPlaceAdd(errors, Ops.Mod("%s", error));
-                    Ops.ClearException((ICallerContext)context);
+                    Ops.ClearException(context);
                     traceBackFlag = false;
                 }
             }
 
             line = 405;
-            enumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_server_clusters)), new SymbolId(symbol_itervalues))));
+            enumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_server_clusters)), new SymbolId(symbol_itervalues))));
             while (enumerator.MoveNext()) {
                 cluster = enumerator.Current;
                 line = 406;
                 try {
                     line = 407;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, cluster, new SymbolId(symbol_close)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, cluster, new SymbolId(symbol_close)));
                 }
                 catch (System.Exception exception) {
-                    Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "close", ref traceBackFlag);
-                    extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                    Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "close", ref traceBackFlag);
+                    extracted = Ops.ExtractException(exception, context);
                     line = 408;
-                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                     if (matched == null) {
                         throw;
                     }
@@ -1538,25 +1538,25 @@ public partial class Endpoint : CompiledModule {
 
                     line = 411;
                     errors = Ops.InPlaceAdd(errors, Ops.Mod("%s", error));
-                    Ops.ClearException((ICallerContext)context);
+                    Ops.ClearException(context);
                     traceBackFlag = false;
                 }
             }
 
             line = 412;
-            enumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_client_clusters)), new SymbolId(symbol_itervalues))));
+            enumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_client_clusters)), new SymbolId(symbol_itervalues))));
             while (enumerator.MoveNext()) {
                 cluster = enumerator.Current;
                 line = 413;
                 try {
                     line = 414;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, cluster, new SymbolId(symbol_close)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, cluster, new SymbolId(symbol_close)));
                 }
                 catch (System.Exception exception) {
-                    Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "close", ref traceBackFlag);
-                    extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                    Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "close", ref traceBackFlag);
+                    extracted = Ops.ExtractException(exception, context);
                     line = 415;
-                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                     if (matched == null) {
                         throw;
                     }
@@ -1570,25 +1570,25 @@ public partial class Endpoint : CompiledModule {
 
                     line = 418;
                     errors = Ops.InPlaceAdd(errors, Ops.Mod("%s", error));
-                    Ops.ClearException((ICallerContext)context);
+                    Ops.ClearException(context);
                     traceBackFlag = false;
                 }
             }
 
             line = 419;
-            enumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_pending_conversations)), new SymbolId(symbol_itervalues))));
+            enumerator = Ops.GetEnumeratorForIteration(Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_pending_conversations)), new SymbolId(symbol_itervalues))));
             while (enumerator.MoveNext()) {
                 conversation = enumerator.Current;
                 line = 421;
                 try {
                     line = 422;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_close)));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, conversation, new SymbolId(symbol_close)));
                 }
                 catch (System.Exception exception) {
-                    Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "close", ref traceBackFlag);
-                    extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                    Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "close", ref traceBackFlag);
+                    extracted = Ops.ExtractException(exception, context);
                     line = 423;
-                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                    matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                     if (matched == null) {
                         throw;
                     }
@@ -1602,7 +1602,7 @@ public partial class Endpoint : CompiledModule {
 
                     line = 426;
                     errors = Ops.InPlaceAdd(errors, Ops.Mod("%s", error));
-                    Ops.ClearException((ICallerContext)context);
+                    Ops.ClearException(context);
                     traceBackFlag = false;
                 }
             }
@@ -1613,45 +1613,45 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(null, conversationsOwner, new SymbolId(symbol_conversations), (ICallerContext)context);
+            Ops.SetAttrStackHelper(null, conversationsOwner, new SymbolId(symbol_conversations), context);
             line = 429;
             object serverClustersOwner = self;
             if (((object)serverClustersOwner) == ((object)Uninitialized.instance)) {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(null, serverClustersOwner, new SymbolId(symbol_server_clusters), (ICallerContext)context);
+            Ops.SetAttrStackHelper(null, serverClustersOwner, new SymbolId(symbol_server_clusters), context);
             line = 430;
             object clientClustersOwner = self;
             if (((object)clientClustersOwner) == ((object)Uninitialized.instance)) {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(null, clientClustersOwner, new SymbolId(symbol_client_clusters), (ICallerContext)context);
+            Ops.SetAttrStackHelper(null, clientClustersOwner, new SymbolId(symbol_client_clusters), context);
             line = 431;
             object pendingConversationsOwner = self;
             if (((object)pendingConversationsOwner) == ((object)Uninitialized.instance)) {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(null, pendingConversationsOwner, new SymbolId(symbol_pending_conversations), (ICallerContext)context);
+            Ops.SetAttrStackHelper(null, pendingConversationsOwner, new SymbolId(symbol_pending_conversations), context);
             line = 432;
             object zigbeeNodeOwner = self;
             if (((object)zigbeeNodeOwner) == ((object)Uninitialized.instance)) {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(null, zigbeeNodeOwner, new SymbolId(symbol_zigbee_node), (ICallerContext)context);
+            Ops.SetAttrStackHelper(null, zigbeeNodeOwner, new SymbolId(symbol_zigbee_node), context);
             line = 435;
             try {
                 line = 436;
-                Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Misc_Utilities, (ICallerContext)context, "Misc_Utilities"), new SymbolId(symbol_delete_folder)), Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_directory)));
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Misc_Utilities, context, "Misc_Utilities"), new SymbolId(symbol_delete_folder)), Ops.GetAttr(context, self, new SymbolId(symbol_directory)));
             }
             catch (System.Exception exception) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "close", ref traceBackFlag);
-                extracted = Ops.ExtractException(exception, (ICallerContext)context);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "close", ref traceBackFlag);
+                extracted = Ops.ExtractException(exception, context);
                 line = 437;
-                matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"));
+                matched = Ops.CheckException(extracted, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"));
                 if (matched == null) {
                     throw;
                 }
@@ -1665,14 +1665,14 @@ public partial class Endpoint : CompiledModule {
 
                 line = 440;
                 errors = Ops.InPlaceAdd(errors, Ops.Mod("%s", error));
-                Ops.ClearException((ICallerContext)context);
+                Ops.ClearException(context);
                 traceBackFlag = false;
             }
 
             line = 442;
             if (Ops.NotEqualRetBool(errors, "")) {
                 line = 443;
-                Ops.Raise(Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, (ICallerContext)context, "Exception"), Ops.Mod("Exception(s) while closing endpoint 0x%02X: (%s)", Ops.MakeTuple(new object[]{Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_endpoint_id)), errors}))), null, null);
+                Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, context, "Exception"), Ops.Mod("Exception(s) while closing endpoint 0x%02X: (%s)", Ops.MakeTuple(new object[]{Ops.GetAttr(context, self, new SymbolId(symbol_endpoint_id)), errors}))), null, null);
             }
 
             result = null;
@@ -1680,7 +1680,7 @@ public partial class Endpoint : CompiledModule {
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "close", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "close", ref traceBackFlag);
             }
         }
 
@@ -1701,7 +1701,7 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(frameId, frameIdOwner, new SymbolId(symbol_frame_id), (ICallerContext)context);
+            Ops.SetAttrStackHelper(frameId, frameIdOwner, new SymbolId(symbol_frame_id), context);
             line = 450;
             line = 451;
             object networkAddress = network_address;
@@ -1710,7 +1710,7 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(networkAddress, networkAddressOwner, new SymbolId(symbol_network_address), (ICallerContext)context);
+            Ops.SetAttrStackHelper(networkAddress, networkAddressOwner, new SymbolId(symbol_network_address), context);
             line = 452;
             line = 453;
             object transmitRetryCount = transmit_retry_count;
@@ -1719,7 +1719,7 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(transmitRetryCount, transmitRetryCountOwner, new SymbolId(symbol_transmit_retry_count), (ICallerContext)context);
+            Ops.SetAttrStackHelper(transmitRetryCount, transmitRetryCountOwner, new SymbolId(symbol_transmit_retry_count), context);
             line = 454;
             line = 455;
             object deliveryStatus = delivery_status;
@@ -1728,7 +1728,7 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(deliveryStatus, deliveryStatusOwner, new SymbolId(symbol_delivery_status), (ICallerContext)context);
+            Ops.SetAttrStackHelper(deliveryStatus, deliveryStatusOwner, new SymbolId(symbol_delivery_status), context);
             line = 456;
             line = 457;
             object discoveryStatus = discovery_status;
@@ -1737,14 +1737,14 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(discoveryStatus, discoveryStatusOwner, new SymbolId(symbol_discovery_status), (ICallerContext)context);
+            Ops.SetAttrStackHelper(discoveryStatus, discoveryStatusOwner, new SymbolId(symbol_discovery_status), context);
             line = 458;
             result = null;
             completed = true;
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "__init__", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "__init__", ref traceBackFlag);
             }
         }
 
@@ -1768,7 +1768,7 @@ public partial class Endpoint : CompiledModule {
             traceBackFlag = false;
             line = 461;
             line = 463;
-            object unpacked = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(@struct, (ICallerContext)context, "struct"), new SymbolId(symbol_unpack)), ">BHBBB", Ops.GetIndex(buffer, Ops.MakeSlice(Int1, null, null)));
+            object unpacked = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(@struct, context, "struct"), new SymbolId(symbol_unpack)), ">BHBBB", Ops.GetIndex(buffer, Ops.MakeSlice(Int1, null, null)));
             expected = 5;
             values = new object[expected];
             enumerator = Ops.GetEnumeratorForUnpack(unpacked);
@@ -1783,7 +1783,7 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(frameId, frameIdOwner, new SymbolId(symbol_frame_id), (ICallerContext)context);
+            Ops.SetAttrStackHelper(frameId, frameIdOwner, new SymbolId(symbol_frame_id), context);
             shortAddress = values[1];
             object transmitRetryCount = values[2];
             object transmitRetryCountOwner = self;
@@ -1791,36 +1791,36 @@ public partial class Endpoint : CompiledModule {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(transmitRetryCount, transmitRetryCountOwner, new SymbolId(symbol_transmit_retry_count), (ICallerContext)context);
+            Ops.SetAttrStackHelper(transmitRetryCount, transmitRetryCountOwner, new SymbolId(symbol_transmit_retry_count), context);
             object deliveryStatus = values[3];
             object deliveryStatusOwner = self;
             if (((object)deliveryStatusOwner) == ((object)Uninitialized.instance)) {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(deliveryStatus, deliveryStatusOwner, new SymbolId(symbol_delivery_status), (ICallerContext)context);
+            Ops.SetAttrStackHelper(deliveryStatus, deliveryStatusOwner, new SymbolId(symbol_delivery_status), context);
             object discoveryStatus = values[4];
             object discoveryStatusOwner = self;
             if (((object)discoveryStatusOwner) == ((object)Uninitialized.instance)) {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(discoveryStatus, discoveryStatusOwner, new SymbolId(symbol_discovery_status), (ICallerContext)context);
+            Ops.SetAttrStackHelper(discoveryStatus, discoveryStatusOwner, new SymbolId(symbol_discovery_status), context);
             line = 465;
-            object networkAddress = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(Misc_Utilities, (ICallerContext)context, "Misc_Utilities"), new SymbolId(symbol_short_to_address_string)), shortAddress);
+            object networkAddress = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Misc_Utilities, context, "Misc_Utilities"), new SymbolId(symbol_short_to_address_string)), shortAddress);
             object networkAddressOwner = self;
             if (((object)networkAddressOwner) == ((object)Uninitialized.instance)) {
                 Ops.ThrowUnboundLocalError("self");
             }
 
-            Ops.SetAttrStackHelper(networkAddress, networkAddressOwner, new SymbolId(symbol_network_address), (ICallerContext)context);
+            Ops.SetAttrStackHelper(networkAddress, networkAddressOwner, new SymbolId(symbol_network_address), context);
             line = 466;
             result = Int7;
             completed = true;
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "extract", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "extract", ref traceBackFlag);
             }
         }
 
@@ -1837,37 +1837,37 @@ public partial class Endpoint : CompiledModule {
             line = 471;
             if (Ops.EqualRetBool(status, Int0)) {
                 line = 472;
-                object inactive = Ops.CheckInitializedOrBuiltin(False.CurrentValue, (ICallerContext)context, "False");
+                object inactive = Ops.CheckInitializedOrBuiltin(False.CurrentValue, context, "False");
                 object inactiveOwner = self;
                 if (((object)inactiveOwner) == ((object)Uninitialized.instance)) {
                     Ops.ThrowUnboundLocalError("self");
                 }
 
-                Ops.SetAttrStackHelper(inactive, inactiveOwner, new SymbolId(symbol_active), (ICallerContext)context);
+                Ops.SetAttrStackHelper(inactive, inactiveOwner, new SymbolId(symbol_active), context);
             }
             else {
                 line = 474;
-                object handled = Ops.CheckInitializedOrBuiltin(True.CurrentValue, (ICallerContext)context, "True");
+                object handled = Ops.CheckInitializedOrBuiltin(True.CurrentValue, context, "True");
                 object handledOwner = self;
                 if (((object)handledOwner) == ((object)Uninitialized.instance)) {
                     Ops.ThrowUnboundLocalError("self");
                 }
 
-                Ops.SetAttrStackHelper(handled, handledOwner, new SymbolId(symbol_handled_failure_TX_status), (ICallerContext)context);
+                Ops.SetAttrStackHelper(handled, handledOwner, new SymbolId(symbol_handled_failure_TX_status), context);
                 line = 475;
-                if (Ops.IsNotRetBool(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_TX_failure_callback)), null)) {
+                if (Ops.IsNotRetBool(Ops.GetAttr(context, self, new SymbolId(symbol_TX_failure_callback)), null)) {
                     line = 476;
-                    Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_TX_failure_callback)), self, Ops.Mod("Conversation received unsuccessful TX status: 0x%02X", status));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_TX_failure_callback)), self, Ops.Mod("Conversation received unsuccessful TX status: 0x%02X", status));
                 }
                 else {
                     line = 478;
-                    object failedInactive = Ops.CheckInitializedOrBuiltin(False.CurrentValue, (ICallerContext)context, "False");
+                    object failedInactive = Ops.CheckInitializedOrBuiltin(False.CurrentValue, context, "False");
                     object failedInactiveOwner = self;
                     if (((object)failedInactiveOwner) == ((object)Uninitialized.instance)) {
                         Ops.ThrowUnboundLocalError("self");
                     }
 
-                    Ops.SetAttrStackHelper(failedInactive, failedInactiveOwner, new SymbolId(symbol_active), (ICallerContext)context);
+                    Ops.SetAttrStackHelper(failedInactive, failedInactiveOwner, new SymbolId(symbol_active), context);
                 }
             }
 
@@ -1876,7 +1876,7 @@ public partial class Endpoint : CompiledModule {
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\Endpoint.py", line, "received_TX_status", ref traceBackFlag);
+                Ops.UpdateTraceBack(context, "SE Framework\\src\\Endpoint.py", line, "received_TX_status", ref traceBackFlag);
             }
         }
 

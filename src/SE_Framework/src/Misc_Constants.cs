@@ -75,11 +75,11 @@ public partial class Misc_Constants : IronPython.Compiler.CompiledModule {
     public override void Initialize() {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
-        Digi_XBee = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Digi_XBee", Ops.MakeTuple(new object[] {}), Digi_XBeeClassDict(null, null));
-        Error_Severity = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Error_Severity", Ops.MakeTuple(new object[] {}), Error_SeverityClassDict(null, null));
-        Cluster_Type = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Cluster_Type", Ops.MakeTuple(new object[] {}), Cluster_TypeClassDict(null, null));
-        Saved_Files = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Saved_Files", Ops.MakeTuple(new object[] {}), Saved_FilesClassDict(null, null));
-        ExitException = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "ExitException", Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin((object)Exception.CurrentValue, (ICallerContext)myModule__py, "Exception")}), ExitExceptionClassDict(null, null));
+        Digi_XBee = Ops.MakeClass(myModule__py, ((string)__name__), "Digi_XBee", Ops.MakeTuple(new object[] {}), Digi_XBeeClassDict(null, null));
+        Error_Severity = Ops.MakeClass(myModule__py, ((string)__name__), "Error_Severity", Ops.MakeTuple(new object[] {}), Error_SeverityClassDict(null, null));
+        Cluster_Type = Ops.MakeClass(myModule__py, ((string)__name__), "Cluster_Type", Ops.MakeTuple(new object[] {}), Cluster_TypeClassDict(null, null));
+        Saved_Files = Ops.MakeClass(myModule__py, ((string)__name__), "Saved_Files", Ops.MakeTuple(new object[] {}), Saved_FilesClassDict(null, null));
+        ExitException = Ops.MakeClass(myModule__py, ((string)__name__), "ExitException", Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin((object)Exception.CurrentValue, myModule__py, "Exception")}), ExitExceptionClassDict(null, null));
     }
     
     public static object ExitException_init(FunctionEnvironment4Dictionary fp, object self, object args) {

@@ -43,9 +43,9 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
         binascii = Ops.Import(myModule__py, "binascii");
-        Record = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Record", Ops.MakeTuple(new object[] {}), RecordClassDict(null, null));
-        Base16String = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Base16String", Ops.MakeTuple(new object[] {}), Base16StringClassDict(null, null));
-        Base64String = Ops.MakeClass((ICallerContext)myModule__py, ((string)__name__), "Base64String", Ops.MakeTuple(new object[] {}), Base64StringClassDict(null, null));
+        Record = Ops.MakeClass(myModule__py, ((string)__name__), "Record", Ops.MakeTuple(new object[] {}), RecordClassDict(null, null));
+        Base16String = Ops.MakeClass(myModule__py, ((string)__name__), "Base16String", Ops.MakeTuple(new object[] {}), Base16StringClassDict(null, null));
+        Base64String = Ops.MakeClass(myModule__py, ((string)__name__), "Base64String", Ops.MakeTuple(new object[] {}), Base64StringClassDict(null, null));
     }
     
     public static object Record_init(FunctionEnvironment8Dictionary fp, object self) {
@@ -181,11 +181,11 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         try {
             puf_31 = false;
             lineNo = 59;
-            object hex = Ops.CallWithContext(fp, Ops.GetAttr(fp, (object)Ops.CheckInitializedOrBuiltin(binascii, (ICallerContext)fp, "binascii"), new SymbolId(symbol_b2a_hex)), buffer);
+            object hex = Ops.CallWithContext(fp, Ops.GetAttr(fp, (object)Ops.CheckInitializedOrBuiltin(binascii, fp, "binascii"), new SymbolId(symbol_b2a_hex)), buffer);
             if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
             Ops.SetAttrStackHelper(hex, self, new SymbolId(symbol_value), fp);
             lineNo = 60;
-            rval = (Ops.CallWithContext(fp, (object)Ops.CheckInitializedOrBuiltin(len.CurrentValue, (ICallerContext)fp, "len"), buffer));
+            rval = (Ops.CallWithContext(fp, (object)Ops.CheckInitializedOrBuiltin(len.CurrentValue, fp, "len"), buffer));
             try_29_handled = true;
             return rval;
         } finally {
@@ -202,7 +202,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         try {
             puf_34 = false;
             lineNo = 63;
-            rval = (Ops.CallWithContext(fp, Ops.GetAttr(fp, (object)Ops.CheckInitializedOrBuiltin(binascii, (ICallerContext)fp, "binascii"), new SymbolId(symbol_a2b_hex)), Ops.GetAttr(fp, self, new SymbolId(symbol_value))));
+            rval = (Ops.CallWithContext(fp, Ops.GetAttr(fp, (object)Ops.CheckInitializedOrBuiltin(binascii, fp, "binascii"), new SymbolId(symbol_a2b_hex)), Ops.GetAttr(fp, self, new SymbolId(symbol_value))));
             try_32_handled = true;
             return rval;
         } finally {
@@ -239,7 +239,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         try {
             puf_40 = false;
             lineNo = 72;
-            segment = (Ops.CallWithContext(fp, Ops.GetAttr(fp, (object)Ops.CheckInitializedOrBuiltin(binascii, (ICallerContext)fp, "binascii"), new SymbolId(symbol_b2a_base64)), buffer));
+            segment = (Ops.CallWithContext(fp, Ops.GetAttr(fp, (object)Ops.CheckInitializedOrBuiltin(binascii, fp, "binascii"), new SymbolId(symbol_b2a_base64)), buffer));
             lineNo = 73;
             if (Ops.EqualRetBool(Ops.GetIndex(segment, Ops.Negate(bxl)), ("\n"))) {
                 lineNo = 74;
@@ -249,7 +249,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
             if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
             Ops.SetAttrStackHelper(segment, self, new SymbolId(symbol_value), fp);
             lineNo = 76;
-            rval = (Ops.CallWithContext(fp, (object)Ops.CheckInitializedOrBuiltin(len.CurrentValue, (ICallerContext)fp, "len"), buffer));
+            rval = (Ops.CallWithContext(fp, (object)Ops.CheckInitializedOrBuiltin(len.CurrentValue, fp, "len"), buffer));
             try_38_handled = true;
             return rval;
         } finally {
@@ -266,7 +266,7 @@ public partial class Misc_Types : IronPython.Compiler.CompiledModule {
         try {
             puf_43 = false;
             lineNo = 79;
-            rval = (Ops.CallWithContext(fp, Ops.GetAttr(fp, (object)Ops.CheckInitializedOrBuiltin(binascii, (ICallerContext)fp, "binascii"), new SymbolId(symbol_a2b_base64)), Ops.GetAttr(fp, self, new SymbolId(symbol_value))));
+            rval = (Ops.CallWithContext(fp, Ops.GetAttr(fp, (object)Ops.CheckInitializedOrBuiltin(binascii, fp, "binascii"), new SymbolId(symbol_a2b_base64)), Ops.GetAttr(fp, self, new SymbolId(symbol_value))));
             try_41_handled = true;
             return rval;
         } finally {

@@ -178,7 +178,7 @@ public class Misc_Utilities : IronPython.Compiler.CompiledModule {
               Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(os, myModule__py, "os"), new SymbolId(symbol_remove)), filename);
 
               lineNumber = 35;
-              Ops.Print(((ICallerContext)myModule__py).SystemState, Ops.Mod((object)"[%s] DEBUG: Deleted file %s", (object)Ops.MakeTuple(new object[] { Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(time, myModule__py, "time"), new SymbolId(symbol_ctime)), (object)Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(time, myModule__py, "time"), new SymbolId(symbol_time)))), filename })));
+              Ops.Print(myModule__py.SystemState, Ops.Mod((object)"[%s] DEBUG: Deleted file %s", (object)Ops.MakeTuple(new object[] { Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(time, myModule__py, "time"), new SymbolId(symbol_ctime)), (object)Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(time, myModule__py, "time"), new SymbolId(symbol_time)))), filename })));
             }
 
             lineNumber = 36;
@@ -201,7 +201,7 @@ public class Misc_Utilities : IronPython.Compiler.CompiledModule {
               }
 
               lineNumber = 42;
-              Ops.Print(((ICallerContext)myModule__py).SystemState, Ops.Mod((object)"[%s] DEBUG: Deleted folder %s", (object)Ops.MakeTuple(new object[] { Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(time, myModule__py, "time"), new SymbolId(symbol_ctime)), (object)Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(time, myModule__py, "time"), new SymbolId(symbol_time)))), new_dirname })));
+              Ops.Print(myModule__py.SystemState, Ops.Mod((object)"[%s] DEBUG: Deleted folder %s", (object)Ops.MakeTuple(new object[] { Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(time, myModule__py, "time"), new SymbolId(symbol_ctime)), (object)Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(time, myModule__py, "time"), new SymbolId(symbol_time)))), new_dirname })));
             }
           }
           lineNumber = 43;
@@ -216,7 +216,7 @@ public class Misc_Utilities : IronPython.Compiler.CompiledModule {
           }
 
           lineNumber = 47;
-          Ops.Print(((ICallerContext)myModule__py).SystemState, Ops.Mod((object)"[%s] DEBUG: Deleted folder %s", (object)Ops.MakeTuple(new object[] { Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(time, myModule__py, "time"), new SymbolId(symbol_ctime)), (object)Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(time, myModule__py, "time"), new SymbolId(symbol_time)))), folder_name })));
+          Ops.Print(myModule__py.SystemState, Ops.Mod((object)"[%s] DEBUG: Deleted folder %s", (object)Ops.MakeTuple(new object[] { Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(time, myModule__py, "time"), new SymbolId(symbol_ctime)), (object)Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(time, myModule__py, "time"), new SymbolId(symbol_time)))), folder_name })));
         }
         __temp = null;
         return __temp;

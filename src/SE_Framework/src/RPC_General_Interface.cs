@@ -218,7 +218,7 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
 	}
 
 	public override void Initialize() {
-		ICallerContext moduleContext = (ICallerContext)myModule__py;
+		ICallerContext moduleContext = myModule__py;
 		__doc__.CurrentValue = null;
 		__version__ = "1.0.0";
 		RPC_Interface = Ops.Import(myModule__py, "RPC_Interface");
@@ -243,7 +243,7 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
 
 	public static Object Init(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary scope, Object self, Object zigbee_node, Object RPC_Manager, Object dynamically_added
 	) {
-		ICallerContext context = (ICallerContext)scope;
+		ICallerContext context = scope;
 		bool traceBackUpdated = false;
 		bool completed = false;
 		int define_line = 0;
@@ -279,7 +279,7 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
 
 	public static Object SendDebugMessage(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary scope, Object self, Object severity, Object message_dict
 	) {
-		ICallerContext context = (ICallerContext)scope;
+		ICallerContext context = scope;
 		bool traceBackUpdated = false;
 		bool completed = false;
 		int define_line = 0;

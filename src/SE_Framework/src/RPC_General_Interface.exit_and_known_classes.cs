@@ -98,7 +98,7 @@ public partial class RPC_General_Interface : global::IronPython.Compiler.Compile
 								object error = Op.CheckException(pythonException,Op.CheckInitializedOrBuiltin(Exception.CurrentValue,context,"Exception"));
 								if(error==null) throw;
 								line = 880;
-								Op.Print(((ICallerContext)context).SystemState,Op.Mod("Exception while processing class during general interface refresh: %s",error));
+								Op.Print(context.SystemState,Op.Mod("Exception while processing class during general interface refresh: %s",error));
 								Op.ClearException(context);
 								traceBackUpdated = false;
 							}

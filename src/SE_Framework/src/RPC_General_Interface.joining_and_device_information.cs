@@ -22,12 +22,12 @@ public partial class RPC_General_Interface: CompiledModule
             try
             {
                 curLoc = 655;
-                Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol__send_error_message)), Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.CheckInitializedOrBuiltin(Error_Severity, (IronPython.Runtime.Calls.ICallerContext) a, "Error_Severity"), new IronPython.Runtime.SymbolId(symbol_DEBUG)), "RPC Interface - Received enable_joining");
+                Ops.CallWithContext(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol__send_error_message)), Ops.GetAttr(a, Ops.CheckInitializedOrBuiltin(Error_Severity, a, "Error_Severity"), new IronPython.Runtime.SymbolId(symbol_DEBUG)), "RPC Interface - Received enable_joining");
                 curLoc = 656;
                 if (Ops.IsRetBool(join_time, null))
                 {
                     curLoc = 657;
-                    join_time = Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.CheckInitializedOrBuiltin((object) @int.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "int"), Ops.Subtract(Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol_zigbee_node)), new IronPython.Runtime.SymbolId(symbol_device_manager)), new IronPython.Runtime.SymbolId(symbol_end_joining_time)), Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.CheckInitializedOrBuiltin(time, (IronPython.Runtime.Calls.ICallerContext) a, "time"), new IronPython.Runtime.SymbolId(symbol_clock)))));
+                    join_time = Ops.CallWithContext(a, Ops.CheckInitializedOrBuiltin((object) @int.CurrentValue, a, "int"), Ops.Subtract(Ops.GetAttr(a, Ops.GetAttr(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol_zigbee_node)), new IronPython.Runtime.SymbolId(symbol_device_manager)), new IronPython.Runtime.SymbolId(symbol_end_joining_time)), Ops.CallWithContext(a, Ops.GetAttr(a, Ops.CheckInitializedOrBuiltin(time, a, "time"), new IronPython.Runtime.SymbolId(symbol_clock)))));
                     curLoc = 658;
                     if (Ops.LessThanRetBool(join_time, fko))
                     {
@@ -41,20 +41,20 @@ public partial class RPC_General_Interface: CompiledModule
                     try
                     {
                         curLoc = 662;
-                        Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol_zigbee_node)), new IronPython.Runtime.SymbolId(symbol_device_manager)), new IronPython.Runtime.SymbolId(symbol_enable_joining)), join_time);
+                        Ops.CallWithContext(a, Ops.GetAttr(a, Ops.GetAttr(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol_zigbee_node)), new IronPython.Runtime.SymbolId(symbol_device_manager)), new IronPython.Runtime.SymbolId(symbol_enable_joining)), join_time);
                     }
                     catch (System.Exception clrException)
                     {
-                        Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext) a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "enable_joining", ref DBG);
+                        Ops.UpdateTraceBack(a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "enable_joining", ref DBG);
                         object pythonException = Ops.ExtractException(clrException, a);
                         curLoc = 663;
-                        object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "Exception"));
+                        object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, a, "Exception"));
                         if (matched != null)
                         {
                             object e = matched;
                             curLoc = 664;
-                            Ops.Raise(Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "Exception"), Ops.Mod("Exception in ZDO device manager enable_joining: %s", e)), null, null);
-                            Ops.ClearException((IronPython.Runtime.Calls.ICallerContext) a);
+                            Ops.Raise(Ops.CallWithContext(a, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, a, "Exception"), Ops.Mod("Exception in ZDO device manager enable_joining: %s", e)), null, null);
+                            Ops.ClearException(a);
                             DBG = false;
                         }
                         else throw;
@@ -69,20 +69,20 @@ public partial class RPC_General_Interface: CompiledModule
                 try
                 {
                     curLoc = 669;
-                    Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol_RPC_Manager)), new IronPython.Runtime.SymbolId(symbol_store_message)), Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol_RPC_Manager)), new IronPython.Runtime.SymbolId(symbol_generate_message)), "enable_joining_response", _packet_params_dict));
+                    Ops.CallWithContext(a, Ops.GetAttr(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol_RPC_Manager)), new IronPython.Runtime.SymbolId(symbol_store_message)), Ops.CallWithContext(a, Ops.GetAttr(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol_RPC_Manager)), new IronPython.Runtime.SymbolId(symbol_generate_message)), "enable_joining_response", _packet_params_dict));
                 }
                 catch (System.Exception clrException)
                 {
-                    Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext) a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "enable_joining", ref DBG);
+                    Ops.UpdateTraceBack(a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "enable_joining", ref DBG);
                     object pythonException = Ops.ExtractException(clrException, a);
                     curLoc = 670;
-                    object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "Exception"));
+                    object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, a, "Exception"));
                     if (matched != null)
                     {
                         object e = matched;
                         curLoc = 671;
-                        Ops.Raise(Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "Exception"), Ops.Mod("Exception while generating enable_joining_response: %s", e)), null, null);
-                        Ops.ClearException((IronPython.Runtime.Calls.ICallerContext) a);
+                        Ops.Raise(Ops.CallWithContext(a, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, a, "Exception"), Ops.Mod("Exception while generating enable_joining_response: %s", e)), null, null);
+                        Ops.ClearException(a);
                         DBG = false;
                     }
                     else throw;
@@ -90,16 +90,16 @@ public partial class RPC_General_Interface: CompiledModule
             }
             catch (System.Exception clrException)
             {
-                Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext) a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "enable_joining", ref DBG);
+                Ops.UpdateTraceBack(a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "enable_joining", ref DBG);
                 object pythonException = Ops.ExtractException(clrException, a);
                 curLoc = 672;
-                object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "Exception"));
+                object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, a, "Exception"));
                 if (matched != null)
                 {
                     object e = matched;
                     curLoc = 673;
-                    Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol__exception_handler_helper)), "enable_joining", e, request_identifier);
-                    Ops.ClearException((IronPython.Runtime.Calls.ICallerContext) a);
+                    Ops.CallWithContext(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol__exception_handler_helper)), "enable_joining", e, request_identifier);
+                    Ops.ClearException(a);
                     DBG = false;
                 }
                 else throw;
@@ -110,7 +110,7 @@ public partial class RPC_General_Interface: CompiledModule
         }
         finally
         {
-            if (!__returningFromGenerator) Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext) a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "enable_joining", ref DBG);
+            if (!__returningFromGenerator) Ops.UpdateTraceBack(a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "enable_joining", ref DBG);
         }
     }
 
@@ -132,24 +132,24 @@ public partial class RPC_General_Interface: CompiledModule
             try
             {
                 curLoc = 684;
-                Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol__send_error_message)), Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.CheckInitializedOrBuiltin(Error_Severity, (IronPython.Runtime.Calls.ICallerContext) a, "Error_Severity"), new IronPython.Runtime.SymbolId(symbol_DEBUG)), "RPC Interface - Received refresh_device_information");
+                Ops.CallWithContext(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol__send_error_message)), Ops.GetAttr(a, Ops.CheckInitializedOrBuiltin(Error_Severity, a, "Error_Severity"), new IronPython.Runtime.SymbolId(symbol_DEBUG)), "RPC Interface - Received refresh_device_information");
                 curLoc = 685;
-                object deviceManager = Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol_zigbee_node)), new IronPython.Runtime.SymbolId(symbol_device_manager));
+                object deviceManager = Ops.GetAttr(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol_zigbee_node)), new IronPython.Runtime.SymbolId(symbol_device_manager));
                 curLoc = 688;
                 if (Ops.IsNotRetBool(device_address, null))
                 {
                     curLoc = 689;
-                    device_address = Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.CheckInitializedOrBuiltin(Misc_Utilities, (IronPython.Runtime.Calls.ICallerContext) a, "Misc_Utilities"), new IronPython.Runtime.SymbolId(symbol_MAC_to_address_string)), device_address);
+                    device_address = Ops.CallWithContext(a, Ops.GetAttr(a, Ops.CheckInitializedOrBuiltin(Misc_Utilities, a, "Misc_Utilities"), new IronPython.Runtime.SymbolId(symbol_MAC_to_address_string)), device_address);
                     curLoc = 690;
                     try
                     {
                         curLoc = 691;
-                        Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, deviceManager, new IronPython.Runtime.SymbolId(symbol_query_match_descriptor)), device_address);
+                        Ops.CallWithContext(a, Ops.GetAttr(a, deviceManager, new IronPython.Runtime.SymbolId(symbol_query_match_descriptor)), device_address);
                         curLoc = 695;
                         object queryEndpoints;
                         if (Ops.IsTrue(full_refresh))
                         {
-                            queryEndpoints = Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, deviceManager, new IronPython.Runtime.SymbolId(symbol_get_device)), device_address);
+                            queryEndpoints = Ops.CallWithContext(a, Ops.GetAttr(a, deviceManager, new IronPython.Runtime.SymbolId(symbol_get_device)), device_address);
                         }
                         else 
                         {
@@ -158,21 +158,21 @@ public partial class RPC_General_Interface: CompiledModule
                         if (Ops.IsTrue(queryEndpoints))
                         {
                             curLoc = 696;
-                            Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, deviceManager, new IronPython.Runtime.SymbolId(symbol_query_active_endpoints)), device_address);
+                            Ops.CallWithContext(a, Ops.GetAttr(a, deviceManager, new IronPython.Runtime.SymbolId(symbol_query_active_endpoints)), device_address);
                         };
                     }
                     catch (System.Exception clrException)
                     {
-                        Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext) a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "refresh_device_information", ref DBG);
+                        Ops.UpdateTraceBack(a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "refresh_device_information", ref DBG);
                         object pythonException = Ops.ExtractException(clrException, a);
                         curLoc = 697;
-                        object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "Exception"));
+                        object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, a, "Exception"));
                         if (matched != null)
                         {
                             object e = matched;
                             curLoc = 698;
-                            Ops.Raise(Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "Exception"), Ops.Mod("Exception during device manager queries: %s", e)), null, null);
-                            Ops.ClearException((IronPython.Runtime.Calls.ICallerContext) a);
+                            Ops.Raise(Ops.CallWithContext(a, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, a, "Exception"), Ops.Mod("Exception during device manager queries: %s", e)), null, null);
+                            Ops.ClearException(a);
                             DBG = false;
                         }
                         else throw;
@@ -184,36 +184,36 @@ public partial class RPC_General_Interface: CompiledModule
                     try
                     {
                         curLoc = 702;
-                        Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol_zigbee_node)), new IronPython.Runtime.SymbolId(symbol_device_manager)), new IronPython.Runtime.SymbolId(symbol_refresh)));
+                        Ops.CallWithContext(a, Ops.GetAttr(a, Ops.GetAttr(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol_zigbee_node)), new IronPython.Runtime.SymbolId(symbol_device_manager)), new IronPython.Runtime.SymbolId(symbol_refresh)));
                         curLoc = 704;
                         if (Ops.IsTrue(full_refresh))
                         {
                             curLoc = 705;
-                            System.Collections.IEnumerator deviceEnumerator = Ops.GetEnumeratorForIteration(Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol_zigbee_node)), new IronPython.Runtime.SymbolId(symbol_device_manager)), new IronPython.Runtime.SymbolId(symbol_devices)));
+                            System.Collections.IEnumerator deviceEnumerator = Ops.GetEnumeratorForIteration(Ops.GetAttr(a, Ops.GetAttr(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol_zigbee_node)), new IronPython.Runtime.SymbolId(symbol_device_manager)), new IronPython.Runtime.SymbolId(symbol_devices)));
                             while (deviceEnumerator.MoveNext())
                             {
                                 object device = deviceEnumerator.Current;
                                 curLoc = 706;
-                                if (Ops.IsTrue(Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, device, new IronPython.Runtime.SymbolId(symbol_active))))
+                                if (Ops.IsTrue(Ops.GetAttr(a, device, new IronPython.Runtime.SymbolId(symbol_active))))
                                 {
                                     curLoc = 707;
-                                    Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, deviceManager, new IronPython.Runtime.SymbolId(symbol_query_active_endpoints)), Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, device, new IronPython.Runtime.SymbolId(symbol_addr_extended)));
+                                    Ops.CallWithContext(a, Ops.GetAttr(a, deviceManager, new IronPython.Runtime.SymbolId(symbol_query_active_endpoints)), Ops.GetAttr(a, device, new IronPython.Runtime.SymbolId(symbol_addr_extended)));
                                 }
                             }
                         };
                     }
                     catch (System.Exception clrException)
                     {
-                        Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext) a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "refresh_device_information", ref DBG);
+                        Ops.UpdateTraceBack(a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "refresh_device_information", ref DBG);
                         object pythonException = Ops.ExtractException(clrException, a);
                         curLoc = 708;
-                        object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "Exception"));
+                        object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, a, "Exception"));
                         if (matched != null)
                         {
                             object e = matched;
                             curLoc = 709;
-                            Ops.Raise(Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "Exception"), Ops.Mod("Exception during device manager queries: %s", e)), null, null);
-                            Ops.ClearException((IronPython.Runtime.Calls.ICallerContext) a);
+                            Ops.Raise(Ops.CallWithContext(a, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, a, "Exception"), Ops.Mod("Exception during device manager queries: %s", e)), null, null);
+                            Ops.ClearException(a);
                             DBG = false;
                         }
                         else throw;
@@ -229,20 +229,20 @@ public partial class RPC_General_Interface: CompiledModule
                 try
                 {
                     curLoc = 715;
-                    Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol_RPC_Manager)), new IronPython.Runtime.SymbolId(symbol_store_message)), Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol_RPC_Manager)), new IronPython.Runtime.SymbolId(symbol_generate_message)), "refresh_device_information_response", _packet_params_dict));
+                    Ops.CallWithContext(a, Ops.GetAttr(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol_RPC_Manager)), new IronPython.Runtime.SymbolId(symbol_store_message)), Ops.CallWithContext(a, Ops.GetAttr(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol_RPC_Manager)), new IronPython.Runtime.SymbolId(symbol_generate_message)), "refresh_device_information_response", _packet_params_dict));
                 }
                 catch (System.Exception clrException)
                 {
-                    Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext) a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "refresh_device_information", ref DBG);
+                    Ops.UpdateTraceBack(a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "refresh_device_information", ref DBG);
                     object pythonException = Ops.ExtractException(clrException, a);
                     curLoc = 716;
-                    object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "Exception"));
+                    object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, a, "Exception"));
                     if (matched != null)
                     {
                         object e = matched;
                         curLoc = 717;
-                        Ops.Raise(Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "Exception"), Ops.Mod("Exception while generating refresh_device_information_response: %s", e)), null, null);
-                        Ops.ClearException((IronPython.Runtime.Calls.ICallerContext) a);
+                        Ops.Raise(Ops.CallWithContext(a, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, a, "Exception"), Ops.Mod("Exception while generating refresh_device_information_response: %s", e)), null, null);
+                        Ops.ClearException(a);
                         DBG = false;
                     }
                     else throw;
@@ -250,16 +250,16 @@ public partial class RPC_General_Interface: CompiledModule
             }
             catch (System.Exception clrException)
             {
-                Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext) a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "refresh_device_information", ref DBG);
+                Ops.UpdateTraceBack(a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "refresh_device_information", ref DBG);
                 object pythonException = Ops.ExtractException(clrException, a);
                 curLoc = 718;
-                object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "Exception"));
+                object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, a, "Exception"));
                 if (matched != null)
                 {
                     object e = matched;
                     curLoc = 719;
-                    Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol__exception_handler_helper)), "refresh_device_information", e, request_identifier);
-                    Ops.ClearException((IronPython.Runtime.Calls.ICallerContext) a);
+                    Ops.CallWithContext(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol__exception_handler_helper)), "refresh_device_information", e, request_identifier);
+                    Ops.ClearException(a);
                     DBG = false;
                 }
                 else throw;
@@ -270,7 +270,7 @@ public partial class RPC_General_Interface: CompiledModule
         }
         finally
         {
-            if (!__returningFromGenerator) Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext) a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "refresh_device_information", ref DBG);
+            if (!__returningFromGenerator) Ops.UpdateTraceBack(a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "refresh_device_information", ref DBG);
         }
     }
 
@@ -292,30 +292,30 @@ public partial class RPC_General_Interface: CompiledModule
             try
             {
                 curLoc = 731;
-                Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol__send_error_message)), Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.CheckInitializedOrBuiltin(Error_Severity, (IronPython.Runtime.Calls.ICallerContext) a, "Error_Severity"), new IronPython.Runtime.SymbolId(symbol_DEBUG)), "RPC Interface - Received get_device_information");
+                Ops.CallWithContext(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol__send_error_message)), Ops.GetAttr(a, Ops.CheckInitializedOrBuiltin(Error_Severity, a, "Error_Severity"), new IronPython.Runtime.SymbolId(symbol_DEBUG)), "RPC Interface - Received get_device_information");
                 curLoc = 732;
                 Dict paramsDict = Ops.MakeDict(2);
                 paramsDict["request_identifier"] = request_identifier;
-                paramsDict["record_list"] = Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol_zigbee_node)), new IronPython.Runtime.SymbolId(symbol_device_manager)), new IronPython.Runtime.SymbolId(symbol_devices));
+                paramsDict["record_list"] = Ops.GetAttr(a, Ops.GetAttr(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol_zigbee_node)), new IronPython.Runtime.SymbolId(symbol_device_manager)), new IronPython.Runtime.SymbolId(symbol_devices));
                 object _message_params_dict = paramsDict;
                 curLoc = 734;
                 try
                 {
                     curLoc = 735;
-                    Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol_RPC_Manager)), new IronPython.Runtime.SymbolId(symbol_store_message)), Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol_RPC_Manager)), new IronPython.Runtime.SymbolId(symbol_generate_message)), "get_device_information_response", _message_params_dict));
+                    Ops.CallWithContext(a, Ops.GetAttr(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol_RPC_Manager)), new IronPython.Runtime.SymbolId(symbol_store_message)), Ops.CallWithContext(a, Ops.GetAttr(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol_RPC_Manager)), new IronPython.Runtime.SymbolId(symbol_generate_message)), "get_device_information_response", _message_params_dict));
                 }
                 catch (System.Exception clrException)
                 {
-                    Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext) a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "get_device_information", ref DBG);
+                    Ops.UpdateTraceBack(a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "get_device_information", ref DBG);
                     object pythonException = Ops.ExtractException(clrException, a);
                     curLoc = 736;
-                    object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "Exception"));
+                    object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, a, "Exception"));
                     if (matched != null)
                     {
                         object e = matched;
                         curLoc = 737;
-                        Ops.Raise(Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "Exception"), Ops.Mod("Exception while generating get_device_information_response: %s", e)), null, null);
-                        Ops.ClearException((IronPython.Runtime.Calls.ICallerContext) a);
+                        Ops.Raise(Ops.CallWithContext(a, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, a, "Exception"), Ops.Mod("Exception while generating get_device_information_response: %s", e)), null, null);
+                        Ops.ClearException(a);
                         DBG = false;
                     }
                     else throw;
@@ -323,16 +323,16 @@ public partial class RPC_General_Interface: CompiledModule
             }
             catch (System.Exception clrException)
             {
-                Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext) a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "get_device_information", ref DBG);
+                Ops.UpdateTraceBack(a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "get_device_information", ref DBG);
                 object pythonException = Ops.ExtractException(clrException, a);
                 curLoc = 738;
-                object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext) a, "Exception"));
+                object matched = Ops.CheckException(pythonException, Ops.CheckInitializedOrBuiltin((object) Exception.CurrentValue, a, "Exception"));
                 if (matched != null)
                 {
                     object e = matched;
                     curLoc = 739;
-                    Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext) a, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext) a, self, new IronPython.Runtime.SymbolId(symbol__exception_handler_helper)), "get_device_information", e, request_identifier);
-                    Ops.ClearException((IronPython.Runtime.Calls.ICallerContext) a);
+                    Ops.CallWithContext(a, Ops.GetAttr(a, self, new IronPython.Runtime.SymbolId(symbol__exception_handler_helper)), "get_device_information", e, request_identifier);
+                    Ops.ClearException(a);
                     DBG = false;
                 }
                 else throw;
@@ -343,7 +343,7 @@ public partial class RPC_General_Interface: CompiledModule
         }
         finally
         {
-            if (!__returningFromGenerator) Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext) a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "get_device_information", ref DBG);
+            if (!__returningFromGenerator) Ops.UpdateTraceBack(a, "SE Framework\\src\\RPC_General_Interface.py", curLoc, "get_device_information", ref DBG);
         }
     }
 

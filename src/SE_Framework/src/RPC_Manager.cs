@@ -135,7 +135,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         int debug_last_line = 21;
         __version__ = "1.0.0";
         debug_last_line = 23;
-        Ops.ImportStar(((ICallerContext) myModule__py), "Misc_Constants");
+        Ops.ImportStar(myModule__py, "Misc_Constants");
         debug_last_line = 24;
         Misc_Types = Ops.Import(myModule__py, "Misc_Types");
         debug_last_line = 25;
@@ -154,19 +154,19 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }, new string[] {
             null
         });
-        Lock = Ops.ImportOneFrom(((ICallerContext) myModule__py), @go__exception__, "Lock");
+        Lock = Ops.ImportOneFrom(myModule__py, @go__exception__, "Lock");
         debug_last_line = 33;
-        fmg = Ops.MakeClass(((ICallerContext) myModule__py), (string) __name__, "RPC_Manager", Ops.MakeTuple(new object[] {}), RPC_ManagerClassDict(null, null));
+        fmg = Ops.MakeClass(myModule__py, (string) __name__, "RPC_Manager", Ops.MakeTuple(new object[] {}), RPC_ManagerClassDict(null, null));
         debug_last_line = 303;
-        Ops.CallWithContext(((ICallerContext) myModule__py), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(Configuration_Registry, ((ICallerContext) myModule__py), "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_REGKEY))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_DEFAULT))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_DOCSTRING))));
+        Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Configuration_Registry, myModule__py, "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_REGKEY))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_DEFAULT))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_DOCSTRING))));
         debug_last_line = 304;
-        Ops.CallWithContext(((ICallerContext) myModule__py), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(Configuration_Registry, ((ICallerContext) myModule__py), "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_USE_TIMESTAMPS_REGKEY))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_USE_TIMESTAMPS_DEFAULT))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_USE_TIMESTAMPS_DOCSTRING))));
+        Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Configuration_Registry, myModule__py, "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_USE_TIMESTAMPS_REGKEY))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_USE_TIMESTAMPS_DEFAULT))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_USE_TIMESTAMPS_DOCSTRING))));
         debug_last_line = 305;
-        Ops.CallWithContext(((ICallerContext) myModule__py), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(Configuration_Registry, ((ICallerContext) myModule__py), "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_REGKEY))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_DEFAULT))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_DOCSTRING))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol__set_push_registry_callback))));
+        Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Configuration_Registry, myModule__py, "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_REGKEY))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_DEFAULT))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_DOCSTRING))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol__set_push_registry_callback))));
         debug_last_line = 306;
-        Ops.CallWithContext(((ICallerContext) myModule__py), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(Configuration_Registry, ((ICallerContext) myModule__py), "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_REGKEY))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_DEFAULT))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_DOCSTRING))));
+        Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Configuration_Registry, myModule__py, "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_REGKEY))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_DEFAULT))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_DOCSTRING))));
         debug_last_line = 307;
-        Ops.CallWithContext(((ICallerContext) myModule__py), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(Configuration_Registry, ((ICallerContext) myModule__py), "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_REGKEY))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_DEFAULT))), Ops.GetAttr(((ICallerContext) myModule__py), Ops.CheckInitializedOrBuiltin(@fmg, ((ICallerContext) myModule__py), "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_DOCSTRING))));
+        Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Configuration_Registry, myModule__py, "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_REGKEY))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_DEFAULT))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_DOCSTRING))));
         debug_last_line = 16707566;
     }
     public static object _set_push_registry_callback(FunctionEnvironmentNDictionary go__local__, object key, object new_value)
@@ -190,11 +190,11 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                 try
                 {
                     debug_last_line = 72;
-                    Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] DEBUG: RPC Manager - Beginning import of cwm_data module.", Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time)))))));
+                    Ops.Print(go__local__.SystemState, Ops.Mod("[%s] DEBUG: RPC Manager - Beginning import of cwm_data module.", Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time)))))));
                     debug_last_line = 73;
                     Ops.SetAttrStackHelper(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(@__import__.CurrentValue, go__local__, "__import__"), "cwm_data"), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_cwm_module)), go__local__);
                     debug_last_line = 74;
-                    Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] DEBUG: RPC Manager - Finished import of cwm_data module.", Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time)))))));
+                    Ops.Print(go__local__.SystemState, Ops.Mod("[%s] DEBUG: RPC Manager - Finished import of cwm_data module.", Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time)))))));
                 }
                 catch (System.Exception go__e__)
                 {
@@ -206,7 +206,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                     {
                         go__exception__ = tmp2;
                         debug_last_line = 76;
-                        Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Exception while importing cwm_data module: %s", Ops.MakeTuple(new object[] {
+                        Ops.Print(go__local__.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Exception while importing cwm_data module: %s", Ops.MakeTuple(new object[] {
                             Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), go__exception__
                         })));
                         Ops.ClearException((go__local__));
@@ -395,7 +395,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                     {
                         go__exception__ = tmp0;
                         debug_last_line = 133;
-                        Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not read from alias information file %s.", Ops.MakeTuple(new object[] {
+                        Ops.Print(go__local__.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not read from alias information file %s.", Ops.MakeTuple(new object[] {
                             Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), fullname
                         })));
                         debug_last_line = 134;
@@ -456,7 +456,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                 {
                     go__exception__ = tmp0;
                     debug_last_line = 145;
-                    Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not write to alias information file %s.", Ops.MakeTuple(new object[] {
+                    Ops.Print(go__local__.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not write to alias information file %s.", Ops.MakeTuple(new object[] {
                         Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), fullname
                     })));
                     debug_last_line = 146;
@@ -510,7 +510,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                 {
                     go__exception__ = tmp0;
                     debug_last_line = 154;
-                    Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not remove alias information file %s.", Ops.MakeTuple(new object[] {
+                    Ops.Print(go__local__.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not remove alias information file %s.", Ops.MakeTuple(new object[] {
                         Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), fullname
                     })));
                     Ops.ClearException((go__local__));
@@ -755,7 +755,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                 if (Ops.GreaterThanOrEqualRetBool(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(len.CurrentValue, go__local__, "len"), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer)))), max_length))
                 {
                     debug_last_line = 225;
-                    Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] WARNING: RPC Interface - Maximum number of pending output messages exceeded, dropping oldest message.", Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time)))))));
+                    Ops.Print(go__local__.SystemState, Ops.Mod("[%s] WARNING: RPC Interface - Maximum number of pending output messages exceeded, dropping oldest message.", Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time)))))));
                     debug_last_line = 227;
                     object tmp0 = Ops.GetIndex(Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer))), Ops.MakeSlice(Ops.Negate(Ops.Subtract(max_length, fmj)), null, null));
                     object tmp1 = (self);
@@ -916,7 +916,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                         {
                             go__exception__ = tmp2;
                             debug_last_line = 265;
-                            Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] ERROR: RPC Manager - %s", Ops.MakeTuple(new object[] {
+                            Ops.Print(go__local__.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - %s", Ops.MakeTuple(new object[] {
                                 Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), go__exception__
                             })));
                             debug_last_line = 266;
@@ -1032,7 +1032,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                         debug_last_line = 297;
                         Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
                         debug_last_line = 298;
-                        Ops.Print(((ICallerContext) go__local__).SystemState, Ops.Mod("[%s] WARNING: RPC Manager - Error while pushing message to Connectware: %s", Ops.MakeTuple(new object[] {
+                        Ops.Print(go__local__.SystemState, Ops.Mod("[%s] WARNING: RPC Manager - Error while pushing message to Connectware: %s", Ops.MakeTuple(new object[] {
                             Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), go__exception__
                         })));
                         Ops.ClearException((go__local__));

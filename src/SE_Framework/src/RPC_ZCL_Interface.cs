@@ -52,7 +52,7 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule {
 
         RPC_Interface = Ops.Import(myModule__py, "RPC_Interface");
 
-        Ops.ImportStar((IronPython.Runtime.Calls.ICallerContext)myModule__py, "ZCL_Constants");
+        Ops.ImportStar(myModule__py, "ZCL_Constants");
 
         time = Ops.Import(myModule__py, "time");
 
@@ -72,9 +72,9 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule {
 
         Misc_Utilities = Ops.Import(myModule__py, "Misc_Utilities");
 
-        _RPC_ZCL_Interface = Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "_RPC_ZCL_Interface", Ops.MakeTuple(new object[] { Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(RPC_Interface, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "RPC_Interface"), symbol_RPC_Interface) }), _RPC_ZCL_InterfaceClassDict(null, null));
+        _RPC_ZCL_Interface = Ops.MakeClass(myModule__py, (string)__name__, "_RPC_ZCL_Interface", Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(RPC_Interface, myModule__py, "RPC_Interface"), symbol_RPC_Interface) }), _RPC_ZCL_InterfaceClassDict(null, null));
 
-        fon = Ops.MakeClass((IronPython.Runtime.Calls.ICallerContext)myModule__py, (string)__name__, "RPC_ZCL_Interface", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(_RPC_ZCL_Interface, (IronPython.Runtime.Calls.ICallerContext)myModule__py, "_RPC_ZCL_Interface") }), RPC_ZCL_InterfaceClassDict(null, null));
+        fon = Ops.MakeClass(myModule__py, (string)__name__, "RPC_ZCL_Interface", Ops.MakeTuple(new object[] { Ops.CheckInitializedOrBuiltin(_RPC_ZCL_Interface, myModule__py, "_RPC_ZCL_Interface") }), RPC_ZCL_InterfaceClassDict(null, null));
     }
 
     #region Python symbols
@@ -214,25 +214,25 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule {
             profile_id = IronPython.Runtime.Uninitialized.instance;
 
             __traceLine__ = 52;
-            invert = Ops.CheckInitializedOrBuiltin((object)False.CurrentValue, (IronPython.Runtime.Calls.ICallerContext)__globals__, "False");
+            invert = Ops.CheckInitializedOrBuiltin((object)False.CurrentValue, __globals__, "False");
 
             __traceLine__ = 53;
             if (Ops.IsRetBool(destination_address, (object)null)) {
                 __traceLine__ = 54;
-                destination_address = Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, self, symbol_zigbee_node), symbol_addr_extended);
+                destination_address = Ops.GetAttr(__globals__, Ops.GetAttr(__globals__, self, symbol_zigbee_node), symbol_addr_extended);
             } else {
                 __traceLine__ = 56;
-                destination_address = Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.CheckInitializedOrBuiltin(Misc_Utilities, (IronPython.Runtime.Calls.ICallerContext)__globals__, "Misc_Utilities"), symbol_MAC_to_address_string), destination_address);
+                destination_address = Ops.CallWithContext(__globals__, Ops.GetAttr(__globals__, Ops.CheckInitializedOrBuiltin(Misc_Utilities, __globals__, "Misc_Utilities"), symbol_MAC_to_address_string), destination_address);
             }
 
             __traceLine__ = 57;
-            is_local = Ops.Equal(destination_address, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, self, symbol_zigbee_node), symbol_addr_extended));
+            is_local = Ops.Equal(destination_address, Ops.GetAttr(__globals__, Ops.GetAttr(__globals__, self, symbol_zigbee_node), symbol_addr_extended));
             if (Ops.IsTrue(is_local)) {
                 is_local = invert_cluster_for_local;
             }
             if (Ops.IsTrue(is_local)) {
                 __traceLine__ = 58;
-                invert = Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, (IronPython.Runtime.Calls.ICallerContext)__globals__, "True");
+                invert = Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, __globals__, "True");
             }
 
             __traceLine__ = 60;
@@ -242,12 +242,12 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule {
             }
 
             __traceLine__ = 62;
-            if (Ops.NotInRetBool(source_endpoint_id, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, self, symbol_zigbee_node), symbol_endpoints))) {
+            if (Ops.NotInRetBool(source_endpoint_id, Ops.GetAttr(__globals__, Ops.GetAttr(__globals__, self, symbol_zigbee_node), symbol_endpoints))) {
                 __traceLine__ = 63;
-                Ops.Raise(Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.CheckInitializedOrBuiltin((object)Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext)__globals__, "Exception"), Ops.Mod((object)"Endpoint 0x%02X not implemented on local device", source_endpoint_id)), null, null);
+                Ops.Raise(Ops.CallWithContext(__globals__, Ops.CheckInitializedOrBuiltin((object)Exception.CurrentValue, __globals__, "Exception"), Ops.Mod((object)"Endpoint 0x%02X not implemented on local device", source_endpoint_id)), null, null);
             } else {
                 __traceLine__ = 65;
-                profile_id = Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.GetIndex(Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, self, symbol_zigbee_node), symbol_endpoints), source_endpoint_id), symbol_profile_id);
+                profile_id = Ops.GetAttr(__globals__, Ops.GetIndex(Ops.GetAttr(__globals__, Ops.GetAttr(__globals__, self, symbol_zigbee_node), symbol_endpoints), source_endpoint_id), symbol_profile_id);
             }
 
             __traceLine__ = 67;
@@ -259,22 +259,22 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule {
                     record = __records__.Current;
 
                     __traceLine__ = 70;
-                    if (Ops.IsTrue(Ops.Not(Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.CheckInitializedOrBuiltin((object)isinstance.CurrentValue, (IronPython.Runtime.Calls.ICallerContext)__globals__, "isinstance"), record, record_type)))) {
+                    if (Ops.IsTrue(Ops.Not(Ops.CallWithContext(__globals__, Ops.CheckInitializedOrBuiltin((object)isinstance.CurrentValue, __globals__, "isinstance"), record, record_type)))) {
                         __traceLine__ = 71;
-                        Ops.Raise(Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.CheckInitializedOrBuiltin((object)Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext)__globals__, "Exception"), Ops.Mod((object)"One or more records are not of type %s.", Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, record_type, new SymbolId(54)))), null, null);
+                        Ops.Raise(Ops.CallWithContext(__globals__, Ops.CheckInitializedOrBuiltin((object)Exception.CurrentValue, __globals__, "Exception"), Ops.Mod((object)"One or more records are not of type %s.", Ops.GetAttr(__globals__, record_type, new SymbolId(54)))), null, null);
                     }
                     __traceLine__ = 72;
                     try {
                         __traceLine__ = 73;
-                        Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, record, symbol_export));
+                        Ops.CallWithContext(__globals__, Ops.GetAttr(__globals__, record, symbol_export));
                     } catch (System.Exception __exception__) {
-                        Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext)__globals__, @"SE Framework\src\RPC_ZCL_Interface.py", __traceLine__, "_address_helper", ref __global_context__);
+                        Ops.UpdateTraceBack(__globals__, @"SE Framework\src\RPC_ZCL_Interface.py", __traceLine__, "_address_helper", ref __global_context__);
 
-                        dynamic err1 = Ops.ExtractException(__exception__, (IronPython.Runtime.Calls.ICallerContext)__globals__);
+                        dynamic err1 = Ops.ExtractException(__exception__, __globals__);
 
                         __traceLine__ = 74;
                         __traceLine__ = 75;
-                        Ops.Raise(Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.CheckInitializedOrBuiltin((object)Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext)__globals__, "Exception"), (object)"Record has missing or bad parameter."), null, null);
+                        Ops.Raise(Ops.CallWithContext(__globals__, Ops.CheckInitializedOrBuiltin((object)Exception.CurrentValue, __globals__, "Exception"), (object)"Record has missing or bad parameter."), null, null);
                     }
                 }
             }
@@ -286,31 +286,31 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule {
             __traceLine__ = 79;
             use_client = invert;
             if (Ops.IsTrue(invert)) {
-                use_client = Ops.Equal(server_or_client, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.CheckInitializedOrBuiltin(Cluster_Type, (IronPython.Runtime.Calls.ICallerContext)__globals__, "Cluster_Type"), symbol_CLIENT));
+                use_client = Ops.Equal(server_or_client, Ops.GetAttr(__globals__, Ops.CheckInitializedOrBuiltin(Cluster_Type, __globals__, "Cluster_Type"), symbol_CLIENT));
             }
             if (!Ops.IsTrue(use_client)) {
                 use_client = Ops.Not(invert);
                 if (Ops.IsTrue(use_client)) {
-                    use_client = Ops.Equal(server_or_client, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.CheckInitializedOrBuiltin(Cluster_Type, (IronPython.Runtime.Calls.ICallerContext)__globals__, "Cluster_Type"), symbol_SERVER));
+                    use_client = Ops.Equal(server_or_client, Ops.GetAttr(__globals__, Ops.CheckInitializedOrBuiltin(Cluster_Type, __globals__, "Cluster_Type"), symbol_SERVER));
                 }
             }
 
             if (Ops.IsTrue(use_client)) {
                 __traceLine__ = 81;
-                if (Ops.NotInRetBool(cluster_id, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.GetIndex(Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, self, symbol_zigbee_node), symbol_endpoints), source_endpoint_id), symbol_client_clusters))) {
+                if (Ops.NotInRetBool(cluster_id, Ops.GetAttr(__globals__, Ops.GetIndex(Ops.GetAttr(__globals__, Ops.GetAttr(__globals__, self, symbol_zigbee_node), symbol_endpoints), source_endpoint_id), symbol_client_clusters))) {
                     __traceLine__ = 82;
-                    Ops.Raise(Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.CheckInitializedOrBuiltin((object)Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext)__globals__, "Exception"), Ops.Mod((object)"Client cluster 0x%04X not implemented on local endpoint 0x%02X", Ops.MakeTuple(new object[] { cluster_id, source_endpoint_id }))), null, null);
+                    Ops.Raise(Ops.CallWithContext(__globals__, Ops.CheckInitializedOrBuiltin((object)Exception.CurrentValue, __globals__, "Exception"), Ops.Mod((object)"Client cluster 0x%04X not implemented on local endpoint 0x%02X", Ops.MakeTuple(new object[] { cluster_id, source_endpoint_id }))), null, null);
                 }
                 __traceLine__ = 83;
-                ret = Ops.GetIndex(Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.GetIndex(Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, self, symbol_zigbee_node), symbol_endpoints), source_endpoint_id), symbol_client_clusters), cluster_id);
+                ret = Ops.GetIndex(Ops.GetAttr(__globals__, Ops.GetIndex(Ops.GetAttr(__globals__, Ops.GetAttr(__globals__, self, symbol_zigbee_node), symbol_endpoints), source_endpoint_id), symbol_client_clusters), cluster_id);
             } else {
                 __traceLine__ = 85;
-                if (Ops.NotInRetBool(cluster_id, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.GetIndex(Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, self, symbol_zigbee_node), symbol_endpoints), source_endpoint_id), symbol_server_clusters))) {
+                if (Ops.NotInRetBool(cluster_id, Ops.GetAttr(__globals__, Ops.GetIndex(Ops.GetAttr(__globals__, Ops.GetAttr(__globals__, self, symbol_zigbee_node), symbol_endpoints), source_endpoint_id), symbol_server_clusters))) {
                     __traceLine__ = 86;
-                    Ops.Raise(Ops.CallWithContext((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.CheckInitializedOrBuiltin((object)Exception.CurrentValue, (IronPython.Runtime.Calls.ICallerContext)__globals__, "Exception"), Ops.Mod((object)"Server cluster 0x%04X not implemented on local endpoint 0x%02X", Ops.MakeTuple(new object[] { cluster_id, source_endpoint_id }))), null, null);
+                    Ops.Raise(Ops.CallWithContext(__globals__, Ops.CheckInitializedOrBuiltin((object)Exception.CurrentValue, __globals__, "Exception"), Ops.Mod((object)"Server cluster 0x%04X not implemented on local endpoint 0x%02X", Ops.MakeTuple(new object[] { cluster_id, source_endpoint_id }))), null, null);
                 }
                 __traceLine__ = 87;
-                ret = Ops.GetIndex(Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.GetIndex(Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, Ops.GetAttr((IronPython.Runtime.Calls.ICallerContext)__globals__, self, symbol_zigbee_node), symbol_endpoints), source_endpoint_id), symbol_server_clusters), cluster_id);
+                ret = Ops.GetIndex(Ops.GetAttr(__globals__, Ops.GetIndex(Ops.GetAttr(__globals__, Ops.GetAttr(__globals__, self, symbol_zigbee_node), symbol_endpoints), source_endpoint_id), symbol_server_clusters), cluster_id);
             }
 
             __traceLine__ = 89;
@@ -318,7 +318,7 @@ public partial class RPC_ZCL_Interface : IronPython.Compiler.CompiledModule {
             __returned__ = true;
             return result;
         } finally {
-            if (!__returned__) Ops.UpdateTraceBack((IronPython.Runtime.Calls.ICallerContext)__globals__, @"SE Framework\src\RPC_ZCL_Interface.py", __traceLine__, "_address_helper", ref __global_context__);
+            if (!__returned__) Ops.UpdateTraceBack(__globals__, @"SE Framework\src\RPC_ZCL_Interface.py", __traceLine__, "_address_helper", ref __global_context__);
         }
     }
 

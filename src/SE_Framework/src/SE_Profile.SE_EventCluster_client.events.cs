@@ -6,7 +6,7 @@ using IronPython.Runtime.Operations;
 
 public partial class SE_Profile : IronPython.Compiler.CompiledModule {
     public static object cancel_event_handler(FunctionEnvironmentNDictionary environment, object self, object frame, object conversation) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackUpdated = false;
         int line = 0;
         bool returned = false;
@@ -84,7 +84,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
     }
 
     public static object get_current_event(FunctionEnvironmentNDictionary environment, object self, object address) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackUpdated = false;
         int line = 0;
         bool returned = false;
@@ -124,7 +124,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
     }
 
     public static object get_scheduled_events(FunctionEnvironmentNDictionary environment, object self, object address, object record) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackUpdated = false;
         int line = 0;
         bool returned = false;
@@ -169,7 +169,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
     }
 
     public static object remove_event(FunctionEnvironmentNDictionary environment, object self, object event_record) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackUpdated = false;
         int line = 0;
         bool returned = false;
@@ -190,7 +190,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
     }
 
     public static object update_active_event(FunctionEnvironmentNDictionary environment, object self, object new_active_event) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackUpdated = false;
         int line = 0;
         bool returned = false;

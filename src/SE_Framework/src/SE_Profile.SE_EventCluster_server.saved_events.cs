@@ -33,7 +33,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
     }
 
     public static object _extra_init(FunctionEnvironment8Dictionary environment, object self) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool completed = false;
         bool traceBackFlag = false;
         int line = 0;
@@ -56,7 +56,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         return result;
     }
     public static object __init__(FunctionEnvironment32Dictionary environment, object self, object endpoint, object extra_params) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool completed = false;
         bool traceBackFlag = false;
         int line = 0;
@@ -88,7 +88,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
     }
     public static object __init__(FunctionEnvironment32Dictionary environment, object[] args) { return __init__(environment, args[0], args[1], args[2]); }
     public static object _get_saved_events(FunctionEnvironment32Dictionary environment, object self, object record_class) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackFlag = false;
         int line = 0;
         bool completed = false;
@@ -181,7 +181,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         return result;
     }
     public static object _write_event_file(FunctionEnvironment32Dictionary environment, object self, object SE_event_record) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackFlag = false;
         int line = 0;
         bool completed = false;

@@ -12,50 +12,50 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
             traceback_updated = false;
             line = 680;
             line = 684;
-            object has_times = Ops.IsNot(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_start_time)), (object)null);
+            object has_times = Ops.IsNot(Ops.GetAttr(context, self, new SymbolId(symbol_start_time)), (object)null);
             if (Ops.IsTrue(has_times)) {
-                has_times = Ops.IsNot(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_duration_in_minutes)), (object)null);
+                has_times = Ops.IsNot(Ops.GetAttr(context, self, new SymbolId(symbol_duration_in_minutes)), (object)null);
             }
             if (Ops.IsTrue(has_times)) {
                 line = 685;
-                if (Ops.EqualRetBool(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_start_time)), SE_Profile.fqr)) {
+                if (Ops.EqualRetBool(Ops.GetAttr(context, self, new SymbolId(symbol_start_time)), SE_Profile.fqr)) {
                     line = 686;
-                    object value = Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin((object)SE_Profile.@int.CurrentValue, (ICallerContext)context, "int"), (object)Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(SE_Profile.ZCL_Profile, (ICallerContext)context, "ZCL_Profile"), new SymbolId(symbol_ZCL_TimeCluster_server)), new SymbolId(symbol_get_time))));
+                    object value = Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin((object)SE_Profile.@int.CurrentValue, context, "int"), (object)Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(SE_Profile.ZCL_Profile, context, "ZCL_Profile"), new SymbolId(symbol_ZCL_TimeCluster_server)), new SymbolId(symbol_get_time))));
                     object target = self;
                     if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                    Ops.SetAttrStackHelper(value, target, new SymbolId(symbol__utc_start_time), (ICallerContext)context);
+                    Ops.SetAttrStackHelper(value, target, new SymbolId(symbol__utc_start_time), context);
                     line = 687;
                 } else {
                     line = 689;
-                    object value = Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_start_time));
+                    object value = Ops.GetAttr(context, self, new SymbolId(symbol_start_time));
                     object target = self;
                     if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                    Ops.SetAttrStackHelper(value, target, new SymbolId(symbol__utc_start_time), (ICallerContext)context);
+                    Ops.SetAttrStackHelper(value, target, new SymbolId(symbol__utc_start_time), context);
                 }
                 line = 691;
-                object open_ended = Ops.Equal(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_duration_in_minutes)), SE_Profile.fqt);
+                object open_ended = Ops.Equal(Ops.GetAttr(context, self, new SymbolId(symbol_duration_in_minutes)), SE_Profile.fqt);
                 if (!Ops.IsTrue(open_ended)) {
-                    open_ended = Ops.Equal(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_duration_in_minutes)), SE_Profile.fqu);
+                    open_ended = Ops.Equal(Ops.GetAttr(context, self, new SymbolId(symbol_duration_in_minutes)), SE_Profile.fqu);
                 }
                 if (Ops.IsTrue(open_ended)) {
                     line = 692;
                     object value = SE_Profile.fqv;
                     object target = self;
                     if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                    Ops.SetAttrStackHelper(value, target, new SymbolId(symbol__utc_end_time), (ICallerContext)context);
+                    Ops.SetAttrStackHelper(value, target, new SymbolId(symbol__utc_end_time), context);
                     line = 693;
                 } else {
                     line = 695;
-                    object value = Ops.Add(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol__utc_start_time)), Ops.Multiply(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_duration_in_minutes)), SE_Profile.fqw));
+                    object value = Ops.Add(Ops.GetAttr(context, self, new SymbolId(symbol__utc_start_time)), Ops.Multiply(Ops.GetAttr(context, self, new SymbolId(symbol_duration_in_minutes)), SE_Profile.fqw));
                     object target = self;
                     if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                    Ops.SetAttrStackHelper(value, target, new SymbolId(symbol__utc_end_time), (ICallerContext)context);
+                    Ops.SetAttrStackHelper(value, target, new SymbolId(symbol__utc_end_time), context);
                 }
             }
             result = null;
             completed = true;
         } finally {
-            if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\SE_Profile.py", line, "update_times", ref traceback_updated);
+            if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\SE_Profile.py", line, "update_times", ref traceback_updated);
         }
         return result;
     }
@@ -69,34 +69,34 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
             traceback_updated = false;
             line = 698;
             line = 700;
-            object needs_adjusting = Ops.Equal(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_start_time)), SE_Profile.fqr);
+            object needs_adjusting = Ops.Equal(Ops.GetAttr(context, self, new SymbolId(symbol_start_time)), SE_Profile.fqr);
             if (Ops.IsTrue(needs_adjusting)) {
-                needs_adjusting = Ops.NotEqual(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_duration_in_minutes)), SE_Profile.fqt);
+                needs_adjusting = Ops.NotEqual(Ops.GetAttr(context, self, new SymbolId(symbol_duration_in_minutes)), SE_Profile.fqt);
                 if (Ops.IsTrue(needs_adjusting)) {
-                    needs_adjusting = Ops.NotEqual(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_duration_in_minutes)), SE_Profile.fqu);
+                    needs_adjusting = Ops.NotEqual(Ops.GetAttr(context, self, new SymbolId(symbol_duration_in_minutes)), SE_Profile.fqu);
                 }
             }
             if (Ops.IsTrue(needs_adjusting)) {
                 line = 701;
-                now = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(SE_Profile.ZCL_Profile, (ICallerContext)context, "ZCL_Profile"), new SymbolId(symbol_ZCL_TimeCluster_server)), new SymbolId(symbol_get_time)));
+                now = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(SE_Profile.ZCL_Profile, context, "ZCL_Profile"), new SymbolId(symbol_ZCL_TimeCluster_server)), new SymbolId(symbol_get_time)));
                 line = 703;
-                object minutes = Ops.CallWithContext((ICallerContext)context, Ops.CheckInitializedOrBuiltin((object)SE_Profile.@int.CurrentValue, (ICallerContext)context, "int"), (object)Ops.Divide(Ops.Add(Ops.Subtract(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol__utc_end_time)), now), SE_Profile.fqx), SE_Profile.fqw));
+                object minutes = Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin((object)SE_Profile.@int.CurrentValue, context, "int"), (object)Ops.Divide(Ops.Add(Ops.Subtract(Ops.GetAttr(context, self, new SymbolId(symbol__utc_end_time)), now), SE_Profile.fqx), SE_Profile.fqw));
                 object target = self;
                 if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                Ops.SetAttrStackHelper(minutes, target, new SymbolId(symbol_duration_in_minutes), (ICallerContext)context);
+                Ops.SetAttrStackHelper(minutes, target, new SymbolId(symbol_duration_in_minutes), context);
                 line = 705;
-                if (Ops.LessThanRetBool(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_duration_in_minutes)), SE_Profile.fqr)) {
+                if (Ops.LessThanRetBool(Ops.GetAttr(context, self, new SymbolId(symbol_duration_in_minutes)), SE_Profile.fqr)) {
                     line = 706;
                     object floor = SE_Profile.fqr;
                     object floor_target = self;
                     if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                    Ops.SetAttrStackHelper(floor, floor_target, new SymbolId(symbol_duration_in_minutes), (ICallerContext)context);
+                    Ops.SetAttrStackHelper(floor, floor_target, new SymbolId(symbol_duration_in_minutes), context);
                 }
             }
             result = null;
             completed = true;
         } finally {
-            if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\SE_Profile.py", line, "adjust_duration", ref traceback_updated);
+            if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\SE_Profile.py", line, "adjust_duration", ref traceback_updated);
         }
         return result;
     }
@@ -108,10 +108,10 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         try {
             traceback_updated = false;
             line = 709;
-            result = Ops.CheckInitializedOrBuiltin((object)SE_Profile.True.CurrentValue, (ICallerContext)context, "True");
+            result = Ops.CheckInitializedOrBuiltin((object)SE_Profile.True.CurrentValue, context, "True");
             completed = true;
         } finally {
-            if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\SE_Profile.py", line, "confirm_event", ref traceback_updated);
+            if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\SE_Profile.py", line, "confirm_event", ref traceback_updated);
         }
         return result;
     }
@@ -124,12 +124,12 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         try {
             traceback_updated = false;
             line = 712;
-            now = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(SE_Profile.ZCL_Profile, (ICallerContext)context, "ZCL_Profile"), new SymbolId(symbol_ZCL_TimeCluster_server)), new SymbolId(symbol_get_time)));
+            now = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(SE_Profile.ZCL_Profile, context, "ZCL_Profile"), new SymbolId(symbol_ZCL_TimeCluster_server)), new SymbolId(symbol_get_time)));
             line = 713;
-            result = Ops.LessThanOrEqual(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol__utc_end_time)), now);
+            result = Ops.LessThanOrEqual(Ops.GetAttr(context, self, new SymbolId(symbol__utc_end_time)), now);
             completed = true;
         } finally {
-            if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\SE_Profile.py", line, "check_if_ended", ref traceback_updated);
+            if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\SE_Profile.py", line, "check_if_ended", ref traceback_updated);
         }
         return result;
     }
@@ -145,7 +145,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
             result = null;
             completed = true;
         } finally {
-            if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\SE_Profile.py", line, "get_id", ref traceback_updated);
+            if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\SE_Profile.py", line, "get_id", ref traceback_updated);
         }
         return result;
     }
@@ -157,14 +157,14 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         try {
             traceback_updated = false;
             line = 722;
-            if (Ops.NotInRetBool(Ops.GetIndex(Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_address)), Ops.MakeSlice((object)null, SE_Profile.fqs, (object)null)), Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol__receiving_devices)))) {
+            if (Ops.NotInRetBool(Ops.GetIndex(Ops.GetAttr(context, conversation, new SymbolId(symbol_address)), Ops.MakeSlice((object)null, SE_Profile.fqs, (object)null)), Ops.GetAttr(context, self, new SymbolId(symbol__receiving_devices)))) {
                 line = 723;
-                Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol__receiving_devices)), new SymbolId(146)), (object)Ops.GetIndex(Ops.GetAttr((ICallerContext)context, conversation, new SymbolId(symbol_address)), Ops.MakeSlice((object)null, SE_Profile.fqs, (object)null)));
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__receiving_devices)), new SymbolId(146)), (object)Ops.GetIndex(Ops.GetAttr(context, conversation, new SymbolId(symbol_address)), Ops.MakeSlice((object)null, SE_Profile.fqs, (object)null)));
             }
             result = null;
             completed = true;
         } finally {
-            if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\SE_Profile.py", line, "TX_success_callback", ref traceback_updated);
+            if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\SE_Profile.py", line, "TX_success_callback", ref traceback_updated);
         }
         return result;
     }
@@ -178,15 +178,15 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
             traceback_updated = false;
             line = 729;
             line = 730;
-            Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_update_times)));
+            Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_update_times)));
             line = 731;
-            packed = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(SE_Profile.@struct, (ICallerContext)context, "struct"), new SymbolId(symbol_pack)), (object)"<I", (object)Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol__utc_end_time)));
+            packed = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(SE_Profile.@struct, context, "struct"), new SymbolId(symbol_pack)), (object)"<I", (object)Ops.GetAttr(context, self, new SymbolId(symbol__utc_end_time)));
             line = 732;
-            Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, @file, new SymbolId(101)), (object)Ops.Add(packed, (object)Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_export)))));
+            Ops.CallWithContext(context, Ops.GetAttr(context, @file, new SymbolId(101)), (object)Ops.Add(packed, (object)Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_export)))));
             result = null;
             completed = true;
         } finally {
-            if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\SE_Profile.py", line, "to_file", ref traceback_updated);
+            if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\SE_Profile.py", line, "to_file", ref traceback_updated);
         }
         return result;
     }
@@ -203,9 +203,9 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
             traceback_updated = false;
             line = 735;
             line = 736;
-            data = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, @file, new SymbolId(symbol_read)));
+            data = Ops.CallWithContext(context, Ops.GetAttr(context, @file, new SymbolId(symbol_read)));
             line = 737;
-            object unpacked = Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(SE_Profile.@struct, (ICallerContext)context, "struct"), new SymbolId(symbol_unpack)), (object)"<I", (object)Ops.GetIndex(data, Ops.MakeSlice(SE_Profile.fqr, SE_Profile.fqs, (object)null)));
+            object unpacked = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(SE_Profile.@struct, context, "struct"), new SymbolId(symbol_unpack)), (object)"<I", (object)Ops.GetIndex(data, Ops.MakeSlice(SE_Profile.fqr, SE_Profile.fqs, (object)null)));
             expected_count = 1;
             values = new object[expected_count];
             enumerator = Ops.GetEnumeratorForUnpack(unpacked);
@@ -213,18 +213,18 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
             if (expected_count != actual_count) throw Ops.ValueErrorForUnpackMismatch(expected_count, actual_count);
             end_time = values[0];
             line = 738;
-            Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_extract)), (object)Ops.GetIndex(data, Ops.MakeSlice(SE_Profile.fqs, (object)null, (object)null)));
+            Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_extract)), (object)Ops.GetIndex(data, Ops.MakeSlice(SE_Profile.fqs, (object)null, (object)null)));
             line = 739;
             object value = end_time;
             object target = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(value, target, new SymbolId(symbol__utc_end_time), (ICallerContext)context);
+            Ops.SetAttrStackHelper(value, target, new SymbolId(symbol__utc_end_time), context);
             line = 740;
-            Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_adjust_duration)));
+            Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol_adjust_duration)));
             result = null;
             completed = true;
         } finally {
-            if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\SE_Profile.py", line, "from_file", ref traceback_updated);
+            if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\SE_Profile.py", line, "from_file", ref traceback_updated);
         }
         return result;
     }
@@ -236,32 +236,32 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         try {
             traceback_updated = false;
             line = 759;
-            Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.CheckInitializedOrBuiltin(SE_Profile.SE_Event_Record, (ICallerContext)context, "SE_Event_Record"), new SymbolId(63)), self, start_time, duration_in_minutes);
+            Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(SE_Profile.SE_Event_Record, context, "SE_Event_Record"), new SymbolId(63)), self, start_time, duration_in_minutes);
             line = 760;
             object id = message_id;
             object id_target = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(id, id_target, new SymbolId(symbol_message_id), (ICallerContext)context);
+            Ops.SetAttrStackHelper(id, id_target, new SymbolId(symbol_message_id), context);
             line = 761;
             object control = message_control;
             object control_target = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(control, control_target, new SymbolId(symbol_message_control), (ICallerContext)context);
+            Ops.SetAttrStackHelper(control, control_target, new SymbolId(symbol_message_control), context);
             line = 762;
             object text = message;
             object text_target = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(text, text_target, new SymbolId(symbol_message), (ICallerContext)context);
+            Ops.SetAttrStackHelper(text, text_target, new SymbolId(symbol_message), context);
             line = 763;
             List confirmations = Ops.MakeList(new object[0]);
             object list_target = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper((object)confirmations, list_target, new SymbolId(symbol__confirmation_list), (ICallerContext)context);
+            Ops.SetAttrStackHelper((object)confirmations, list_target, new SymbolId(symbol__confirmation_list), context);
             line = 764;
             result = null;
             completed = true;
         } finally {
-            if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\SE_Profile.py", line, "__init__", ref traceback_updated);
+            if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\SE_Profile.py", line, "__init__", ref traceback_updated);
         }
         return result;
     }
@@ -279,7 +279,7 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
             traceback_updated = false;
             line = 767;
             line = 768;
-            enumerator = Ops.GetEnumeratorForIteration(Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol__confirmation_list)));
+            enumerator = Ops.GetEnumeratorForIteration(Ops.GetAttr(context, self, new SymbolId(symbol__confirmation_list)));
             while (true) {
                 if (!enumerator.MoveNext()) {
                     break;
@@ -288,18 +288,18 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
                 line = 769;
                 if (Ops.EqualRetBool(Ops.GetIndex(entry, SE_Profile.fqr), address)) {
                     line = 771;
-                    result = Ops.CheckInitializedOrBuiltin((object)SE_Profile.False.CurrentValue, (ICallerContext)context, "False");
+                    result = Ops.CheckInitializedOrBuiltin((object)SE_Profile.False.CurrentValue, context, "False");
                     completed = true;
                     return result;
                 }
             }
             line = 773;
-            Ops.CallWithContext((ICallerContext)context, Ops.GetAttr((ICallerContext)context, Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol__confirmation_list)), new SymbolId(146)), (object)Ops.MakeTuple(new object[]{address, Ops.GetAttr((ICallerContext)context, confirmation_record, new SymbolId(symbol_confirmation_time))}));
+            Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__confirmation_list)), new SymbolId(146)), (object)Ops.MakeTuple(new object[]{address, Ops.GetAttr(context, confirmation_record, new SymbolId(symbol_confirmation_time))}));
             line = 774;
-            result = Ops.CheckInitializedOrBuiltin((object)SE_Profile.True.CurrentValue, (ICallerContext)context, "True");
+            result = Ops.CheckInitializedOrBuiltin((object)SE_Profile.True.CurrentValue, context, "True");
             completed = true;
         } finally {
-            if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\SE_Profile.py", line, "confirm_event", ref traceback_updated);
+            if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\SE_Profile.py", line, "confirm_event", ref traceback_updated);
         }
         return result;
     }
@@ -311,10 +311,10 @@ public partial class SE_Profile : IronPython.Compiler.CompiledModule {
         try {
             traceback_updated = false;
             line = 777;
-            result = Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_message_id));
+            result = Ops.GetAttr(context, self, new SymbolId(symbol_message_id));
             completed = true;
         } finally {
-            if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\SE_Profile.py", line, "get_id", ref traceback_updated);
+            if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\SE_Profile.py", line, "get_id", ref traceback_updated);
         }
         return result;
     }

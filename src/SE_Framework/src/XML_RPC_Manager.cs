@@ -190,10 +190,10 @@ public partial class XML_RPC_Manager : CompiledModule {
         time = Ops.Import(myModule__py, "time");
         Misc_Types = Ops.Import(myModule__py, "Misc_Types");
         Misc_Utilities = Ops.Import(myModule__py, "Misc_Utilities");
-        Ops.ImportStar((ICallerContext)myModule__py, "Misc_Constants");
+        Ops.ImportStar(myModule__py, "Misc_Constants");
         Configuration_Registry = Ops.Import(myModule__py, "Configuration_Registry");
-        XML_RPC_ManagerClass = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "XML_RPC_Manager",
-            Ops.MakeTuple(new object[] { Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(RPC_Manager, (ICallerContext)myModule__py, "RPC_Manager"), new SymbolId(symbol_RPC_Manager)) }),
+        XML_RPC_ManagerClass = Ops.MakeClass(myModule__py, (string)__name__, "XML_RPC_Manager",
+            Ops.MakeTuple(new object[] { Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(RPC_Manager, myModule__py, "RPC_Manager"), new SymbolId(symbol_RPC_Manager)) }),
             XML_RPC_ManagerClassDict(null, null));
     }
 

@@ -10,7 +10,7 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
         try {
             traced = false;
             line = 1309;
-            object unpacked = global::IronPython.Runtime.Operations.Ops.CallWithContext((global::IronPython.Runtime.Calls.ICallerContext)context, (object)global::IronPython.Runtime.Operations.Ops.GetAttr((global::IronPython.Runtime.Calls.ICallerContext)context, (object)global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(@struct, (global::IronPython.Runtime.Calls.ICallerContext)context, "struct"), new global::IronPython.Runtime.SymbolId(symbol_unpack)), (object)"<HB", (object)global::IronPython.Runtime.Operations.Ops.GetIndex(buffer, (object)global::IronPython.Runtime.Operations.Ops.MakeSlice(fyi, fyl, (object)null)));
+            object unpacked = global::IronPython.Runtime.Operations.Ops.CallWithContext(context, (object)global::IronPython.Runtime.Operations.Ops.GetAttr(context, (object)global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(@struct, context, "struct"), new global::IronPython.Runtime.SymbolId(symbol_unpack)), (object)"<HB", (object)global::IronPython.Runtime.Operations.Ops.GetIndex(buffer, (object)global::IronPython.Runtime.Operations.Ops.MakeSlice(fyi, fyl, (object)null)));
             expected = 2;
             values = new object[expected];
             enumerator = global::IronPython.Runtime.Operations.Ops.GetEnumeratorForUnpack(unpacked);
@@ -19,16 +19,16 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
             object startingAttribute = values[0];
             object startingTarget = self;
             if (self == (object)global::IronPython.Runtime.Uninitialized.instance) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(startingAttribute, startingTarget, new global::IronPython.Runtime.SymbolId(symbol_starting_attribute), (global::IronPython.Runtime.Calls.ICallerContext)context);
+            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(startingAttribute, startingTarget, new global::IronPython.Runtime.SymbolId(symbol_starting_attribute), context);
             object maxAttributes = values[1];
             object maxTarget = self;
             if (self == (object)global::IronPython.Runtime.Uninitialized.instance) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(maxAttributes, maxTarget, new global::IronPython.Runtime.SymbolId(symbol_max_attributes), (global::IronPython.Runtime.Calls.ICallerContext)context);
+            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(maxAttributes, maxTarget, new global::IronPython.Runtime.SymbolId(symbol_max_attributes), context);
             line = 1310;
             result = fyl;
             completed = true;
         } finally {
-            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack((global::IronPython.Runtime.Calls.ICallerContext)context, @"SE Framework\src\ZCL_Cluster.py", line, "extract", ref traced);
+            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(context, @"SE Framework\src\ZCL_Cluster.py", line, "extract", ref traced);
         }
         return result;
     }
@@ -40,10 +40,10 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
         try {
             traced = false;
             line = 1313;
-            result = global::IronPython.Runtime.Operations.Ops.CallWithContext((global::IronPython.Runtime.Calls.ICallerContext)context, (object)global::IronPython.Runtime.Operations.Ops.GetAttr((global::IronPython.Runtime.Calls.ICallerContext)context, (object)global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(@struct, (global::IronPython.Runtime.Calls.ICallerContext)context, "struct"), new global::IronPython.Runtime.SymbolId(symbol_pack)), (object)"<HB", (object)global::IronPython.Runtime.Operations.Ops.GetAttr((global::IronPython.Runtime.Calls.ICallerContext)context, self, new global::IronPython.Runtime.SymbolId(symbol_starting_attribute)), (object)global::IronPython.Runtime.Operations.Ops.GetAttr((global::IronPython.Runtime.Calls.ICallerContext)context, self, new global::IronPython.Runtime.SymbolId(symbol_max_attributes)));
+            result = global::IronPython.Runtime.Operations.Ops.CallWithContext(context, (object)global::IronPython.Runtime.Operations.Ops.GetAttr(context, (object)global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(@struct, context, "struct"), new global::IronPython.Runtime.SymbolId(symbol_pack)), (object)"<HB", (object)global::IronPython.Runtime.Operations.Ops.GetAttr(context, self, new global::IronPython.Runtime.SymbolId(symbol_starting_attribute)), (object)global::IronPython.Runtime.Operations.Ops.GetAttr(context, self, new global::IronPython.Runtime.SymbolId(symbol_max_attributes)));
             completed = true;
         } finally {
-            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack((global::IronPython.Runtime.Calls.ICallerContext)context, @"SE Framework\src\ZCL_Cluster.py", line, "export", ref traced);
+            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(context, @"SE Framework\src\ZCL_Cluster.py", line, "export", ref traced);
         }
         return result;
     }
@@ -58,16 +58,16 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
             object idValue = attribute_id;
             object idTarget = self;
             if (self == (object)global::IronPython.Runtime.Uninitialized.instance) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(idValue, idTarget, new global::IronPython.Runtime.SymbolId(symbol_attribute_id), (global::IronPython.Runtime.Calls.ICallerContext)context);
+            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(idValue, idTarget, new global::IronPython.Runtime.SymbolId(symbol_attribute_id), context);
             line = 1322;
             object typeValue = attribute_type;
             object typeTarget = self;
             if (self == (object)global::IronPython.Runtime.Uninitialized.instance) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(typeValue, typeTarget, new global::IronPython.Runtime.SymbolId(symbol_attribute_type), (global::IronPython.Runtime.Calls.ICallerContext)context);
+            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(typeValue, typeTarget, new global::IronPython.Runtime.SymbolId(symbol_attribute_type), context);
             result = null;
             completed = true;
         } finally {
-            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack((global::IronPython.Runtime.Calls.ICallerContext)context, @"SE Framework\src\ZCL_Cluster.py", line, "__init__", ref traced);
+            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(context, @"SE Framework\src\ZCL_Cluster.py", line, "__init__", ref traced);
         }
         return result;
     }
@@ -83,7 +83,7 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
         try {
             traced = false;
             line = 1325;
-            object unpacked = global::IronPython.Runtime.Operations.Ops.CallWithContext((global::IronPython.Runtime.Calls.ICallerContext)context, (object)global::IronPython.Runtime.Operations.Ops.GetAttr((global::IronPython.Runtime.Calls.ICallerContext)context, (object)global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(@struct, (global::IronPython.Runtime.Calls.ICallerContext)context, "struct"), new global::IronPython.Runtime.SymbolId(symbol_unpack)), (object)"<HB", (object)global::IronPython.Runtime.Operations.Ops.GetIndex(buffer, (object)global::IronPython.Runtime.Operations.Ops.MakeSlice(fyi, fyl, (object)null)));
+            object unpacked = global::IronPython.Runtime.Operations.Ops.CallWithContext(context, (object)global::IronPython.Runtime.Operations.Ops.GetAttr(context, (object)global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(@struct, context, "struct"), new global::IronPython.Runtime.SymbolId(symbol_unpack)), (object)"<HB", (object)global::IronPython.Runtime.Operations.Ops.GetIndex(buffer, (object)global::IronPython.Runtime.Operations.Ops.MakeSlice(fyi, fyl, (object)null)));
             expected = 2;
             values = new object[expected];
             enumerator = global::IronPython.Runtime.Operations.Ops.GetEnumeratorForUnpack(unpacked);
@@ -92,16 +92,16 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
             object attributeId = values[0];
             object idTarget = self;
             if (self == (object)global::IronPython.Runtime.Uninitialized.instance) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(attributeId, idTarget, new global::IronPython.Runtime.SymbolId(symbol_attribute_id), (global::IronPython.Runtime.Calls.ICallerContext)context);
+            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(attributeId, idTarget, new global::IronPython.Runtime.SymbolId(symbol_attribute_id), context);
             object attributeType = values[1];
             object typeTarget = self;
             if (self == (object)global::IronPython.Runtime.Uninitialized.instance) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(attributeType, typeTarget, new global::IronPython.Runtime.SymbolId(symbol_attribute_type), (global::IronPython.Runtime.Calls.ICallerContext)context);
+            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(attributeType, typeTarget, new global::IronPython.Runtime.SymbolId(symbol_attribute_type), context);
             line = 1326;
             result = fyl;
             completed = true;
         } finally {
-            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack((global::IronPython.Runtime.Calls.ICallerContext)context, @"SE Framework\src\ZCL_Cluster.py", line, "extract", ref traced);
+            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(context, @"SE Framework\src\ZCL_Cluster.py", line, "extract", ref traced);
         }
         return result;
     }
@@ -113,10 +113,10 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
         try {
             traced = false;
             line = 1329;
-            result = global::IronPython.Runtime.Operations.Ops.CallWithContext((global::IronPython.Runtime.Calls.ICallerContext)context, (object)global::IronPython.Runtime.Operations.Ops.GetAttr((global::IronPython.Runtime.Calls.ICallerContext)context, (object)global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(@struct, (global::IronPython.Runtime.Calls.ICallerContext)context, "struct"), new global::IronPython.Runtime.SymbolId(symbol_pack)), (object)"<HB", (object)global::IronPython.Runtime.Operations.Ops.GetAttr((global::IronPython.Runtime.Calls.ICallerContext)context, self, new global::IronPython.Runtime.SymbolId(symbol_attribute_id)), (object)global::IronPython.Runtime.Operations.Ops.GetAttr((global::IronPython.Runtime.Calls.ICallerContext)context, self, new global::IronPython.Runtime.SymbolId(symbol_attribute_type)));
+            result = global::IronPython.Runtime.Operations.Ops.CallWithContext(context, (object)global::IronPython.Runtime.Operations.Ops.GetAttr(context, (object)global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(@struct, context, "struct"), new global::IronPython.Runtime.SymbolId(symbol_pack)), (object)"<HB", (object)global::IronPython.Runtime.Operations.Ops.GetAttr(context, self, new global::IronPython.Runtime.SymbolId(symbol_attribute_id)), (object)global::IronPython.Runtime.Operations.Ops.GetAttr(context, self, new global::IronPython.Runtime.SymbolId(symbol_attribute_type)));
             completed = true;
         } finally {
-            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack((global::IronPython.Runtime.Calls.ICallerContext)context, @"SE Framework\src\ZCL_Cluster.py", line, "export", ref traced);
+            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(context, @"SE Framework\src\ZCL_Cluster.py", line, "export", ref traced);
         }
         return result;
     }
@@ -131,16 +131,16 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
             object commandValue = command_id;
             object commandTarget = self;
             if (self == (object)global::IronPython.Runtime.Uninitialized.instance) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(commandValue, commandTarget, new global::IronPython.Runtime.SymbolId(symbol_command_id), (global::IronPython.Runtime.Calls.ICallerContext)context);
+            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(commandValue, commandTarget, new global::IronPython.Runtime.SymbolId(symbol_command_id), context);
             line = 1338;
             object statusValue = status;
             object statusTarget = self;
             if (self == (object)global::IronPython.Runtime.Uninitialized.instance) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(statusValue, statusTarget, new global::IronPython.Runtime.SymbolId(symbol_status), (global::IronPython.Runtime.Calls.ICallerContext)context);
+            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(statusValue, statusTarget, new global::IronPython.Runtime.SymbolId(symbol_status), context);
             result = null;
             completed = true;
         } finally {
-            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack((global::IronPython.Runtime.Calls.ICallerContext)context, @"SE Framework\src\ZCL_Cluster.py", line, "__init__", ref traced);
+            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(context, @"SE Framework\src\ZCL_Cluster.py", line, "__init__", ref traced);
         }
         return result;
     }
@@ -156,7 +156,7 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
         try {
             traced = false;
             line = 1341;
-            object unpacked = global::IronPython.Runtime.Operations.Ops.CallWithContext((global::IronPython.Runtime.Calls.ICallerContext)context, (object)global::IronPython.Runtime.Operations.Ops.GetAttr((global::IronPython.Runtime.Calls.ICallerContext)context, (object)global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(@struct, (global::IronPython.Runtime.Calls.ICallerContext)context, "struct"), new global::IronPython.Runtime.SymbolId(symbol_unpack)), (object)"<BB", (object)global::IronPython.Runtime.Operations.Ops.GetIndex(buffer, (object)global::IronPython.Runtime.Operations.Ops.MakeSlice(fyi, fyk, (object)null)));
+            object unpacked = global::IronPython.Runtime.Operations.Ops.CallWithContext(context, (object)global::IronPython.Runtime.Operations.Ops.GetAttr(context, (object)global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(@struct, context, "struct"), new global::IronPython.Runtime.SymbolId(symbol_unpack)), (object)"<BB", (object)global::IronPython.Runtime.Operations.Ops.GetIndex(buffer, (object)global::IronPython.Runtime.Operations.Ops.MakeSlice(fyi, fyk, (object)null)));
             expected = 2;
             values = new object[expected];
             enumerator = global::IronPython.Runtime.Operations.Ops.GetEnumeratorForUnpack(unpacked);
@@ -165,16 +165,16 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
             object commandId = values[0];
             object commandTarget = self;
             if (self == (object)global::IronPython.Runtime.Uninitialized.instance) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(commandId, commandTarget, new global::IronPython.Runtime.SymbolId(symbol_command_id), (global::IronPython.Runtime.Calls.ICallerContext)context);
+            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(commandId, commandTarget, new global::IronPython.Runtime.SymbolId(symbol_command_id), context);
             object statusValue = values[1];
             object statusTarget = self;
             if (self == (object)global::IronPython.Runtime.Uninitialized.instance) global::IronPython.Runtime.Operations.Ops.ThrowUnboundLocalError("self");
-            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(statusValue, statusTarget, new global::IronPython.Runtime.SymbolId(symbol_status), (global::IronPython.Runtime.Calls.ICallerContext)context);
+            global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(statusValue, statusTarget, new global::IronPython.Runtime.SymbolId(symbol_status), context);
             line = 1342;
             result = fyk;
             completed = true;
         } finally {
-            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack((global::IronPython.Runtime.Calls.ICallerContext)context, @"SE Framework\src\ZCL_Cluster.py", line, "extract", ref traced);
+            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(context, @"SE Framework\src\ZCL_Cluster.py", line, "extract", ref traced);
         }
         return result;
     }
@@ -186,10 +186,10 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
         try {
             traced = false;
             line = 1345;
-            result = global::IronPython.Runtime.Operations.Ops.CallWithContext((global::IronPython.Runtime.Calls.ICallerContext)context, (object)global::IronPython.Runtime.Operations.Ops.GetAttr((global::IronPython.Runtime.Calls.ICallerContext)context, (object)global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(@struct, (global::IronPython.Runtime.Calls.ICallerContext)context, "struct"), new global::IronPython.Runtime.SymbolId(symbol_pack)), (object)"<BB", (object)global::IronPython.Runtime.Operations.Ops.GetAttr((global::IronPython.Runtime.Calls.ICallerContext)context, self, new global::IronPython.Runtime.SymbolId(symbol_command_id)), (object)global::IronPython.Runtime.Operations.Ops.GetAttr((global::IronPython.Runtime.Calls.ICallerContext)context, self, new global::IronPython.Runtime.SymbolId(symbol_status)));
+            result = global::IronPython.Runtime.Operations.Ops.CallWithContext(context, (object)global::IronPython.Runtime.Operations.Ops.GetAttr(context, (object)global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(@struct, context, "struct"), new global::IronPython.Runtime.SymbolId(symbol_pack)), (object)"<BB", (object)global::IronPython.Runtime.Operations.Ops.GetAttr(context, self, new global::IronPython.Runtime.SymbolId(symbol_command_id)), (object)global::IronPython.Runtime.Operations.Ops.GetAttr(context, self, new global::IronPython.Runtime.SymbolId(symbol_status)));
             completed = true;
         } finally {
-            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack((global::IronPython.Runtime.Calls.ICallerContext)context, @"SE Framework\src\ZCL_Cluster.py", line, "export", ref traced);
+            if (!completed) global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(context, @"SE Framework\src\ZCL_Cluster.py", line, "export", ref traced);
         }
         return result;
     }

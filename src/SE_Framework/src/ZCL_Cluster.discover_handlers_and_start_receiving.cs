@@ -6,7 +6,7 @@ using IronPython.Runtime.Operations;
 public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
     
     public static object discover_attributes_handler(FunctionEnvironmentNDictionary environment, object self, object frame, object conversation) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool err=false;
         int line=737;
         bool completed = false;
@@ -93,7 +93,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
     }
     
     public static object discover_attributes_response_handler(FunctionEnvironmentNDictionary environment, object self, object frame, object conversation) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool err=false;
         int line=772;
         bool completed = false;
@@ -112,7 +112,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
     }
     
     public static object send_default_response(FunctionEnvironmentNDictionary environment, object self, object frame, object status) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool err=false;
         int line=778;
         bool completed = false;
@@ -128,7 +128,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
     }
     
     public static object start_receiving_reports(FunctionEnvironmentNDictionary environment, object self, object addr_extended, object endpoint_id, object record_list, object manufacturer_code, object main_callback, object report_callback, object main_error_callback, object main_extra_data) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool err=false;
         int line=789;
         bool completed = false;

@@ -8,7 +8,7 @@ using IronPython.Runtime.Operations;
 /// </summary>
 public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
     public static object handle_frame(FunctionEnvironmentNDictionary environment, object self, object frame, object conversation) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackUpdated = false;
         int line = 170;
         bool completed = false;

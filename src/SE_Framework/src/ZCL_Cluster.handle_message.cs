@@ -1,6 +1,6 @@
 public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
     public static object handle_message(IronPython.Runtime.Calls.FunctionEnvironmentNDictionary environment, object self, object frame) {
-        IronPython.Runtime.Calls.ICallerContext context = (IronPython.Runtime.Calls.ICallerContext)environment;
+        IronPython.Runtime.Calls.ICallerContext context = environment;
         bool tracebackFlag = false;
         int line = 0;
         bool returned = false;

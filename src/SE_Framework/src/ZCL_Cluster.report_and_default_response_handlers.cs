@@ -6,7 +6,7 @@ using IronPython.Runtime.Operations;
 public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
 
     public static object report_attributes_handler(FunctionEnvironmentNDictionary a, object self, object frame, object conversation) {
-        ICallerContext context = (ICallerContext)a;
+        ICallerContext context = a;
         bool traceBackUpdated = false;
         int line = 680;
         bool completed = false;
@@ -84,7 +84,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
     }
 
     public static object default_response_handler(FunctionEnvironmentNDictionary a, object self, object frame, object conversation) {
-        ICallerContext context = (ICallerContext)a;
+        ICallerContext context = a;
         bool traceBackUpdated = false;
         int line = 712;
         bool completed = false;

@@ -14,19 +14,19 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         try {
             tb = false;
             rel_j = 1198;
-            object status = Ops.CallWithContext((ICallerContext)fe, (object)Ops.CheckInitializedOrBuiltin((object)ord.CurrentValue, (ICallerContext)fe, "ord"), (object)Ops.GetIndex(buffer, fyi));
+            object status = Ops.CallWithContext(fe, (object)Ops.CheckInitializedOrBuiltin((object)ord.CurrentValue, fe, "ord"), (object)Ops.GetIndex(buffer, fyi));
             object statusOwner = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(status, statusOwner, new SymbolId(symbol_status), (ICallerContext)fe);
+            Ops.SetAttrStackHelper(status, statusOwner, new SymbolId(symbol_status), fe);
             rel_j = 1199;
-            if (Ops.EqualRetBool((object)Ops.GetAttr(fe, self, new SymbolId(symbol_status)), (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(ZCL_Status, (ICallerContext)fe, "ZCL_Status"), new SymbolId(symbol_SUCCESS)))) {
+            if (Ops.EqualRetBool((object)Ops.GetAttr(fe, self, new SymbolId(symbol_status)), (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(ZCL_Status, fe, "ZCL_Status"), new SymbolId(symbol_SUCCESS)))) {
                 rel_j = 1201;
-                consumed = Ops.CallWithContext((ICallerContext)fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(AttributeReportingConfigurationRecord, (ICallerContext)fe, "AttributeReportingConfigurationRecord"), new SymbolId(symbol_extract)), self, (object)Ops.GetIndex(buffer, (object)Ops.MakeSlice(fyj, (object)null, (object)null)));
+                consumed = Ops.CallWithContext(fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(AttributeReportingConfigurationRecord, fe, "AttributeReportingConfigurationRecord"), new SymbolId(symbol_extract)), self, (object)Ops.GetIndex(buffer, (object)Ops.MakeSlice(fyj, (object)null, (object)null)));
                 rel_j = 1202;
                 result = Ops.Add(consumed, fyj);
             } else {
                 rel_j = 1205;
-                object unpacked = Ops.CallWithContext((ICallerContext)fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(@struct, (ICallerContext)fe, "struct"), new SymbolId(symbol_unpack)), (object)"<BH", (object)Ops.GetIndex(buffer, (object)Ops.MakeSlice(fyj, fym, (object)null)));
+                object unpacked = Ops.CallWithContext(fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(@struct, fe, "struct"), new SymbolId(symbol_unpack)), (object)"<BH", (object)Ops.GetIndex(buffer, (object)Ops.MakeSlice(fyj, fym, (object)null)));
                 int expected = 2;
                 object[] values = new object[expected];
                 IEnumerator enumerator = Ops.GetEnumeratorForUnpack(unpacked);
@@ -35,16 +35,16 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
                 object direction = values[0];
                 object directionOwner = self;
                 if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                Ops.SetAttrStackHelper(direction, directionOwner, new SymbolId(symbol_direction), (ICallerContext)fe);
+                Ops.SetAttrStackHelper(direction, directionOwner, new SymbolId(symbol_direction), fe);
                 object attributeId = values[1];
                 object attributeOwner = self;
                 if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                Ops.SetAttrStackHelper(attributeId, attributeOwner, new SymbolId(symbol_attribute_id), (ICallerContext)fe);
+                Ops.SetAttrStackHelper(attributeId, attributeOwner, new SymbolId(symbol_attribute_id), fe);
                 rel_j = 1206;
                 result = fym;
             }
             fp = true;
-        } finally { if (!fp) Ops.UpdateTraceBack((ICallerContext)fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "extract", ref tb); }
+        } finally { if (!fp) Ops.UpdateTraceBack(fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "extract", ref tb); }
         return result;
     }
 
@@ -57,19 +57,19 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         try {
             tb = false;
             rel_j = 1209;
-            data = Ops.CallWithContext((ICallerContext)fe, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, (ICallerContext)fe, "chr"), (object)Ops.GetAttr(fe, self, new SymbolId(symbol_status)));
+            data = Ops.CallWithContext(fe, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, fe, "chr"), (object)Ops.GetAttr(fe, self, new SymbolId(symbol_status)));
             rel_j = 1210;
-            if (Ops.EqualRetBool((object)Ops.GetAttr(fe, self, new SymbolId(symbol_status)), (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(ZCL_Status, (ICallerContext)fe, "ZCL_Status"), new SymbolId(symbol_SUCCESS)))) {
+            if (Ops.EqualRetBool((object)Ops.GetAttr(fe, self, new SymbolId(symbol_status)), (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(ZCL_Status, fe, "ZCL_Status"), new SymbolId(symbol_SUCCESS)))) {
                 rel_j = 1212;
-                data = Ops.InPlaceAdd(data, (object)Ops.CallWithContext((ICallerContext)fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(AttributeReportingConfigurationRecord, (ICallerContext)fe, "AttributeReportingConfigurationRecord"), new SymbolId(symbol_export)), self));
+                data = Ops.InPlaceAdd(data, (object)Ops.CallWithContext(fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(AttributeReportingConfigurationRecord, fe, "AttributeReportingConfigurationRecord"), new SymbolId(symbol_export)), self));
             } else {
                 rel_j = 1215;
-                data = Ops.InPlaceAdd(data, (object)Ops.CallWithContext((ICallerContext)fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(@struct, (ICallerContext)fe, "struct"), new SymbolId(symbol_pack)), (object)"<BH", (object)Ops.GetAttr(fe, self, new SymbolId(symbol_direction)), (object)Ops.GetAttr(fe, self, new SymbolId(symbol_attribute_id))));
+                data = Ops.InPlaceAdd(data, (object)Ops.CallWithContext(fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(@struct, fe, "struct"), new SymbolId(symbol_pack)), (object)"<BH", (object)Ops.GetAttr(fe, self, new SymbolId(symbol_direction)), (object)Ops.GetAttr(fe, self, new SymbolId(symbol_attribute_id))));
             }
             rel_j = 1216;
             result = data;
             fp = true;
-        } finally { if (!fp) Ops.UpdateTraceBack((ICallerContext)fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "export", ref tb); }
+        } finally { if (!fp) Ops.UpdateTraceBack(fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "export", ref tb); }
         return result;
     }
 
@@ -84,20 +84,20 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
             object statusValue = status;
             object statusOwner = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(statusValue, statusOwner, new SymbolId(symbol_status), (ICallerContext)fe);
+            Ops.SetAttrStackHelper(statusValue, statusOwner, new SymbolId(symbol_status), fe);
             rel_j = 1231;
             object directionValue = direction;
             object directionOwner = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(directionValue, directionOwner, new SymbolId(symbol_direction), (ICallerContext)fe);
+            Ops.SetAttrStackHelper(directionValue, directionOwner, new SymbolId(symbol_direction), fe);
             rel_j = 1232;
             object attributeValue = attribute_id;
             object attributeOwner = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(attributeValue, attributeOwner, new SymbolId(symbol_attribute_id), (ICallerContext)fe);
+            Ops.SetAttrStackHelper(attributeValue, attributeOwner, new SymbolId(symbol_attribute_id), fe);
             result = null;
             fp = true;
-        } finally { if (!fp) Ops.UpdateTraceBack((ICallerContext)fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "__init__", ref tb); }
+        } finally { if (!fp) Ops.UpdateTraceBack(fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "__init__", ref tb); }
         return result;
     }
 
@@ -115,7 +115,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
             fp = false;
             tb = false;
             rel_j = 1235;
-            object unpacked = Ops.CallWithContext((ICallerContext)fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(@struct, (ICallerContext)fe, "struct"), new SymbolId(symbol_unpack)), (object)"<BBH", (object)Ops.GetIndex(buffer, (object)Ops.MakeSlice(fyi, fym, (object)null)));
+            object unpacked = Ops.CallWithContext(fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(@struct, fe, "struct"), new SymbolId(symbol_unpack)), (object)"<BBH", (object)Ops.GetIndex(buffer, (object)Ops.MakeSlice(fyi, fym, (object)null)));
             expected = 3;
             values = new object[expected];
             enumerator = Ops.GetEnumeratorForUnpack(unpacked);
@@ -124,19 +124,19 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
             object status = values[0];
             object statusOwner = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(status, statusOwner, new SymbolId(symbol_status), (ICallerContext)fe);
+            Ops.SetAttrStackHelper(status, statusOwner, new SymbolId(symbol_status), fe);
             object direction = values[1];
             object directionOwner = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(direction, directionOwner, new SymbolId(symbol_direction), (ICallerContext)fe);
+            Ops.SetAttrStackHelper(direction, directionOwner, new SymbolId(symbol_direction), fe);
             object attributeId = values[2];
             object attributeOwner = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(attributeId, attributeOwner, new SymbolId(symbol_attribute_id), (ICallerContext)fe);
+            Ops.SetAttrStackHelper(attributeId, attributeOwner, new SymbolId(symbol_attribute_id), fe);
             rel_j = 1236;
             result = fym;
             fp = true;
-        } finally { if (!fp) Ops.UpdateTraceBack((ICallerContext)fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "extract", ref tb); }
+        } finally { if (!fp) Ops.UpdateTraceBack(fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "extract", ref tb); }
         return result;
     }
 
@@ -148,9 +148,9 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         try {
             tb = false;
             rel_j = 1239;
-            data = Ops.CallWithContext((ICallerContext)fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(@struct, (ICallerContext)fe, "struct"), new SymbolId(symbol_pack)), (object)"<BBH", (object)Ops.GetAttr(fe, self, new SymbolId(symbol_status)), (object)Ops.GetAttr(fe, self, new SymbolId(symbol_direction)), (object)Ops.GetAttr(fe, self, new SymbolId(symbol_attribute_id)));
+            data = Ops.CallWithContext(fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(@struct, fe, "struct"), new SymbolId(symbol_pack)), (object)"<BBH", (object)Ops.GetAttr(fe, self, new SymbolId(symbol_status)), (object)Ops.GetAttr(fe, self, new SymbolId(symbol_direction)), (object)Ops.GetAttr(fe, self, new SymbolId(symbol_attribute_id)));
             fp = true;
-        } finally { if (!fp) Ops.UpdateTraceBack((ICallerContext)fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "export", ref tb); }
+        } finally { if (!fp) Ops.UpdateTraceBack(fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "export", ref tb); }
         return data;
     }
 
@@ -170,7 +170,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
             rel_j = 1250;
             retval = Ops.MakeDict(0);
             rel_j = 1251;
-            items = Ops.GetEnumeratorForIteration((object)Ops.CallWithContext((ICallerContext)fe, (object)Ops.GetAttr(fe, (object)Ops.GetAttr(fe, self, new SymbolId(49)), new SymbolId(140))));
+            items = Ops.GetEnumeratorForIteration((object)Ops.CallWithContext(fe, (object)Ops.GetAttr(fe, (object)Ops.GetAttr(fe, self, new SymbolId(49)), new SymbolId(140))));
             while (items.MoveNext()) {
                 object item = items.Current;
                 expected = 2;
@@ -201,7 +201,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
             rel_j = 1255;
             result = retval;
             fp = true;
-        } finally { if (!fp) Ops.UpdateTraceBack((ICallerContext)fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "get_attr_dict", ref tb); }
+        } finally { if (!fp) Ops.UpdateTraceBack(fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "get_attr_dict", ref tb); }
         return result;
     }
 
@@ -222,7 +222,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
             rel_j = 1267;
             retval = Ops.MakeDict(0);
             rel_j = 1268;
-            if (Ops.NotEqualRetBool((object)Ops.GetAttr(fe, self, new SymbolId(symbol_status)), (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(ZCL_Status, (ICallerContext)fe, "ZCL_Status"), new SymbolId(symbol_SUCCESS)))) {
+            if (Ops.NotEqualRetBool((object)Ops.GetAttr(fe, self, new SymbolId(symbol_status)), (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(ZCL_Status, fe, "ZCL_Status"), new SymbolId(symbol_SUCCESS)))) {
                 rel_j = 1269;
                 object status = Ops.GetAttr(fe, self, new SymbolId(symbol_status));
                 object statusDict = retval;
@@ -235,7 +235,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
                 Ops.SetIndexStackHelper(attributeId, attributeDict, (object)"attribute_id");
             } else {
                 rel_j = 1271;
-                if (Ops.EqualRetBool((object)Ops.GetAttr(fe, self, new SymbolId(symbol_direction)), (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(ZCL_Misc, (ICallerContext)fe, "ZCL_Misc"), new SymbolId(symbol_REPORTING_DIRECTION_RECEIVING)))) {
+                if (Ops.EqualRetBool((object)Ops.GetAttr(fe, self, new SymbolId(symbol_direction)), (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(ZCL_Misc, fe, "ZCL_Misc"), new SymbolId(symbol_REPORTING_DIRECTION_RECEIVING)))) {
                     rel_j = 1273;
                     object status = Ops.GetAttr(fe, self, new SymbolId(symbol_status));
                     object statusDict = retval;
@@ -253,7 +253,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
                     Ops.SetIndexStackHelper(timeout, timeoutDict, (object)"timeout");
                 } else {
                     rel_j = 1277;
-                    items = Ops.GetEnumeratorForIteration((object)Ops.CallWithContext((ICallerContext)fe, (object)Ops.GetAttr(fe, (object)Ops.GetAttr(fe, self, new SymbolId(49)), new SymbolId(140))));
+                    items = Ops.GetEnumeratorForIteration((object)Ops.CallWithContext(fe, (object)Ops.GetAttr(fe, (object)Ops.GetAttr(fe, self, new SymbolId(49)), new SymbolId(140))));
                     while (items.MoveNext()) {
                         object item = items.Current;
                         expected = 2;
@@ -289,7 +289,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
             rel_j = 1281;
             result = retval;
             fp = true;
-        } finally { if (!fp) Ops.UpdateTraceBack((ICallerContext)fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "get_attr_dict", ref tb); }
+        } finally { if (!fp) Ops.UpdateTraceBack(fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "get_attr_dict", ref tb); }
         return result;
     }
 
@@ -304,15 +304,15 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
             object directionValue = direction;
             object directionOwner = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(directionValue, directionOwner, new SymbolId(symbol_direction), (ICallerContext)fe);
+            Ops.SetAttrStackHelper(directionValue, directionOwner, new SymbolId(symbol_direction), fe);
             rel_j = 1290;
             object attributeValue = attribute_id;
             object attributeOwner = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(attributeValue, attributeOwner, new SymbolId(symbol_attribute_id), (ICallerContext)fe);
+            Ops.SetAttrStackHelper(attributeValue, attributeOwner, new SymbolId(symbol_attribute_id), fe);
             result = null;
             fp = true;
-        } finally { if (!fp) Ops.UpdateTraceBack((ICallerContext)fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "__init__", ref tb); }
+        } finally { if (!fp) Ops.UpdateTraceBack(fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "__init__", ref tb); }
         return result;
     }
 
@@ -330,7 +330,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
             fp = false;
             tb = false;
             rel_j = 1293;
-            object unpacked = Ops.CallWithContext((ICallerContext)fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(@struct, (ICallerContext)fe, "struct"), new SymbolId(symbol_unpack)), (object)"<BH", (object)Ops.GetIndex(buffer, (object)Ops.MakeSlice(fyi, fyl, (object)null)));
+            object unpacked = Ops.CallWithContext(fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(@struct, fe, "struct"), new SymbolId(symbol_unpack)), (object)"<BH", (object)Ops.GetIndex(buffer, (object)Ops.MakeSlice(fyi, fyl, (object)null)));
             expected = 2;
             values = new object[expected];
             enumerator = Ops.GetEnumeratorForUnpack(unpacked);
@@ -339,15 +339,15 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
             object direction = values[0];
             object directionOwner = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(direction, directionOwner, new SymbolId(symbol_direction), (ICallerContext)fe);
+            Ops.SetAttrStackHelper(direction, directionOwner, new SymbolId(symbol_direction), fe);
             object attributeId = values[1];
             object attributeOwner = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(attributeId, attributeOwner, new SymbolId(symbol_attribute_id), (ICallerContext)fe);
+            Ops.SetAttrStackHelper(attributeId, attributeOwner, new SymbolId(symbol_attribute_id), fe);
             rel_j = 1294;
             result = fyl;
             fp = true;
-        } finally { if (!fp) Ops.UpdateTraceBack((ICallerContext)fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "extract", ref tb); }
+        } finally { if (!fp) Ops.UpdateTraceBack(fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "extract", ref tb); }
         return result;
     }
 
@@ -359,9 +359,9 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         try {
             tb = false;
             rel_j = 1297;
-            data = Ops.CallWithContext((ICallerContext)fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(@struct, (ICallerContext)fe, "struct"), new SymbolId(symbol_pack)), (object)"<BH", (object)Ops.GetAttr(fe, self, new SymbolId(symbol_direction)), (object)Ops.GetAttr(fe, self, new SymbolId(symbol_attribute_id)));
+            data = Ops.CallWithContext(fe, (object)Ops.GetAttr(fe, (object)Ops.CheckInitializedOrBuiltin(@struct, fe, "struct"), new SymbolId(symbol_pack)), (object)"<BH", (object)Ops.GetAttr(fe, self, new SymbolId(symbol_direction)), (object)Ops.GetAttr(fe, self, new SymbolId(symbol_attribute_id)));
             fp = true;
-        } finally { if (!fp) Ops.UpdateTraceBack((ICallerContext)fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "export", ref tb); }
+        } finally { if (!fp) Ops.UpdateTraceBack(fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "export", ref tb); }
         return data;
     }
 
@@ -376,15 +376,15 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
             object startValue = starting_attribute;
             object startOwner = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(startValue, startOwner, new SymbolId(symbol_starting_attribute), (ICallerContext)fe);
+            Ops.SetAttrStackHelper(startValue, startOwner, new SymbolId(symbol_starting_attribute), fe);
             rel_j = 1306;
             object maxValue = max_attributes;
             object maxOwner = self;
             if (self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(maxValue, maxOwner, new SymbolId(symbol_max_attributes), (ICallerContext)fe);
+            Ops.SetAttrStackHelper(maxValue, maxOwner, new SymbolId(symbol_max_attributes), fe);
             result = null;
             fp = true;
-        } finally { if (!fp) Ops.UpdateTraceBack((ICallerContext)fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "__init__", ref tb); }
+        } finally { if (!fp) Ops.UpdateTraceBack(fe, @"SE Framework\src\ZCL_Cluster.py", rel_j, "__init__", ref tb); }
         return result;
     }
 

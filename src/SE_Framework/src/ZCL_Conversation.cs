@@ -56,7 +56,7 @@ public partial class ZCL_Conversation : CompiledModule {
 		Conversation = Ops.Import(myModule__py, "Conversation");
 		ZCL_Frame = Ops.Import(myModule__py, "ZCL_Frame");
 		ZCL_Types = Ops.Import(myModule__py, "ZCL_Types");
-		ICallerContext module = (ICallerContext)myModule__py;
+		ICallerContext module = myModule__py;
 		Ops.ImportStar(module, "ZCL_Constants");
 		ZCL_Cluster = Ops.Import(myModule__py, "ZCL_Cluster");
 		Misc_Utilities = Ops.Import(myModule__py, "Misc_Utilities");

@@ -80,16 +80,16 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
     public override void Initialize() {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
-        Ops.ImportStar((ICallerContext)myModule__py, "ZCL_Constants");
+        Ops.ImportStar(myModule__py, "ZCL_Constants");
         Endpoint = Ops.Import(myModule__py, "Endpoint");
         ZCL_Frame = Ops.Import(myModule__py, "ZCL_Frame");
         ZCL_Cluster = Ops.Import(myModule__py, "ZCL_Cluster");
         select = Ops.Import(myModule__py, "select");
         socket = Ops.Import(myModule__py, "socket");
-        gfr = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "ZCL_Endpoint", Ops.MakeTuple(new object[] {Ops.GetAttr((ICallerContext)myModule__py, Ops.CheckInitializedOrBuiltin(Endpoint, (ICallerContext)myModule__py, "Endpoint"), new SymbolId(symbol_Endpoint))}), ZCL_EndpointClassDict(null, null));
+        gfr = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Endpoint", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Endpoint, myModule__py, "Endpoint"), new SymbolId(symbol_Endpoint))}), ZCL_EndpointClassDict(null, null));
     }
     public static object handle_message(FunctionEnvironment8Dictionary environment, object self, object payload, object source_address) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackState = false;
         int line = 0;
         bool completed = false;
@@ -199,7 +199,7 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
         return null;
     }
     public static object _default_response_helper(FunctionEnvironment8Dictionary environment, object self, object frame) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackState = false;
         int line = 0;
         bool completed = false;
@@ -240,7 +240,7 @@ public partial class ZCL_Endpoint : IronPython.Compiler.CompiledModule {
         return null;
     }
     public static object send_default_response(FunctionEnvironment8Dictionary environment, object self, object frame, object status) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackState = false;
         int line = 0;
         bool completed = false;

@@ -47,7 +47,7 @@ public partial class ZCL_Frame : IronPython.Compiler.CompiledModule {
         __doc__.CurrentValue = null;
         __version__ = "1.0.0";
         @struct = Ops.Import(myModule__py, "struct");
-        ZCL_FrameClass = Ops.MakeClass((ICallerContext)myModule__py, (string)__name__, "ZCL_Frame", Ops.MakeTuple(new object[] { }), ZCL_FrameClassDict(null, null));
+        ZCL_FrameClass = Ops.MakeClass(myModule__py, (string)__name__, "ZCL_Frame", Ops.MakeTuple(new object[] { }), ZCL_FrameClassDict(null, null));
     }
 
     public static object FrameInit(FunctionEnvironment4Dictionary context, object self, object buffer, object address) {
@@ -63,92 +63,92 @@ public partial class ZCL_Frame : IronPython.Compiler.CompiledModule {
             object addressValue = address;
             object addressOwner = self;
             if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(addressValue, addressOwner, new SymbolId(symbol_address), (ICallerContext)context);
+            Ops.SetAttrStackHelper(addressValue, addressOwner, new SymbolId(symbol_address), context);
             line = 32;
             line = 33;
             if (Ops.IsRetBool(buffer, (object)null)) {
                 line = 34;
-                buffer = Ops.Add((object)Ops.Add((object)Ops.CallWithContext((ICallerContext)context, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, (ICallerContext)context, "chr"), Int0), (object)Ops.CallWithContext((ICallerContext)context, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, (ICallerContext)context, "chr"), Int0)), (object)Ops.CallWithContext((ICallerContext)context, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, (ICallerContext)context, "chr"), Int0));
+                buffer = Ops.Add((object)Ops.Add((object)Ops.CallWithContext(context, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, context, "chr"), Int0), (object)Ops.CallWithContext(context, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, context, "chr"), Int0)), (object)Ops.CallWithContext(context, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, context, "chr"), Int0));
             }
             line = 35;
-            frameControl = Ops.CallWithContext((ICallerContext)context, (object)Ops.CheckInitializedOrBuiltin((object)ord.CurrentValue, (ICallerContext)context, "ord"), (object)Ops.GetIndex(buffer, Int0));
+            frameControl = Ops.CallWithContext(context, (object)Ops.CheckInitializedOrBuiltin((object)ord.CurrentValue, context, "ord"), (object)Ops.GetIndex(buffer, Int0));
             line = 36;
             object frameType = Ops.BitwiseAnd(frameControl, Int3);
             object frameTypeOwner = self;
             if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(frameType, frameTypeOwner, new SymbolId(symbol_frame_type), (ICallerContext)context);
+            Ops.SetAttrStackHelper(frameType, frameTypeOwner, new SymbolId(symbol_frame_type), context);
             line = 37;
             line = 38;
             object manufacturerSpecific = Ops.BitwiseAnd((object)Ops.RightShift(frameControl, Int2), Int1);
             object manufacturerSpecificOwner = self;
             if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(manufacturerSpecific, manufacturerSpecificOwner, new SymbolId(symbol_manufacturer_specific), (ICallerContext)context);
+            Ops.SetAttrStackHelper(manufacturerSpecific, manufacturerSpecificOwner, new SymbolId(symbol_manufacturer_specific), context);
             line = 39;
             line = 40;
             object direction = Ops.BitwiseAnd((object)Ops.RightShift(frameControl, Int3), Int1);
             object directionOwner = self;
             if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(direction, directionOwner, new SymbolId(symbol_direction), (ICallerContext)context);
+            Ops.SetAttrStackHelper(direction, directionOwner, new SymbolId(symbol_direction), context);
             line = 41;
             line = 42;
             object disableDefaultResponse = Ops.BitwiseAnd((object)Ops.RightShift(frameControl, Int4), Int1);
             object disableDefaultResponseOwner = self;
             if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(disableDefaultResponse, disableDefaultResponseOwner, new SymbolId(symbol_disable_default_response), (ICallerContext)context);
+            Ops.SetAttrStackHelper(disableDefaultResponse, disableDefaultResponseOwner, new SymbolId(symbol_disable_default_response), context);
             line = 43;
             line = 44;
-            if (Ops.IsTrue((object)Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_manufacturer_specific)))) {
+            if (Ops.IsTrue((object)Ops.GetAttr(context, self, new SymbolId(symbol_manufacturer_specific)))) {
                 line = 45;
-                object manufacturerCode = Ops.GetIndex((object)Ops.CallWithContext((ICallerContext)context, (object)Ops.GetAttr((ICallerContext)context, (object)Ops.CheckInitializedOrBuiltin(@struct, (ICallerContext)context, "struct"), new SymbolId(symbol_unpack)), (object)"<H", (object)Ops.GetIndex(buffer, (object)Ops.MakeSlice(Int1, Int3, (object)null))), Int0);
+                object manufacturerCode = Ops.GetIndex((object)Ops.CallWithContext(context, (object)Ops.GetAttr(context, (object)Ops.CheckInitializedOrBuiltin(@struct, context, "struct"), new SymbolId(symbol_unpack)), (object)"<H", (object)Ops.GetIndex(buffer, (object)Ops.MakeSlice(Int1, Int3, (object)null))), Int0);
                 object manufacturerCodeOwner = self;
                 if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                Ops.SetAttrStackHelper(manufacturerCode, manufacturerCodeOwner, new SymbolId(symbol_manufacturer_code), (ICallerContext)context);
+                Ops.SetAttrStackHelper(manufacturerCode, manufacturerCodeOwner, new SymbolId(symbol_manufacturer_code), context);
                 line = 46;
                 line = 47;
-                object sequenceNumber = Ops.CallWithContext((ICallerContext)context, (object)Ops.CheckInitializedOrBuiltin((object)ord.CurrentValue, (ICallerContext)context, "ord"), (object)Ops.GetIndex(buffer, Int3));
+                object sequenceNumber = Ops.CallWithContext(context, (object)Ops.CheckInitializedOrBuiltin((object)ord.CurrentValue, context, "ord"), (object)Ops.GetIndex(buffer, Int3));
                 object sequenceNumberOwner = self;
                 if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                Ops.SetAttrStackHelper(sequenceNumber, sequenceNumberOwner, new SymbolId(symbol_transaction_sequence_number), (ICallerContext)context);
+                Ops.SetAttrStackHelper(sequenceNumber, sequenceNumberOwner, new SymbolId(symbol_transaction_sequence_number), context);
                 line = 48;
                 line = 49;
-                object commandIdentifier = Ops.CallWithContext((ICallerContext)context, (object)Ops.CheckInitializedOrBuiltin((object)ord.CurrentValue, (ICallerContext)context, "ord"), (object)Ops.GetIndex(buffer, Int4));
+                object commandIdentifier = Ops.CallWithContext(context, (object)Ops.CheckInitializedOrBuiltin((object)ord.CurrentValue, context, "ord"), (object)Ops.GetIndex(buffer, Int4));
                 object commandIdentifierOwner = self;
                 if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                Ops.SetAttrStackHelper(commandIdentifier, commandIdentifierOwner, new SymbolId(symbol_command_identifier), (ICallerContext)context);
+                Ops.SetAttrStackHelper(commandIdentifier, commandIdentifierOwner, new SymbolId(symbol_command_identifier), context);
                 line = 50;
                 line = 51;
                 object payload = Ops.GetIndex(buffer, (object)Ops.MakeSlice(Int5, (object)null, (object)null));
                 object payloadOwner = self;
                 if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                Ops.SetAttrStackHelper(payload, payloadOwner, new SymbolId(symbol_payload), (ICallerContext)context);
+                Ops.SetAttrStackHelper(payload, payloadOwner, new SymbolId(symbol_payload), context);
                 line = 52;
             }
             else {
                 line = 54;
                 object manufacturerCodeOwner = self;
                 if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                Ops.SetAttrStackHelper(null, manufacturerCodeOwner, new SymbolId(symbol_manufacturer_code), (ICallerContext)context);
+                Ops.SetAttrStackHelper(null, manufacturerCodeOwner, new SymbolId(symbol_manufacturer_code), context);
                 line = 55;
-                object sequenceNumber = Ops.CallWithContext((ICallerContext)context, (object)Ops.CheckInitializedOrBuiltin((object)ord.CurrentValue, (ICallerContext)context, "ord"), (object)Ops.GetIndex(buffer, Int1));
+                object sequenceNumber = Ops.CallWithContext(context, (object)Ops.CheckInitializedOrBuiltin((object)ord.CurrentValue, context, "ord"), (object)Ops.GetIndex(buffer, Int1));
                 object sequenceNumberOwner = self;
                 if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                Ops.SetAttrStackHelper(sequenceNumber, sequenceNumberOwner, new SymbolId(symbol_transaction_sequence_number), (ICallerContext)context);
+                Ops.SetAttrStackHelper(sequenceNumber, sequenceNumberOwner, new SymbolId(symbol_transaction_sequence_number), context);
                 line = 56;
-                object commandIdentifier = Ops.CallWithContext((ICallerContext)context, (object)Ops.CheckInitializedOrBuiltin((object)ord.CurrentValue, (ICallerContext)context, "ord"), (object)Ops.GetIndex(buffer, Int2));
+                object commandIdentifier = Ops.CallWithContext(context, (object)Ops.CheckInitializedOrBuiltin((object)ord.CurrentValue, context, "ord"), (object)Ops.GetIndex(buffer, Int2));
                 object commandIdentifierOwner = self;
                 if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                Ops.SetAttrStackHelper(commandIdentifier, commandIdentifierOwner, new SymbolId(symbol_command_identifier), (ICallerContext)context);
+                Ops.SetAttrStackHelper(commandIdentifier, commandIdentifierOwner, new SymbolId(symbol_command_identifier), context);
                 line = 57;
                 object payload = Ops.GetIndex(buffer, (object)Ops.MakeSlice(Int3, (object)null, (object)null));
                 object payloadOwner = self;
                 if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                Ops.SetAttrStackHelper(payload, payloadOwner, new SymbolId(symbol_payload), (ICallerContext)context);
+                Ops.SetAttrStackHelper(payload, payloadOwner, new SymbolId(symbol_payload), context);
             }
             result = null;
             completed = true;
         }
         finally {
-            if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\ZCL_Frame.py", line, "__init__", ref handled);
+            if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZCL_Frame.py", line, "__init__", ref handled);
         }
         return result;
     }
@@ -164,30 +164,30 @@ public partial class ZCL_Frame : IronPython.Compiler.CompiledModule {
             handled = false;
             line = 60;
             line = 62;
-            frameControl = Ops.BitwiseAnd((object)Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_frame_type)), Int3);
+            frameControl = Ops.BitwiseAnd((object)Ops.GetAttr(context, self, new SymbolId(symbol_frame_type)), Int3);
             line = 63;
-            frameControl = Ops.InPlaceAdd(frameControl, (object)Ops.LeftShift((object)Ops.BitwiseAnd((object)Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_manufacturer_specific)), Int1), Int2));
+            frameControl = Ops.InPlaceAdd(frameControl, (object)Ops.LeftShift((object)Ops.BitwiseAnd((object)Ops.GetAttr(context, self, new SymbolId(symbol_manufacturer_specific)), Int1), Int2));
             line = 64;
-            frameControl = Ops.InPlaceAdd(frameControl, (object)Ops.LeftShift((object)Ops.BitwiseAnd((object)Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_direction)), Int1), Int3));
+            frameControl = Ops.InPlaceAdd(frameControl, (object)Ops.LeftShift((object)Ops.BitwiseAnd((object)Ops.GetAttr(context, self, new SymbolId(symbol_direction)), Int1), Int3));
             line = 65;
-            frameControl = Ops.InPlaceAdd(frameControl, (object)Ops.LeftShift((object)Ops.BitwiseAnd((object)Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_disable_default_response)), Int1), Int4));
+            frameControl = Ops.InPlaceAdd(frameControl, (object)Ops.LeftShift((object)Ops.BitwiseAnd((object)Ops.GetAttr(context, self, new SymbolId(symbol_disable_default_response)), Int1), Int4));
             line = 66;
-            data = Ops.CallWithContext((ICallerContext)context, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, (ICallerContext)context, "chr"), frameControl);
+            data = Ops.CallWithContext(context, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, context, "chr"), frameControl);
             line = 67;
-            if (Ops.IsTrue((object)Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_manufacturer_specific)))) {
+            if (Ops.IsTrue((object)Ops.GetAttr(context, self, new SymbolId(symbol_manufacturer_specific)))) {
                 line = 68;
-                data = Ops.InPlaceAdd(data, (object)Ops.CallWithContext((ICallerContext)context, (object)Ops.GetAttr((ICallerContext)context, (object)Ops.CheckInitializedOrBuiltin(@struct, (ICallerContext)context, "struct"), new SymbolId(symbol_pack)), (object)"<H", (object)Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_manufacturer_code))));
+                data = Ops.InPlaceAdd(data, (object)Ops.CallWithContext(context, (object)Ops.GetAttr(context, (object)Ops.CheckInitializedOrBuiltin(@struct, context, "struct"), new SymbolId(symbol_pack)), (object)"<H", (object)Ops.GetAttr(context, self, new SymbolId(symbol_manufacturer_code))));
             }
             line = 69;
-            data = Ops.InPlaceAdd(data, (object)Ops.Add((object)Ops.CallWithContext((ICallerContext)context, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, (ICallerContext)context, "chr"), (object)Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_transaction_sequence_number))), (object)Ops.CallWithContext((ICallerContext)context, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, (ICallerContext)context, "chr"), (object)Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_command_identifier)))));
+            data = Ops.InPlaceAdd(data, (object)Ops.Add((object)Ops.CallWithContext(context, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, context, "chr"), (object)Ops.GetAttr(context, self, new SymbolId(symbol_transaction_sequence_number))), (object)Ops.CallWithContext(context, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, context, "chr"), (object)Ops.GetAttr(context, self, new SymbolId(symbol_command_identifier)))));
             line = 71;
-            data = Ops.InPlaceAdd(data, (object)Ops.GetAttr((ICallerContext)context, self, new SymbolId(symbol_payload)));
+            data = Ops.InPlaceAdd(data, (object)Ops.GetAttr(context, self, new SymbolId(symbol_payload)));
             line = 72;
             result = data;
             completed = true;
         }
         finally {
-            if (!completed) Ops.UpdateTraceBack((ICallerContext)context, "SE Framework\\src\\ZCL_Frame.py", line, "export", ref handled);
+            if (!completed) Ops.UpdateTraceBack(context, "SE Framework\\src\\ZCL_Frame.py", line, "export", ref handled);
         }
         return result;
     }

@@ -152,7 +152,7 @@ public partial class ZDO_Profile : IronPython.Compiler.CompiledModule
         bool __handled = false;
         object __result;
         try {
-        __line=646;Ops.Print(((global::IronPython.Runtime.Calls.ICallerContext)a).SystemState, Ops.Mod((object)"Default callback for cluster 0x%04X", Ops.GetAttr(a, self, new SymbolId(symbol_cluster_id))));
+        __line=646;Ops.Print(a.SystemState, Ops.Mod((object)"Default callback for cluster 0x%04X", Ops.GetAttr(a, self, new SymbolId(symbol_cluster_id))));
         __result = null;
         __handled = true;
         return __result;

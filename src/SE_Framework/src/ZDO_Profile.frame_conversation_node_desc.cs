@@ -18,7 +18,7 @@ public partial class ZDO_Profile : CompiledModule {
 				object value = (object)(address);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_address), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_address), a);
 			}
 			index = 118;
 			if (Ops.IsRetBool((object)(buffer), (object)null)) {
@@ -27,35 +27,35 @@ public partial class ZDO_Profile : CompiledModule {
 					object value = (object)(gps);
 					object target = (object)(self);
 					if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-					Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_transaction_sequence_number), (ICallerContext)a);
+					Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_transaction_sequence_number), a);
 				}
 				index = 120;
 				{
 					string value = ("");
 					object target = (object)(self);
 					if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-					Ops.SetAttrStackHelper((object)value, target, new SymbolId(symbol_payload), (ICallerContext)a);
+					Ops.SetAttrStackHelper((object)value, target, new SymbolId(symbol_payload), a);
 				}
 			} else {
 				index = 122;
 				{
-					object value = (object)(Ops.CallWithContext((ICallerContext)a, (object)Ops.CheckInitializedOrBuiltin((object)ord.CurrentValue, (ICallerContext)a, "ord"), (object)Ops.GetIndex((object)(buffer), (object)(gps))));
+					object value = (object)(Ops.CallWithContext(a, (object)Ops.CheckInitializedOrBuiltin((object)ord.CurrentValue, a, "ord"), (object)Ops.GetIndex((object)(buffer), (object)(gps))));
 					object target = (object)(self);
 					if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-					Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_transaction_sequence_number), (ICallerContext)a);
+					Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_transaction_sequence_number), a);
 				}
 				index = 123;
 				{
 					object value = (object)(Ops.GetIndex((object)(buffer), (object)(Ops.MakeSlice((object)(gpv), (object)null, (object)null))));
 					object target = (object)(self);
 					if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-					Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_payload), (ICallerContext)a);
+					Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_payload), a);
 				}
 			}
 			result = null;
 			completed = true;
 		} finally {
-			if (!completed) Ops.UpdateTraceBack((ICallerContext)a, @"SE Framework\src\ZDO_Profile.py", index, "__init__", ref trace);
+			if (!completed) Ops.UpdateTraceBack(a, @"SE Framework\src\ZDO_Profile.py", index, "__init__", ref trace);
 		}
 		return result;
 	}
@@ -69,10 +69,10 @@ public partial class ZDO_Profile : CompiledModule {
 			trace = false;
 			index = 126;
 			index = 127;
-			result = (object)(Ops.Add((object)(Ops.CallWithContext((ICallerContext)a, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, (ICallerContext)a, "chr"), (object)Ops.GetAttr((ICallerContext)a, (object)(self), new SymbolId(symbol_transaction_sequence_number)))), (object)(Ops.GetAttr((ICallerContext)a, (object)(self), new SymbolId(symbol_payload)))));
+			result = (object)(Ops.Add((object)(Ops.CallWithContext(a, (object)Ops.CheckInitializedOrBuiltin((object)chr.CurrentValue, a, "chr"), (object)Ops.GetAttr(a, (object)(self), new SymbolId(symbol_transaction_sequence_number)))), (object)(Ops.GetAttr(a, (object)(self), new SymbolId(symbol_payload)))));
 			completed = true;
 		} finally {
-			if (!completed) Ops.UpdateTraceBack((ICallerContext)a, @"SE Framework\src\ZDO_Profile.py", index, "export", ref trace);
+			if (!completed) Ops.UpdateTraceBack(a, @"SE Framework\src\ZDO_Profile.py", index, "export", ref trace);
 		}
 		return result;
 	}
@@ -86,28 +86,28 @@ public partial class ZDO_Profile : CompiledModule {
 		try {
 			trace = false;
 			index = 133;
-			found = (object)(Ops.CheckInitializedOrBuiltin((object)False.CurrentValue, (ICallerContext)a, "False"));
+			found = (object)(Ops.CheckInitializedOrBuiltin((object)False.CurrentValue, a, "False"));
 			index = 134;
-			object matches = Ops.Equal((object)(Ops.GetIndex((object)(Ops.GetAttr((ICallerContext)a, (object)(Ops.GetAttr((ICallerContext)a, (object)(self), new SymbolId(symbol_frame))), new SymbolId(symbol_address))), (object)(gps))), (object)(Ops.GetIndex((object)(Ops.GetAttr((ICallerContext)a, (object)(frame), new SymbolId(symbol_address))), (object)(gps))));
+			object matches = Ops.Equal((object)(Ops.GetIndex((object)(Ops.GetAttr(a, (object)(Ops.GetAttr(a, (object)(self), new SymbolId(symbol_frame))), new SymbolId(symbol_address))), (object)(gps))), (object)(Ops.GetIndex((object)(Ops.GetAttr(a, (object)(frame), new SymbolId(symbol_address))), (object)(gps))));
 			if (Ops.IsTrue(matches)) {
-				matches = Ops.Equal((object)(Ops.GetAttr((ICallerContext)a, (object)(Ops.GetAttr((ICallerContext)a, (object)(self), new SymbolId(symbol_frame))), new SymbolId(symbol_transaction_sequence_number))), (object)(Ops.GetAttr((ICallerContext)a, (object)(frame), new SymbolId(symbol_transaction_sequence_number))));
+				matches = Ops.Equal((object)(Ops.GetAttr(a, (object)(Ops.GetAttr(a, (object)(self), new SymbolId(symbol_frame))), new SymbolId(symbol_transaction_sequence_number))), (object)(Ops.GetAttr(a, (object)(frame), new SymbolId(symbol_transaction_sequence_number))));
 			}
 			if (Ops.IsTrue(matches)) {
 				index = 136;
-				found = (object)(Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, (ICallerContext)a, "True"));
+				found = (object)(Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, a, "True"));
 				index = 137;
 				{
-					object value = (object)(Ops.CheckInitializedOrBuiltin((object)False.CurrentValue, (ICallerContext)a, "False"));
+					object value = (object)(Ops.CheckInitializedOrBuiltin((object)False.CurrentValue, a, "False"));
 					object target = (object)(self);
 					if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-					Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_active), (ICallerContext)a);
+					Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_active), a);
 				}
 			}
 			index = 138;
 			result = found;
 			completed = true;
 		} finally {
-			if (!completed) Ops.UpdateTraceBack((ICallerContext)a, @"SE Framework\src\ZDO_Profile.py", index, "match_frame", ref trace);
+			if (!completed) Ops.UpdateTraceBack(a, @"SE Framework\src\ZDO_Profile.py", index, "match_frame", ref trace);
 		}
 		return result;
 	}
@@ -121,22 +121,22 @@ public partial class ZDO_Profile : CompiledModule {
 		try {
 			trace = false;
 			index = 144;
-			found = (object)(Ops.CheckInitializedOrBuiltin((object)False.CurrentValue, (ICallerContext)a, "False"));
+			found = (object)(Ops.CheckInitializedOrBuiltin((object)False.CurrentValue, a, "False"));
 			index = 145;
-			if (Ops.IsTrue((object)(Ops.Equal((object)(Ops.GetAttr((ICallerContext)a, (object)(Ops.GetAttr((ICallerContext)a, (object)(self), new SymbolId(symbol_frame))), new SymbolId(symbol_transaction_sequence_number))), (object)(Ops.GetAttr((ICallerContext)a, (object)(frame), new SymbolId(symbol_transaction_sequence_number))))))) {
+			if (Ops.IsTrue((object)(Ops.Equal((object)(Ops.GetAttr(a, (object)(Ops.GetAttr(a, (object)(self), new SymbolId(symbol_frame))), new SymbolId(symbol_transaction_sequence_number))), (object)(Ops.GetAttr(a, (object)(frame), new SymbolId(symbol_transaction_sequence_number))))))) {
 				index = 146;
-				found = (object)(Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, (ICallerContext)a, "True"));
+				found = (object)(Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, a, "True"));
 				index = 148;
-				if (Ops.NotInRetBool((object)(Ops.GetIndex((object)(Ops.GetAttr((ICallerContext)a, (object)(frame), new SymbolId(symbol_address))), (object)(Ops.MakeSlice((object)null, (object)(gpu), (object)null)))), (object)(Ops.GetAttr((ICallerContext)a, (object)(self), new SymbolId(symbol_responding_devices))))) {
+				if (Ops.NotInRetBool((object)(Ops.GetIndex((object)(Ops.GetAttr(a, (object)(frame), new SymbolId(symbol_address))), (object)(Ops.MakeSlice((object)null, (object)(gpu), (object)null)))), (object)(Ops.GetAttr(a, (object)(self), new SymbolId(symbol_responding_devices))))) {
 					index = 149;
-					Ops.CallWithContext((ICallerContext)a, (object)(Ops.GetAttr((ICallerContext)a, (object)(Ops.GetAttr((ICallerContext)a, (object)(self), new SymbolId(symbol_responding_devices))), new SymbolId(146))), (object)(Ops.GetIndex((object)(Ops.GetAttr((ICallerContext)a, (object)(frame), new SymbolId(symbol_address))), (object)(Ops.MakeSlice((object)null, (object)(gpu), (object)null)))));
+					Ops.CallWithContext(a, (object)(Ops.GetAttr(a, (object)(Ops.GetAttr(a, (object)(self), new SymbolId(symbol_responding_devices))), new SymbolId(146))), (object)(Ops.GetIndex((object)(Ops.GetAttr(a, (object)(frame), new SymbolId(symbol_address))), (object)(Ops.MakeSlice((object)null, (object)(gpu), (object)null)))));
 				}
 			}
 			index = 151;
 			result = found;
 			completed = true;
 		} finally {
-			if (!completed) Ops.UpdateTraceBack((ICallerContext)a, @"SE Framework\src\ZDO_Profile.py", index, "match_frame", ref trace);
+			if (!completed) Ops.UpdateTraceBack(a, @"SE Framework\src\ZDO_Profile.py", index, "match_frame", ref trace);
 		}
 		return result;
 	}
@@ -153,12 +153,12 @@ public partial class ZDO_Profile : CompiledModule {
 				object value = (object)(nwk_addr);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_nwk_addr), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_nwk_addr), a);
 			}
 			result = null;
 			completed = true;
 		} finally {
-			if (!completed) Ops.UpdateTraceBack((ICallerContext)a, @"SE Framework\src\ZDO_Profile.py", index, "__init__", ref trace);
+			if (!completed) Ops.UpdateTraceBack(a, @"SE Framework\src\ZDO_Profile.py", index, "__init__", ref trace);
 		}
 		return result;
 	}
@@ -177,7 +177,7 @@ public partial class ZDO_Profile : CompiledModule {
 		try {
 			trace = false;
 			index = 168;
-			object unpacked = Ops.CallWithContext((ICallerContext)a, (object)(Ops.GetAttr((ICallerContext)a, (object)(Ops.CheckInitializedOrBuiltin(@struct, (ICallerContext)a, "struct")), new SymbolId(symbol_unpack))), (object)("<H"), (object)(Ops.GetIndex((object)(buffer), (object)(Ops.MakeSlice((object)null, (object)(gpw), (object)null)))));
+			object unpacked = Ops.CallWithContext(a, (object)(Ops.GetAttr(a, (object)(Ops.CheckInitializedOrBuiltin(@struct, a, "struct")), new SymbolId(symbol_unpack))), (object)("<H"), (object)(Ops.GetIndex((object)(buffer), (object)(Ops.MakeSlice((object)null, (object)(gpw), (object)null)))));
 			expected = 1;
 			values = new object[expected];
 			enumerator = Ops.GetEnumeratorForUnpack(unpacked);
@@ -187,12 +187,12 @@ public partial class ZDO_Profile : CompiledModule {
 				object value = values[0];
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_nwk_addr), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_nwk_addr), a);
 			}
 			result = null;
 			completed = true;
 		} finally {
-			if (!completed) Ops.UpdateTraceBack((ICallerContext)a, @"SE Framework\src\ZDO_Profile.py", index, "extract", ref trace);
+			if (!completed) Ops.UpdateTraceBack(a, @"SE Framework\src\ZDO_Profile.py", index, "extract", ref trace);
 		}
 		return result;
 	}
@@ -206,12 +206,12 @@ public partial class ZDO_Profile : CompiledModule {
 		try {
 			trace = false;
 			index = 171;
-			packed = (object)(Ops.CallWithContext((ICallerContext)a, (object)(Ops.GetAttr((ICallerContext)a, (object)(Ops.CheckInitializedOrBuiltin(@struct, (ICallerContext)a, "struct")), new SymbolId(symbol_pack))), (object)("<H"), (object)(Ops.GetAttr((ICallerContext)a, (object)(self), new SymbolId(symbol_nwk_addr)))));
+			packed = (object)(Ops.CallWithContext(a, (object)(Ops.GetAttr(a, (object)(Ops.CheckInitializedOrBuiltin(@struct, a, "struct")), new SymbolId(symbol_pack))), (object)("<H"), (object)(Ops.GetAttr(a, (object)(self), new SymbolId(symbol_nwk_addr)))));
 			index = 172;
 			result = packed;
 			completed = true;
 		} finally {
-			if (!completed) Ops.UpdateTraceBack((ICallerContext)a, @"SE Framework\src\ZDO_Profile.py", index, "export", ref trace);
+			if (!completed) Ops.UpdateTraceBack(a, @"SE Framework\src\ZDO_Profile.py", index, "export", ref trace);
 		}
 		return result;
 	}
@@ -228,103 +228,103 @@ public partial class ZDO_Profile : CompiledModule {
 				object value = (object)(status);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_status), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_status), a);
 			}
 			index = 195;
 			{
 				object value = (object)(nwk_addr);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_nwk_addr), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_nwk_addr), a);
 			}
 			index = 196;
 			{
 				object value = (object)(logical_type);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_logical_type), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_logical_type), a);
 			}
 			index = 197;
 			{
 				object value = (object)(complex_desc_avail);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_complex_desc_avail), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_complex_desc_avail), a);
 			}
 			index = 198;
 			{
 				object value = (object)(user_desc_avail);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_user_desc_avail), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_user_desc_avail), a);
 			}
 			index = 199;
 			{
 				object value = (object)(aps_flags);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_aps_flags), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_aps_flags), a);
 			}
 			index = 200;
 			{
 				object value = (object)(frequency_band);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_frequency_band), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_frequency_band), a);
 			}
 			index = 201;
 			{
 				object value = (object)(mac_capability_flags);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_mac_capability_flags), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_mac_capability_flags), a);
 			}
 			index = 202;
 			{
 				object value = (object)(manufacturer_code);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_manufacturer_code), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_manufacturer_code), a);
 			}
 			index = 203;
 			{
 				object value = (object)(max_buffer_size);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_max_buffer_size), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_max_buffer_size), a);
 			}
 			index = 204;
 			{
 				object value = (object)(max_incoming_transfer_size);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_max_incoming_transfer_size), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_max_incoming_transfer_size), a);
 			}
 			index = 205;
 			{
 				object value = (object)(server_mask);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_server_mask), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_server_mask), a);
 			}
 			index = 206;
 			{
 				object value = (object)(max_outgoing_transfer_size);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_max_outgoing_transfer_size), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_max_outgoing_transfer_size), a);
 			}
 			index = 207;
 			{
 				object value = (object)(descriptor_capability_field);
 				object target = (object)(self);
 				if (self == (object)Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_descriptor_capability_field), (ICallerContext)a);
+				Ops.SetAttrStackHelper(value, target, new SymbolId(symbol_descriptor_capability_field), a);
 			}
 			result = null;
 			completed = true;
 		} finally {
-			if (!completed) Ops.UpdateTraceBack((ICallerContext)a, @"SE Framework\src\ZDO_Profile.py", index, "__init__", ref trace);
+			if (!completed) Ops.UpdateTraceBack(a, @"SE Framework\src\ZDO_Profile.py", index, "__init__", ref trace);
 		}
 		return result;
 	}

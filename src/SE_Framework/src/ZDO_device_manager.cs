@@ -230,7 +230,7 @@ public partial class ZDO_device_manager:CompiledModule
         line = 26;
         @struct = global::IronPython.Runtime.Operations.Ops.Import((PythonModule) myModule__py, "struct");
         line = 27;
-        global::IronPython.Runtime.Operations.Ops.ImportStar((ICallerContext) myModule__py, "ZDO_Constants");
+        global::IronPython.Runtime.Operations.Ops.ImportStar(myModule__py, "ZDO_Constants");
         line = 28;
         Misc_Utilities = global::IronPython.Runtime.Operations.Ops.Import((PythonModule) myModule__py, "Misc_Utilities");
         line = 29;
@@ -245,17 +245,17 @@ public partial class ZDO_device_manager:CompiledModule
         Configuration_Registry = global::IronPython.Runtime.Operations.Ops.Import((PythonModule) myModule__py, "Configuration_Registry");
         //# Data structures
         line = 36;
-        ZDODeviceRecord = global::IronPython.Runtime.Operations.Ops.MakeClass((ICallerContext) myModule__py, (string) __name__, "ZDODeviceRecord", global::IronPython.Runtime.Operations.Ops.MakeTuple(new object[] { global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) Misc_Types, (ICallerContext) myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), ZDODeviceRecordClassDict(null, null));
+        ZDODeviceRecord = global::IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string) __name__, "ZDODeviceRecord", global::IronPython.Runtime.Operations.Ops.MakeTuple(new object[] { global::IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) Misc_Types, myModule__py, "Misc_Types"), new SymbolId(symbol_Record)) }), ZDODeviceRecordClassDict(null, null));
         //# Device implementation
         line = 121;
-        ZDO_Device_Manager = global::IronPython.Runtime.Operations.Ops.MakeClass((ICallerContext) myModule__py, (string) __name__, "ZDO_Device_Manager", global::IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), ZDO_Device_ManagerClassDict(null, null));
+        ZDO_Device_Manager = global::IronPython.Runtime.Operations.Ops.MakeClass(myModule__py, (string) __name__, "ZDO_Device_Manager", global::IronPython.Runtime.Operations.Ops.MakeTuple(new object[0]), ZDO_Device_ManagerClassDict(null, null));
         //# Configuration registries
         line = 676;
-        global::IronPython.Runtime.Operations.Ops.CallWithContext((ICallerContext) myModule__py, global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) Configuration_Registry, (ICallerContext) myModule__py, "Configuration_Registry"), new SymbolId(symbol_add_registry_entry)), global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, (ICallerContext) myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_REFRESH_RATE_REGKEY)), global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, (ICallerContext) myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_REFRESH_RATE_DEFAULT)), global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, (ICallerContext) myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_REFRESH_RATE_DOCSTRING)));
+        global::IronPython.Runtime.Operations.Ops.CallWithContext(myModule__py, global::IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) Configuration_Registry, myModule__py, "Configuration_Registry"), new SymbolId(symbol_add_registry_entry)), global::IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_REFRESH_RATE_REGKEY)), global::IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_REFRESH_RATE_DEFAULT)), global::IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_REFRESH_RATE_DOCSTRING)));
         line = 677;
-        global::IronPython.Runtime.Operations.Ops.CallWithContext((ICallerContext) myModule__py, global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) Configuration_Registry, (ICallerContext) myModule__py, "Configuration_Registry"), new SymbolId(symbol_add_registry_entry)), global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, (ICallerContext) myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_MAX_SEQUENTIAL_TX_FAILURES_REGKEY)), global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, (ICallerContext) myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_MAX_SEQUENTIAL_TX_FAILURES_DEFAULT)), global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, (ICallerContext) myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_MAX_SEQUENTIAL_TX_FAILURES_DOCSTRING)));
+        global::IronPython.Runtime.Operations.Ops.CallWithContext(myModule__py, global::IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) Configuration_Registry, myModule__py, "Configuration_Registry"), new SymbolId(symbol_add_registry_entry)), global::IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_MAX_SEQUENTIAL_TX_FAILURES_REGKEY)), global::IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_MAX_SEQUENTIAL_TX_FAILURES_DEFAULT)), global::IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_MAX_SEQUENTIAL_TX_FAILURES_DOCSTRING)));
         line = 678;
-        global::IronPython.Runtime.Operations.Ops.CallWithContext((ICallerContext) myModule__py, global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) Configuration_Registry, (ICallerContext) myModule__py, "Configuration_Registry"), new SymbolId(symbol_add_registry_entry)), global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, (ICallerContext) myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_REQUIRE_EXPLICIT_DEVICE_ADD_REGKEY)), global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, (ICallerContext) myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_REQUIRE_EXPLICIT_DEVICE_ADD_DEFAULT)), global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, (ICallerContext) myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_REQUIRE_EXPLICIT_DEVICE_ADD_DOCSTRING)));
+        global::IronPython.Runtime.Operations.Ops.CallWithContext(myModule__py, global::IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) Configuration_Registry, myModule__py, "Configuration_Registry"), new SymbolId(symbol_add_registry_entry)), global::IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_REQUIRE_EXPLICIT_DEVICE_ADD_REGKEY)), global::IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_REQUIRE_EXPLICIT_DEVICE_ADD_DEFAULT)), global::IronPython.Runtime.Operations.Ops.GetAttr(myModule__py, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) ZDO_Device_Manager, myModule__py, "ZDO_Device_Manager"), new SymbolId(symbol_REQUIRE_EXPLICIT_DEVICE_ADD_DOCSTRING)));
         line = 16707566;
     }
 
@@ -272,64 +272,64 @@ public partial class ZDO_device_manager:CompiledModule
                 //# device_manager is the ZDO_Device_Manager instance this device record is managed by
                 line = 68;
                 //# Copy values to record
-                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(device_manager, self, new SymbolId(symbol__device_manager), (ICallerContext) environment);
+                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(device_manager, self, new SymbolId(symbol__device_manager), environment);
                 line = 69;
                 line = 70;
-                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(node_type, self, new SymbolId(symbol_node_type), (ICallerContext) environment);
+                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(node_type, self, new SymbolId(symbol_node_type), environment);
                 line = 71;
                 line = 72;
-                object isInteger = global::IronPython.Runtime.Operations.Ops.CallWithContext((ICallerContext) environment, global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) isinstance.CurrentValue, (ICallerContext) environment, "isinstance"), addr_extended, global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) @int.CurrentValue, (ICallerContext) environment, "int"));
+                object isInteger = global::IronPython.Runtime.Operations.Ops.CallWithContext(environment, global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) isinstance.CurrentValue, environment, "isinstance"), addr_extended, global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) @int.CurrentValue, environment, "int"));
                 if (!global::IronPython.Runtime.Operations.Ops.IsTrue(isInteger))
-                    isInteger = global::IronPython.Runtime.Operations.Ops.CallWithContext((ICallerContext) environment, global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) isinstance.CurrentValue, (ICallerContext) environment, "isinstance"), addr_extended, global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) @long.CurrentValue, (ICallerContext) environment, "long"));
+                    isInteger = global::IronPython.Runtime.Operations.Ops.CallWithContext(environment, global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) isinstance.CurrentValue, environment, "isinstance"), addr_extended, global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) @long.CurrentValue, environment, "long"));
                 if (global::IronPython.Runtime.Operations.Ops.IsTrue(isInteger))
                 {
                     line = 73;
-                    global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(global::IronPython.Runtime.Operations.Ops.CallWithContext((ICallerContext) environment, global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) environment, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) Misc_Utilities, (ICallerContext) environment, "Misc_Utilities"), new SymbolId(symbol_MAC_to_address_string)), addr_extended), self, new SymbolId(symbol_addr_extended), (ICallerContext) environment);
+                    global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(global::IronPython.Runtime.Operations.Ops.CallWithContext(environment, global::IronPython.Runtime.Operations.Ops.GetAttr(environment, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) Misc_Utilities, environment, "Misc_Utilities"), new SymbolId(symbol_MAC_to_address_string)), addr_extended), self, new SymbolId(symbol_addr_extended), environment);
                 }
                 else
                 {
                     line = 75;
-                    global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(addr_extended, self, new SymbolId(symbol_addr_extended), (ICallerContext) environment);
+                    global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(addr_extended, self, new SymbolId(symbol_addr_extended), environment);
                 }
                 line = 76;
                 line = 77;
-                if (global::IronPython.Runtime.Operations.Ops.IsTrue(global::IronPython.Runtime.Operations.Ops.CallWithContext((ICallerContext) environment, global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) isinstance.CurrentValue, (ICallerContext) environment, "isinstance"), addr_short, global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) @int.CurrentValue, (ICallerContext) environment, "int"))))
+                if (global::IronPython.Runtime.Operations.Ops.IsTrue(global::IronPython.Runtime.Operations.Ops.CallWithContext(environment, global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) isinstance.CurrentValue, environment, "isinstance"), addr_short, global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) @int.CurrentValue, environment, "int"))))
                 {
                     line = 78;
-                    global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(global::IronPython.Runtime.Operations.Ops.CallWithContext((ICallerContext) environment, global::IronPython.Runtime.Operations.Ops.GetAttr((ICallerContext) environment, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) Misc_Utilities, (ICallerContext) environment, "Misc_Utilities"), new SymbolId(symbol_short_to_address_string)), addr_short), self, new SymbolId(symbol_addr_short), (ICallerContext) environment);
+                    global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(global::IronPython.Runtime.Operations.Ops.CallWithContext(environment, global::IronPython.Runtime.Operations.Ops.GetAttr(environment, (object) global::IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin((object) Misc_Utilities, environment, "Misc_Utilities"), new SymbolId(symbol_short_to_address_string)), addr_short), self, new SymbolId(symbol_addr_short), environment);
                 }
                 else
                 {
                     line = 80;
-                    global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(addr_short, self, new SymbolId(symbol_addr_short), (ICallerContext) environment);
+                    global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(addr_short, self, new SymbolId(symbol_addr_short), environment);
                 }
                 line = 81;
                 line = 82;
-                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(profile_id, self, new SymbolId(symbol_profile_id), (ICallerContext) environment);
+                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(profile_id, self, new SymbolId(symbol_profile_id), environment);
                 line = 83;
                 line = 84;
-                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(manufacturer_id, self, new SymbolId(symbol_manufacturer_id), (ICallerContext) environment);
+                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(manufacturer_id, self, new SymbolId(symbol_manufacturer_id), environment);
                 line = 85;
                 line = 86;
-                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(label, self, new SymbolId(symbol_label), (ICallerContext) environment);
+                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(label, self, new SymbolId(symbol_label), environment);
                 line = 87;
                 line = 89;
-                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(active_endpoints, self, new SymbolId(symbol_active_endpoints), (ICallerContext) environment);
+                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(active_endpoints, self, new SymbolId(symbol_active_endpoints), environment);
                 line = 90;
                 line = 91;
-                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(simple_descriptors, self, new SymbolId(symbol__simple_descriptors), (ICallerContext) environment);
+                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(simple_descriptors, self, new SymbolId(symbol__simple_descriptors), environment);
                 line = 92;
                 line = 93;
-                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(active, self, new SymbolId(symbol_active), (ICallerContext) environment);
+                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(active, self, new SymbolId(symbol_active), environment);
                 line = 94;
                 line = 95;
-                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(node_descriptor, self, new SymbolId(symbol_node_descriptor), (ICallerContext) environment);
+                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(node_descriptor, self, new SymbolId(symbol_node_descriptor), environment);
                 line = 96;
                 line = 97;
-                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(power_descriptor, self, new SymbolId(symbol_power_descriptor), (ICallerContext) environment);
+                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(power_descriptor, self, new SymbolId(symbol_power_descriptor), environment);
                 line = 98;
                 line = 99;
-                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(gnu, self, new SymbolId(symbol__TX_failure_count), (ICallerContext) environment);
+                global::IronPython.Runtime.Operations.Ops.SetAttrStackHelper(gnu, self, new SymbolId(symbol__TX_failure_count), environment);
                 line = 100;
                 result = null;
                 gcInCompletedNaturally = true;
@@ -337,7 +337,7 @@ public partial class ZDO_device_manager:CompiledModule
             finally
             {
                 if (!gcInCompletedNaturally)
-                    global::IronPython.Runtime.Operations.Ops.UpdateTraceBack((ICallerContext) environment, "SE Framework\\src\\ZDO_device_manager.py", line, "__init__", ref gcInCompletedNaturally);
+                    global::IronPython.Runtime.Operations.Ops.UpdateTraceBack(environment, "SE Framework\\src\\ZDO_device_manager.py", line, "__init__", ref gcInCompletedNaturally);
             }
             return result;
         }

@@ -5,7 +5,7 @@ using Ops = IronPython.Runtime.Operations.Ops;
 public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
 
     public static object get_device(FunctionEnvironmentNDictionary environment, object self, object addr) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool tracebackAdded = false;
         // def get_device(self, addr):
         int line = 0;
@@ -75,7 +75,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
     }
 
     public static object query_match_descriptor(FunctionEnvironmentNDictionary environment, object self, object addr_extended) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool tracebackAdded = false;
         // def query_match_descriptor(self, addr_extended):
         int line = 0;
@@ -147,7 +147,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
     }
 
     public static object query_active_endpoints(FunctionEnvironmentNDictionary environment, object self, object addr) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool tracebackAdded = false;
         // def query_active_endpoints(self, addr):
         int line = 0;
@@ -207,7 +207,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
     }
 
     public static object query_simple_descriptor(FunctionEnvironmentNDictionary environment, object self, object addr, object endpoint_id) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool tracebackAdded = false;
         // def query_simple_descriptor(self, addr, endpoint_id):
         int line = 0;
@@ -275,7 +275,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
     }
 
     public static object query_node_descriptor(FunctionEnvironmentNDictionary environment, object self, object addr) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool tracebackAdded = false;
         // def query_node_descriptor(self, addr):
         int line = 0;

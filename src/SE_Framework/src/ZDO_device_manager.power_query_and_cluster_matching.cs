@@ -6,7 +6,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
     private const string SourceFile = "SE Framework\\src\\ZDO_device_manager.py";
 
     public static object query_power_descriptor(FunctionEnvironmentNDictionary environment, object self, object addr) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackUpdated = false;
         int line = 361;
         bool completed = false;
@@ -51,7 +51,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
     }
 
     public static object remove_matching_clusters(FunctionEnvironmentNDictionary environment, object self, object device, object endpoint_id) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackUpdated = false;
         int line = 372;
         bool completed = false;
@@ -126,7 +126,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
     }
 
     public static object request_matching_remote_clusters(FunctionEnvironmentNDictionary environment, object self, object cluster_ref) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackUpdated = false;
         int line = 392;
         bool completed = false;
@@ -182,7 +182,7 @@ public partial class ZDO_device_manager : IronPython.Compiler.CompiledModule {
     }
 
     public static object device_announce_callback(FunctionEnvironmentNDictionary environment, object self, object conversation, object frame, object @record) {
-        ICallerContext context = (ICallerContext)environment;
+        ICallerContext context = environment;
         bool traceBackUpdated = false;
         int line = 408;
         bool completed = false;

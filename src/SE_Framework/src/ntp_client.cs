@@ -537,7 +537,7 @@ public class ntp_client : IronPython.Compiler.CompiledModule {
                 __line = 138;
                 try {
                     __line = 139;
-                    Ops.Print(((ICallerContext)myModule__py).SystemState, "Performing NTP synchronization because NTP server changed.");
+                    Ops.Print(myModule__py.SystemState, "Performing NTP synchronization because NTP server changed.");
                     __line = 140;
                     Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(sync_time, myModule__py, "sync_time"));
                 } catch (System.Exception __exception) {
@@ -549,8 +549,8 @@ public class ntp_client : IronPython.Compiler.CompiledModule {
                     if (__exceptExpr == null) throw;
                     object e = __exceptExpr;
                     __line = 142;
-                    Ops.PrintComma(((ICallerContext)myModule__py).SystemState, "Exception during NTP synchronization: ");
-                    Ops.Print(((ICallerContext)myModule__py).SystemState, e);
+                    Ops.PrintComma(myModule__py.SystemState, "Exception during NTP synchronization: ");
+                    Ops.Print(myModule__py.SystemState, e);
                     Ops.ClearException(myModule__py); // discard the exception object
                     __traceBack = false;
                 }

@@ -62,19 +62,19 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
         line = 27;
         sys = Ops.Import(myModule__py, "sys");
         line = 28;
-        Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.GetAttr((ICallerContext)myModule__py, (object)Ops.GetAttr((ICallerContext)myModule__py, (object)Ops.CheckInitializedOrBuiltin(sys, (ICallerContext)myModule__py, "sys"), new SymbolId(symbol_path)), new SymbolId(146)), (object)"WEB/python/cwm_data.zip");
+        Ops.CallWithContext(myModule__py, (object)Ops.GetAttr(myModule__py, (object)Ops.GetAttr(myModule__py, (object)Ops.CheckInitializedOrBuiltin(sys, myModule__py, "sys"), new SymbolId(symbol_path)), new SymbolId(146)), (object)"WEB/python/cwm_data.zip");
         line = 29;
         try {
             line = 32;
             _cwm = Ops.ImportAs(myModule__py, "cwm", "_cwm");
         }
         catch (System.Exception ex) {
-            Ops.UpdateTraceBack((ICallerContext)myModule__py, "SE Framework\\src\\cwm_data\\cwm_data.py", line, "<module>", ref traceBackSet);
-            value = Ops.ExtractException(ex, (ICallerContext)myModule__py);
+            Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\cwm_data\\cwm_data.py", line, "<module>", ref traceBackSet);
+            value = Ops.ExtractException(ex, myModule__py);
             line = 33;
             line = 36;
             _cwm = Ops.ImportAs(myModule__py, "cwm_pc", "_cwm");
-            Ops.ClearException((ICallerContext)myModule__py);
+            Ops.ClearException(myModule__py);
             traceBackSet = false;
         }
         line = 38;
@@ -85,7 +85,7 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
         }, new string[] {
             null
         });
-        guess_type = Ops.ImportOneFrom((ICallerContext)myModule__py, imported, "guess_type");
+        guess_type = Ops.ImportOneFrom(myModule__py, imported, "guess_type");
         line = 41;
         __all__ = Ops.MakeList(new object[] {
             "send_cwm_data",
@@ -100,7 +100,7 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
             "secure"
         }, new object[] {
             null,
-            Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, (ICallerContext)myModule__py, "True")
+            Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, myModule__py, "True")
         });
         sendDataFunction.Documentation = (object)"\n    send_cwm_xml(userXml, filename, collection=None, secure=True => success, error, errmsg\n    Send data to the Connectware data server with the filename \n    specified.  Note the filename must be specified and will be used \n    to store the document.  If the filename already exists in the database\n    the existing file will be overwritten.\n\n    A file extension will be used to guess the content type using mimetypes.\n    For instance, file1.xml will be stored as XML.  file2.jpg will be saved as\n    a JPEG.\n\n    collection is an optional paramater specifying any subcollections that \n    the file should be stored in.  None means use the root collection for this\n    device.  collections are specified without leading or trailing slashes ('/')\n    and must be separated with a slash (directory like).  \n\n    Example collection: my_collections/sensors/morning_readings\n\n    By default, all data is transferred using an encrypted transfer.  If \n    an unencrypted transfer is desired, specify secure=False.\n\n    Returns (success, error, errmsg):\n    Success: True if successful, False if the upload failed.\n    error: status of transfer. If HTTP transport, http status is returned.\n           Errors: \n           100-510      HTTP errors (see httplib.py).\n           10000        Data service is not available on this device\n    errmsg: text associated with error\n    ";
         FunctionCode code;
@@ -115,7 +115,7 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
             "content_type",
             "secure"
         }, new object[] {
-            Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, (ICallerContext)myModule__py, "True")
+            Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, myModule__py, "True")
         });
         sendWithTypeFunction.Documentation = (object)"\n    send_cwm_xml(userXml, filename, collection, content_type => success, error, errmsg\n    Send data to the Connectware data server with the filename \n    specified.  Note the filename must be specified and will be used \n    to store the document.  If the filename already exists in the database\n    the existing file will be overwritten.\n\n    The content type will be used to store the file.  The content must be a valid \n    content type. Example: 'text/xml'\n\n    collection specifies any subcollections that \n    the file should be stored in.  None means use the root collection for this\n    device.  collections are specified without leading or trailing slashes ('/')\n    and must be separated with a slash (directory like).  \n\n    Example collection: my_collections/sensors/morning_readings\n\n    By default, all data is transferred using an encrypted transfer.  If \n    an unencrypted transfer is desired, specify secure=False.\n\n    Returns (success, error, errmsg):\n    Success: True if successful, False if the upload failed.\n    error: status of transfer. If HTTP transport, http status is returned.\n           Errors: \n           100-510      HTTP errors (see httplib.py).\n           10000        Data service is not available on this device\n    errmsg: text associated with error\n    ";
         (code = (FunctionCode)sendWithTypeFunction.FunctionCode).SetLineNumber(81);
@@ -129,7 +129,7 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
             "secure"
         }, new object[] {
             null,
-            Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, (ICallerContext)myModule__py, "True")
+            Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, myModule__py, "True")
         });
         sendXmlFunction.Documentation = (object)"\n    send_cwm_xml(userXml, filename, collection=None => success, error, errmsg\n    Send the xml string userXml to the data server with the filename \n    specified.  Note the filename must be specified and will be used \n    to store the document.  If the filename already exists in the database\n    the existing file will be overwritten.\n\n    A file extension of .xml is recommended (for example: my_file.xml)\n\n    collection is an optional paramater specifying any subcollections that \n    the file should be stored in.  None means use the root collection for this\n    device.  collections are specified without leading or trailing slashes ('/')\n    and must be separated with a slash (directory like).  \n\n    Example collection: my_collections/sensors/morning_readings\n\n    By default, all data is transferred using an encrypted transfer.  If \n    an unencrypted transfer is desired, specify secure=False.\n\n    Returns (success, error, errmsg):\n    Success: True if successful, False if the upload failed.\n    error: status of transfer. If HTTP transport, http status is returned. \n           Errors: \n           100-510      HTTP errors (see httplib.py).\n           10000        Data service is not available on this device\n    errmsg: text associated with error\n    ";
         (code = (FunctionCode)sendXmlFunction.FunctionCode).SetLineNumber(113);
@@ -143,7 +143,7 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
             "content_type",
             "secure"
         }, new object[] {
-            Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, (ICallerContext)myModule__py, "True")
+            Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, myModule__py, "True")
         });
         (code = (FunctionCode)sendToCwmFunction.FunctionCode).SetLineNumber(145);
         code.SetFilename("SE Framework\\src\\cwm_data\\cwm_data.py");
@@ -165,7 +165,7 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
             traceBackSet = false;
             line = 44;
             line = 74;
-            object guessed = Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.CheckInitializedOrBuiltin(guess_type, (ICallerContext)myModule__py, "guess_type"), filename);
+            object guessed = Ops.CallWithContext(myModule__py, (object)Ops.CheckInitializedOrBuiltin(guess_type, myModule__py, "guess_type"), filename);
             count = 2;
             values = new object[count];
             enumerator = Ops.GetEnumeratorForUnpack(guessed);
@@ -179,15 +179,15 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
             line = 76;
             if (Ops.EqualRetBool(contentType, (object)null)) {
                 line = 77;
-                Ops.Raise((object)Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.CheckInitializedOrBuiltin((object)ValueError.CurrentValue, (ICallerContext)myModule__py, "ValueError"), (object)"File extension not recognized"), (object)null, (object)null);
+                Ops.Raise((object)Ops.CallWithContext(myModule__py, (object)Ops.CheckInitializedOrBuiltin((object)ValueError.CurrentValue, myModule__py, "ValueError"), (object)"File extension not recognized"), (object)null, (object)null);
             }
             line = 79;
-            result = Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.CheckInitializedOrBuiltin(_send_to_cwm, (ICallerContext)myModule__py, "_send_to_cwm"), data, filename, collection, contentType, secure);
+            result = Ops.CallWithContext(myModule__py, (object)Ops.CheckInitializedOrBuiltin(_send_to_cwm, myModule__py, "_send_to_cwm"), data, filename, collection, contentType, secure);
             completed = true;
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)myModule__py, "SE Framework\\src\\cwm_data\\cwm_data.py", line, "send_cwm_data", ref traceBackSet);
+                Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\cwm_data\\cwm_data.py", line, "send_cwm_data", ref traceBackSet);
             }
         }
         return result;
@@ -201,12 +201,12 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
             traceBackSet = false;
             line = 82;
             line = 111;
-            result = Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.CheckInitializedOrBuiltin(_send_to_cwm, (ICallerContext)myModule__py, "_send_to_cwm"), data, filename, collection, content_type, secure);
+            result = Ops.CallWithContext(myModule__py, (object)Ops.CheckInitializedOrBuiltin(_send_to_cwm, myModule__py, "_send_to_cwm"), data, filename, collection, content_type, secure);
             completed = true;
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)myModule__py, "SE Framework\\src\\cwm_data\\cwm_data.py", line, "send_cwm_data_with_type", ref traceBackSet);
+                Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\cwm_data\\cwm_data.py", line, "send_cwm_data_with_type", ref traceBackSet);
             }
         }
         return result;
@@ -223,12 +223,12 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
             line = 141;
             contentType = "text/xml";
             line = 143;
-            result = Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.CheckInitializedOrBuiltin(_send_to_cwm, (ICallerContext)myModule__py, "_send_to_cwm"), userXml, filename, collection, contentType, secure);
+            result = Ops.CallWithContext(myModule__py, (object)Ops.CheckInitializedOrBuiltin(_send_to_cwm, myModule__py, "_send_to_cwm"), userXml, filename, collection, contentType, secure);
             completed = true;
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)myModule__py, "SE Framework\\src\\cwm_data\\cwm_data.py", line, "send_cwm_xml", ref traceBackSet);
+                Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\cwm_data\\cwm_data.py", line, "send_cwm_xml", ref traceBackSet);
             }
         }
         return result;
@@ -271,14 +271,14 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
             }
             if (Ops.IsTrue(missingInput)) {
                 line = 147;
-                result = Ops.CheckInitializedOrBuiltin((object)False.CurrentValue, (ICallerContext)myModule__py, "False");
+                result = Ops.CheckInitializedOrBuiltin((object)False.CurrentValue, myModule__py, "False");
                 completed = true;
                 return result;
             }
             line = 149;
             try {
                 line = 150;
-                object serviceParams = Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.GetAttr((ICallerContext)myModule__py, (object)Ops.CheckInitializedOrBuiltin(_cwm, (ICallerContext)myModule__py, "_cwm"), new SymbolId(symbol__get_ws_parms)));
+                object serviceParams = Ops.CallWithContext(myModule__py, (object)Ops.GetAttr(myModule__py, (object)Ops.CheckInitializedOrBuiltin(_cwm, myModule__py, "_cwm"), new SymbolId(symbol__get_ws_parms)));
                 count = 5;
                 values = new object[count];
                 enumerator = Ops.GetEnumeratorForUnpack(serviceParams);
@@ -293,7 +293,7 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
                 port = values[3];
                 securePort = values[4];
                 line = 152;
-                if (Ops.EqualRetBool(secure, (object)Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, (ICallerContext)myModule__py, "True"))) {
+                if (Ops.EqualRetBool(secure, (object)Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, myModule__py, "True"))) {
                     line = 153;
                     host = Ops.Mod((object)"%s:%d", (object)Ops.MakeTuple(new object[] {
                         host,
@@ -309,11 +309,11 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
                 }
             }
             catch (System.Exception ex) {
-                Ops.UpdateTraceBack((ICallerContext)myModule__py, "SE Framework\\src\\cwm_data\\cwm_data.py", line, "_send_to_cwm", ref traceBackSet);
-                exception = Ops.ExtractException(ex, (ICallerContext)myModule__py);
+                Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\cwm_data\\cwm_data.py", line, "_send_to_cwm", ref traceBackSet);
+                exception = Ops.ExtractException(ex, myModule__py);
                 line = 157;
                 line = 158;
-                object shortParams = Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.GetAttr((ICallerContext)myModule__py, (object)Ops.CheckInitializedOrBuiltin(_cwm, (ICallerContext)myModule__py, "_cwm"), new SymbolId(symbol__get_ws_parms)));
+                object shortParams = Ops.CallWithContext(myModule__py, (object)Ops.GetAttr(myModule__py, (object)Ops.CheckInitializedOrBuiltin(_cwm, myModule__py, "_cwm"), new SymbolId(symbol__get_ws_parms)));
                 count = 3;
                 values = new object[count];
                 enumerator = Ops.GetEnumeratorForUnpack(shortParams);
@@ -326,10 +326,10 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
                 token = values[1];
                 path = values[2];
                 line = 159;
-                hostParts = Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.GetAttr((ICallerContext)myModule__py, host, new SymbolId(symbol_split)), (object)":");
+                hostParts = Ops.CallWithContext(myModule__py, (object)Ops.GetAttr(myModule__py, host, new SymbolId(symbol_split)), (object)":");
                 line = 160;
                 port = Ops.GetIndex(hostParts, portPartIndex);
-                Ops.ClearException((ICallerContext)myModule__py);
+                Ops.ClearException(myModule__py);
                 traceBackSet = false;
             }
             line = 162;
@@ -373,7 +373,7 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
                 errorMessage = "Data Service not available";
                 line = 165;
                 result = Ops.MakeTuple(new object[] {
-                    Ops.CheckInitializedOrBuiltin((object)False.CurrentValue, (ICallerContext)myModule__py, "False"),
+                    Ops.CheckInitializedOrBuiltin((object)False.CurrentValue, myModule__py, "False"),
                     error,
                     errorMessage
                 });
@@ -398,50 +398,50 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
                 collectionPath = Ops.Add((object)Ops.Add(rootPath, (object)"/"), collection);
             }
             line = 172;
-            if (Ops.EqualRetBool(secure, (object)Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, (ICallerContext)myModule__py, "True"))) {
+            if (Ops.EqualRetBool(secure, (object)Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, myModule__py, "True"))) {
                 line = 173;
-                object httpsType = Ops.GetAttr((ICallerContext)myModule__py, (object)Ops.CheckInitializedOrBuiltin(httplib, (ICallerContext)myModule__py, "httplib"), new SymbolId(symbol_HTTPS));
+                object httpsType = Ops.GetAttr(myModule__py, (object)Ops.CheckInitializedOrBuiltin(httplib, myModule__py, "httplib"), new SymbolId(symbol_HTTPS));
                 object targetHost = host;
                 if (host == (object)Uninitialized.instance) {
                     Ops.ThrowUnboundLocalError("host");
                 }
-                connection = Ops.CallWithContext((ICallerContext)myModule__py, httpsType, targetHost);
+                connection = Ops.CallWithContext(myModule__py, httpsType, targetHost);
             }
             else {
                 line = 175;
-                object httpType = Ops.GetAttr((ICallerContext)myModule__py, (object)Ops.CheckInitializedOrBuiltin(httplib, (ICallerContext)myModule__py, "httplib"), new SymbolId(symbol_HTTP));
+                object httpType = Ops.GetAttr(myModule__py, (object)Ops.CheckInitializedOrBuiltin(httplib, myModule__py, "httplib"), new SymbolId(symbol_HTTP));
                 object targetHost = host;
                 if (host == (object)Uninitialized.instance) {
                     Ops.ThrowUnboundLocalError("host");
                 }
-                connection = Ops.CallWithContext((ICallerContext)myModule__py, httpType, targetHost);
+                connection = Ops.CallWithContext(myModule__py, httpType, targetHost);
             }
             line = 177;
-            Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.GetAttr((ICallerContext)myModule__py, connection, new SymbolId(symbol_putrequest)), (object)"PUT", (object)Ops.Mod((object)"%s/%s", (object)Ops.MakeTuple(new object[] {
+            Ops.CallWithContext(myModule__py, (object)Ops.GetAttr(myModule__py, connection, new SymbolId(symbol_putrequest)), (object)"PUT", (object)Ops.Mod((object)"%s/%s", (object)Ops.MakeTuple(new object[] {
                 collectionPath,
                 filename
             })));
             line = 179;
-            Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.GetAttr((ICallerContext)myModule__py, connection, new SymbolId(symbol_putheader)), (object)"Content-Type", content_type);
+            Ops.CallWithContext(myModule__py, (object)Ops.GetAttr(myModule__py, connection, new SymbolId(symbol_putheader)), (object)"Content-Type", content_type);
             line = 180;
-            length = Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.CheckInitializedOrBuiltin((object)len.CurrentValue, (ICallerContext)myModule__py, "len"), data);
+            length = Ops.CallWithContext(myModule__py, (object)Ops.CheckInitializedOrBuiltin((object)len.CurrentValue, myModule__py, "len"), data);
             line = 181;
-            Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.GetAttr((ICallerContext)myModule__py, connection, new SymbolId(symbol_putheader)), (object)"Content-Length", (object)Ops.Repr(length));
+            Ops.CallWithContext(myModule__py, (object)Ops.GetAttr(myModule__py, connection, new SymbolId(symbol_putheader)), (object)"Content-Length", (object)Ops.Repr(length));
             line = 182;
-            object putHeader = Ops.GetAttr((ICallerContext)myModule__py, connection, new SymbolId(symbol_putheader));
+            object putHeader = Ops.GetAttr(myModule__py, connection, new SymbolId(symbol_putheader));
             string headerName = "Authorization";
             string headerFormat = "Basic %s";
             object authToken = token;
             if (token == (object)Uninitialized.instance) {
                 Ops.ThrowUnboundLocalError("token");
             }
-            Ops.CallWithContext((ICallerContext)myModule__py, putHeader, (object)headerName, (object)Ops.Mod((object)headerFormat, authToken));
+            Ops.CallWithContext(myModule__py, putHeader, (object)headerName, (object)Ops.Mod((object)headerFormat, authToken));
             line = 183;
-            Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.GetAttr((ICallerContext)myModule__py, connection, new SymbolId(symbol_endheaders)));
+            Ops.CallWithContext(myModule__py, (object)Ops.GetAttr(myModule__py, connection, new SymbolId(symbol_endheaders)));
             line = 184;
-            Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.GetAttr((ICallerContext)myModule__py, connection, new SymbolId(symbol_send)), data);
+            Ops.CallWithContext(myModule__py, (object)Ops.GetAttr(myModule__py, connection, new SymbolId(symbol_send)), data);
             line = 185;
-            object reply = Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.GetAttr((ICallerContext)myModule__py, connection, new SymbolId(symbol_getreply)));
+            object reply = Ops.CallWithContext(myModule__py, (object)Ops.GetAttr(myModule__py, connection, new SymbolId(symbol_getreply)));
             count = 3;
             values = new object[count];
             enumerator = Ops.GetEnumeratorForUnpack(reply);
@@ -460,14 +460,14 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
             }
             if (Ops.IsTrue(failed)) {
                 line = 188;
-                replyFile = Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.GetAttr((ICallerContext)myModule__py, connection, new SymbolId(symbol_getfile)));
+                replyFile = Ops.CallWithContext(myModule__py, (object)Ops.GetAttr(myModule__py, connection, new SymbolId(symbol_getfile)));
                 line = 189;
-                Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.GetAttr((ICallerContext)myModule__py, replyFile, new SymbolId(symbol_close)));
+                Ops.CallWithContext(myModule__py, (object)Ops.GetAttr(myModule__py, replyFile, new SymbolId(symbol_close)));
                 line = 190;
-                Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.GetAttr((ICallerContext)myModule__py, connection, new SymbolId(symbol_close)));
+                Ops.CallWithContext(myModule__py, (object)Ops.GetAttr(myModule__py, connection, new SymbolId(symbol_close)));
                 line = 191;
                 result = Ops.MakeTuple(new object[] {
-                    Ops.CheckInitializedOrBuiltin((object)False.CurrentValue, (ICallerContext)myModule__py, "False"),
+                    Ops.CheckInitializedOrBuiltin((object)False.CurrentValue, myModule__py, "False"),
                     status,
                     reason
                 });
@@ -475,10 +475,10 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
                 return result;
             }
             line = 193;
-            Ops.CallWithContext((ICallerContext)myModule__py, (object)Ops.GetAttr((ICallerContext)myModule__py, connection, new SymbolId(symbol_close)));
+            Ops.CallWithContext(myModule__py, (object)Ops.GetAttr(myModule__py, connection, new SymbolId(symbol_close)));
             line = 194;
             result = Ops.MakeTuple(new object[] {
-                Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, (ICallerContext)myModule__py, "True"),
+                Ops.CheckInitializedOrBuiltin((object)True.CurrentValue, myModule__py, "True"),
                 status,
                 reason
             });
@@ -486,7 +486,7 @@ public class cwm_data : IronPython.Compiler.CompiledModule {
         }
         finally {
             if (!completed) {
-                Ops.UpdateTraceBack((ICallerContext)myModule__py, "SE Framework\\src\\cwm_data\\cwm_data.py", line, "_send_to_cwm", ref traceBackSet);
+                Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\cwm_data\\cwm_data.py", line, "_send_to_cwm", ref traceBackSet);
             }
         }
         return result;
