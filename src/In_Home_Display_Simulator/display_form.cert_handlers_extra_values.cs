@@ -164,12 +164,12 @@ public partial class display_form : CompiledModule {
             line = 2210;
             object privateKey = Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__private_key_textBox)), new SymbolId(symbol_Text));
             line = 2211;
-            bool diss_issue = false;
+            bool inElseBlock = false;
             {
                 try {
                     line = 2212;
                     Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__extension)), new SymbolId(symbol_write_cert)), caPublicKey, implicitCert, privateKey);
-                    diss_issue = true;
+                    inElseBlock = true;
                     line = 2216;
                     string message = "Cert written to XBee";
                     if (self == (object)Uninitialized.instance)
@@ -177,7 +177,7 @@ public partial class display_form : CompiledModule {
                     Ops.SetAttrStackHelper(message, Ops.GetAttr(context, self, new SymbolId(symbol__statusbar)), new SymbolId(symbol_Text), context);
                 }
                 catch (global::System.Exception caught) {
-                    if (diss_issue)
+                    if (inElseBlock)
                         throw;
                     Ops.UpdateTraceBack(context, "display_form.py", line, "_write_cert_button_Click", ref tracebackUpdated);
                     object pythonException = Ops.ExtractException(caught, context);
@@ -212,12 +212,12 @@ public partial class display_form : CompiledModule {
         bool completed = false;
         try {
             line = 2221;
-            bool diss_issue = false;
+            bool inElseBlock = false;
             {
                 try {
                     line = 2222;
                     Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol__extension)), new SymbolId(symbol_remove_cert)));
-                    diss_issue = true;
+                    inElseBlock = true;
                     line = 2226;
                     string caPublicKeyText = "";
                     if (self == (object)Uninitialized.instance)
@@ -240,7 +240,7 @@ public partial class display_form : CompiledModule {
                     Ops.SetAttrStackHelper(message, Ops.GetAttr(context, self, new SymbolId(symbol__statusbar)), new SymbolId(symbol_Text), context);
                 }
                 catch (global::System.Exception caught) {
-                    if (diss_issue)
+                    if (inElseBlock)
                         throw;
                     Ops.UpdateTraceBack(context, "display_form.py", line, "_remove_cert_button_Click", ref tracebackUpdated);
                     object pythonException = Ops.ExtractException(caught, context);

@@ -446,25 +446,25 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
     private static Dict WriteAttributeRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext5(InitAttributeRecord), new string[] { "self", "attribute_id", "attribute_type", "value", "extra_params" }, new object[] { null, null, null }, false, true);
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(ExtractAttributeRecord), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(ExportAttributeRecord), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext5(WriteAttributeRecord_init), new string[] { "self", "attribute_id", "attribute_type", "value", "extra_params" }, new object[] { null, null, null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(WriteAttributeRecord_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(WriteAttributeRecord_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
     private static Dict WriteAttributeStatusRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext4(InitAttributeStatusRecord), new string[] { "self", "status", "attribute_id", "extra_params" }, new object[] { null, null }, false, true);
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(ExtractAttributeStatusRecord), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(ExportAttributeStatusRecord), new string[] { "self" }, new object[0]);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext4(WriteAttributeStatusRecord_init), new string[] { "self", "status", "attribute_id", "extra_params" }, new object[] { null, null }, false, true);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(WriteAttributeStatusRecord_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(WriteAttributeStatusRecord_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
     private static Dict WriteAttributeResponseRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext6(InitAttributeStatusValueRecord), new string[] { "self", "status", "attribute_id", "attribute_type", "value", "extra_params" }, new object[] { null, null, null, null }, false, true);
+        classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext6(WriteAttributeResponseRecord_init), new string[] { "self", "status", "attribute_id", "attribute_type", "value", "extra_params" }, new object[] { null, null, null, null }, false, true);
         return classDict;
     }
 
@@ -484,8 +484,8 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         Dict classDict = Ops.MakeDict(4);
         classDict[(object)"__module__"] = __name__;
         classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContext10(AttributeReportingConfigurationResponseRecord_init), new string[] { "self", "status", "direction", "attribute_id", "attribute_type", "min_interval", "max_interval", "reportable_change", "timeout", "extra_params" }, new object[] { null, null, null, null, null, null, null, null }, false, true);
-        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(ReadReportingConfigRecordExtract), new string[] { "self", "buffer" }, new object[0]);
-        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(ReadReportingConfigRecordExport), new string[] { "self" }, new object[0]);
+        classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(AttributeReportingConfigurationResponseRecord_extract), new string[] { "self", "buffer" }, new object[0]);
+        classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(AttributeReportingConfigurationResponseRecord_export), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
@@ -513,7 +513,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
     private static Dict StopReportingStatusRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(GetAttrDict), new string[] { "self" }, new object[0]);
+        classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(StopReportingStatusRecord_get_attr_dict), new string[] { "self" }, new object[0]);
         return classDict;
     }
 
@@ -526,7 +526,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
     private static Dict ReadReportingConfigurationResponseRecordClassDict(object context, object locals) {
         Dict classDict = Ops.MakeDict(2);
         classDict[(object)"__module__"] = __name__;
-        classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(GetStatusAttrDict), new string[] { "self" }, new object[0]);
+        classDict[(object)"get_attr_dict"] = new Function1(myModule__py, "get_attr_dict", new CallTargetWithContext1(ReadReportingConfigurationResponseRecord_get_attr_dict), new string[] { "self" }, new object[0]);
         return classDict;
     }
 

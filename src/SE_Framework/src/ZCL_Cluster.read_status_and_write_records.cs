@@ -83,7 +83,7 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public static object InitAttributeRecord(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self, object attribute_id, object attribute_type, object value, object extra_params) {
+	public static object WriteAttributeRecord_init(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self, object attribute_id, object attribute_type, object value, object extra_params) {
 		bool completed = false;
 		bool traceUpdated = false;
 		int line = 0;
@@ -113,9 +113,9 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public static object InitAttributeRecord(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object[] args) { return InitAttributeRecord(environment, args[0], args[1], args[2], args[3], args[4]); }
+	public static object WriteAttributeRecord_init(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object[] args) { return WriteAttributeRecord_init(environment, args[0], args[1], args[2], args[3], args[4]); }
 
-	public static object ExtractAttributeRecord(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self, object buffer) {
+	public static object WriteAttributeRecord_extract(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self, object buffer) {
 		bool completed = false;
 		bool traceUpdated = false;
 		int line = 0;
@@ -158,7 +158,7 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public static object ExportAttributeRecord(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self) {
+	public static object WriteAttributeRecord_export(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self) {
 		bool completed = false;
 		bool traceUpdated = false;
 		int line = 0;
@@ -183,7 +183,7 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public static object InitAttributeStatusRecord(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self, object status, object attribute_id, object extra_params) {
+	public static object WriteAttributeStatusRecord_init(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self, object status, object attribute_id, object extra_params) {
 		bool completed = false;
 		bool traceUpdated = false;
 		int line = 0;
@@ -207,9 +207,9 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public static object InitAttributeStatusRecord(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object[] args) { return InitAttributeStatusRecord(environment, args[0], args[1], args[2], args[3]); }
+	public static object WriteAttributeStatusRecord_init(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object[] args) { return WriteAttributeStatusRecord_init(environment, args[0], args[1], args[2], args[3]); }
 
-	public static object ExtractAttributeStatusRecord(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self, object buffer) {
+	public static object WriteAttributeStatusRecord_extract(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self, object buffer) {
 		bool completed = false;
 		bool traceUpdated = false;
 		int line = 0;
@@ -240,7 +240,7 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public static object ExportAttributeStatusRecord(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self) {
+	public static object WriteAttributeStatusRecord_export(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self) {
 		bool completed = false;
 		bool traceUpdated = false;
 		int line = 0;
@@ -255,7 +255,7 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public static object InitAttributeStatusValueRecord(global::IronPython.Runtime.Calls.FunctionEnvironment4Dictionary environment, object self, object status, object attribute_id, object attribute_type, object value, object extra_params) {
+	public static object WriteAttributeResponseRecord_init(global::IronPython.Runtime.Calls.FunctionEnvironment4Dictionary environment, object self, object status, object attribute_id, object attribute_type, object value, object extra_params) {
 		bool completed = false;
 		bool traceUpdated = false;
 		int line = 0;
@@ -291,7 +291,7 @@ public partial class ZCL_Cluster : global::IronPython.Compiler.CompiledModule {
 		}
 	}
 
-	public static object InitAttributeStatusValueRecord(global::IronPython.Runtime.Calls.FunctionEnvironment4Dictionary environment, object[] args) { return InitAttributeStatusValueRecord(environment, args[0], args[1], args[2], args[3], args[4], args[5]); }
+	public static object WriteAttributeResponseRecord_init(global::IronPython.Runtime.Calls.FunctionEnvironment4Dictionary environment, object[] args) { return WriteAttributeResponseRecord_init(environment, args[0], args[1], args[2], args[3], args[4], args[5]); }
 
 	public static object InitReportingConfigurationRecord(global::IronPython.Runtime.Calls.FunctionEnvironment8Dictionary environment, object self, object direction, object attribute_id, object attribute_type, object min_interval, object max_interval, object reportable_change, object timeout, object extra_params) {
 		bool completed = false;

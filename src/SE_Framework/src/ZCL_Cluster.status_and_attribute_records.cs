@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
 
-    public static object ReadReportingConfigRecordExtract(FunctionEnvironment8Dictionary fe, object self, object buffer) {
+    public static object AttributeReportingConfigurationResponseRecord_extract(FunctionEnvironment8Dictionary fe, object self, object buffer) {
         bool tb = false;
         int rel_j = default(int);
         bool fp = false;
@@ -48,7 +48,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object ReadReportingConfigRecordExport(FunctionEnvironment8Dictionary fe, object self) {
+    public static object AttributeReportingConfigurationResponseRecord_export(FunctionEnvironment8Dictionary fe, object self) {
         bool fp = false;
         bool tb = default(bool);
         object data;
@@ -154,7 +154,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return data;
     }
 
-    public static object GetAttrDict(FunctionEnvironment4Dictionary fe, object self) {
+    public static object StopReportingStatusRecord_get_attr_dict(FunctionEnvironment4Dictionary fe, object self) {
         bool fp = false;
         bool tb = default(bool);
         object retval, key, value;
@@ -205,7 +205,7 @@ public partial class ZCL_Cluster : IronPython.Compiler.CompiledModule {
         return result;
     }
 
-    public static object GetStatusAttrDict(FunctionEnvironment4Dictionary fe, object self) {
+    public static object ReadReportingConfigurationResponseRecord_get_attr_dict(FunctionEnvironment4Dictionary fe, object self) {
         bool tb = false;
         bool fp = default(bool);
         object retval, key, value;

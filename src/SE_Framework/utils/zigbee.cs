@@ -810,7 +810,7 @@ public partial class zigbee: IronPython.Compiler.CompiledModule
 		private static Dict NeighborTableDescriptorRecordClassDict(object context, object locals) {
 			Dict classDict = Ops.MakeDict(4);
 			classDict[(object)"__module__"] = __name__;
-			classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(NeighborTableListRecord___init__), new string[] { "self", "pan_extended", "addr_extended", "addr_short", "device_type", "rx_on_when_idle", "relationship", "permit_joining", "depth", "lqi" }, new object[] { gwh, gwh, gwh, gwh, gwh, gwh, gwh, gwh, gwh });
+			classDict[(object)"__init__"] = new FunctionN(myModule__py, "__init__", new CallTargetWithContextN(NeighborTableDescriptorRecord_init), new string[] { "self", "pan_extended", "addr_extended", "addr_short", "device_type", "rx_on_when_idle", "relationship", "permit_joining", "depth", "lqi" }, new object[] { gwh, gwh, gwh, gwh, gwh, gwh, gwh, gwh, gwh });
 			classDict[(object)"extract"] = new Function2(myModule__py, "extract", new CallTargetWithContext2(NeighborTableListRecord_extract), new string[] { "self", "buffer" }, new object[0]);
 			classDict[(object)"export"] = new Function1(myModule__py, "export", new CallTargetWithContext1(NeighborTableListRecord_export), new string[] { "self" }, new object[0]);
 			return classDict;

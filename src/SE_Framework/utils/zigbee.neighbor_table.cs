@@ -52,7 +52,7 @@ public partial class zigbee : CompiledModule {
         return amt;
     }
 
-    public static object NeighborTableListRecord___init__(FunctionEnvironment8Dictionary a, object self, object pan_extended, object addr_extended, object addr_short, object device_type, object rx_on_when_idle, object relationship, object permit_joining, object depth, object lqi) {
+    public static object NeighborTableDescriptorRecord_init(FunctionEnvironment8Dictionary a, object self, object pan_extended, object addr_extended, object addr_short, object device_type, object rx_on_when_idle, object relationship, object permit_joining, object depth, object lqi) {
         bool on = false;
         bool ue = false;
         int add = 0;
@@ -112,8 +112,8 @@ public partial class zigbee : CompiledModule {
         return amt;
     }
 
-    public static object NeighborTableListRecord___init__(FunctionEnvironment8Dictionary a, object[] c) {
-        return NeighborTableListRecord___init__(a, c[0], c[1], c[2], c[3], c[4], c[5], c[6], c[7], c[8], c[9]);
+    public static object NeighborTableDescriptorRecord_init(FunctionEnvironment8Dictionary a, object[] c) {
+        return NeighborTableDescriptorRecord_init(a, c[0], c[1], c[2], c[3], c[4], c[5], c[6], c[7], c[8], c[9]);
     }
 
     public static object NeighborTableListRecord_extract(FunctionEnvironment8Dictionary a, object self, object buffer) {
