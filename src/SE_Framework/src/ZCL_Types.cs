@@ -1039,7 +1039,6 @@ public partial class ZCL_Types : CompiledModule {
                 line = 404;
                 object length = Ops.GetAttr(context, Ops.GetIndex(Ops.GetAttr(context, self, new SymbolId(symbol_types)), Ops.GetAttr(context, self, new SymbolId(symbol_type))), new SymbolId(symbol_length));
                 line = 405;
-                object invalid = Ops.Multiply("\u00FF", length);
                 done = true;
                 return length;
             }

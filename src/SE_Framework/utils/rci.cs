@@ -51,7 +51,6 @@ public partial class rci : CompiledModule {
                           <error>Invalid localizer request</error>
                           </rci_response>";
     private static int symbol_rfile = SymbolTable.StringToId("rfile").Id;
-    private static int symbol__rbuf = SymbolTable.StringToId("_rbuf").Id;
     private static int symbol_wfile = SymbolTable.StringToId("wfile").Id;
     internal static readonly object InternalErrorResponse = @"<rci_response>
                           <error>An internal error occurred.</error>
