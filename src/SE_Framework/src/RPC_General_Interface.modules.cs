@@ -67,7 +67,7 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
                 line = 217;
                 if (Ops.NotInRetBool(module_name, Ops.GetAttr(context, self, new SymbolId(symbol_dynamic_modules)))) {
                     line = 218;
-                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_dynamic_modules)), new SymbolId(146)), module_name);
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_dynamic_modules)), new SymbolId(AppendSymbol)), module_name);
                 }
                 line = 221;
                 Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol__refresh_known_classes)));

@@ -57,7 +57,7 @@ public partial class RPC_General_Interface : CompiledModule {
                                 lineNo = 909;
                                 importedModule = Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(__import__.CurrentValue, context, "__import__"), entry);
                                 lineNo = 910;
-                                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_dynamic_modules)), new SymbolId(146)), entry);
+                                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, new SymbolId(symbol_dynamic_modules)), new SymbolId(AppendSymbol)), entry);
                                 lineNo = 911;
                                 Ops.CallWithContext(context, Ops.GetAttr(context, self, new SymbolId(symbol__send_error_message)), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), new SymbolId(symbol_DEBUG)), Ops.Mod("RPC Interface - Imported module %s", entry));
                             } catch (System.Exception ex) {

@@ -27,7 +27,7 @@ public partial class RPC_General_Interface : CompiledModule {
             line = 112;
             try {
                 line = 113;
-                Ops.CallWithContext(a, Ops.GetAttr(a, self, new SymbolId(symbol__send_error_message)), Ops.GetAttr(a, Ops.CheckInitializedOrBuiltin(Error_Severity, a, "Error_Severity"), new SymbolId(symbol_DEBUG)), Ops.Mod("%s - Received registry_configuration", Ops.GetAttr(a, Ops.GetAttr(a, self, new SymbolId(55)), new SymbolId(54))));
+                Ops.CallWithContext(a, Ops.GetAttr(a, self, new SymbolId(symbol__send_error_message)), Ops.GetAttr(a, Ops.CheckInitializedOrBuiltin(Error_Severity, a, "Error_Severity"), new SymbolId(symbol_DEBUG)), Ops.Mod("%s - Received registry_configuration", Ops.GetAttr(a, Ops.GetAttr(a, self, new SymbolId(ClassSymbol)), new SymbolId(NameSymbol))));
                 line = 114;
                 if (Ops.IsRetBool(name, null)) {
                     line = 115;
@@ -134,7 +134,7 @@ public partial class RPC_General_Interface : CompiledModule {
             line = 148;
             try {
                 line = 149;
-                Ops.CallWithContext(a, Ops.GetAttr(a, self, new SymbolId(symbol__send_error_message)), Ops.GetAttr(a, Ops.CheckInitializedOrBuiltin(Error_Severity, a, "Error_Severity"), new SymbolId(symbol_DEBUG)), Ops.Mod("%s - Received xbee_AT", Ops.GetAttr(a, Ops.GetAttr(a, self, new SymbolId(55)), new SymbolId(54))));
+                Ops.CallWithContext(a, Ops.GetAttr(a, self, new SymbolId(symbol__send_error_message)), Ops.GetAttr(a, Ops.CheckInitializedOrBuiltin(Error_Severity, a, "Error_Severity"), new SymbolId(symbol_DEBUG)), Ops.Mod("%s - Received xbee_AT", Ops.GetAttr(a, Ops.GetAttr(a, self, new SymbolId(ClassSymbol)), new SymbolId(NameSymbol))));
                 line = 150;
                 if (Ops.IsRetBool(command, null)) {
                     line = 151;

@@ -351,7 +351,7 @@ public partial class RPC_General_Interface : IronPython.Compiler.CompiledModule 
 					new IronPython.Runtime.SymbolId(symbol_enable_APS_encryption));
 					message["cluster_class"] = IronPython.Runtime.Operations.Ops.GetAttr(context,
 					clusterType,
-					new IronPython.Runtime.SymbolId(54));
+					new IronPython.Runtime.SymbolId(NameSymbol));
 					message["endpoint_id"] = endpoint_id;
 					response = message;
 				}
