@@ -149,524 +149,524 @@ public class Configuration_Registry : CompiledModule {
 
     // register, add or update a configuration value
     public static object AddRegistryEntry(object key, object value, object doc_string, object write_callback, object perform_write) {
-        bool poly_VarDisposeScope = default;
-        int poly_Pos = default;
-        bool poly_Completed = false;
+        bool tracebackUpdated = default;
+        int lineNo = default;
+        bool completed = false;
         try {
-            poly_VarDisposeScope = false;
-            poly_Pos = 40;
+            tracebackUpdated = false;
+            lineNo = 40;
             // if value != None and not (type(value) in allowed_types_dict):
             if (Ops.IsNotRetBool(value, null)) {
-                poly_Pos = 41;
+                lineNo = 41;
                 if (Ops.NotInRetBool(Ops.GetAttr(myModule__py, Ops.GetAttr(myModule__py, value, new SymbolId(SymbolIdClass)), new SymbolId(SymbolIdName)), Ops.CheckInitializedOrBuiltin(allowed_types_dict, myModule__py, "allowed_types_dict"))) {
                     // raise Exception, '%s is not an allowed registry type' % type(value)
-                    poly_Pos = 42;
+                    lineNo = 42;
                     Ops.Raise(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception"), Ops.Mod("%s is not an allowed registry type", Ops.GetAttr(myModule__py, Ops.GetAttr(myModule__py, value, new SymbolId(SymbolIdClass)), new SymbolId(SymbolIdName)))), null, null);
                 }
             }
             // if not (key in configuration_registry):
-            poly_Pos = 44;
+            lineNo = 44;
             if (Ops.NotInRetBool(key, Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"))) {
                 // configuration_registry[key] = [value, doc_string, []]  # (CurrentValue, DocString, Callback List)
-                poly_Pos = 45;
+                lineNo = 45;
                 Ops.SetIndexStackHelper(Ops.MakeList(new object[] {value, doc_string, Ops.MakeList(new object[] { })}), Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"), key);
                 // if perform_write:
-                poly_Pos = 46;
+                lineNo = 46;
                 if (Ops.IsTrue(perform_write)) {
                     // (write_success, write_message) = write_to_file()
-                    poly_Pos = 47;
-                    object poly_write_success;
-                    object poly_write_message;
+                    lineNo = 47;
+                    object write_success;
+                    object write_message;
                     int count1 = 2;
                     object[] outArray1 = new object[count1];
                     IEnumerator enumerator1 = Ops.GetEnumeratorForUnpack(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(write_to_file, myModule__py, "write_to_file")));
                     int r3 = Ops.GetEnumeratorValues(enumerator1, ref outArray1);
                     if (!(count1 == r3))throw Ops.ValueErrorForUnpackMismatch(count1, r3);
-                    poly_write_success = outArray1[0];
-                    poly_write_message = outArray1[1];
+                    write_success = outArray1[0];
+                    write_message = outArray1[1];
                     // if write_success != True:
-                    poly_Pos = 48;
-                    if (Ops.NotEqualRetBool(poly_write_success, Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True"))) {
+                    lineNo = 48;
+                    if (Ops.NotEqualRetBool(write_success, Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True"))) {
                         // raise Exception, 'Error(s) while writing to registry file: (%s)' % write_message
-                        poly_Pos = 49;
-                        Ops.Raise(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception"), Ops.Mod("Error(s) while writing to registry file: (%s)", poly_write_message)), null, null);
+                        lineNo = 49;
+                        Ops.Raise(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception"), Ops.Mod("Error(s) while writing to registry file: (%s)", write_message)), null, null);
                     }
                 }
             }
             else {
                 // if write_callback != None:
-                poly_Pos = 53;
+                lineNo = 53;
                 if (Ops.IsNotRetBool(write_callback, null)) {
                     // configuration_registry[key][CALLBACKS_INDEX].append(write_callback)
-                    poly_Pos = 54;
+                    lineNo = 54;
                     Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.GetIndex(Ops.GetIndex(Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"), key), Ops.CheckInitializedOrBuiltin(CALLBACKS_INDEX, myModule__py, "CALLBACKS_INDEX")), new SymbolId(SymbolIdAppend)), write_callback);
                     // if value != None and value != configuration_registry[key][CURR_VALUE_INDEX]:
-                    poly_Pos = 56;
+                    lineNo = 56;
                     object tmp56 = Ops.IsNot(value, null);
                     if (Ops.IsTrue(tmp56)) tmp56 = Ops.NotEqual(value, Ops.GetIndex(Ops.GetIndex(Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"), key), Ops.CheckInitializedOrBuiltin(CURR_VALUE_INDEX, myModule__py, "CURR_VALUE_INDEX")));
                     if (Ops.IsTrue(tmp56)) {
-                        poly_Pos = 57;
+                        lineNo = 57;
                         try {
                             // apply(write_callback, (key, configuration_registry[key][CURR_VALUE_INDEX]))
-                            poly_Pos = 59;
+                            lineNo = 59;
                             Ops.CallWithContext(myModule__py, write_callback, key, Ops.GetIndex(Ops.GetIndex(Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"), key), Ops.CheckInitializedOrBuiltin(CURR_VALUE_INDEX, myModule__py, "CURR_VALUE_INDEX")));
                         }
-                        catch (System.Exception poly_e) {
-                            Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", poly_Pos, "add_registry_entry", ref poly_VarDisposeScope);
-                            object exval5 = Ops.ExtractException(poly_e, myModule__py);
-                            poly_Pos = 60;
+                        catch (System.Exception ex) {
+                            Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", lineNo, "add_registry_entry", ref tracebackUpdated);
+                            object exval5 = Ops.ExtractException(ex, myModule__py);
+                            lineNo = 60;
                             object unaryOp5 = Ops.CheckException(exval5, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception"));
                             if (unaryOp5 == null) {
                                 throw;
                             }
-                            object poly_e0 = unaryOp5;
+                            object ex0 = unaryOp5;
                             // raise Exception, 'Error invoking registry write callback for module %s: %s' % (write_callback.__module__, e)
-                            poly_Pos = 61;
-                            Ops.Raise(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception"), Ops.Mod("Error invoking registry write callback for module %s: %s", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, write_callback, new SymbolId(SymbolIdModule)), poly_e0}))), null, null);
+                            lineNo = 61;
+                            Ops.Raise(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception"), Ops.Mod("Error invoking registry write callback for module %s: %s", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, write_callback, new SymbolId(SymbolIdModule)), ex0}))), null, null);
                             Ops.ClearException(myModule__py);
-                            poly_VarDisposeScope = false;
+                            tracebackUpdated = false;
                         }
                     }
                 }
                 // if configuration_registry[key][DOC_STRING_INDEX] == None:
-                poly_Pos = 63;
+                lineNo = 63;
                 if (Ops.IsRetBool(Ops.GetIndex(Ops.GetIndex(Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"), key), Ops.CheckInitializedOrBuiltin(DOC_STRING_INDEX, myModule__py, "DOC_STRING_INDEX")), null)) {
                     // configuration_registry[key][DOC_STRING_INDEX] = doc_string
-                    poly_Pos = 64;
+                    lineNo = 64;
                     Ops.SetIndexStackHelper(doc_string, Ops.GetIndex(Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"), key), Ops.CheckInitializedOrBuiltin(DOC_STRING_INDEX, myModule__py, "DOC_STRING_INDEX"));
                 }
             }
-            poly_Completed = true;
+            completed = true;
             return null;
-        }finally {if (!poly_Completed) Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", poly_Pos, "add_registry_entry", ref poly_VarDisposeScope);}
+        }finally {if (!completed) Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", lineNo, "add_registry_entry", ref tracebackUpdated);}
     }
 
     public static object GetRegistryValue(object key, object @default) {
-        bool poly_VarDisposeScope = default;
-        int poly_Pos = default;
-        bool poly_Completed = false;
+        bool tracebackUpdated = default;
+        int lineNo = default;
+        bool completed = false;
         try {
-            poly_VarDisposeScope = false;
+            tracebackUpdated = false;
             // if key in configuration_registry:
-            poly_Pos = 67;
+            lineNo = 67;
             if (Ops.InRetBool(key, Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"))) {
                 // return configuration_registry[key][CURR_VALUE_INDEX]
-                poly_Pos = 68;
+                lineNo = 68;
                 object result = Ops.GetIndex(Ops.GetIndex(Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"), key), Ops.CheckInitializedOrBuiltin(CURR_VALUE_INDEX, myModule__py, "CURR_VALUE_INDEX"));
-                poly_Completed = true;
+                completed = true;
                 return result;
             }
             // if default != None:
-            poly_Pos = 69;
+            lineNo = 69;
             if (Ops.IsNotRetBool(@default, null)) {
                 // return default
-                poly_Pos = 70;
-                poly_Completed = true;
+                lineNo = 70;
+                completed = true;
                 return @default;
             }
             // return None
-            poly_Completed = true;
+            completed = true;
             return null;
-        }finally {if (!poly_Completed) Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", poly_Pos, "get_registry_value", ref poly_VarDisposeScope);}
+        }finally {if (!completed) Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", lineNo, "get_registry_value", ref tracebackUpdated);}
     }
 
     public static object SetRegistryValue(object key, object new_value) {
-        bool poly_VarDisposeScope = default;
-        int poly_Pos = default;
-        bool poly_Completed = false;
+        bool tracebackUpdated = default;
+        int lineNo = default;
+        bool completed = false;
         try {
-            poly_VarDisposeScope = false;
+            tracebackUpdated = false;
             // if key in configuration_registry:
-            poly_Pos = 74;
+            lineNo = 74;
             if (Ops.InRetBool(key, Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"))) {
                 // error_msgs = ''
-                poly_Pos = 75;
-                object poly_error_msgs;
-                poly_error_msgs = "";
-                poly_Pos = 76;
-                object poly_curr_val;
-                poly_curr_val = Ops.GetIndex(Ops.GetIndex(Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"), key), Ops.CheckInitializedOrBuiltin(CURR_VALUE_INDEX, myModule__py, "CURR_VALUE_INDEX"));
-                poly_Pos = 78;
-                if (Ops.NotEqualRetBool(poly_curr_val, new_value)) {
+                lineNo = 75;
+                object error_msgs;
+                error_msgs = "";
+                lineNo = 76;
+                object curr_val;
+                curr_val = Ops.GetIndex(Ops.GetIndex(Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"), key), Ops.CheckInitializedOrBuiltin(CURR_VALUE_INDEX, myModule__py, "CURR_VALUE_INDEX"));
+                lineNo = 78;
+                if (Ops.NotEqualRetBool(curr_val, new_value)) {
                     // if new_value != None and not (type(new_value) in allowed_types_dict):
-                    poly_Pos = 80;
+                    lineNo = 80;
                     object tmp0 = Ops.IsNot(new_value, null);
                     if (Ops.IsTrue(tmp0)) tmp0 = Ops.NotIn(Ops.GetAttr(myModule__py, Ops.GetAttr(myModule__py, new_value, new SymbolId(SymbolIdClass)), new SymbolId(SymbolIdName)), Ops.CheckInitializedOrBuiltin(allowed_types_dict, myModule__py, "allowed_types_dict"));
                     if (Ops.IsTrue(tmp0)) {
                         // return False, '%s is not an allowed registry type' % type(new_value)
-                        poly_Pos = 81;
+                        lineNo = 81;
                         object rejected = Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False"), Ops.Mod("%s is not an allowed registry type", Ops.GetAttr(myModule__py, Ops.GetAttr(myModule__py, new_value, new SymbolId(SymbolIdClass)), new SymbolId(SymbolIdName)))});
-                        poly_Completed = true;
+                        completed = true;
                         return rejected;
                     }
                     // configuration_registry[key][CURR_VALUE_INDEX] = new_value
-                    poly_Pos = 82;
+                    lineNo = 82;
                     Ops.SetIndexStackHelper(new_value, Ops.GetIndex(Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"), key), Ops.CheckInitializedOrBuiltin(CURR_VALUE_INDEX, myModule__py, "CURR_VALUE_INDEX"));
                     // for f in configuration_registry[key][CALLBACKS_INDEX]:
-                    poly_Pos = 83;
-                    object poly_f = null;
+                    lineNo = 83;
+                    object f = null;
                     IEnumerator enumerator2 = Ops.GetEnumeratorForIteration(Ops.GetIndex(Ops.GetIndex(Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"), key), Ops.CheckInitializedOrBuiltin(CALLBACKS_INDEX, myModule__py, "CALLBACKS_INDEX")));
                     while (enumerator2.MoveNext()) {
-                        poly_f = enumerator2.Current;
-                        poly_Pos = 84;
+                        f = enumerator2.Current;
+                        lineNo = 84;
                         try {
                             // apply(f, (key, new_value))
-                            poly_Pos = 85;
-                            Ops.CallWithContext(myModule__py, poly_f, key, new_value);
+                            lineNo = 85;
+                            Ops.CallWithContext(myModule__py, f, key, new_value);
                         }
-                        catch (System.Exception poly_e) {
-                            Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", poly_Pos, "set_registry_value", ref poly_VarDisposeScope);
-                            object exval6 = Ops.ExtractException(poly_e, myModule__py);
-                            poly_Pos = 86;
+                        catch (System.Exception ex) {
+                            Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", lineNo, "set_registry_value", ref tracebackUpdated);
+                            object exval6 = Ops.ExtractException(ex, myModule__py);
+                            lineNo = 86;
                             object unaryOp6 = Ops.CheckException(exval6, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception"));
                             if (unaryOp6 == null) {
                                 throw;
                             }
-                            object poly_e1 = unaryOp6;
+                            object ex1 = unaryOp6;
                             // error_msgs += 'Error invoking registry write callback for module %s: %s, ' % (f.__module__, e)
-                            poly_Pos = 88;
-                            poly_error_msgs = Ops.InPlaceAdd(poly_error_msgs, Ops.Mod("Error invoking registry write callback for module %s: %s, ", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, poly_f, new SymbolId(SymbolIdModule)), poly_e1})));
+                            lineNo = 88;
+                            error_msgs = Ops.InPlaceAdd(error_msgs, Ops.Mod("Error invoking registry write callback for module %s: %s, ", Ops.MakeTuple(new object[] {Ops.GetAttr(myModule__py, f, new SymbolId(SymbolIdModule)), ex1})));
                             Ops.ClearException(myModule__py);
-                            poly_VarDisposeScope = false;
+                            tracebackUpdated = false;
                         }
                     }
                     // (write_success, write_message) = write_to_file()
-                    poly_Pos = 89;
-                    object poly_write_success;
-                    object poly_write_message;
+                    lineNo = 89;
+                    object write_success;
+                    object write_message;
                     int count3 = 2;
                     object[] outArray3 = new object[count3];
                     IEnumerator enumerator3 = Ops.GetEnumeratorForUnpack(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(write_to_file, myModule__py, "write_to_file")));
                     int r39 = Ops.GetEnumeratorValues(enumerator3, ref outArray3);
                     if (!(count3 == r39))throw Ops.ValueErrorForUnpackMismatch(count3, r39);
-                    poly_write_success = outArray3[0];
-                    poly_write_message = outArray3[1];
+                    write_success = outArray3[0];
+                    write_message = outArray3[1];
                     // if write_success != True:
-                    poly_Pos = 90;
-                    if (Ops.NotEqualRetBool(poly_write_success, Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True"))) {
+                    lineNo = 90;
+                    if (Ops.NotEqualRetBool(write_success, Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True"))) {
                         // error_msgs += 'Error(s) while writing to registry file: (%s)' % write_message
-                        poly_Pos = 91;
-                        poly_error_msgs = Ops.InPlaceAdd(poly_error_msgs, Ops.Mod("Error(s) while writing to registry file: (%s)", poly_write_message));
+                        lineNo = 91;
+                        error_msgs = Ops.InPlaceAdd(error_msgs, Ops.Mod("Error(s) while writing to registry file: (%s)", write_message));
                     }
                 }
                 // return True, error_msgs
-                poly_Pos = 92;
-                object accepted = Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True"), poly_error_msgs});
-                poly_Completed = true;
+                lineNo = 92;
+                object accepted = Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True"), error_msgs});
+                completed = true;
                 return accepted;
             }
             // return False, ''
-            poly_Pos = 93;
+            lineNo = 93;
             object missing = Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False"), ""});
-            poly_Completed = true;
+            completed = true;
             return missing;
-        }finally {if (!poly_Completed) Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", poly_Pos, "set_registry_value", ref poly_VarDisposeScope);}
+        }finally {if (!completed) Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", lineNo, "set_registry_value", ref tracebackUpdated);}
     }
 
     public static object RemoveModuleReferences(object module_name) {
-        bool poly_VarDisposeScope = default;
-        int poly_Pos = default;
-        bool poly_Completed = false;
+        bool tracebackUpdated = default;
+        int lineNo = default;
+        bool completed = false;
         try {
-            poly_VarDisposeScope = false;
+            tracebackUpdated = false;
             // for config_val in configuration_registry.itervalues():
-            poly_Pos = 99;
-            object poly_config_val;
+            lineNo = 99;
+            object config_val;
             IEnumerator enumerator4 = Ops.GetEnumeratorForIteration(Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"), new SymbolId(symbol_itervalues))));
             while (enumerator4.MoveNext()) {
-                poly_config_val = enumerator4.Current;
+                config_val = enumerator4.Current;
                 // for cb in config_val[CALLBACKS_INDEX][:]:
-                poly_Pos = 100;
-                object poly_cb;
-                IEnumerator enumerator5 = Ops.GetEnumeratorForIteration(Ops.GetIndex(Ops.GetIndex(poly_config_val, Ops.CheckInitializedOrBuiltin(CALLBACKS_INDEX, myModule__py, "CALLBACKS_INDEX")), Ops.MakeSlice(null, null, null)));
+                lineNo = 100;
+                object cb;
+                IEnumerator enumerator5 = Ops.GetEnumeratorForIteration(Ops.GetIndex(Ops.GetIndex(config_val, Ops.CheckInitializedOrBuiltin(CALLBACKS_INDEX, myModule__py, "CALLBACKS_INDEX")), Ops.MakeSlice(null, null, null)));
                 while (enumerator5.MoveNext()) {
-                    poly_cb = enumerator5.Current;
+                    cb = enumerator5.Current;
                     // if cb.__module__ == module_name:
-                    poly_Pos = 101;
-                    if (Ops.EqualRetBool(Ops.GetAttr(myModule__py, poly_cb, new SymbolId(SymbolIdModule)), module_name)) {
+                    lineNo = 101;
+                    if (Ops.EqualRetBool(Ops.GetAttr(myModule__py, cb, new SymbolId(SymbolIdModule)), module_name)) {
                         // config_val[CALLBACKS_INDEX].remove(cb)
-                        poly_Pos = 102;
-                        Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.GetIndex(poly_config_val, Ops.CheckInitializedOrBuiltin(CALLBACKS_INDEX, myModule__py, "CALLBACKS_INDEX")), new SymbolId(symbol_remove)), poly_cb);
+                        lineNo = 102;
+                        Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.GetIndex(config_val, Ops.CheckInitializedOrBuiltin(CALLBACKS_INDEX, myModule__py, "CALLBACKS_INDEX")), new SymbolId(symbol_remove)), cb);
                     }
                 }
             }
-            poly_Completed = true;
+            completed = true;
             return null;
-        }finally {if (!poly_Completed) Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", poly_Pos, "remove_module_references", ref poly_VarDisposeScope);}
+        }finally {if (!completed) Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", lineNo, "remove_module_references", ref tracebackUpdated);}
     }
 
     public static object ReadFromFile() {
-        bool poly_VarDisposeScope = default;
-        int poly_Pos = default;
-        bool poly_Completed = false;
+        bool tracebackUpdated = default;
+        int lineNo = default;
+        bool completed = false;
         try {
-            poly_VarDisposeScope = false;
-            object poly_registry_file;
-            poly_registry_file = Uninitialized.instance;
-            object poly_value = Uninitialized.instance;
-            poly_Pos = 106;
+            tracebackUpdated = false;
+            object registry_file;
+            registry_file = Uninitialized.instance;
+            object value = Uninitialized.instance;
+            lineNo = 106;
             try {
                 // registry_file = open(REGISTRY_FILE, 'r')
-                poly_Pos = 107;
-                poly_registry_file = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(open.CurrentValue, myModule__py, "open"), Ops.CheckInitializedOrBuiltin(REGISTRY_FILE, myModule__py, "REGISTRY_FILE"), "r");
+                lineNo = 107;
+                registry_file = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(open.CurrentValue, myModule__py, "open"), Ops.CheckInitializedOrBuiltin(REGISTRY_FILE, myModule__py, "REGISTRY_FILE"), "r");
             }
-            catch (System.Exception poly_e) {
-                Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", poly_Pos, "read_from_file", ref poly_VarDisposeScope);
-                Ops.ExtractException(poly_e, myModule__py);
+            catch (System.Exception ex) {
+                Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", lineNo, "read_from_file", ref tracebackUpdated);
+                Ops.ExtractException(ex, myModule__py);
                 // return True, 'Could not open registry settings file for reading'
-                poly_Pos = 109;
+                lineNo = 109;
                 Tuple res = Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True"), "Could not open registry settings file for reading"});
                 Ops.ClearException(myModule__py);
-                poly_Completed = true;
+                completed = true;
                 return res;
             }
             // error_msgs = ''
-            poly_Pos = 110;
-            object poly_error_msgs;
-            poly_error_msgs = "";
-            poly_Pos = 111;
+            lineNo = 110;
+            object error_msgs;
+            error_msgs = "";
+            lineNo = 111;
             try {
                 // for line in registry_file.readlines():
-                poly_Pos = 112;
-                if (poly_registry_file == Uninitialized.instance) Ops.ThrowUnboundLocalError("registry_file");
-                object poly_line;
-                IEnumerator enumerator6 = Ops.GetEnumeratorForIteration(Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, poly_registry_file, new SymbolId(symbol_readlines))));
+                lineNo = 112;
+                if (registry_file == Uninitialized.instance) Ops.ThrowUnboundLocalError("registry_file");
+                object line;
+                IEnumerator enumerator6 = Ops.GetEnumeratorForIteration(Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, registry_file, new SymbolId(symbol_readlines))));
                 while (enumerator6.MoveNext()) {
-                    poly_line = enumerator6.Current;
-                    poly_Pos = 113;
+                    line = enumerator6.Current;
+                    lineNo = 113;
                     try {
                         // line = line.strip()
-                        poly_Pos = 114;
-                        poly_line = Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, poly_line, new SymbolId(symbol_strip)));
+                        lineNo = 114;
+                        line = Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, line, new SymbolId(symbol_strip)));
                         // if line == '':
-                        poly_Pos = 115;
-                        if (Ops.EqualRetBool(poly_line, "")) {
-                            poly_Pos = 116;
+                        lineNo = 115;
+                        if (Ops.EqualRetBool(line, "")) {
+                            lineNo = 116;
                             continue;
                         }
                         // params = line.split(None, 2)
-                        poly_Pos = 117;
-                        object poly_params;
-                        poly_params = Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, poly_line, new SymbolId(symbol_split)), null, 2);
-                        poly_Pos = 118;
-                        if (Ops.EqualRetBool(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(len.CurrentValue, myModule__py, "len"), poly_params), DocStringIndexConstant)) {
+                        lineNo = 117;
+                        object @params;
+                        @params = Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, line, new SymbolId(symbol_split)), null, 2);
+                        lineNo = 118;
+                        if (Ops.EqualRetBool(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(len.CurrentValue, myModule__py, "len"), @params), DocStringIndexConstant)) {
                             // value = None
-                            poly_Pos = 119;
-                            poly_value = null;
+                            lineNo = 119;
+                            value = null;
                         }
                         else {
-                            poly_Pos = 120;
-                            if (Ops.GreaterThanOrEqualRetBool(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(len.CurrentValue, myModule__py, "len"), poly_params), EntryFieldCountConstant)) {
+                            lineNo = 120;
+                            if (Ops.GreaterThanOrEqualRetBool(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(len.CurrentValue, myModule__py, "len"), @params), EntryFieldCountConstant)) {
                                 // if not (params[ENTRY_TYPE_INDEX] in allowed_types_dict):
-                                poly_Pos = 122;
-                                if (Ops.NotInRetBool(Ops.GetIndex(poly_params, DocStringIndexConstant), Ops.CheckInitializedOrBuiltin(allowed_types_dict, myModule__py, "allowed_types_dict"))) {
-                                    poly_Pos = 123;
-                                    Ops.Raise(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception"), Ops.Mod("%s is not an allowed registry type", Ops.GetIndex(poly_params, DocStringIndexConstant))), null, null);
+                                lineNo = 122;
+                                if (Ops.NotInRetBool(Ops.GetIndex(@params, DocStringIndexConstant), Ops.CheckInitializedOrBuiltin(allowed_types_dict, myModule__py, "allowed_types_dict"))) {
+                                    lineNo = 123;
+                                    Ops.Raise(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception"), Ops.Mod("%s is not an allowed registry type", Ops.GetIndex(@params, DocStringIndexConstant))), null, null);
                                 }
                                 // if params[ENTRY_TYPE_INDEX] == 'bool' and params[ENTRY_VALUE_INDEX].upper() == 'FALSE':
-                                poly_Pos = 125;
-                                object tmp1 = Ops.Equal(Ops.GetIndex(poly_params, DocStringIndexConstant), "bool");
-                                if (Ops.IsTrue(tmp1)) tmp1 = Ops.Equal(Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.GetIndex(poly_params, CallbacksIndexConstant), new SymbolId(symbol_upper))), "FALSE");
+                                lineNo = 125;
+                                object tmp1 = Ops.Equal(Ops.GetIndex(@params, DocStringIndexConstant), "bool");
+                                if (Ops.IsTrue(tmp1)) tmp1 = Ops.Equal(Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.GetIndex(@params, CallbacksIndexConstant), new SymbolId(symbol_upper))), "FALSE");
                                 if (Ops.IsTrue(tmp1)) {
-                                    poly_Pos = 126;
-                                    Ops.SetIndexStackHelper(CurrentValueIndexConstant, poly_params, CallbacksIndexConstant);
+                                    lineNo = 126;
+                                    Ops.SetIndexStackHelper(CurrentValueIndexConstant, @params, CallbacksIndexConstant);
                                 }
                                 // value = allowed_types_dict[params[ENTRY_TYPE_INDEX]](params[ENTRY_VALUE_INDEX])
-                                poly_Pos = 127;
-                                poly_value = Ops.CallWithContext(myModule__py, Ops.GetIndex(Ops.CheckInitializedOrBuiltin(allowed_types_dict, myModule__py, "allowed_types_dict"), Ops.GetIndex(poly_params, DocStringIndexConstant)), Ops.GetIndex(poly_params, CallbacksIndexConstant));
+                                lineNo = 127;
+                                value = Ops.CallWithContext(myModule__py, Ops.GetIndex(Ops.CheckInitializedOrBuiltin(allowed_types_dict, myModule__py, "allowed_types_dict"), Ops.GetIndex(@params, DocStringIndexConstant)), Ops.GetIndex(@params, CallbacksIndexConstant));
                             }
                         }
                         // add_registry_entry(params[ENTRY_NAME_INDEX], value, perform_write = False)
-                        poly_Pos = 128;
-                        object poly_entry_name = Ops.GetIndex(poly_params, CurrentValueIndexConstant);
-                        if (poly_value == Uninitialized.instance) Ops.ThrowUnboundLocalError("value");
-                        Ops.Call(myModule__py, Ops.CheckInitializedOrBuiltin(add_registry_entry, myModule__py, "add_registry_entry"), new object[] { poly_entry_name, poly_value, Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False") }, new string[] { "perform_write" });
+                        lineNo = 128;
+                        object entry_name = Ops.GetIndex(@params, CurrentValueIndexConstant);
+                        if (value == Uninitialized.instance) Ops.ThrowUnboundLocalError("value");
+                        Ops.Call(myModule__py, Ops.CheckInitializedOrBuiltin(add_registry_entry, myModule__py, "add_registry_entry"), new object[] { entry_name, value, Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False") }, new string[] { "perform_write" });
                     }
-                    catch (System.Exception poly_e) {
-                        Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", poly_Pos, "read_from_file", ref poly_VarDisposeScope);
-                        object exval8 = Ops.ExtractException(poly_e, myModule__py);
-                        poly_Pos = 129;
+                    catch (System.Exception ex) {
+                        Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", lineNo, "read_from_file", ref tracebackUpdated);
+                        object exval8 = Ops.ExtractException(ex, myModule__py);
+                        lineNo = 129;
                         object unaryOp8 = Ops.CheckException(exval8, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception"));
                         if (unaryOp8 == null) {
                             throw;
                         }
-                        object poly_Exception_4 = unaryOp8;
+                        object e4 = unaryOp8;
                         // error_msgs += 'Exception while reading entry: %s, ' % e
-                        poly_Pos = 130;
-                        poly_error_msgs = Ops.InPlaceAdd(poly_error_msgs, Ops.Mod("Exception while reading entry: %s, ", poly_Exception_4));
+                        lineNo = 130;
+                        error_msgs = Ops.InPlaceAdd(error_msgs, Ops.Mod("Exception while reading entry: %s, ", e4));
                         Ops.ClearException(myModule__py);
-                        poly_VarDisposeScope = false;
+                        tracebackUpdated = false;
                     }
                 }
                 // registry_file.close()
-                poly_Pos = 131;
-                if (poly_registry_file == Uninitialized.instance) Ops.ThrowUnboundLocalError("registry_file");
-                Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, poly_registry_file, new SymbolId(symbol_close)));
+                lineNo = 131;
+                if (registry_file == Uninitialized.instance) Ops.ThrowUnboundLocalError("registry_file");
+                Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, registry_file, new SymbolId(symbol_close)));
             }
-            catch (System.Exception poly_e) {
-                Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", poly_Pos, "read_from_file", ref poly_VarDisposeScope);
-                object exval9 = Ops.ExtractException(poly_e, myModule__py);
-                poly_Pos = 132;
+            catch (System.Exception ex) {
+                Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", lineNo, "read_from_file", ref tracebackUpdated);
+                object exval9 = Ops.ExtractException(ex, myModule__py);
+                lineNo = 132;
                 object unaryOp9 = Ops.CheckException(exval9, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception"));
                 if (unaryOp9 == null) {
                     throw;
                 }
-                object poly_Exception_5 = unaryOp9;
+                object e5 = unaryOp9;
                 // registry_file.close()
-                poly_Pos = 133;
-                if (poly_registry_file == Uninitialized.instance) Ops.ThrowUnboundLocalError("registry_file");
-                Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, poly_registry_file, new SymbolId(symbol_close)));
+                lineNo = 133;
+                if (registry_file == Uninitialized.instance) Ops.ThrowUnboundLocalError("registry_file");
+                Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, registry_file, new SymbolId(symbol_close)));
                 // error_msgs += 'Exception: %s' % e
-                poly_Pos = 134;
-                poly_error_msgs = Ops.InPlaceAdd(poly_error_msgs, Ops.Mod("Exception: %s", poly_Exception_5));
+                lineNo = 134;
+                error_msgs = Ops.InPlaceAdd(error_msgs, Ops.Mod("Exception: %s", e5));
                 Ops.ClearException(myModule__py);
-                poly_VarDisposeScope = false;
+                tracebackUpdated = false;
             }
             // if error_msgs != '':
-            poly_Pos = 135;
-            if (Ops.NotEqualRetBool(poly_error_msgs, "")) {
+            lineNo = 135;
+            if (Ops.NotEqualRetBool(error_msgs, "")) {
                 // return False, error_msgs
-                poly_Pos = 136;
-                object failed = Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False"), poly_error_msgs});
-                poly_Completed = true;
+                lineNo = 136;
+                object failed = Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False"), error_msgs});
+                completed = true;
                 return failed;
             }
             // return True, ''
-            poly_Pos = 138;
+            lineNo = 138;
             object succeeded = Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True"), ""});
-            poly_Completed = true;
+            completed = true;
             return succeeded;
-        }finally {if (!poly_Completed) Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", poly_Pos, "read_from_file", ref poly_VarDisposeScope);}
+        }finally {if (!completed) Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", lineNo, "read_from_file", ref tracebackUpdated);}
     }
 
     public static object WriteToFile() {
-        bool poly_VarDisposeScope = default;
-        int poly_Pos = default;
-        bool poly_Completed = false;
+        bool tracebackUpdated = default;
+        int lineNo = default;
+        bool completed = false;
         try {
-            poly_VarDisposeScope = false;
+            tracebackUpdated = false;
             // registry_file = None
-            poly_Pos = 141;
-            object poly_registry_file;
-            poly_registry_file = null;
-            poly_Pos = 142;
+            lineNo = 141;
+            object registry_file;
+            registry_file = null;
+            lineNo = 142;
             try {
                 // registry_file = open(REGISTRY_FILE, 'w')
-                poly_Pos = 143;
-                poly_registry_file = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(open.CurrentValue, myModule__py, "open"), Ops.CheckInitializedOrBuiltin(REGISTRY_FILE, myModule__py, "REGISTRY_FILE"), "w");
+                lineNo = 143;
+                registry_file = Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(open.CurrentValue, myModule__py, "open"), Ops.CheckInitializedOrBuiltin(REGISTRY_FILE, myModule__py, "REGISTRY_FILE"), "w");
             }
-            catch (System.Exception poly_e) {
-                Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", poly_Pos, "write_to_file", ref poly_VarDisposeScope);
-                Ops.ExtractException(poly_e, myModule__py);
-                poly_Pos = 145;
+            catch (System.Exception ex) {
+                Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", lineNo, "write_to_file", ref tracebackUpdated);
+                Ops.ExtractException(ex, myModule__py);
+                lineNo = 145;
                 Tuple res = Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True"), "Could not open registry settings file for reading"});
                 Ops.ClearException(myModule__py);
-                poly_Completed = true;
+                completed = true;
                 return res;
             }
             // error_msgs = ''
-            poly_Pos = 147;
-            object poly_error_msgs;
-            poly_error_msgs = "";
-            poly_Pos = 148;
+            lineNo = 147;
+            object error_msgs;
+            error_msgs = "";
+            lineNo = 148;
             try {
                 // lines = []
-                poly_Pos = 149;
-                object poly_lines;
-                poly_lines = Ops.MakeList(new object[] { });
+                lineNo = 149;
+                object lines;
+                lines = Ops.MakeList(new object[] { });
                 // for key in sorted(configuration_registry.keys()):
-                poly_Pos = 151;
-                object poly_key;
+                lineNo = 151;
+                object key;
                 IEnumerator enumerator7 = Ops.GetEnumeratorForIteration(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(sorted.CurrentValue, myModule__py, "sorted"), Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"), new SymbolId(SymbolIdKeys)))));
                 while (enumerator7.MoveNext()) {
-                    poly_key = enumerator7.Current;
+                    key = enumerator7.Current;
                     // match_config = configuration_registry[key]
-                    poly_Pos = 152;
-                    object poly_match_config;
-                    poly_match_config = Ops.GetIndex(Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"), poly_key);
-                    poly_Pos = 153;
+                    lineNo = 152;
+                    object match_config;
+                    match_config = Ops.GetIndex(Ops.CheckInitializedOrBuiltin(configuration_registry, myModule__py, "configuration_registry"), key);
+                    lineNo = 153;
                     try {
                         // match_value = match_config[CURR_VALUE_INDEX]
-                        poly_Pos = 154;
-                        object poly_match_value;
-                        poly_match_value = Ops.GetIndex(poly_match_config, Ops.CheckInitializedOrBuiltin(CURR_VALUE_INDEX, myModule__py, "CURR_VALUE_INDEX"));
-                        poly_Pos = 155;
-                        object poly_param_def;
-                        if (Ops.IsRetBool(poly_match_value, null)) {
+                        lineNo = 154;
+                        object match_value;
+                        match_value = Ops.GetIndex(match_config, Ops.CheckInitializedOrBuiltin(CURR_VALUE_INDEX, myModule__py, "CURR_VALUE_INDEX"));
+                        lineNo = 155;
+                        object param_def;
+                        if (Ops.IsRetBool(match_value, null)) {
                             // param_def = '%s\n' % key
-                            poly_Pos = 156;
-                            poly_param_def = Ops.Mod("%s\n", poly_key);
+                            lineNo = 156;
+                            param_def = Ops.Mod("%s\n", key);
                         }
                         else {
-                            poly_Pos = 158;
-                            if (Ops.NotInRetBool(Ops.GetAttr(myModule__py, Ops.GetAttr(myModule__py, poly_match_value, new SymbolId(SymbolIdClass)), new SymbolId(SymbolIdName)), Ops.CheckInitializedOrBuiltin(allowed_types_dict, myModule__py, "allowed_types_dict"))) {
-                                poly_Pos = 159;
-                                Ops.Raise(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception"), Ops.Mod("%s is not an allowed registry type", Ops.GetAttr(myModule__py, Ops.GetAttr(myModule__py, poly_match_value, new SymbolId(SymbolIdClass)), new SymbolId(SymbolIdName)))), null, null);
+                            lineNo = 158;
+                            if (Ops.NotInRetBool(Ops.GetAttr(myModule__py, Ops.GetAttr(myModule__py, match_value, new SymbolId(SymbolIdClass)), new SymbolId(SymbolIdName)), Ops.CheckInitializedOrBuiltin(allowed_types_dict, myModule__py, "allowed_types_dict"))) {
+                                lineNo = 159;
+                                Ops.Raise(Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception"), Ops.Mod("%s is not an allowed registry type", Ops.GetAttr(myModule__py, Ops.GetAttr(myModule__py, match_value, new SymbolId(SymbolIdClass)), new SymbolId(SymbolIdName)))), null, null);
                             }
                             // param_def = '%s %s %s\n' % (key, type(match_value), str(match_value))
-                            poly_Pos = 160;
-                            poly_param_def = Ops.Mod("%s %s %s\n", Ops.MakeTuple(new object[] {poly_key, Ops.GetAttr(myModule__py, Ops.GetAttr(myModule__py, poly_match_value, new SymbolId(SymbolIdClass)), new SymbolId(SymbolIdName)), Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(str.CurrentValue, myModule__py, "str"), poly_match_value)}));
+                            lineNo = 160;
+                            param_def = Ops.Mod("%s %s %s\n", Ops.MakeTuple(new object[] {key, Ops.GetAttr(myModule__py, Ops.GetAttr(myModule__py, match_value, new SymbolId(SymbolIdClass)), new SymbolId(SymbolIdName)), Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(str.CurrentValue, myModule__py, "str"), match_value)}));
                         }
                         // lines.append(param_def)
-                        poly_Pos = 161;
-                        Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, poly_lines, new SymbolId(SymbolIdAppend)), poly_param_def);
+                        lineNo = 161;
+                        Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, lines, new SymbolId(SymbolIdAppend)), param_def);
                     }
-                    catch (System.Exception poly_e) {
-                        Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", poly_Pos, "write_to_file", ref poly_VarDisposeScope);
-                        object exval11 = Ops.ExtractException(poly_e, myModule__py);
-                        poly_Pos = 162;
+                    catch (System.Exception ex) {
+                        Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", lineNo, "write_to_file", ref tracebackUpdated);
+                        object exval11 = Ops.ExtractException(ex, myModule__py);
+                        lineNo = 162;
                         object unaryOp11 = Ops.CheckException(exval11, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception"));
                         if (unaryOp11 == null) {
                             throw;
                         }
-                        object poly_Exception_6 = unaryOp11;
+                        object e6 = unaryOp11;
                         // error_msgs += 'Exception while writing entry for %s: %s, ' % (str(key), e)
-                        poly_Pos = 163;
-                        poly_error_msgs = Ops.InPlaceAdd(poly_error_msgs, Ops.Mod("Exception while writing entry for %s: %s, ", Ops.MakeTuple(new object[] {Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(str.CurrentValue, myModule__py, "str"), poly_key), poly_Exception_6})));
+                        lineNo = 163;
+                        error_msgs = Ops.InPlaceAdd(error_msgs, Ops.Mod("Exception while writing entry for %s: %s, ", Ops.MakeTuple(new object[] {Ops.CallWithContext(myModule__py, Ops.CheckInitializedOrBuiltin(str.CurrentValue, myModule__py, "str"), key), e6})));
                         Ops.ClearException(myModule__py);
-                        poly_VarDisposeScope = false;
+                        tracebackUpdated = false;
                     }
                 }
                 // registry_file.writelines(lines)
-                poly_Pos = 164;
-                Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, poly_registry_file, new SymbolId(symbol_writelines)), poly_lines);
+                lineNo = 164;
+                Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, registry_file, new SymbolId(symbol_writelines)), lines);
                 // registry_file.close()
-                poly_Pos = 165;
-                Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, poly_registry_file, new SymbolId(symbol_close)));
+                lineNo = 165;
+                Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, registry_file, new SymbolId(symbol_close)));
             }
-            catch (System.Exception poly_e) {
-                Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", poly_Pos, "write_to_file", ref poly_VarDisposeScope);
-                object exval12 = Ops.ExtractException(poly_e, myModule__py);
-                poly_Pos = 166;
+            catch (System.Exception ex) {
+                Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", lineNo, "write_to_file", ref tracebackUpdated);
+                object exval12 = Ops.ExtractException(ex, myModule__py);
+                lineNo = 166;
                 object unaryOp12 = Ops.CheckException(exval12, Ops.CheckInitializedOrBuiltin(Exception.CurrentValue, myModule__py, "Exception"));
                 if (unaryOp12 == null) {
                     throw;
                 }
-                object poly_Exception_7 = unaryOp12;
+                object e7 = unaryOp12;
                 // registry_file.close()
-                poly_Pos = 167;
-                Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, poly_registry_file, new SymbolId(symbol_close)));
+                lineNo = 167;
+                Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, registry_file, new SymbolId(symbol_close)));
                 // error_msgs += 'Exception: %s' % e
-                poly_Pos = 168;
-                poly_error_msgs = Ops.InPlaceAdd(poly_error_msgs, Ops.Mod("Exception: %s", poly_Exception_7));
+                lineNo = 168;
+                error_msgs = Ops.InPlaceAdd(error_msgs, Ops.Mod("Exception: %s", e7));
                 Ops.ClearException(myModule__py);
-                poly_VarDisposeScope = false;
+                tracebackUpdated = false;
             }
             // if error_msgs != '':
-            poly_Pos = 169;
-            if (Ops.NotEqualRetBool(poly_error_msgs, "")) {
+            lineNo = 169;
+            if (Ops.NotEqualRetBool(error_msgs, "")) {
                 // return False, error_msgs
-                poly_Pos = 170;
-                object failed = Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False"), poly_error_msgs});
-                poly_Completed = true;
+                lineNo = 170;
+                object failed = Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin(False.CurrentValue, myModule__py, "False"), error_msgs});
+                completed = true;
                 return failed;
             }
             // return True, ''
-            poly_Pos = 172;
+            lineNo = 172;
             object succeeded = Ops.MakeTuple(new object[] {Ops.CheckInitializedOrBuiltin(True.CurrentValue, myModule__py, "True"), ""});
-            poly_Completed = true;
+            completed = true;
             return succeeded;
-        }finally {if (!poly_Completed) Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", poly_Pos, "write_to_file", ref poly_VarDisposeScope);}
+        }finally {if (!completed) Ops.UpdateTraceBack(myModule__py, "SE Framework\\src\\Configuration_Registry.py", lineNo, "write_to_file", ref tracebackUpdated);}
     }
 
     public override bool TryGetExtraValue(SymbolId name, out object val) {
