@@ -130,8 +130,8 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
     }
     public override void Initialize()
     {
-        object go__exception__ = null;
-        __doc__.CurrentValue = go__exception__;
+        object exception = null;
+        __doc__.CurrentValue = exception;
         int debug_last_line = 21;
         __version__ = "1.0.0";
         debug_last_line = 23;
@@ -149,12 +149,12 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         debug_last_line = 29;
         Configuration_Registry = Ops.Import(myModule__py, "Configuration_Registry");
         debug_last_line = 30;
-        go__exception__ = Ops.ImportFromAs(myModule__py, "threading", new string[] {
+        exception = Ops.ImportFromAs(myModule__py, "threading", new string[] {
             "Lock"
         }, new string[] {
             null
         });
-        Lock = Ops.ImportOneFrom(myModule__py, @go__exception__, "Lock");
+        Lock = Ops.ImportOneFrom(myModule__py, @exception, "Lock");
         debug_last_line = 33;
         fmg = Ops.MakeClass(myModule__py, (string) __name__, "RPC_Manager", Ops.MakeTuple(new object[] {}), RPC_ManagerClassDict(null, null));
         debug_last_line = 303;
@@ -169,20 +169,20 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         Ops.CallWithContext(myModule__py, Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(Configuration_Registry, myModule__py, "Configuration_Registry"), (new SymbolId(symbol_add_registry_entry))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_REGKEY))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_DEFAULT))), Ops.GetAttr(myModule__py, Ops.CheckInitializedOrBuiltin(@fmg, myModule__py, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_DOCSTRING))));
         debug_last_line = 16707566;
     }
-    public static object _set_push_registry_callback(FunctionEnvironmentNDictionary go__local__, object key, object new_value)
+    public static object _set_push_registry_callback(FunctionEnvironmentNDictionary context, object key, object new_value)
     {
-        bool go__fallthrough__ = default(bool);
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
-        bool go__finally__ = false;
-        object go__return__, go__exception__;
+        bool completed = false;
+        object returnValue, exception;
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 68;
-            object tmp0 = Ops.Equal(new_value, Ops.CheckInitializedOrBuiltin(@True.CurrentValue, go__local__, "True"));
+            object tmp0 = Ops.Equal(new_value, Ops.CheckInitializedOrBuiltin(@True.CurrentValue, context, "True"));
             if (Ops.IsTrue(tmp0))
             {
-                tmp0 = Ops.Is(Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_cwm_module))), null);
+                tmp0 = Ops.Is(Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_cwm_module))), null);
             }
             if (Ops.IsTrue(tmp0))
             {
@@ -190,27 +190,27 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                 try
                 {
                     debug_last_line = 72;
-                    Ops.Print(go__local__.SystemState, Ops.Mod("[%s] DEBUG: RPC Manager - Beginning import of cwm_data module.", Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time)))))));
+                    Ops.Print(context.SystemState, Ops.Mod("[%s] DEBUG: RPC Manager - Beginning import of cwm_data module.", Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time)))))));
                     debug_last_line = 73;
-                    Ops.SetAttrStackHelper(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(@__import__.CurrentValue, go__local__, "__import__"), "cwm_data"), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_cwm_module)), go__local__);
+                    Ops.SetAttrStackHelper(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(@__import__.CurrentValue, context, "__import__"), "cwm_data"), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_cwm_module)), context);
                     debug_last_line = 74;
-                    Ops.Print(go__local__.SystemState, Ops.Mod("[%s] DEBUG: RPC Manager - Finished import of cwm_data module.", Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time)))))));
+                    Ops.Print(context.SystemState, Ops.Mod("[%s] DEBUG: RPC Manager - Finished import of cwm_data module.", Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time)))))));
                 }
-                catch (System.Exception go__e__)
+                catch (System.Exception ex)
                 {
-                    Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_set_push_registry_callback", ref go__fallthrough__);
-                    object tmp1 = Ops.ExtractException(go__e__, go__local__);
+                    Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_set_push_registry_callback", ref tracebackUpdated);
+                    object tmp1 = Ops.ExtractException(ex, context);
                     debug_last_line = 75;
-                    object tmp2 = Ops.CheckException(tmp1, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                    object tmp2 = Ops.CheckException(tmp1, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
                     if (tmp2 != null)
                     {
-                        go__exception__ = tmp2;
+                        exception = tmp2;
                         debug_last_line = 76;
-                        Ops.Print(go__local__.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Exception while importing cwm_data module: %s", Ops.MakeTuple(new object[] {
-                            Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), go__exception__
+                        Ops.Print(context.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Exception while importing cwm_data module: %s", Ops.MakeTuple(new object[] {
+                            Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), exception
                         })));
-                        Ops.ClearException((go__local__));
-                        go__fallthrough__ = false;
+                        Ops.ClearException((context));
+                        tracebackUpdated = false;
                     }
                     else
                     {
@@ -218,81 +218,81 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                     }
                 }
             }
-            go__return__ = null;
-            go__finally__ = true;
-            return go__return__;
+            returnValue = null;
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_set_push_registry_callback", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_set_push_registry_callback", ref tracebackUpdated);
         }
     }
-    public static object RPC_Manager_init(FunctionEnvironmentNDictionary go__local__, object self)
+    public static object RPC_Manager_init(FunctionEnvironmentNDictionary context, object self)
     {
-        bool go__finally__ = false;
-        object go__return__;
-        bool go__fallthrough__ = default(bool);
+        bool completed = false;
+        object returnValue;
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
         System.Collections.IEnumerator emf_hidden_enum2, emf_hidden_enum3;
         object module, objekt, aliases_directory, use_push;
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 82;
             object tmp0 = @self;
             if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper(null, (tmp0), (new SymbolId(symbol_RCI_Manager)), @go__local__);
+            Ops.SetAttrStackHelper(null, (tmp0), (new SymbolId(symbol_RCI_Manager)), @context);
             debug_last_line = 85;
             List tmp1 = Ops.MakeList(new object[] {});
             object tmp2 = @self;
             if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper((tmp1), (tmp2), (new SymbolId(symbol_input_buffer)), @go__local__);
+            Ops.SetAttrStackHelper((tmp1), (tmp2), (new SymbolId(symbol_input_buffer)), @context);
             debug_last_line = 86;
             List tmp3 = Ops.MakeList(new object[] {});
             object tmp4 = @self;
             if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper((tmp3), (tmp4), (new SymbolId(symbol_output_buffer)), @go__local__);
+            Ops.SetAttrStackHelper((tmp3), (tmp4), (new SymbolId(symbol_output_buffer)), @context);
             debug_last_line = 87;
-            object tmp5 = Ops.CallWithContext((@go__local__), Ops.CheckInitializedOrBuiltin(Lock, @go__local__, "Lock"));
+            object tmp5 = Ops.CallWithContext((@context), Ops.CheckInitializedOrBuiltin(Lock, @context, "Lock"));
             object tmp6 = @self;
             if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper((tmp5), (tmp6), (new SymbolId(symbol_input_buffer_lock)), @go__local__);
+            Ops.SetAttrStackHelper((tmp5), (tmp6), (new SymbolId(symbol_input_buffer_lock)), @context);
             debug_last_line = 88;
-            object tmp7 = Ops.CallWithContext((@go__local__), Ops.CheckInitializedOrBuiltin(Lock, @go__local__, "Lock"));
+            object tmp7 = Ops.CallWithContext((@context), Ops.CheckInitializedOrBuiltin(Lock, @context, "Lock"));
             object tmp8 = @self;
             if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper((tmp7), (tmp8), (new SymbolId(symbol_output_buffer_lock)), @go__local__);
+            Ops.SetAttrStackHelper((tmp7), (tmp8), (new SymbolId(symbol_output_buffer_lock)), @context);
             debug_last_line = 91;
             Dict tmp9 = Ops.MakeDict(0);
             object tmp10 = @self;
             if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper((tmp9), (tmp10), (new SymbolId(symbol_registered_methods)), @go__local__);
+            Ops.SetAttrStackHelper((tmp9), (tmp10), (new SymbolId(symbol_registered_methods)), @context);
             debug_last_line = 92;
             Dict tmp11 = Ops.MakeDict(0);
             object tmp12 = @self;
             if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper((tmp11), (tmp12), (new SymbolId(symbol_registered_records)), @go__local__);
+            Ops.SetAttrStackHelper((tmp11), (tmp12), (new SymbolId(symbol_registered_records)), @context);
             debug_last_line = 94;
-            emf_hidden_enum2 = Ops.GetEnumeratorForIteration(Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(sys, @go__local__, "sys"), (new SymbolId(symbol_modules))), (new SymbolId(symbol_values)))));
+            emf_hidden_enum2 = Ops.GetEnumeratorForIteration(Ops.CallWithContext((@context), Ops.GetAttr((@context), Ops.GetAttr((@context), Ops.CheckInitializedOrBuiltin(sys, @context, "sys"), (new SymbolId(symbol_modules))), (new SymbolId(symbol_values)))));
             while (emf_hidden_enum2.MoveNext())
             {
                 module = emf_hidden_enum2.Current;
                 debug_last_line = 95;
-                if (Ops.IsTrue(Ops.CallWithContext((@go__local__), Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, @go__local__, "isinstance"), module, Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(types, @go__local__, "types"), (new SymbolId(symbol_ModuleType))))))
+                if (Ops.IsTrue(Ops.CallWithContext((@context), Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, @context, "isinstance"), module, Ops.GetAttr((@context), Ops.CheckInitializedOrBuiltin(types, @context, "types"), (new SymbolId(symbol_ModuleType))))))
                 {
                     debug_last_line = 96;
-                    emf_hidden_enum3 = Ops.GetEnumeratorForIteration(Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), Ops.GetAttr((@go__local__), module, (new SymbolId(49))), (new SymbolId(symbol_values)))));
+                    emf_hidden_enum3 = Ops.GetEnumeratorForIteration(Ops.CallWithContext((@context), Ops.GetAttr((@context), Ops.GetAttr((@context), module, (new SymbolId(49))), (new SymbolId(symbol_values)))));
                     while (emf_hidden_enum3.MoveNext())
                     {
                         objekt = emf_hidden_enum3.Current;
                         debug_last_line = 97;
-                        if (Ops.IsTrue(Ops.CallWithContext((@go__local__), Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, @go__local__, "isinstance"), objekt, Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(types, @go__local__, "types"), (new SymbolId(symbol_ClassType))))))
+                        if (Ops.IsTrue(Ops.CallWithContext((@context), Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, @context, "isinstance"), objekt, Ops.GetAttr((@context), Ops.CheckInitializedOrBuiltin(types, @context, "types"), (new SymbolId(symbol_ClassType))))))
                         {
                             debug_last_line = 98;
-                            if (Ops.IsTrue(Ops.CallWithContext((@go__local__), Ops.CheckInitializedOrBuiltin(issubclass.CurrentValue, @go__local__, "issubclass"), objekt, Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(Misc_Types, @go__local__, "Misc_Types"), (new SymbolId(symbol_Record))))))
+                            if (Ops.IsTrue(Ops.CallWithContext((@context), Ops.CheckInitializedOrBuiltin(issubclass.CurrentValue, @context, "issubclass"), objekt, Ops.GetAttr((@context), Ops.CheckInitializedOrBuiltin(Misc_Types, @context, "Misc_Types"), (new SymbolId(symbol_Record))))))
                             {
                                 debug_last_line = 99;
-                                Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), self, (new SymbolId(symbol_register_record_class))), objekt);
+                                Ops.CallWithContext((@context), Ops.GetAttr((@context), self, (new SymbolId(symbol_register_record_class))), objekt);
                             }
                         }
                     }
@@ -302,68 +302,68 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             Dict tmp13 = Ops.MakeDict(0);
             object tmp14 = @self;
             if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetAttrStackHelper((tmp13), (tmp14), (new SymbolId(symbol_registered_aliases)), @go__local__);
+            Ops.SetAttrStackHelper((tmp13), (tmp14), (new SymbolId(symbol_registered_aliases)), @context);
             debug_last_line = 103;
-            aliases_directory = Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), self, (new SymbolId(symbol__aliases_directory_helper))));
+            aliases_directory = Ops.CallWithContext((@context), Ops.GetAttr((@context), self, (new SymbolId(symbol__aliases_directory_helper))));
             debug_last_line = 104;
-            if (Ops.IsTrue(Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(os, @go__local__, "os"), (new SymbolId(symbol_path))), (new SymbolId(symbol_exists))), aliases_directory)))
+            if (Ops.IsTrue(Ops.CallWithContext((@context), Ops.GetAttr((@context), Ops.GetAttr((@context), Ops.CheckInitializedOrBuiltin(os, @context, "os"), (new SymbolId(symbol_path))), (new SymbolId(symbol_exists))), aliases_directory)))
             {
                 debug_last_line = 105;
-                Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), self, (new SymbolId(symbol__read_alias_information))));
+                Ops.CallWithContext((@context), Ops.GetAttr((@context), self, (new SymbolId(symbol__read_alias_information))));
             }
             else
             {
                 debug_last_line = 107;
-                Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(os, @go__local__, "os"), (new SymbolId(symbol_makedirs))), aliases_directory);
+                Ops.CallWithContext((@context), Ops.GetAttr((@context), Ops.CheckInitializedOrBuiltin(os, @context, "os"), (new SymbolId(symbol_makedirs))), aliases_directory);
             }
             debug_last_line = 110;
-            use_push = Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(Configuration_Registry, @go__local__, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(fmg, @go__local__, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_REGKEY))), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(fmg, @go__local__, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_DEFAULT))));
+            use_push = Ops.CallWithContext((@context), Ops.GetAttr((@context), Ops.CheckInitializedOrBuiltin(Configuration_Registry, @context, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((@context), Ops.CheckInitializedOrBuiltin(fmg, @context, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_REGKEY))), Ops.GetAttr((@context), Ops.CheckInitializedOrBuiltin(fmg, @context, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_DEFAULT))));
             debug_last_line = 112;
-            Ops.CallWithContext((@go__local__), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(fmg, @go__local__, "RPC_Manager"), (new SymbolId(symbol__set_push_registry_callback))), Ops.GetAttr((@go__local__), Ops.CheckInitializedOrBuiltin(fmg, @go__local__, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_REGKEY))), use_push);
-            go__return__ = null;
-            go__finally__ = true;
-            return go__return__;
+            Ops.CallWithContext((@context), Ops.GetAttr((@context), Ops.CheckInitializedOrBuiltin(fmg, @context, "RPC_Manager"), (new SymbolId(symbol__set_push_registry_callback))), Ops.GetAttr((@context), Ops.CheckInitializedOrBuiltin(fmg, @context, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_REGKEY))), use_push);
+            returnValue = null;
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "__init__", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "__init__", ref tracebackUpdated);
         }
     }
-    public static object _aliases_directory_helper(FunctionEnvironmentNDictionary go__local__, object self)
+    public static object _aliases_directory_helper(FunctionEnvironmentNDictionary context, object self)
     {
-        bool go__fallthrough__ = default(bool);
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
-        bool go__finally__ = false;
-        object go__return__;
+        bool completed = false;
+        object returnValue;
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 115;
-            go__return__ = Ops.Add(Ops.Add(Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(Saved_Files, go__local__, "Saved_Files"), (new SymbolId(symbol_ROOT_FOLDER_NAME))), "/"), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_ALIASES_FOLDER_NAME))));
-            go__finally__ = true;
-            return go__return__;
+            returnValue = Ops.Add(Ops.Add(Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(Saved_Files, context, "Saved_Files"), (new SymbolId(symbol_ROOT_FOLDER_NAME))), "/"), Ops.GetAttr((context), self, (new SymbolId(symbol_ALIASES_FOLDER_NAME))));
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_aliases_directory_helper", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_aliases_directory_helper", ref tracebackUpdated);
         }
     }
-    public static object _read_alias_information(FunctionEnvironmentNDictionary go__local__, object self)
+    public static object _read_alias_information(FunctionEnvironmentNDictionary context, object self)
     {
-        bool go__fallthrough__ = default(bool);
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
-        bool go__finally__ = false;
-        object go__return__, go__exception__, aliases_directory, alias_filenames;
+        bool completed = false;
+        object returnValue, exception, aliases_directory, alias_filenames;
         System.Collections.IEnumerator emf_hidden_enum18;
         object filename, fullname, alias_file, content, e;
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 118;
             debug_last_line = 122;
-            aliases_directory = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol__aliases_directory_helper))));
+            aliases_directory = Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol__aliases_directory_helper))));
             debug_last_line = 123;
-            alias_filenames = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(os, go__local__, "os"), (new SymbolId(symbol_listdir))), aliases_directory);
+            alias_filenames = Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(os, context, "os"), (new SymbolId(symbol_listdir))), aliases_directory);
             debug_last_line = 124;
             emf_hidden_enum18 = Ops.GetEnumeratorForIteration(alias_filenames);
             while (emf_hidden_enum18.MoveNext())
@@ -377,35 +377,35 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                 try
                 {
                     debug_last_line = 128;
-                    alias_file = Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(open.CurrentValue, go__local__, "open"), fullname, "r");
+                    alias_file = Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(open.CurrentValue, context, "open"), fullname, "r");
                     debug_last_line = 129;
-                    content = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), alias_file, (new SymbolId(symbol_read))));
+                    content = Ops.CallWithContext((context), Ops.GetAttr((context), alias_file, (new SymbolId(symbol_read))));
                     debug_last_line = 130;
-                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_add_alias))), filename, content);
+                    Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol_add_alias))), filename, content);
                     debug_last_line = 131;
-                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), alias_file, (new SymbolId(symbol_close))));
+                    Ops.CallWithContext((context), Ops.GetAttr((context), alias_file, (new SymbolId(symbol_close))));
                 }
-                catch (System.Exception go__e__)
+                catch (System.Exception ex)
                 {
-                    Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_read_alias_information", ref go__fallthrough__);
-                    e = Ops.ExtractException(go__e__, go__local__);
+                    Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_read_alias_information", ref tracebackUpdated);
+                    e = Ops.ExtractException(ex, context);
                     debug_last_line = 132;
-                    object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                    object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
                     if (tmp0 != null)
                     {
-                        go__exception__ = tmp0;
+                        exception = tmp0;
                         debug_last_line = 133;
-                        Ops.Print(go__local__.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not read from alias information file %s.", Ops.MakeTuple(new object[] {
-                            Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), fullname
+                        Ops.Print(context.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not read from alias information file %s.", Ops.MakeTuple(new object[] {
+                            Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), fullname
                         })));
                         debug_last_line = 134;
                         if (Ops.IsNotRetBool(alias_file, null))
                         {
                             debug_last_line = 135;
-                            Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), alias_file, (new SymbolId(symbol_close))));
+                            Ops.CallWithContext((context), Ops.GetAttr((context), alias_file, (new SymbolId(symbol_close))));
                         }
-                        Ops.ClearException((go__local__));
-                        go__fallthrough__ = false;
+                        Ops.ClearException((context));
+                        tracebackUpdated = false;
                     }
                     else
                     {
@@ -413,201 +413,201 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                     }
                 }
             }
-            go__return__ = null;
-            go__finally__ = true;
-            return go__return__;
+            returnValue = null;
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_read_alias_information", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_read_alias_information", ref tracebackUpdated);
         }
     }
-    public static object _write_alias_file(FunctionEnvironmentNDictionary go__local__, object self, object filename, object content_str)
+    public static object _write_alias_file(FunctionEnvironmentNDictionary context, object self, object filename, object content_str)
     {
-        bool go__fallthrough__ = default(bool);
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
-        bool go__finally__ = false;
-        object go__return__, go__exception__;
+        bool completed = false;
+        object returnValue, exception;
         object fullname, alias_file, e;
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 138;
-            fullname = Ops.Add(Ops.Add(Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol__aliases_directory_helper)))), "/"), filename);
+            fullname = Ops.Add(Ops.Add(Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol__aliases_directory_helper)))), "/"), filename);
             debug_last_line = 139;
             alias_file = null;
             debug_last_line = 140;
             try
             {
                 debug_last_line = 141;
-                alias_file = Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(open.CurrentValue, go__local__, "open"), fullname, "w");
+                alias_file = Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(open.CurrentValue, context, "open"), fullname, "w");
                 debug_last_line = 142;
-                Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), alias_file, (new SymbolId(101))), content_str);
+                Ops.CallWithContext((context), Ops.GetAttr((context), alias_file, (new SymbolId(101))), content_str);
                 debug_last_line = 143;
-                Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), alias_file, (new SymbolId(symbol_close))));
+                Ops.CallWithContext((context), Ops.GetAttr((context), alias_file, (new SymbolId(symbol_close))));
             }
-            catch (System.Exception go__e__)
+            catch (System.Exception ex)
             {
-                Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_write_alias_file", ref go__fallthrough__);
-                e = Ops.ExtractException(go__e__, go__local__);
+                Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_write_alias_file", ref tracebackUpdated);
+                e = Ops.ExtractException(ex, context);
                 debug_last_line = 144;
-                object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
                 if (tmp0 != null)
                 {
-                    go__exception__ = tmp0;
+                    exception = tmp0;
                     debug_last_line = 145;
-                    Ops.Print(go__local__.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not write to alias information file %s.", Ops.MakeTuple(new object[] {
-                        Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), fullname
+                    Ops.Print(context.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not write to alias information file %s.", Ops.MakeTuple(new object[] {
+                        Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), fullname
                     })));
                     debug_last_line = 146;
                     if (Ops.IsNotRetBool(alias_file, null))
                     {
                         debug_last_line = 147;
-                        Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), alias_file, (new SymbolId(symbol_close))));
+                        Ops.CallWithContext((context), Ops.GetAttr((context), alias_file, (new SymbolId(symbol_close))));
                     }
-                    Ops.ClearException((go__local__));
-                    go__fallthrough__ = false;
+                    Ops.ClearException((context));
+                    tracebackUpdated = false;
                 }
                 else
                 {
                     throw;
                 }
             }
-            go__return__ = null;
-            go__finally__ = true;
-            return go__return__;
+            returnValue = null;
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_write_alias_file", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_write_alias_file", ref tracebackUpdated);
         }
     }
-    public static object _remove_alias_file(FunctionEnvironmentNDictionary go__local__, object self, object filename)
+    public static object _remove_alias_file(FunctionEnvironmentNDictionary context, object self, object filename)
     {
-        bool go__fallthrough__ = default(bool);
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
-        bool go__finally__ = false;
-        object go__return__, go__exception__;
+        bool completed = false;
+        object returnValue, exception;
         object fullname, e;
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 150;
-            fullname = Ops.Add(Ops.Add(Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol__aliases_directory_helper)))), "/"), filename);
+            fullname = Ops.Add(Ops.Add(Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol__aliases_directory_helper)))), "/"), filename);
             debug_last_line = 151;
             try
             {
                 debug_last_line = 152;
-                Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(os, go__local__, "os"), (new SymbolId(symbol_remove))), fullname);
+                Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(os, context, "os"), (new SymbolId(symbol_remove))), fullname);
             }
-            catch (System.Exception go__e__)
+            catch (System.Exception ex)
             {
-                Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_remove_alias_file", ref go__fallthrough__);
-                e = Ops.ExtractException(go__e__, go__local__);
+                Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_remove_alias_file", ref tracebackUpdated);
+                e = Ops.ExtractException(ex, context);
                 debug_last_line = 153;
-                object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
                 if (tmp0 != null)
                 {
-                    go__exception__ = tmp0;
+                    exception = tmp0;
                     debug_last_line = 154;
-                    Ops.Print(go__local__.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not remove alias information file %s.", Ops.MakeTuple(new object[] {
-                        Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), fullname
+                    Ops.Print(context.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not remove alias information file %s.", Ops.MakeTuple(new object[] {
+                        Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), fullname
                     })));
-                    Ops.ClearException((go__local__));
-                    go__fallthrough__ = false;
+                    Ops.ClearException((context));
+                    tracebackUpdated = false;
                 }
                 else
                 {
                     throw;
                 }
             }
-            go__return__ = null;
-            go__finally__ = true;
-            return go__return__;
+            returnValue = null;
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_remove_alias_file", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_remove_alias_file", ref tracebackUpdated);
         }
     }
-    public static object add_alias(FunctionEnvironmentNDictionary go__local__, object self, object alias_name, object alias_value)
+    public static object add_alias(FunctionEnvironmentNDictionary context, object self, object alias_name, object alias_value)
     {
-        bool go__finally__ = false;
-        object go__return__;
-        bool go__fallthrough__ = default(bool);
+        bool completed = false;
+        object returnValue;
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 157;
             debug_last_line = 158;
-            go__return__ = null;
-            go__finally__ = true;
-            return go__return__;
+            returnValue = null;
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "add_alias", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "add_alias", ref tracebackUpdated);
         }
     }
-    public static object remove_alias(FunctionEnvironmentNDictionary go__local__, object self, object alias_name)
+    public static object remove_alias(FunctionEnvironmentNDictionary context, object self, object alias_name)
     {
-        bool go__finally__ = false;
-        object go__return__;
-        bool go__fallthrough__ = default(bool);
+        bool completed = false;
+        object returnValue;
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 161;
             debug_last_line = 162;
-            go__return__ = null;
-            go__finally__ = true;
-            return go__return__;
+            returnValue = null;
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "remove_alias", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "remove_alias", ref tracebackUpdated);
         }
     }
-    public static object register_method(FunctionEnvironmentNDictionary go__local__, object self, object class_instance, object method)
+    public static object register_method(FunctionEnvironmentNDictionary context, object self, object class_instance, object method)
     {
-        bool go__fallthrough__ = default(bool);
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
-        bool go__finally__ = false;
-        object go__return__, go__exception__;
+        bool completed = false;
+        object returnValue, exception;
         object f;
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 165;
             debug_last_line = 173;
             try
             {
                 debug_last_line = 174;
-                if (Ops.InRetBool(Ops.GetAttr((go__local__), method, (new SymbolId(54))), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_registered_methods)))))
+                if (Ops.InRetBool(Ops.GetAttr((context), method, (new SymbolId(54))), Ops.GetAttr((context), self, (new SymbolId(symbol_registered_methods)))))
                 {
                     debug_last_line = 175;
-                    f = Ops.GetIndex(Ops.GetIndex(Ops.GetAttr((go__local__), self, (new SymbolId(symbol_registered_methods))), Ops.GetAttr((go__local__), method, (new SymbolId(54)))), fmi);
+                    f = Ops.GetIndex(Ops.GetIndex(Ops.GetAttr((context), self, (new SymbolId(symbol_registered_methods))), Ops.GetAttr((context), method, (new SymbolId(54)))), fmi);
                     debug_last_line = 176;
-                    if (Ops.IsTrue(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, go__local__, "isinstance"), class_instance, Ops.GetAttr((go__local__), f, (new SymbolId(55))))))
+                    if (Ops.IsTrue(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, context, "isinstance"), class_instance, Ops.GetAttr((context), f, (new SymbolId(55))))))
                     {
                         debug_last_line = 179;
                         Ops.SetIndexStackHelper(Ops.MakeTuple(new object[] {
                             class_instance, method
-                        }), Ops.GetAttr((go__local__), (self), (new SymbolId(symbol_registered_methods))), Ops.GetAttr((go__local__), (method), (new SymbolId(54))));
+                        }), Ops.GetAttr((context), (self), (new SymbolId(symbol_registered_methods))), Ops.GetAttr((context), (method), (new SymbolId(54))));
                     }
                     else
                     {
                         debug_last_line = 180;
-                        if (Ops.IsTrue(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, go__local__, "isinstance"), f, Ops.GetAttr((go__local__), class_instance, (new SymbolId(55))))))
+                        if (Ops.IsTrue(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, context, "isinstance"), f, Ops.GetAttr((context), class_instance, (new SymbolId(55))))))
                         {
                             debug_last_line = 183;
                         }
                         else
                         {
                             debug_last_line = 187;
-                            Ops.Raise(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"), Ops.Mod("Method was already added by unrelated interface %s", Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), f, (new SymbolId(55))), (new SymbolId(54))))), null, null);
+                            Ops.Raise(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"), Ops.Mod("Method was already added by unrelated interface %s", Ops.GetAttr((context), Ops.GetAttr((context), f, (new SymbolId(55))), (new SymbolId(54))))), null, null);
                         }
                     }
                 }
@@ -616,272 +616,272 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                     debug_last_line = 189;
                     Ops.SetIndexStackHelper(Ops.MakeTuple(new object[] {
                         class_instance, method
-                    }), Ops.GetAttr((go__local__), (self), (new SymbolId(symbol_registered_methods))), Ops.GetAttr((go__local__), (method), (new SymbolId(54))));
+                    }), Ops.GetAttr((context), (self), (new SymbolId(symbol_registered_methods))), Ops.GetAttr((context), (method), (new SymbolId(54))));
                 }
             }
-            catch (System.Exception go__e__)
+            catch (System.Exception ex)
             {
-                Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_method", ref go__fallthrough__);
-                object e = Ops.ExtractException(go__e__, go__local__);
+                Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_method", ref tracebackUpdated);
+                object e = Ops.ExtractException(ex, context);
                 debug_last_line = 190;
-                object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
                 if (tmp0 != null)
                 {
-                    go__exception__ = tmp0;
+                    exception = tmp0;
                     debug_last_line = 191;
-                    Ops.Raise(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"), Ops.Mod("Exception while adding method %s to RPC interface: %s", Ops.MakeTuple(new object[] {
-                        Ops.GetAttr((go__local__), method, (new SymbolId(54))), go__exception__
+                    Ops.Raise(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"), Ops.Mod("Exception while adding method %s to RPC interface: %s", Ops.MakeTuple(new object[] {
+                        Ops.GetAttr((context), method, (new SymbolId(54))), exception
                     }))), null, null);
-                    Ops.ClearException((go__local__));
-                    go__fallthrough__ = false;
+                    Ops.ClearException((context));
+                    tracebackUpdated = false;
                 }
                 else
                 {
                     throw;
                 }
             }
-            go__return__ = null;
-            go__finally__ = true;
-            return go__return__;
+            returnValue = null;
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_method", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_method", ref tracebackUpdated);
         }
     }
-    public static object register_record_class(FunctionEnvironmentNDictionary go__local__, object self, object record_class)
+    public static object register_record_class(FunctionEnvironmentNDictionary context, object self, object record_class)
     {
-        bool go__finally__ = false;
-        object go__return__;
-        bool go__fallthrough__ = default(bool);
+        bool completed = false;
+        object returnValue;
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 194;
             debug_last_line = 195;
             object tmp0 = (record_class);
             object tmp1 = @self;
             if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetIndexStackHelper((tmp0), Ops.GetAttr((go__local__), (tmp1), (new SymbolId(symbol_registered_records))), Ops.GetAttr((go__local__), (record_class), (new SymbolId(54))));
-            go__return__ = null;
-            go__finally__ = true;
-            return go__return__;
+            Ops.SetIndexStackHelper((tmp0), Ops.GetAttr((context), (tmp1), (new SymbolId(symbol_registered_records))), Ops.GetAttr((context), (record_class), (new SymbolId(54))));
+            returnValue = null;
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_record_class", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_record_class", ref tracebackUpdated);
         }
     }
-    public static object process_message(FunctionEnvironmentNDictionary go__local__, object self, object message)
+    public static object process_message(FunctionEnvironmentNDictionary context, object self, object message)
     {
-        bool go__finally__ = false;
-        object go__return__;
-        bool go__fallthrough__ = default(bool);
+        bool completed = false;
+        object returnValue;
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 198;
             debug_last_line = 203;
-            go__return__ = null;
-            go__finally__ = true;
-            return go__return__;
+            returnValue = null;
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "process_message", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "process_message", ref tracebackUpdated);
         }
     }
-    public static object handle_message(FunctionEnvironmentNDictionary go__local__, object self, object message)
+    public static object handle_message(FunctionEnvironmentNDictionary context, object self, object message)
     {
-        bool go__finally__ = false;
-        object go__return__;
-        bool go__fallthrough__ = default(bool);
+        bool completed = false;
+        object returnValue;
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 206;
             debug_last_line = 207;
-            go__return__ = null;
-            go__finally__ = true;
-            return go__return__;
+            returnValue = null;
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "handle_message", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "handle_message", ref tracebackUpdated);
         }
     }
-    public static object generate_message(FunctionEnvironmentNDictionary go__local__, object self, object message_type, object params_dict)
+    public static object generate_message(FunctionEnvironmentNDictionary context, object self, object message_type, object params_dict)
     {
-        bool go__finally__ = false;
-        object go__return__;
-        bool go__fallthrough__ = default(bool);
+        bool completed = false;
+        object returnValue;
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 210;
             debug_last_line = 214;
-            go__return__ = null;
-            go__finally__ = true;
-            return go__return__;
+            returnValue = null;
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "generate_message", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "generate_message", ref tracebackUpdated);
         }
     }
-    public static object store_message(FunctionEnvironmentNDictionary go__local__, object self, object message)
+    public static object store_message(FunctionEnvironmentNDictionary context, object self, object message)
     {
-        bool go__fallthrough__ = default(bool);
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
-        bool go__finally__ = false;
-        object go__return__, go__exception__;
+        bool completed = false;
+        object returnValue, exception;
         object max_length, e;
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 217;
             debug_last_line = 221;
             try
             {
                 debug_last_line = 222;
-                Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_acquire))));
+                Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_acquire))));
                 debug_last_line = 223;
-                max_length = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(Configuration_Registry, go__local__, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_REGKEY))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_DEFAULT))));
+                max_length = Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(Configuration_Registry, context, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_REGKEY))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_DEFAULT))));
                 debug_last_line = 224;
-                if (Ops.GreaterThanOrEqualRetBool(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(len.CurrentValue, go__local__, "len"), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer)))), max_length))
+                if (Ops.GreaterThanOrEqualRetBool(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer)))), max_length))
                 {
                     debug_last_line = 225;
-                    Ops.Print(go__local__.SystemState, Ops.Mod("[%s] WARNING: RPC Interface - Maximum number of pending output messages exceeded, dropping oldest message.", Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time)))))));
+                    Ops.Print(context.SystemState, Ops.Mod("[%s] WARNING: RPC Interface - Maximum number of pending output messages exceeded, dropping oldest message.", Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time)))))));
                     debug_last_line = 227;
-                    object tmp0 = Ops.GetIndex(Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer))), Ops.MakeSlice(Ops.Negate(Ops.Subtract(max_length, fmj)), null, null));
+                    object tmp0 = Ops.GetIndex(Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer))), Ops.MakeSlice(Ops.Negate(Ops.Subtract(max_length, fmj)), null, null));
                     object tmp1 = (self);
                     if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                    Ops.SetAttrStackHelper((tmp0), (tmp1), (new SymbolId(symbol_output_buffer)), @go__local__);
+                    Ops.SetAttrStackHelper((tmp0), (tmp1), (new SymbolId(symbol_output_buffer)), @context);
                 }
                 debug_last_line = 228;
-                Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer))), (new SymbolId(146))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol__buffer_object_to_tuple))), message));
+                Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer))), (new SymbolId(146))), Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol__buffer_object_to_tuple))), message));
                 debug_last_line = 229;
-                Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
+                Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
             }
-            catch (System.Exception go__e__)
+            catch (System.Exception ex)
             {
-                Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "store_message", ref go__fallthrough__);
-                e = Ops.ExtractException(go__e__, go__local__);
+                Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "store_message", ref tracebackUpdated);
+                e = Ops.ExtractException(ex, context);
                 debug_last_line = 230;
-                object tmp2 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                object tmp2 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
                 if (tmp2 != null)
                 {
-                    go__exception__ = tmp2;
+                    exception = tmp2;
                     debug_last_line = 231;
-                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
+                    Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
                     debug_last_line = 232;
-                    Ops.Raise(go__exception__, null, null);
-                    Ops.ClearException((go__local__));
-                    go__fallthrough__ = false;
+                    Ops.Raise(exception, null, null);
+                    Ops.ClearException((context));
+                    tracebackUpdated = false;
                 }
                 else
                 {
                     throw;
                 }
             }
-            go__return__ = null;
-            go__finally__ = true;
-            return go__return__;
+            returnValue = null;
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "store_message", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "store_message", ref tracebackUpdated);
         }
     }
-    public static object handle_output_request(FunctionEnvironmentNDictionary go__local__, object self, object message)
+    public static object handle_output_request(FunctionEnvironmentNDictionary context, object self, object message)
     {
-        bool go__finally__ = false;
-        object go__return__;
-        bool go__fallthrough__ = default(bool);
+        bool completed = false;
+        object returnValue;
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 235;
             debug_last_line = 239;
-            go__return__ = "";
-            go__finally__ = true;
-            return go__return__;
+            returnValue = "";
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "handle_output_request", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "handle_output_request", ref tracebackUpdated);
         }
     }
-    public static object _buffer_object_to_tuple(FunctionEnvironmentNDictionary go__local__, object self, object @object)
+    public static object _buffer_object_to_tuple(FunctionEnvironmentNDictionary context, object self, object @object)
     {
-        bool go__finally__ = false;
-        object go__return__;
-        bool go__fallthrough__ = default(bool);
+        bool completed = false;
+        object returnValue;
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             debug_last_line = 242;
             debug_last_line = 243;
-            go__return__ = Ops.MakeTuple(new object[] {
+            returnValue = Ops.MakeTuple(new object[] {
                 "", ""
             });
-            go__finally__ = true;
-            return go__return__;
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_buffer_object_to_tuple", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_buffer_object_to_tuple", ref tracebackUpdated);
         }
     }
-    public static object tick(FunctionEnvironmentNDictionary go__local__, object self)
+    public static object tick(FunctionEnvironmentNDictionary context, object self)
     {
-        bool go__fallthrough__ = default(bool);
+        bool tracebackUpdated = default(bool);
         int debug_last_line = default(int);
-        bool go__finally__ = false;
-        object go__return__, go__exception__, message, use_push, name_prefix, name_extension;
+        bool completed = false;
+        object returnValue, exception, message, use_push, name_prefix, name_extension;
         object timestamp, extra, filename, result, result_code, result_desc;
         object[] unpacking_params;
         System.Collections.IEnumerator emf_unpack_enum;
         int emf_unpack_counter;
         try
         {
-            go__fallthrough__ = false;
+            tracebackUpdated = false;
             message = Uninitialized.instance;
             debug_last_line = 247;
             debug_last_line = 252;
-            if (Ops.GreaterThanRetBool(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(len.CurrentValue, go__local__, "len"), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_input_buffer)))), fmi))
+            if (Ops.GreaterThanRetBool(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), Ops.GetAttr((context), self, (new SymbolId(symbol_input_buffer)))), fmi))
             {
                 debug_last_line = 253;
                 try
                 {
                     debug_last_line = 254;
-                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_input_buffer_lock))), (new SymbolId(symbol_acquire))));
+                    Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_input_buffer_lock))), (new SymbolId(symbol_acquire))));
                     debug_last_line = 255;
-                    message = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_input_buffer))), (new SymbolId(symbol_pop))), fmi);
+                    message = Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_input_buffer))), (new SymbolId(symbol_pop))), fmi);
                     debug_last_line = 256;
-                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_input_buffer_lock))), (new SymbolId(symbol_release))));
+                    Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_input_buffer_lock))), (new SymbolId(symbol_release))));
                 }
-                catch (System.Exception go__e__)
+                catch (System.Exception ex)
                 {
-                    Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref go__fallthrough__);
-                    object e = Ops.ExtractException(go__e__, go__local__);
+                    Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref tracebackUpdated);
+                    object e = Ops.ExtractException(ex, context);
                     debug_last_line = 257;
-                    object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                    object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
                     if (tmp0 != null)
                     {
-                        go__exception__ = tmp0;
+                        exception = tmp0;
                         debug_last_line = 258;
-                        Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_input_buffer_lock))), (new SymbolId(symbol_release))));
+                        Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_input_buffer_lock))), (new SymbolId(symbol_release))));
                         debug_last_line = 259;
-                        Ops.Raise(go__exception__, null, null);
-                        Ops.ClearException((go__local__));
-                        go__fallthrough__ = false;
+                        Ops.Raise(exception, null, null);
+                        Ops.ClearException((context));
+                        tracebackUpdated = false;
                     }
                     else
                     {
@@ -892,42 +892,42 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                 try
                 {
                     debug_last_line = 261;
-                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_handle_message))), message);
+                    Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol_handle_message))), message);
                 }
-                catch (System.Exception go__e__)
+                catch (System.Exception ex)
                 {
-                    Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref go__fallthrough__);
-                    object e = Ops.ExtractException(go__e__, go__local__);
+                    Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref tracebackUpdated);
+                    object e = Ops.ExtractException(ex, context);
                     debug_last_line = 262;
-                    object tmp1 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(ExitException, go__local__, "ExitException"));
+                    object tmp1 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(ExitException, context, "ExitException"));
                     if (tmp1 != null)
                     {
-                        go__exception__ = tmp1;
+                        exception = tmp1;
                         debug_last_line = 263;
-                        Ops.Raise(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(ExitException, go__local__, "ExitException")), null, null);
-                        Ops.ClearException((go__local__));
-                        go__fallthrough__ = false;
+                        Ops.Raise(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(ExitException, context, "ExitException")), null, null);
+                        Ops.ClearException((context));
+                        tracebackUpdated = false;
                     }
                     else
                     {
                         debug_last_line = 264;
-                        object tmp2 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                        object tmp2 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
                         if (tmp2 != null)
                         {
-                            go__exception__ = tmp2;
+                            exception = tmp2;
                             debug_last_line = 265;
-                            Ops.Print(go__local__.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - %s", Ops.MakeTuple(new object[] {
-                                Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), go__exception__
+                            Ops.Print(context.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - %s", Ops.MakeTuple(new object[] {
+                                Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), exception
                             })));
                             debug_last_line = 266;
                             Dict tmp3 = Ops.MakeDict(2);
-                            tmp3[(object) "description"] = Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(str.CurrentValue, go__local__, "str"), go__exception__);
-                            tmp3[(object) "severity"] = Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(Error_Severity, go__local__, "Error_Severity"), (new SymbolId(symbol_ERROR)));
+                            tmp3[(object) "description"] = Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(str.CurrentValue, context, "str"), exception);
+                            tmp3[(object) "severity"] = Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), (new SymbolId(symbol_ERROR)));
                             Dict debug_data = tmp3;
                             debug_last_line = 267;
-                            Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_store_message))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_generate_message))), "message", debug_data));
-                            Ops.ClearException((go__local__));
-                            go__fallthrough__ = false;
+                            Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol_store_message))), Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol_generate_message))), "message", debug_data));
+                            Ops.ClearException((context));
+                            tracebackUpdated = false;
                         }
                         else
                         {
@@ -937,41 +937,41 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                 }
             }
             debug_last_line = 272;
-            use_push = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(Configuration_Registry, go__local__, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_REGKEY))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_DEFAULT))));
+            use_push = Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(Configuration_Registry, context, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_REGKEY))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_DEFAULT))));
             debug_last_line = 273;
             if (Ops.IsTrue(use_push))
             {
                 debug_last_line = 274;
-                name_prefix = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(Configuration_Registry, go__local__, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_REGKEY))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_DEFAULT))));
+                name_prefix = Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(Configuration_Registry, context, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_REGKEY))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_DEFAULT))));
                 debug_last_line = 275;
-                name_extension = Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(Configuration_Registry, go__local__, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_REGKEY))), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_DEFAULT))));
+                name_extension = Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(Configuration_Registry, context, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_REGKEY))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_DEFAULT))));
                 debug_last_line = 276;
                 try
                 {
                     debug_last_line = 277;
-                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_acquire))));
+                    Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_acquire))));
                     debug_last_line = 278;
-                    if (Ops.GreaterThanRetBool(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(len.CurrentValue, go__local__, "len"), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer)))), fmi))
+                    if (Ops.GreaterThanRetBool(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer)))), fmi))
                     {
                         debug_last_line = 280;
-                        timestamp = Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(@int.CurrentValue, go__local__, "int"), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time)))));
+                        timestamp = Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(@int.CurrentValue, context, "int"), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time)))));
                         debug_last_line = 281;
-                        if (Ops.NotEqualRetBool(timestamp, Ops.GetAttr((go__local__), self, (new SymbolId(symbol_prev_time_stamp)))))
+                        if (Ops.NotEqualRetBool(timestamp, Ops.GetAttr((context), self, (new SymbolId(symbol_prev_time_stamp)))))
                         {
                             debug_last_line = 282;
                             object tmp4 = fmi;
                             object tmp5 = (self);
                             if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-                            Ops.SetAttrStackHelper((tmp4), (tmp5), (new SymbolId(symbol_sequence_number)), @go__local__);
-                            Ops.SetAttrStackHelper(timestamp, (self), (new SymbolId(symbol_prev_time_stamp)), go__local__);
+                            Ops.SetAttrStackHelper((tmp4), (tmp5), (new SymbolId(symbol_sequence_number)), @context);
+                            Ops.SetAttrStackHelper(timestamp, (self), (new SymbolId(symbol_prev_time_stamp)), context);
                         }
                         else
                         {
                             debug_last_line = 284;
-                            Ops.SetAttrStackHelper(Ops.InPlaceAdd(Ops.GetAttr((go__local__), self, (new SymbolId(symbol_sequence_number))), fmj), (self), (new SymbolId(symbol_sequence_number)), go__local__);
+                            Ops.SetAttrStackHelper(Ops.InPlaceAdd(Ops.GetAttr((context), self, (new SymbolId(symbol_sequence_number))), fmj), (self), (new SymbolId(symbol_sequence_number)), context);
                         }
                         debug_last_line = 285;
-                        object tmp6 = Ops.GetIndex(Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer))), fmi);
+                        object tmp6 = Ops.GetIndex(Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer))), fmi);
                         int emf_unpack_item_count = 2;
                         unpacking_params = new object[emf_unpack_item_count];
                         emf_unpack_counter = Ops.GetEnumeratorValues(emf_unpack_enum = Ops.GetEnumeratorForUnpack(tmp6), ref unpacking_params);
@@ -980,7 +980,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                         extra = unpacking_params[1];
                         debug_last_line = 286;
                         filename = Ops.Mod("%s-%d-%04d", Ops.MakeTuple(new object[] {
-                            name_prefix, timestamp, Ops.GetAttr((go__local__), self, (new SymbolId(symbol_sequence_number)))
+                            name_prefix, timestamp, Ops.GetAttr((context), self, (new SymbolId(symbol_sequence_number)))
                         }));
                         debug_last_line = 287;
                         if (Ops.IsTrue(extra))
@@ -991,8 +991,8 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                         debug_last_line = 289;
                         filename = Ops.InPlaceAdd(filename, Ops.Mod(".%s", name_extension));
                         debug_last_line = 290;
-                        object tmp7 = Ops.Call((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(fmg, go__local__, "RPC_Manager"), (new SymbolId(symbol_cwm_module))), (new SymbolId(symbol_send_cwm_data))), new object[] {
-                            message, filename, Ops.CheckInitializedOrBuiltin(False.CurrentValue, go__local__, "False")
+                        object tmp7 = Ops.Call((context), Ops.GetAttr((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_cwm_module))), (new SymbolId(symbol_send_cwm_data))), new object[] {
+                            message, filename, Ops.CheckInitializedOrBuiltin(False.CurrentValue, context, "False")
                         }, new string[] {
                             "secure"
                         });
@@ -1004,39 +1004,39 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                         result_code = unpacking_params[1];
                         result_desc = unpacking_params[2];
                         debug_last_line = 291;
-                        if (Ops.EqualRetBool(result, Ops.CheckInitializedOrBuiltin(False.CurrentValue, go__local__, "False")))
+                        if (Ops.EqualRetBool(result, Ops.CheckInitializedOrBuiltin(False.CurrentValue, context, "False")))
                         {
                             debug_last_line = 292;
-                            Ops.Raise(Ops.CallWithContext((go__local__), Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"), Ops.Mod("code %d: %s", Ops.MakeTuple(new object[] {
+                            Ops.Raise(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"), Ops.Mod("code %d: %s", Ops.MakeTuple(new object[] {
                                 result_code, result_desc
                             }))), null, null);
                         }
                         else
                         {
                             debug_last_line = 294;
-                            Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer))), (new SymbolId(symbol_pop))), fmi);
+                            Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer))), (new SymbolId(symbol_pop))), fmi);
                         }
                     }
                     debug_last_line = 295;
-                    Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
+                    Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
                 }
-                catch (System.Exception go__e__)
+                catch (System.Exception ex)
                 {
-                    Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref go__fallthrough__);
-                    object e = Ops.ExtractException(go__e__, go__local__);
+                    Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref tracebackUpdated);
+                    object e = Ops.ExtractException(ex, context);
                     debug_last_line = 296;
-                    object tmp8 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, go__local__, "Exception"));
+                    object tmp8 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
                     if (tmp8 != null)
                     {
-                        go__exception__ = tmp8;
+                        exception = tmp8;
                         debug_last_line = 297;
-                        Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.GetAttr((go__local__), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
+                        Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
                         debug_last_line = 298;
-                        Ops.Print(go__local__.SystemState, Ops.Mod("[%s] WARNING: RPC Manager - Error while pushing message to Connectware: %s", Ops.MakeTuple(new object[] {
-                            Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((go__local__), Ops.GetAttr((go__local__), Ops.CheckInitializedOrBuiltin(time, go__local__, "time"), (new SymbolId(symbol_time))))), go__exception__
+                        Ops.Print(context.SystemState, Ops.Mod("[%s] WARNING: RPC Manager - Error while pushing message to Connectware: %s", Ops.MakeTuple(new object[] {
+                            Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), exception
                         })));
-                        Ops.ClearException((go__local__));
-                        go__fallthrough__ = false;
+                        Ops.ClearException((context));
+                        tracebackUpdated = false;
                     }
                     else
                     {
@@ -1044,13 +1044,13 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                     }
                 }
             }
-            go__return__ = null;
-            go__finally__ = true;
-            return go__return__;
+            returnValue = null;
+            completed = true;
+            return returnValue;
         }
         finally
         {
-            if (!go__finally__) Ops.UpdateTraceBack((go__local__), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref go__fallthrough__);
+            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref tracebackUpdated);
         }
     }
     public override bool TryGetExtraValue(SymbolId key, out object value)
