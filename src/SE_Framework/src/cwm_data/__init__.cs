@@ -17,9 +17,7 @@ public class __init__ : CompiledModule {
 
     public override void Initialize() {
         {
-            bool duplicate_go_for_copy_95b2834e = false;
-            object RHS_VALUE_GO_HERE = null;
-            __doc__.CurrentValue = RHS_VALUE_GO_HERE;
+            __doc__.CurrentValue = null;
             int debug = 22;
             Ops.ImportStar(myModule__py, @"cwm_data");
             debug = 16707566;
@@ -44,8 +42,7 @@ public class __init__ : CompiledModule {
     public override bool TrySetExtraValue(SymbolId name, object value) {
 
         if (76 == name.Id) {
-            object RHS_VALUE_GO_HERE = value;
-            __doc__.CurrentValue = RHS_VALUE_GO_HERE;
+            __doc__.CurrentValue = value;
             return true;
         }
         if (54 == name.Id) {
