@@ -182,7 +182,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             object tmp0 = Ops.Equal(new_value, Ops.CheckInitializedOrBuiltin(@True.CurrentValue, context, "True"));
             if (Ops.IsTrue(tmp0))
             {
-                tmp0 = Ops.Is(Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_cwm_module))), null);
+                tmp0 = Ops.Is(Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_cwm_module))), null);
             }
             if (Ops.IsTrue(tmp0))
             {
@@ -190,15 +190,15 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                 try
                 {
                     debug_last_line = 72;
-                    Ops.Print(context.SystemState, Ops.Mod("[%s] DEBUG: RPC Manager - Beginning import of cwm_data module.", Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time)))))));
+                    Ops.Print(context.SystemState, Ops.Mod("[%s] DEBUG: RPC Manager - Beginning import of cwm_data module.", Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time)))))));
                     debug_last_line = 73;
-                    Ops.SetAttrStackHelper(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(@__import__.CurrentValue, context, "__import__"), "cwm_data"), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_cwm_module)), context);
+                    Ops.SetAttrStackHelper(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(@__import__.CurrentValue, context, "__import__"), "cwm_data"), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_cwm_module)), context);
                     debug_last_line = 74;
-                    Ops.Print(context.SystemState, Ops.Mod("[%s] DEBUG: RPC Manager - Finished import of cwm_data module.", Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time)))))));
+                    Ops.Print(context.SystemState, Ops.Mod("[%s] DEBUG: RPC Manager - Finished import of cwm_data module.", Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time)))))));
                 }
                 catch (System.Exception ex)
                 {
-                    Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_set_push_registry_callback", ref tracebackUpdated);
+                    Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "_set_push_registry_callback", ref tracebackUpdated);
                     object tmp1 = Ops.ExtractException(ex, context);
                     debug_last_line = 75;
                     object tmp2 = Ops.CheckException(tmp1, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
@@ -207,9 +207,9 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                         exception = tmp2;
                         debug_last_line = 76;
                         Ops.Print(context.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Exception while importing cwm_data module: %s", Ops.MakeTuple(new object[] {
-                            Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), exception
+                            Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), exception
                         })));
-                        Ops.ClearException((context));
+                        Ops.ClearException(context);
                         tracebackUpdated = false;
                     }
                     else
@@ -224,7 +224,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_set_push_registry_callback", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "_set_push_registry_callback", ref tracebackUpdated);
         }
     }
     public static object RPC_Manager_init(FunctionEnvironmentNDictionary context, object self)
@@ -326,7 +326,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "__init__", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "__init__", ref tracebackUpdated);
         }
     }
     public static object _aliases_directory_helper(FunctionEnvironmentNDictionary context, object self)
@@ -339,13 +339,13 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         {
             tracebackUpdated = false;
             debug_last_line = 115;
-            returnValue = Ops.Add(Ops.Add(Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(Saved_Files, context, "Saved_Files"), (new SymbolId(symbol_ROOT_FOLDER_NAME))), "/"), Ops.GetAttr((context), self, (new SymbolId(symbol_ALIASES_FOLDER_NAME))));
+            returnValue = Ops.Add(Ops.Add(Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Saved_Files, context, "Saved_Files"), (new SymbolId(symbol_ROOT_FOLDER_NAME))), "/"), Ops.GetAttr(context, self, (new SymbolId(symbol_ALIASES_FOLDER_NAME))));
             completed = true;
             return returnValue;
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_aliases_directory_helper", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "_aliases_directory_helper", ref tracebackUpdated);
         }
     }
     public static object _read_alias_information(FunctionEnvironmentNDictionary context, object self)
@@ -361,9 +361,9 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             tracebackUpdated = false;
             debug_last_line = 118;
             debug_last_line = 122;
-            aliases_directory = Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol__aliases_directory_helper))));
+            aliases_directory = Ops.CallWithContext(context, Ops.GetAttr(context, self, (new SymbolId(symbol__aliases_directory_helper))));
             debug_last_line = 123;
-            alias_filenames = Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(os, context, "os"), (new SymbolId(symbol_listdir))), aliases_directory);
+            alias_filenames = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(os, context, "os"), (new SymbolId(symbol_listdir))), aliases_directory);
             debug_last_line = 124;
             emf_hidden_enum18 = Ops.GetEnumeratorForIteration(alias_filenames);
             while (emf_hidden_enum18.MoveNext())
@@ -377,17 +377,17 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                 try
                 {
                     debug_last_line = 128;
-                    alias_file = Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(open.CurrentValue, context, "open"), fullname, "r");
+                    alias_file = Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(open.CurrentValue, context, "open"), fullname, "r");
                     debug_last_line = 129;
-                    content = Ops.CallWithContext((context), Ops.GetAttr((context), alias_file, (new SymbolId(symbol_read))));
+                    content = Ops.CallWithContext(context, Ops.GetAttr(context, alias_file, (new SymbolId(symbol_read))));
                     debug_last_line = 130;
-                    Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol_add_alias))), filename, content);
+                    Ops.CallWithContext(context, Ops.GetAttr(context, self, (new SymbolId(symbol_add_alias))), filename, content);
                     debug_last_line = 131;
-                    Ops.CallWithContext((context), Ops.GetAttr((context), alias_file, (new SymbolId(symbol_close))));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, alias_file, (new SymbolId(symbol_close))));
                 }
                 catch (System.Exception ex)
                 {
-                    Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_read_alias_information", ref tracebackUpdated);
+                    Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "_read_alias_information", ref tracebackUpdated);
                     e = Ops.ExtractException(ex, context);
                     debug_last_line = 132;
                     object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
@@ -396,15 +396,15 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                         exception = tmp0;
                         debug_last_line = 133;
                         Ops.Print(context.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not read from alias information file %s.", Ops.MakeTuple(new object[] {
-                            Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), fullname
+                            Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), fullname
                         })));
                         debug_last_line = 134;
                         if (Ops.IsNotRetBool(alias_file, null))
                         {
                             debug_last_line = 135;
-                            Ops.CallWithContext((context), Ops.GetAttr((context), alias_file, (new SymbolId(symbol_close))));
+                            Ops.CallWithContext(context, Ops.GetAttr(context, alias_file, (new SymbolId(symbol_close))));
                         }
-                        Ops.ClearException((context));
+                        Ops.ClearException(context);
                         tracebackUpdated = false;
                     }
                     else
@@ -419,7 +419,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_read_alias_information", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "_read_alias_information", ref tracebackUpdated);
         }
     }
     public static object _write_alias_file(FunctionEnvironmentNDictionary context, object self, object filename, object content_str)
@@ -433,22 +433,22 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         {
             tracebackUpdated = false;
             debug_last_line = 138;
-            fullname = Ops.Add(Ops.Add(Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol__aliases_directory_helper)))), "/"), filename);
+            fullname = Ops.Add(Ops.Add(Ops.CallWithContext(context, Ops.GetAttr(context, self, (new SymbolId(symbol__aliases_directory_helper)))), "/"), filename);
             debug_last_line = 139;
             alias_file = null;
             debug_last_line = 140;
             try
             {
                 debug_last_line = 141;
-                alias_file = Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(open.CurrentValue, context, "open"), fullname, "w");
+                alias_file = Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(open.CurrentValue, context, "open"), fullname, "w");
                 debug_last_line = 142;
-                Ops.CallWithContext((context), Ops.GetAttr((context), alias_file, (new SymbolId(101))), content_str);
+                Ops.CallWithContext(context, Ops.GetAttr(context, alias_file, (new SymbolId(101))), content_str);
                 debug_last_line = 143;
-                Ops.CallWithContext((context), Ops.GetAttr((context), alias_file, (new SymbolId(symbol_close))));
+                Ops.CallWithContext(context, Ops.GetAttr(context, alias_file, (new SymbolId(symbol_close))));
             }
             catch (System.Exception ex)
             {
-                Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_write_alias_file", ref tracebackUpdated);
+                Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "_write_alias_file", ref tracebackUpdated);
                 e = Ops.ExtractException(ex, context);
                 debug_last_line = 144;
                 object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
@@ -457,15 +457,15 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                     exception = tmp0;
                     debug_last_line = 145;
                     Ops.Print(context.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not write to alias information file %s.", Ops.MakeTuple(new object[] {
-                        Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), fullname
+                        Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), fullname
                     })));
                     debug_last_line = 146;
                     if (Ops.IsNotRetBool(alias_file, null))
                     {
                         debug_last_line = 147;
-                        Ops.CallWithContext((context), Ops.GetAttr((context), alias_file, (new SymbolId(symbol_close))));
+                        Ops.CallWithContext(context, Ops.GetAttr(context, alias_file, (new SymbolId(symbol_close))));
                     }
-                    Ops.ClearException((context));
+                    Ops.ClearException(context);
                     tracebackUpdated = false;
                 }
                 else
@@ -479,7 +479,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_write_alias_file", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "_write_alias_file", ref tracebackUpdated);
         }
     }
     public static object _remove_alias_file(FunctionEnvironmentNDictionary context, object self, object filename)
@@ -493,16 +493,16 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         {
             tracebackUpdated = false;
             debug_last_line = 150;
-            fullname = Ops.Add(Ops.Add(Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol__aliases_directory_helper)))), "/"), filename);
+            fullname = Ops.Add(Ops.Add(Ops.CallWithContext(context, Ops.GetAttr(context, self, (new SymbolId(symbol__aliases_directory_helper)))), "/"), filename);
             debug_last_line = 151;
             try
             {
                 debug_last_line = 152;
-                Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(os, context, "os"), (new SymbolId(symbol_remove))), fullname);
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(os, context, "os"), (new SymbolId(symbol_remove))), fullname);
             }
             catch (System.Exception ex)
             {
-                Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_remove_alias_file", ref tracebackUpdated);
+                Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "_remove_alias_file", ref tracebackUpdated);
                 e = Ops.ExtractException(ex, context);
                 debug_last_line = 153;
                 object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
@@ -511,9 +511,9 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                     exception = tmp0;
                     debug_last_line = 154;
                     Ops.Print(context.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - Could not remove alias information file %s.", Ops.MakeTuple(new object[] {
-                        Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), fullname
+                        Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), fullname
                     })));
-                    Ops.ClearException((context));
+                    Ops.ClearException(context);
                     tracebackUpdated = false;
                 }
                 else
@@ -527,7 +527,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_remove_alias_file", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "_remove_alias_file", ref tracebackUpdated);
         }
     }
     public static object add_alias(FunctionEnvironmentNDictionary context, object self, object alias_name, object alias_value)
@@ -547,7 +547,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "add_alias", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "add_alias", ref tracebackUpdated);
         }
     }
     public static object remove_alias(FunctionEnvironmentNDictionary context, object self, object alias_name)
@@ -567,7 +567,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "remove_alias", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "remove_alias", ref tracebackUpdated);
         }
     }
     public static object register_method(FunctionEnvironmentNDictionary context, object self, object class_instance, object method)
@@ -585,29 +585,29 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             try
             {
                 debug_last_line = 174;
-                if (Ops.InRetBool(Ops.GetAttr((context), method, (new SymbolId(54))), Ops.GetAttr((context), self, (new SymbolId(symbol_registered_methods)))))
+                if (Ops.InRetBool(Ops.GetAttr(context, method, (new SymbolId(54))), Ops.GetAttr(context, self, (new SymbolId(symbol_registered_methods)))))
                 {
                     debug_last_line = 175;
-                    f = Ops.GetIndex(Ops.GetIndex(Ops.GetAttr((context), self, (new SymbolId(symbol_registered_methods))), Ops.GetAttr((context), method, (new SymbolId(54)))), fmi);
+                    f = Ops.GetIndex(Ops.GetIndex(Ops.GetAttr(context, self, (new SymbolId(symbol_registered_methods))), Ops.GetAttr(context, method, (new SymbolId(54)))), fmi);
                     debug_last_line = 176;
-                    if (Ops.IsTrue(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, context, "isinstance"), class_instance, Ops.GetAttr((context), f, (new SymbolId(55))))))
+                    if (Ops.IsTrue(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, context, "isinstance"), class_instance, Ops.GetAttr(context, f, (new SymbolId(55))))))
                     {
                         debug_last_line = 179;
                         Ops.SetIndexStackHelper(Ops.MakeTuple(new object[] {
                             class_instance, method
-                        }), Ops.GetAttr((context), (self), (new SymbolId(symbol_registered_methods))), Ops.GetAttr((context), (method), (new SymbolId(54))));
+                        }), Ops.GetAttr(context, (self), (new SymbolId(symbol_registered_methods))), Ops.GetAttr(context, (method), (new SymbolId(54))));
                     }
                     else
                     {
                         debug_last_line = 180;
-                        if (Ops.IsTrue(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, context, "isinstance"), f, Ops.GetAttr((context), class_instance, (new SymbolId(55))))))
+                        if (Ops.IsTrue(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(isinstance.CurrentValue, context, "isinstance"), f, Ops.GetAttr(context, class_instance, (new SymbolId(55))))))
                         {
                             debug_last_line = 183;
                         }
                         else
                         {
                             debug_last_line = 187;
-                            Ops.Raise(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"), Ops.Mod("Method was already added by unrelated interface %s", Ops.GetAttr((context), Ops.GetAttr((context), f, (new SymbolId(55))), (new SymbolId(54))))), null, null);
+                            Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"), Ops.Mod("Method was already added by unrelated interface %s", Ops.GetAttr(context, Ops.GetAttr(context, f, (new SymbolId(55))), (new SymbolId(54))))), null, null);
                         }
                     }
                 }
@@ -616,12 +616,12 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                     debug_last_line = 189;
                     Ops.SetIndexStackHelper(Ops.MakeTuple(new object[] {
                         class_instance, method
-                    }), Ops.GetAttr((context), (self), (new SymbolId(symbol_registered_methods))), Ops.GetAttr((context), (method), (new SymbolId(54))));
+                    }), Ops.GetAttr(context, (self), (new SymbolId(symbol_registered_methods))), Ops.GetAttr(context, (method), (new SymbolId(54))));
                 }
             }
             catch (System.Exception ex)
             {
-                Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_method", ref tracebackUpdated);
+                Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_method", ref tracebackUpdated);
                 object e = Ops.ExtractException(ex, context);
                 debug_last_line = 190;
                 object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
@@ -629,10 +629,10 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                 {
                     exception = tmp0;
                     debug_last_line = 191;
-                    Ops.Raise(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"), Ops.Mod("Exception while adding method %s to RPC interface: %s", Ops.MakeTuple(new object[] {
-                        Ops.GetAttr((context), method, (new SymbolId(54))), exception
+                    Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"), Ops.Mod("Exception while adding method %s to RPC interface: %s", Ops.MakeTuple(new object[] {
+                        Ops.GetAttr(context, method, (new SymbolId(54))), exception
                     }))), null, null);
-                    Ops.ClearException((context));
+                    Ops.ClearException(context);
                     tracebackUpdated = false;
                 }
                 else
@@ -646,7 +646,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_method", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_method", ref tracebackUpdated);
         }
     }
     public static object register_record_class(FunctionEnvironmentNDictionary context, object self, object record_class)
@@ -663,14 +663,14 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             object tmp0 = (record_class);
             object tmp1 = @self;
             if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
-            Ops.SetIndexStackHelper((tmp0), Ops.GetAttr((context), (tmp1), (new SymbolId(symbol_registered_records))), Ops.GetAttr((context), (record_class), (new SymbolId(54))));
+            Ops.SetIndexStackHelper((tmp0), Ops.GetAttr(context, (tmp1), (new SymbolId(symbol_registered_records))), Ops.GetAttr(context, (record_class), (new SymbolId(54))));
             returnValue = null;
             completed = true;
             return returnValue;
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_record_class", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "register_record_class", ref tracebackUpdated);
         }
     }
     public static object process_message(FunctionEnvironmentNDictionary context, object self, object message)
@@ -690,7 +690,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "process_message", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "process_message", ref tracebackUpdated);
         }
     }
     public static object handle_message(FunctionEnvironmentNDictionary context, object self, object message)
@@ -710,7 +710,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "handle_message", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "handle_message", ref tracebackUpdated);
         }
     }
     public static object generate_message(FunctionEnvironmentNDictionary context, object self, object message_type, object params_dict)
@@ -730,7 +730,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "generate_message", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "generate_message", ref tracebackUpdated);
         }
     }
     public static object store_message(FunctionEnvironmentNDictionary context, object self, object message)
@@ -748,28 +748,28 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             try
             {
                 debug_last_line = 222;
-                Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_acquire))));
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_acquire))));
                 debug_last_line = 223;
-                max_length = Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(Configuration_Registry, context, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_REGKEY))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_DEFAULT))));
+                max_length = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Configuration_Registry, context, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_REGKEY))), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_MAX_BUFFER_ITEMS_DEFAULT))));
                 debug_last_line = 224;
-                if (Ops.GreaterThanOrEqualRetBool(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer)))), max_length))
+                if (Ops.GreaterThanOrEqualRetBool(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), Ops.GetAttr(context, self, (new SymbolId(symbol_output_buffer)))), max_length))
                 {
                     debug_last_line = 225;
-                    Ops.Print(context.SystemState, Ops.Mod("[%s] WARNING: RPC Interface - Maximum number of pending output messages exceeded, dropping oldest message.", Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time)))))));
+                    Ops.Print(context.SystemState, Ops.Mod("[%s] WARNING: RPC Interface - Maximum number of pending output messages exceeded, dropping oldest message.", Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time)))))));
                     debug_last_line = 227;
-                    object tmp0 = Ops.GetIndex(Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer))), Ops.MakeSlice(Ops.Negate(Ops.Subtract(max_length, fmj)), null, null));
+                    object tmp0 = Ops.GetIndex(Ops.GetAttr(context, self, (new SymbolId(symbol_output_buffer))), Ops.MakeSlice(Ops.Negate(Ops.Subtract(max_length, fmj)), null, null));
                     object tmp1 = (self);
                     if (@self == Uninitialized.instance) Ops.ThrowUnboundLocalError("self");
                     Ops.SetAttrStackHelper((tmp0), (tmp1), (new SymbolId(symbol_output_buffer)), @context);
                 }
                 debug_last_line = 228;
-                Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer))), (new SymbolId(146))), Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol__buffer_object_to_tuple))), message));
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, (new SymbolId(symbol_output_buffer))), (new SymbolId(146))), Ops.CallWithContext(context, Ops.GetAttr(context, self, (new SymbolId(symbol__buffer_object_to_tuple))), message));
                 debug_last_line = 229;
-                Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
+                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
             }
             catch (System.Exception ex)
             {
-                Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "store_message", ref tracebackUpdated);
+                Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "store_message", ref tracebackUpdated);
                 e = Ops.ExtractException(ex, context);
                 debug_last_line = 230;
                 object tmp2 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
@@ -777,10 +777,10 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                 {
                     exception = tmp2;
                     debug_last_line = 231;
-                    Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
                     debug_last_line = 232;
                     Ops.Raise(exception, null, null);
-                    Ops.ClearException((context));
+                    Ops.ClearException(context);
                     tracebackUpdated = false;
                 }
                 else
@@ -794,7 +794,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "store_message", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "store_message", ref tracebackUpdated);
         }
     }
     public static object handle_output_request(FunctionEnvironmentNDictionary context, object self, object message)
@@ -814,7 +814,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "handle_output_request", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "handle_output_request", ref tracebackUpdated);
         }
     }
     public static object _buffer_object_to_tuple(FunctionEnvironmentNDictionary context, object self, object @object)
@@ -836,7 +836,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "_buffer_object_to_tuple", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "_buffer_object_to_tuple", ref tracebackUpdated);
         }
     }
     public static object tick(FunctionEnvironmentNDictionary context, object self)
@@ -855,21 +855,21 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
             message = Uninitialized.instance;
             debug_last_line = 247;
             debug_last_line = 252;
-            if (Ops.GreaterThanRetBool(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), Ops.GetAttr((context), self, (new SymbolId(symbol_input_buffer)))), fmi))
+            if (Ops.GreaterThanRetBool(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), Ops.GetAttr(context, self, (new SymbolId(symbol_input_buffer)))), fmi))
             {
                 debug_last_line = 253;
                 try
                 {
                     debug_last_line = 254;
-                    Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_input_buffer_lock))), (new SymbolId(symbol_acquire))));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, (new SymbolId(symbol_input_buffer_lock))), (new SymbolId(symbol_acquire))));
                     debug_last_line = 255;
-                    message = Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_input_buffer))), (new SymbolId(symbol_pop))), fmi);
+                    message = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, (new SymbolId(symbol_input_buffer))), (new SymbolId(symbol_pop))), fmi);
                     debug_last_line = 256;
-                    Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_input_buffer_lock))), (new SymbolId(symbol_release))));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, (new SymbolId(symbol_input_buffer_lock))), (new SymbolId(symbol_release))));
                 }
                 catch (System.Exception ex)
                 {
-                    Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref tracebackUpdated);
+                    Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref tracebackUpdated);
                     object e = Ops.ExtractException(ex, context);
                     debug_last_line = 257;
                     object tmp0 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
@@ -877,10 +877,10 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                     {
                         exception = tmp0;
                         debug_last_line = 258;
-                        Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_input_buffer_lock))), (new SymbolId(symbol_release))));
+                        Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, (new SymbolId(symbol_input_buffer_lock))), (new SymbolId(symbol_release))));
                         debug_last_line = 259;
                         Ops.Raise(exception, null, null);
-                        Ops.ClearException((context));
+                        Ops.ClearException(context);
                         tracebackUpdated = false;
                     }
                     else
@@ -892,11 +892,11 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                 try
                 {
                     debug_last_line = 261;
-                    Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol_handle_message))), message);
+                    Ops.CallWithContext(context, Ops.GetAttr(context, self, (new SymbolId(symbol_handle_message))), message);
                 }
                 catch (System.Exception ex)
                 {
-                    Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref tracebackUpdated);
+                    Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref tracebackUpdated);
                     object e = Ops.ExtractException(ex, context);
                     debug_last_line = 262;
                     object tmp1 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(ExitException, context, "ExitException"));
@@ -904,8 +904,8 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                     {
                         exception = tmp1;
                         debug_last_line = 263;
-                        Ops.Raise(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(ExitException, context, "ExitException")), null, null);
-                        Ops.ClearException((context));
+                        Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(ExitException, context, "ExitException")), null, null);
+                        Ops.ClearException(context);
                         tracebackUpdated = false;
                     }
                     else
@@ -917,16 +917,16 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                             exception = tmp2;
                             debug_last_line = 265;
                             Ops.Print(context.SystemState, Ops.Mod("[%s] ERROR: RPC Manager - %s", Ops.MakeTuple(new object[] {
-                                Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), exception
+                                Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), exception
                             })));
                             debug_last_line = 266;
                             Dict tmp3 = Ops.MakeDict(2);
-                            tmp3[(object) "description"] = Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(str.CurrentValue, context, "str"), exception);
-                            tmp3[(object) "severity"] = Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), (new SymbolId(symbol_ERROR)));
+                            tmp3[(object) "description"] = Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(str.CurrentValue, context, "str"), exception);
+                            tmp3[(object) "severity"] = Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Error_Severity, context, "Error_Severity"), (new SymbolId(symbol_ERROR)));
                             Dict debug_data = tmp3;
                             debug_last_line = 267;
-                            Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol_store_message))), Ops.CallWithContext((context), Ops.GetAttr((context), self, (new SymbolId(symbol_generate_message))), "message", debug_data));
-                            Ops.ClearException((context));
+                            Ops.CallWithContext(context, Ops.GetAttr(context, self, (new SymbolId(symbol_store_message))), Ops.CallWithContext(context, Ops.GetAttr(context, self, (new SymbolId(symbol_generate_message))), "message", debug_data));
+                            Ops.ClearException(context);
                             tracebackUpdated = false;
                         }
                         else
@@ -937,26 +937,26 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                 }
             }
             debug_last_line = 272;
-            use_push = Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(Configuration_Registry, context, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_REGKEY))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_DEFAULT))));
+            use_push = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Configuration_Registry, context, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_REGKEY))), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_USE_PUSH_DEFAULT))));
             debug_last_line = 273;
             if (Ops.IsTrue(use_push))
             {
                 debug_last_line = 274;
-                name_prefix = Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(Configuration_Registry, context, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_REGKEY))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_DEFAULT))));
+                name_prefix = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Configuration_Registry, context, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_REGKEY))), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_PREFIX_DEFAULT))));
                 debug_last_line = 275;
-                name_extension = Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(Configuration_Registry, context, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_REGKEY))), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_DEFAULT))));
+                name_extension = Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(Configuration_Registry, context, "Configuration_Registry"), (new SymbolId(symbol_get_registry_value))), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_REGKEY))), Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_PUSHED_FILE_EXTENSION_DEFAULT))));
                 debug_last_line = 276;
                 try
                 {
                     debug_last_line = 277;
-                    Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_acquire))));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_acquire))));
                     debug_last_line = 278;
-                    if (Ops.GreaterThanRetBool(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer)))), fmi))
+                    if (Ops.GreaterThanRetBool(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(len.CurrentValue, context, "len"), Ops.GetAttr(context, self, (new SymbolId(symbol_output_buffer)))), fmi))
                     {
                         debug_last_line = 280;
-                        timestamp = Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(@int.CurrentValue, context, "int"), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time)))));
+                        timestamp = Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(@int.CurrentValue, context, "int"), Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time)))));
                         debug_last_line = 281;
-                        if (Ops.NotEqualRetBool(timestamp, Ops.GetAttr((context), self, (new SymbolId(symbol_prev_time_stamp)))))
+                        if (Ops.NotEqualRetBool(timestamp, Ops.GetAttr(context, self, (new SymbolId(symbol_prev_time_stamp)))))
                         {
                             debug_last_line = 282;
                             object tmp4 = fmi;
@@ -968,10 +968,10 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                         else
                         {
                             debug_last_line = 284;
-                            Ops.SetAttrStackHelper(Ops.InPlaceAdd(Ops.GetAttr((context), self, (new SymbolId(symbol_sequence_number))), fmj), (self), (new SymbolId(symbol_sequence_number)), context);
+                            Ops.SetAttrStackHelper(Ops.InPlaceAdd(Ops.GetAttr(context, self, (new SymbolId(symbol_sequence_number))), fmj), (self), (new SymbolId(symbol_sequence_number)), context);
                         }
                         debug_last_line = 285;
-                        object tmp6 = Ops.GetIndex(Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer))), fmi);
+                        object tmp6 = Ops.GetIndex(Ops.GetAttr(context, self, (new SymbolId(symbol_output_buffer))), fmi);
                         int emf_unpack_item_count = 2;
                         unpacking_params = new object[emf_unpack_item_count];
                         emf_unpack_counter = Ops.GetEnumeratorValues(emf_unpack_enum = Ops.GetEnumeratorForUnpack(tmp6), ref unpacking_params);
@@ -980,7 +980,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                         extra = unpacking_params[1];
                         debug_last_line = 286;
                         filename = Ops.Mod("%s-%d-%04d", Ops.MakeTuple(new object[] {
-                            name_prefix, timestamp, Ops.GetAttr((context), self, (new SymbolId(symbol_sequence_number)))
+                            name_prefix, timestamp, Ops.GetAttr(context, self, (new SymbolId(symbol_sequence_number)))
                         }));
                         debug_last_line = 287;
                         if (Ops.IsTrue(extra))
@@ -991,7 +991,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                         debug_last_line = 289;
                         filename = Ops.InPlaceAdd(filename, Ops.Mod(".%s", name_extension));
                         debug_last_line = 290;
-                        object tmp7 = Ops.Call((context), Ops.GetAttr((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_cwm_module))), (new SymbolId(symbol_send_cwm_data))), new object[] {
+                        object tmp7 = Ops.Call(context, Ops.GetAttr(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(fmg, context, "RPC_Manager"), (new SymbolId(symbol_cwm_module))), (new SymbolId(symbol_send_cwm_data))), new object[] {
                             message, filename, Ops.CheckInitializedOrBuiltin(False.CurrentValue, context, "False")
                         }, new string[] {
                             "secure"
@@ -1007,22 +1007,22 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                         if (Ops.EqualRetBool(result, Ops.CheckInitializedOrBuiltin(False.CurrentValue, context, "False")))
                         {
                             debug_last_line = 292;
-                            Ops.Raise(Ops.CallWithContext((context), Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"), Ops.Mod("code %d: %s", Ops.MakeTuple(new object[] {
+                            Ops.Raise(Ops.CallWithContext(context, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"), Ops.Mod("code %d: %s", Ops.MakeTuple(new object[] {
                                 result_code, result_desc
                             }))), null, null);
                         }
                         else
                         {
                             debug_last_line = 294;
-                            Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer))), (new SymbolId(symbol_pop))), fmi);
+                            Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, (new SymbolId(symbol_output_buffer))), (new SymbolId(symbol_pop))), fmi);
                         }
                     }
                     debug_last_line = 295;
-                    Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
+                    Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
                 }
                 catch (System.Exception ex)
                 {
-                    Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref tracebackUpdated);
+                    Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref tracebackUpdated);
                     object e = Ops.ExtractException(ex, context);
                     debug_last_line = 296;
                     object tmp8 = Ops.CheckException(e, Ops.CheckInitializedOrBuiltin(@Exception.CurrentValue, context, "Exception"));
@@ -1030,12 +1030,12 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
                     {
                         exception = tmp8;
                         debug_last_line = 297;
-                        Ops.CallWithContext((context), Ops.GetAttr((context), Ops.GetAttr((context), self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
+                        Ops.CallWithContext(context, Ops.GetAttr(context, Ops.GetAttr(context, self, (new SymbolId(symbol_output_buffer_lock))), (new SymbolId(symbol_release))));
                         debug_last_line = 298;
                         Ops.Print(context.SystemState, Ops.Mod("[%s] WARNING: RPC Manager - Error while pushing message to Connectware: %s", Ops.MakeTuple(new object[] {
-                            Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext((context), Ops.GetAttr((context), Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), exception
+                            Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_ctime))), Ops.CallWithContext(context, Ops.GetAttr(context, Ops.CheckInitializedOrBuiltin(time, context, "time"), (new SymbolId(symbol_time))))), exception
                         })));
-                        Ops.ClearException((context));
+                        Ops.ClearException(context);
                         tracebackUpdated = false;
                     }
                     else
@@ -1050,7 +1050,7 @@ public partial class RPC_Manager : IronPython.Compiler.CompiledModule
         }
         finally
         {
-            if (!completed) Ops.UpdateTraceBack((context), @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref tracebackUpdated);
+            if (!completed) Ops.UpdateTraceBack(context, @"BriviLix\src\RPC_Manager.py", debug_last_line, "tick", ref tracebackUpdated);
         }
     }
     public override bool TryGetExtraValue(SymbolId key, out object value)
