@@ -38,7 +38,7 @@ namespace In_Home_Display_Simulator.Tests
             for (int i = 0; i < 150 && !Command("rpc_output", "<poll />").Contains("<responses"); i++) Thread.Sleep(100);  // rci serves before the node is up
         }
 
-        /// <summary>An HTTP POST to rci (its answer has no status line, as rci writes only the response).</summary>
+        /// <summary>An HTTP POST to rci, its raw answer (rci writes a success without a status line).</summary>
         public static string Post(string path, string body)
         {
             for (int attempt = 0; ; attempt++)
