@@ -28,6 +28,8 @@ namespace In_Home_Display_Simulator.Tests
             Assert.Equal(1600, Ops.Call(Py.Attr(Py.Import("__builtin__"), "len"), l));
             Assert.Equal(199, Py.Call(d, "get", 7199));
             Assert.True(Ops.InRetBool(7199, l));
+            Ops.DelIndex(l, 0);
+            Assert.Equal(1599, Ops.Call(Py.Attr(Py.Import("__builtin__"), "len"), l));
             Assert.StartsWith("KeyError", Py.Raises(() => Ops.GetIndex(d, "missing")));
             // a read past the end leaves the list's lock free for another thread
             Assert.StartsWith("IndexError", Py.Raises(() => Ops.GetIndex(l, 5000)));

@@ -221,7 +221,7 @@ namespace SE.Framework.utils
                     IronPython.Runtime.Operations.Ops.CallWithContext(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, IronPython.Runtime.Operations.Ops.GetAttr(funcEnv, @self, new IronPython.Runtime.SymbolId(symbol_rlock)), new IronPython.Runtime.SymbolId(symbol_release)));
                 }
                 lineNumber = 34;
-                return_val = IronPython.Runtime.Operations.Ops.CheckInitializedOrBuiltin(lock_list.@value, funcEnv, "value");
+                return_val = null;
                 return_statement = true;
             } finally {
                 if ((return_statement == false)) {
